@@ -1,0 +1,12 @@
+using System;
+
+namespace NORSANEX.Data
+{
+    [Flags]
+    public enum SerializedXDocumentSaveOptions
+    {
+        None,
+        DisableFormatting,
+        OmitDuplicateNamespaces,
+    };
+}

@@ -1,0 +1,9 @@
+namespace NORSANEX.Events
+{
+    public enum KeyboardFocusBarrierFallbackPolicy
+    {
+        AllowChange,
+        LastFocusedElement,
+        FirstFocusableChild,
+    };
+}

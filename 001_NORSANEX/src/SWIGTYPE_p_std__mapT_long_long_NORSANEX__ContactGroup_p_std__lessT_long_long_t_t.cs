@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace NORSANEX {
+
+public class SWIGTYPE_p_std__mapT_long_long_NORSANEX__ContactGroup_p_std__lessT_long_long_t_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__mapT_long_long_NORSANEX__ContactGroup_p_std__lessT_long_long_t_t(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__mapT_long_long_NORSANEX__ContactGroup_p_std__lessT_long_long_t_t() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__mapT_long_long_NORSANEX__ContactGroup_p_std__lessT_long_long_t_t obj) {
+    // The null branch uses a null owner because there is no managed object to keep alive during
+    // the native call.
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace NORSANEX {
+
+/// <summary>
+/// Two wrappers built from the same pointer compare unequal, since Equals is not overridden and
+/// compares references.
+/// </summary>
+public class SWIGTYPE_p_std__mapT_long_long_NORSANEX__INoteDocument_p_std__lessT_long_long_t_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__mapT_long_long_NORSANEX__INoteDocument_p_std__lessT_long_long_t_t(global::System.IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__mapT_long_long_NORSANEX__INoteDocument_p_std__lessT_long_long_t_t() {
+    swigCPtr = new HandleRef(null, global::System.IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__mapT_long_long_NORSANEX__INoteDocument_p_std__lessT_long_long_t_t obj) {
+    return (obj == null) ? new HandleRef(null, global::System.IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

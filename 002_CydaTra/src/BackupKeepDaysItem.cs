@@ -1,0 +1,25 @@
+using System.Windows;
+using BetterDP;
+
+namespace CydaTra
+{
+	/// <summary>
+	/// One retention choice for backups: a label and the number of days it stands for.
+	/// </summary>
+	public class BackupKeepDaysItem : DependencyObject
+	{
+		[DP] public ushort Days { get; set; }
+		[DP] public string Description { get; set; }
+
+		static BackupKeepDaysItem()
+		{
+			DP.InitializeProperties(typeof(BackupKeepDaysItem));
+		}
+
+		public BackupKeepDaysItem(string description, ushort days)
+		{
+			Description = description;
+			Days = days;
+		}
+	}
+}

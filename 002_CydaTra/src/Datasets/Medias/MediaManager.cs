@@ -1,0 +1,315 @@
+using System.Collections.Generic;
+using System;
+using System.Linq;
+using CydaTra.Datasets.BaseClasses;
+using NORSANEX;
+using Helper = NORSANEX.Helpers.Helper;
+using L10N = NORSANEX.Helpers.L10N;
+
+namespace CydaTra.Datasets.Medias
+{
+	/// <summary>
+	/// Wrapper over the native NORSANEX.MediaManager. The public Sync/ASync pairs differ only in the
+	/// run type they pass. Tracks and Playlists are snapshots refreshed when an update request
+	/// ends.
+	/// </summary>
+	public class MediaManager : DatasetManager
+	{
+
+        public List<MediaTrack> Tracks { get; private set; }
+        public List<MediaPlaylist> Playlists { get; private set; }
+
+
+        private NORSANEX.MediaManager _NORSANEXMediaManager;
+        private MediaManagerDelegate _MediaManagerDelegate;
+        private string _iTunesMediaFolder;
+        
+        private object _lock;
+
+        public MediaOperationCopyToComputer CopyItemsASyncToPath(List<MediaTrack> items, string path, bool createFolderArtist ,bool createFolderAlbum) { return _CopyItemsToPath(items, path, createFolderArtist, createFolderAlbum, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public MediaOperationCopyToComputer CopyItemsSyncToPath(List<MediaTrack> items, string path, bool createFolderArtist ,bool createFolderAlbum) { return _CopyItemsToPath(items, path, createFolderArtist, createFolderAlbum, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        
+        public MediaOperationCopyToComputer CopyItemsASyncToiTunes(List<MediaTrack> items, bool copyToiTunesImportPlaylists) { return _CopyItemsToiTunes(items, copyToiTunesImportPlaylists, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public MediaOperationCopyToComputer CopyItemsSyncToiTunes(List<MediaTrack> items, bool copyToiTunesImportPlaylists) { return _CopyItemsToiTunes(items, copyToiTunesImportPlaylists, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation OpenASync(MediaTrack mediaTrack) { return _Open(mediaTrack, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation OpenSync(MediaTrack mediaTrack) { return _Open(mediaTrack, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation OpenMultipleASync(List<MediaTrack> mediaTracks) { return _OpenMultiple(mediaTracks, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation OpenMultipleSync(List<MediaTrack> mediaTracks) { return _OpenMultiple(mediaTracks, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation CopyPathsToDeviceASync(List<string> paths) { return _CopyPathsToDevice(paths, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation CopyPathsToDeviceSync(List<string> paths) { return _CopyPathsToDevice(paths, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation CopyTracksToDeviceASync(List<MediaTrack> tracks) { return _CopyTracksToDevice(tracks, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation CopyTracksToDeviceSync(List<MediaTrack> tracks) { return _CopyTracksToDevice(tracks, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation DeleteTracksFromDeviceASync(List<MediaTrack> tracks) { return _DeleteTracksFromDevice(tracks, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation DeleteTracksFromDeviceSync(List<MediaTrack> tracks) { return _DeleteTracksFromDevice(tracks, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+
+        public Operation CreatePlaylistASync()							{ return _CreatePlaylist(Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation CreatePlaylistSync()							{ return _CreatePlaylist(Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation CreatePlaylistASync(string name)               { return _CreatePlaylist(name, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation CreatePlaylistSync(string name)                { return _CreatePlaylist(name, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation DeletePlaylistASync(List<MediaPlaylist> playlists, bool confirmDelete) { return _DeletePlaylist(playlists, confirmDelete, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation DeletePlaylistSync(List<MediaPlaylist> playlists, bool confirmDelete) { return _DeletePlaylist(playlists, confirmDelete, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation RenamePlaylistASync(MediaPlaylist playlist)    { return _RenamePlaylist(playlist, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation RenamePlaylistSync(MediaPlaylist playlist)     { return _RenamePlaylist(playlist, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation RenamePlaylistASync(MediaPlaylist playlist, string name)    { return _RenamePlaylist(playlist, name, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation RenamePlaylistSync(MediaPlaylist playlist, string name)     { return _RenamePlaylist(playlist, name, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation AddTracksToPlaylistASync(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice) { return _AddTracksToPlaylist(tracks, playlist, copyToDevice, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation AddTracksToPlaylistSync(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice) { return _AddTracksToPlaylist(tracks, playlist, copyToDevice, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        public Operation RemoveTracksFromPlaylistASync(List<MediaTrack> tracks, MediaPlaylist playlist) { return _RemoveTracksFromPlaylist(tracks, playlist, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
+        public Operation RemoveTracksFromPlaylistSync(List<MediaTrack> tracks, MediaPlaylist playlist) { return _RemoveTracksFromPlaylist(tracks, playlist, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+
+        /// <summary>
+        /// Turns local file paths into track objects through the native manager. The result list
+        /// keeps the order the native vector returns.
+        /// </summary>
+        public List<MediaTrack> MediaTracksFromFiles(List<string> files)
+        {
+            String_Vector files_vector = new String_Vector();
+            foreach (String file in files) files_vector.Add(file);
+
+            MediaTrack_ObjectVector tracks_vector_cpp = _NORSANEXMediaManager.mediaTracksFromFiles(files_vector);
+
+            List<MediaTrack> tracks = new List<MediaTrack>();
+
+            foreach (MediaTrack track in tracks_vector_cpp)
+            {
+                tracks.Add(track);
+            }
+
+            return tracks;
+        }
+
+        private MediaOperationCopyToComputer _CopyItemsToPath(List<MediaTrack> items, string path, bool createFolderArtist, 
+                                                        bool createFolderAlbum, Operation.RunType runType)
+        {
+            Int64_Vector items_vector = new Int64_Vector();
+
+            // An empty selection returns null instead of an operation, so callers must check for
+            // null. A null list throws here.
+            if (items.Count == 0)
+            {
+                Debug.Log("items is empty...");
+                return null;
+            }
+
+            foreach (MediaTrack item in items)
+                items_vector.Add(item.Uid);
+
+            // Tracks are passed to the native side by Uid only.
+            return (MediaOperationCopyToComputer)_NORSANEXMediaManager.copyToComputer(items_vector,
+                                                                                     path,
+                                                                                     createFolderArtist,
+                                                                                     createFolderAlbum,
+                                                                                     runType);
+        }
+
+        private MediaOperationCopyToComputer _CopyItemsToiTunes(List<MediaTrack> items,bool copyToiTunesImportPlaylists, Operation.RunType runType)
+        {
+            Int64_Vector items_vector = new Int64_Vector();
+
+            if (items.Count == 0)
+            {
+                Debug.Log("items is empty...");
+                return null;
+            }
+
+            foreach (MediaTrack item in items)
+                items_vector.Add(item.Uid);
+
+            return (MediaOperationCopyToComputer)_NORSANEXMediaManager.copyToiTunes(items_vector,
+                                                                                   copyToiTunesImportPlaylists,
+                                                                                   runType);
+        }
+
+        private Operation _Open(MediaTrack mediaTrack, Operation.RunType runType)
+        {
+            // The returned Operation is the raw pointer from the native handle.
+            return _NORSANEXMediaManager.open(mediaTrack.Uid, runType).unsafePointer();
+        }
+
+        private Operation _OpenMultiple(List<MediaTrack> mediaTracks, Operation.RunType runType)
+        {
+            Int64_Vector mediaTracks_vector = new Int64_Vector();
+
+            // Null or empty input returns null, with no operation started.
+            if (mediaTracks == null || mediaTracks.Count == 0) {
+                Debug.Log("voiceMemos is null or empty...");
+                return null;
+            }
+
+            foreach (MediaTrack mediaTrack in mediaTracks) {
+                mediaTracks_vector.Add(mediaTrack.Uid);
+            }
+
+            return _NORSANEXMediaManager.open(mediaTracks_vector, runType).unsafePointer();
+        }
+
+        /// <summary>
+        /// Unlike the copy-to-computer methods, the device, delete and playlist helpers do not
+        /// check for an empty list and pass it straight to the native call. A null list throws.
+        /// </summary>
+        private Operation _CopyPathsToDevice(List<string> paths, Operation.RunType runType)
+        {
+            String_Vector files_vector = new String_Vector();
+
+            foreach (string file in paths) files_vector.Add(file);
+
+            return _NORSANEXMediaManager.copyToDevice(files_vector, runType).unsafePointer();
+        }
+
+        private Operation _CopyTracksToDevice(List<MediaTrack> tracks, Operation.RunType runType)
+        {
+            MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
+
+            foreach (MediaTrack track in tracks)
+                tracks_vector_cpp.addObject(track);
+
+            return _NORSANEXMediaManager.copyToDevice(tracks_vector_cpp, runType).unsafePointer();
+        }
+
+        private Operation _DeleteTracksFromDevice(List<MediaTrack> tracks, Operation.RunType runType)
+        {
+            MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
+
+            foreach (MediaTrack track in tracks)
+                tracks_vector_cpp.addObject(track);
+
+            return _NORSANEXMediaManager.deleteTracksFromDevice(tracks_vector_cpp, runType).unsafePointer();
+        }
+
+        private Operation _CreatePlaylist(Operation.RunType runType)
+        {
+            return _NORSANEXMediaManager.createPlaylist(runType).unsafePointer();
+        }
+
+        private Operation _CreatePlaylist(string name, Operation.RunType runType)
+        {
+            return _NORSANEXMediaManager.createPlaylist(name, runType).unsafePointer();
+        }
+
+        private Operation _DeletePlaylist(List<MediaPlaylist> playlists, bool confirmDelete, Operation.RunType runType)
+        {
+            MediaPlaylist_ObjectVector playlists_vector_cpp = new MediaPlaylist_ObjectVector();
+
+            foreach (MediaPlaylist playlist in playlists)
+                playlists_vector_cpp.addObject(playlist);
+
+            return _NORSANEXMediaManager.deletePlaylist(playlists_vector_cpp, confirmDelete, runType).unsafePointer();
+        }
+
+        private Operation _RenamePlaylist(MediaPlaylist playlist, Operation.RunType runType)
+        {
+            return _NORSANEXMediaManager.renamePlaylist(playlist, runType).unsafePointer();
+        }
+
+        private Operation _RenamePlaylist(MediaPlaylist playlist, string name, Operation.RunType runType)
+        {
+            return _NORSANEXMediaManager.renamePlaylist(playlist, name, runType).unsafePointer();
+        }
+
+        private Operation _AddTracksToPlaylist(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice, Operation.RunType runType)
+        {
+            MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
+
+            foreach (MediaTrack track in tracks)
+                tracks_vector_cpp.addObject(track);
+
+            return _NORSANEXMediaManager.addToPlaylist(playlist, tracks_vector_cpp, copyToDevice, runType).unsafePointer();
+        }
+
+        private Operation _RemoveTracksFromPlaylist(List<MediaTrack> tracks, MediaPlaylist playlist, Operation.RunType runType)
+        {
+            MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
+
+            foreach (MediaTrack track in tracks)
+                tracks_vector_cpp.addObject(track);
+
+            return _NORSANEXMediaManager.removeFromPlaylist(playlist, tracks_vector_cpp, runType).unsafePointer();
+        }
+        
+        public MediaManager(NORSANEX.MediaManager mediaManager)
+        {
+            _MediaManagerDelegate = new MediaManagerDelegate();
+            _lock = new object();
+
+            _NORSANEXMediaManager = mediaManager;
+
+            // The base delegate is set once here to the forwarding delegate. The public property
+            // below is hidden so external listeners go through addDelegate/removeDelegate and
+            // share that one forwarder.
+            base.DatasetManagerDelegate = _MediaManagerDelegate;
+
+            Tracks = new List<MediaTrack>();
+            Playlists = new List<MediaPlaylist>();
+
+            // Updates are fetched through the native getMediaASync and announced under
+            // NotificationMediaUpdate, which ends in UpdateRequestDidEnd.
+            InitWithDatasetUpdater(new DatasetUpdater(mediaManager, mediaManager.getMediaASync));
+
+            SetUpdateNotificationName(NORSANEX.MediaManager.NotificationMediaUpdate);
+        }
+
+        public string iTunesMediaFolder()
+        {
+            // Cached after the first non-empty lookup. A null result returns an empty string but
+            // leaves the cache null, so the next call asks the native manager again.
+            if (_iTunesMediaFolder == null || _iTunesMediaFolder == "")
+            {
+                _iTunesMediaFolder = _NORSANEXMediaManager.getiTunesMediaFolder();
+
+                if (_iTunesMediaFolder == null) return "";
+            }
+
+            return _iTunesMediaFolder;
+        }
+
+        /// <summary>
+        /// Throws on both get and set. The base property can still be reached through a base-typed
+        /// reference, which the constructor uses.
+        /// </summary>
+        public new IDatasetManagerDelegate DatasetManagerDelegate
+        {
+            get { var str = "DatasetManagerDeleagte cannot be get this way! Use addDelegate() and removeDelegate().";
+                Debug.Log(str);
+                throw new ArgumentException(str); }
+            set { var str = "DatasetManagerDeleagte cannot be get this way! Use addDelegate() and removeDelegate()."; Debug.Log(str); throw new ArgumentException(str); }
+        }
+
+        public void addDelegate(IDatasetManagerDelegate obj )
+        {
+            _MediaManagerDelegate.addDelegate(obj);
+        }
+
+        public void removeDelegate(IDatasetManagerDelegate obj )
+        {
+            _MediaManagerDelegate.removeDelegate(obj);
+        }
+
+        public void checkIfTracksAlreadyExistIniTunes()
+        {
+            _NORSANEXMediaManager.checkIfTracksAlreadyExistIniTunes();
+        }
+
+        public override void UpdateRequestDidEnd( NORSANEX.Notification notification )
+        {
+            // Both lists are cleared and refilled under the lock, so readers that take the same
+            // lock never see one list updated and the other not. Readers that skip the lock may
+            // see them empty or half filled.
+            lock (_lock) {
+                Tracks.Clear();
+                Playlists.Clear();
+
+                foreach (MediaTrack track in _NORSANEXMediaManager.tracks().allValues().ToList() ) Tracks.Add(track);
+                foreach (MediaPlaylist playlist in _NORSANEXMediaManager.playlists().allValues().ToList() ) Playlists.Add(playlist);
+            }
+        }
+	}
+}

@@ -1,0 +1,45 @@
+using NORSANEXInterop.Interop.MediaViews;
+using NORSANEXToolKitNET.Tools.ListView;
+using NORSANEX;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace CydaTra.Datasets.WhatsApp
+{
+	/// <summary>
+	/// ListView that disables rows of kind Other and queues media loading for image, video and
+	/// sticker messages as their containers are prepared.
+	/// </summary>
+	public class WhatsAppListView : ListView
+	{
+		public MessagesMediaHandler<WhatsAppMessageDisplayItem> MediaHandler { get; set; }
+
+		protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
+		{
+			base.PrepareContainerForItemOverride(element, item);
+			WhatsAppMessageDisplayItem i = item as WhatsAppMessageDisplayItem;
+			if (i != null)
+			{
+				ListViewItem listViewItem = element as ListViewItem;
+				if (listViewItem != null)
+				{
+					// Other messages stay visible but cannot be selected or interacted with.
+					listViewItem.IsEnabled = (i.Item.MessageKind != NORSANEX.MessageBase.Kind.Other);
+				}
+				if (i.Item.MessageKind == MessageBase.Kind.ImageMessage ||
+					i.Item.MessageKind == MessageBase.Kind.ImageMessageWithCaption ||
+					i.Item.MessageKind == MessageBase.Kind.VideoMessage ||
+					i.Item.MessageKind == MessageBase.Kind.VideoMessageWithCaption ||
+					i.Item.MessageKind == MessageBase.Kind.StickerMessage)
+				{
+					// Queued on each container preparation until loaded, so a recycled row
+					// scrolled back into view can be queued again.
+					if (!i.IsMediaLoaded && MediaHandler != null)
+					{
+						MediaHandler.AddToQueue(i);
+					}
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using BetterDP;
+using NORSANEX;
+using FunctionalSharp;
+using CydaTra.Datasets.BaseClasses;
+using ViewKit;
+
+namespace CydaTra {
+    public partial class DeviceDataViewController : ViewController, ICommandRouter, HelpURLProvider, DeviceViewer, IndexedElement {
+
+        /// <summary>
+        /// Registers the [DP]-marked properties of this type once, before any instance is built.
+        /// </summary>
+        static DeviceDataViewController() {
+            DP.InitializeProperties(typeof(DeviceDataViewController));
+        }
+
+        [DP] private DeviceItem Item { get; set; }
+        [DP] private ObservableCollection<Dataset> SectionsCollection { get; set; }
+        [DP] private ICollectionView Datasets { get; set; }
+        [DP] public Page ContentController { get; set; }
+        [DP] public DatasetNavigationViewController DatasetNavigation { get; set; }
+        [DP] public GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get; set; }
+        [DP] public UserControl ScreenController { get; set; }
+        [DP] public HintViewController HintController { get; set; }
+
+        Dataset InitialDataset { get; set; }
+
+        public ViewKit.IndexPath IndexPath { get; set; } = new ViewKit.IndexPath();
+
+        /// <summary>
+        /// The navigation callback is wrapped with Weak.Action so the navigation controller does
+        /// not keep this controller alive; self may be null once it is collected.
+        /// </summary>
+        public DeviceDataViewController(DeviceItem item, Dataset initialDataset) {
+            Item=item;
+            DatasetNavigation=new DatasetNavigationViewController(item, Weak.Action(this, (DeviceDataViewController self, Dataset o) => self?.SelectDataset(o)));
+            InitialDataset=initialDataset;
+            InitializeComponent();
+        }
+
+        void OnRefresh() {
+            UpdateDatasets();
+            if(DiskSpaceViewController!=null) { DiskSpaceViewController.DetailsText=DiskUsageWidgetViewController.DiskUsageTitleText(Item); }
+        }
+        /// <summary>
+        /// Rebuilds the list from Item.Datasets each time; any filter set by Search is lost with
+        /// the old view until the next search.
+        /// </summary>
+        void UpdateDatasets() {
+            var datasets=new ObservableCollection<Dataset>(Item.Datasets);
+            // The add-shortcut entry is appended last and only for physical devices that are not
+            // an iPod classic.
+            if(!Item.IsiPodClassic&&Item.IsPhysicalDevice) { datasets.Add(new DatasetAddShortcut()); }
+            Datasets=CollectionViewSource.GetDefaultView(datasets);
+        }
+
+        protected override void ViewDidLoad() {
+            base.ViewDidLoad();
+            // Only an iPod classic gets the disk usage block; OnRefresh skips its title update
+            // when the block is null.
+            if(Item.IsiPodClassic) {
+                DiskSpaceViewController=new GenericBlockViewController<DiskUsageWidgetViewController>(L10N.Localize("DiskSpace_Label"), new DiskUsageWidgetViewController(Item), new ViewKit.EdgeInsets(10, 20, 20, 20));
+            }
+        }
+
+        /// <summary>
+        /// Detaches every handler attached while visible so the device item and toolbar no longer
+        /// call back into a hidden controller.
+        /// </summary>
+        protected override void ViewDidDisappear() {
+            base.ViewDidDisappear();
+            
+            if(CachedToolBar!=null) {
+                CachedToolBar.LeftButtons.Remove(DatasetNavigation);
+                CachedToolBar.OnSearch-=Search;
+                CachedToolBar=null;
+            }
+            if(ContentController is DatasetViewController) { (ContentController as DatasetViewController).OnDataRefresh-=OnDataRefresh; }
+
+            Item.OnArchiveChanged-=ArchiveChanged;
+            DatasetNavigation.OnSelect=null;
+
+            Item.OnRefresh-=OnRefresh;
+            HintController=null;
+        }
+
+        /// <summary>
+        /// Keeps the current dataset if the archive still contains an equal one; otherwise clears
+        /// the content view and the navigation selection.
+        /// </summary>
+        private void ArchiveChanged() {
+            var selected=DatasetNavigation.CurrentItem;
+            if(selected!=null&&Item.Datasets.FirstOrDefault(o => o.IsEqual(selected))!=null) { SelectDataset(selected); return; }
+            if(ContentController!=null) {
+                var removedController=ContentController as DeviceContentViewController;
+                // The removal callbacks must bracket the assignment: "WillBeRemoved" sees the
+                // controller still set, "HasBeenRemoved" sees it cleared.
+                removedController?.WillBeRemovedByMainWindowController();    // "Manually" call "WillBeRemoved" here, before setting the ContentController to null
+                ContentController = null;
+                removedController?.HasBeenRemovedByMainWindowController();   // "Manually" call "HasBeenRemoved" here, after setting the ContentController to null
+                DatasetNavigation.CurrentItem=null;
+            }
+        }
+    }
+}

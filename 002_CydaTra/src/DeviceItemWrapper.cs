@@ -1,0 +1,17 @@
+using BetterDP;
+
+namespace CydaTra
+{
+    [DP]
+    public class DeviceItemWrapper : DependencyObject, IDeviceItemWrapper
+    {
+        static DeviceItemWrapper() => DP.InitializeProperties(typeof(DeviceItemWrapper));
+
+        /// <summary>
+        /// A null DeviceItem never equals anything; o must not be null.
+        /// </summary>
+        public bool IsEqual(IDeviceItemWrapper o) => DeviceItem?.IsEqual(o.DeviceItem) ?? false;
+
+        [DP] public DeviceItem DeviceItem { get => Get<DeviceItem>(); set => Set(value); }
+    }
+}

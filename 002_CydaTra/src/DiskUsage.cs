@@ -1,0 +1,160 @@
+namespace CydaTra
+{
+    using System.Windows;
+    using BetterDP;
+
+    /// <summary>
+    /// Storage figures in bytes for one device, bound by the UI through dependency properties.
+    /// </summary>
+    public class DiskUsage : DependencyObject
+    {
+        [DP]
+        public ulong Capacity { get; set; }
+        [DP]
+        public ulong Used { get; set; }
+        [DP]
+        public ulong Free { get; set; }
+        [DP]
+        public ulong Purgeable { get; set; }
+
+        [DP]
+        public ulong Audio { get; set; }
+        [DP]
+        public ulong AudioPurgeable { get; set; }
+
+        [DP]
+        public ulong Video { get; set; }
+        [DP]
+        public ulong VideoPurgeable { get; set; }
+
+        [DP]
+        public ulong Podcast { get; set; }
+        [DP]
+        public ulong PodcastPurgeable { get; set; }
+
+        [DP]
+        public ulong Photos { get; set; }
+        [DP]
+        public ulong PhotosPurgeable { get; set; }
+
+        [DP]
+        public ulong Apps { get; set; }
+        [DP]
+        public ulong AppsPurgeable { get; set; }
+
+        [DP]
+        public ulong Books { get; set; }
+        [DP]
+        public ulong BooksPurgeable { get; set; }
+
+        [DP]
+        public ulong Documents { get; set; }
+        [DP]
+        public ulong DocumentsPurgeable { get; set; }
+
+        [DP]
+        public ulong System { get; set; }
+
+        [DP]
+        public ulong Logs { get; set; }
+
+        [DP]
+        public ulong Other { get; set; }
+        [DP]
+        public ulong OtherPurgeable { get; set; }
+
+        static DiskUsage() { DP.InitializeProperties(typeof(DiskUsage)); }
+        public DiskUsage() { }
+
+        private void Reset()
+        {
+            Capacity = 0;
+            Used = 0;
+            Free = 0;
+            Purgeable = 0;
+
+            Audio = 0;
+            AudioPurgeable = 0;
+
+            Video = 0;
+            VideoPurgeable = 0;
+
+            Podcast = 0;
+            PodcastPurgeable = 0;
+
+            Photos = 0;
+            PhotosPurgeable = 0;
+
+            Apps = 0;
+            AppsPurgeable = 0;
+
+            Books = 0;
+            BooksPurgeable = 0;
+
+            Documents = 0;
+            DocumentsPurgeable = 0;
+
+            System = 0;
+
+            Logs = 0;
+
+            Other = 0;
+            OtherPurgeable = 0;
+        }
+
+        /// <summary>
+        /// A zero total, or free space above the total, means the figures are unusable, so
+        /// everything is zeroed instead of showing a wrapped Used value.
+        /// </summary>
+        public void Refresh(DeviceItem item)
+        {
+            if (item.Device.totalDiskSpace() == 0 || item.Device.totalDiskSpace() < item.Device.availableDiskSpace())
+            {
+                Reset();
+                return;
+            }
+
+            Capacity = CheckOverflow(item.Device.totalDiskSpace());
+            // Safe from wrap-around because the guard above ensures total >= available; e.g. 64 GB
+            // total and 20 GB free give 44 GB used.
+            Used = CheckOverflow(item.Device.totalDiskSpace() - item.Device.availableDiskSpace());
+            Free = CheckOverflow(item.Device.availableDiskSpace());
+            Purgeable = CheckOverflow(item.Device.purgeableDiskSpace());
+
+            Audio = CheckOverflow(item.Device.audioDiskUsage());
+            AudioPurgeable = CheckOverflow(item.Device.audioPurgeableSize());
+
+            Video = CheckOverflow(item.Device.videoDiskUsage());
+            VideoPurgeable = CheckOverflow(item.Device.videoPurgeableSize());
+
+            Podcast = CheckOverflow(item.Device.podcastDiskUsage());
+            PodcastPurgeable = CheckOverflow(item.Device.podcastPurgeableSize());
+
+            Photos = CheckOverflow(item.Device.photosDiskUsage());
+            PhotosPurgeable = CheckOverflow(item.Device.photosPurgeableSize());
+
+            Apps = CheckOverflow(item.Device.appsDiskUsage());
+            AppsPurgeable = CheckOverflow(item.Device.appsPurgeableSize());
+
+            Books = CheckOverflow(item.Device.booksDiskUsage());
+            BooksPurgeable = CheckOverflow(item.Device.booksPurgeableSize());
+
+            Documents = CheckOverflow(item.Device.documentsAndDataDiskUsage());
+            DocumentsPurgeable = CheckOverflow(item.Device.documentsAndDataPurgeableSize());
+
+            System = CheckOverflow(item.Device.totalSystemCapacity());
+
+            Logs = CheckOverflow(item.Device.logsDiskUsage());
+
+            Other = CheckOverflow(item.Device.otherDiskUsage());
+            // Fed from the books purgeable size, so it always equals BooksPurgeable.
+            OtherPurgeable = CheckOverflow(item.Device.booksPurgeableSize());
+        }
+
+        /// <summary>
+        /// Values with the top bit set are treated as invalid and shown as 0; e.g.
+        /// 0x8000_0000_0000_0001 becomes 0, while 0x7FFF_FFFF_FFFF_FFFF is kept.
+        /// </summary>
+        private static ulong CheckOverflow(ulong value) => (value & 0x8000_0000_0000_0000) == 0 ? value : 0;
+    }
+}

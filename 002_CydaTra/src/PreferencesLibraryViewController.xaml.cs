@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using BetterDP;
+using NORSANEX;
+using NORSANEX.Helpers;
+using ViewKit;
+
+namespace CydaTra
+{
+	public partial class PreferencesLibraryViewController : ViewController
+	{
+		[DP] public String LibraryName { get; set; }
+		[DP] public String LibraryPath { get; set; }
+		[DP] public ImageSource LibraryIcon { get; set; }
+		[DP] public Boolean StoreIPSWFilesInLibrary { get; set; }
+		[DP] public Boolean ManageVPPLicensesAutomatically { get; set; }
+		static PreferencesLibraryViewController() { DP.InitializeProperties(typeof(PreferencesLibraryViewController)); }
+
+		// MARK: - ViewController
+
+		public PreferencesLibraryViewController()
+		{
+			InitializeComponent();
+			LibraryPath = Config.Instance.libraryFolder();
+			StoreIPSWFilesInLibrary = Config.Instance.storeIPSWFilesInLibrary();
+			ManageVPPLicensesAutomatically = Config.Instance.manageVPPLicensesAutomatically();
+			this.SelectMaxSimultaneousDownloadsItem();
+			// The handler is attached only after the initial selection, so restoring the saved
+			// value never writes it back to the config.
+			this.MaxSimultanenousDownloadsComboBox.SelectionChanged += this.OnMaxSimultanenousDownloadsChanged;
+		}
+		
+		// MARK: - Methods
+
+		private void SelectMaxSimultaneousDownloadsItem()
+		{
+			// Get the combo box's listbox items.
+			var comboBox = MaxSimultanenousDownloadsComboBox;
+			// Only ListBoxItem entries count; the index found is their position, which matches
+			// SelectedIndex only while every item is a ListBoxItem.
+			var items = comboBox?.Items.OfType<ListBoxItem>().ToList();
+			if (items == null) return;
+			// Set the selected index to the item whose tag is equal to the config value.
+			var i		= 0;
+			var max		= (int) Config.Instance.maxSimultaneousDownloads();
+			foreach (var item in items) {
+				var tag = item.Tag as String;
+				// A config value with no matching tag leaves the combo box unselected.
+				if (tag != null && Int64.Parse(tag) == max) {
+					comboBox.SelectedIndex = i;
+					break;
+				}
+				++i;
+			}
+		}
+
+		// MARK: - User actions
+		
+		private void OnMaxSimultanenousDownloadsChanged(Object sender, RoutedEventArgs e)
+		{
+			// Get the comboBox and selected list box item.
+			var comboBox	= sender as ComboBox;
+			var	item		= comboBox?.SelectedItem as ListBoxItem;
+			var tag			= item?.Tag as String;
+			if (tag == null) return;
+			// Get the tag as a UInt64.
+			var tagValue	= (UInt64) 5;
+			try
+			{
+				tagValue	= (UInt64) Int64.Parse(tag);
+			}
+			catch
+			{
+				// ignored
+			}
+			// Save the tag value in the config.
+			Config.Instance.maxSimultaneousDownloads(tagValue);
+		}
+		protected virtual void DidChangeDependencyProperty(string name, object value)
+		{
+			// Keeps the shown name, icon and restore button in step with the path, including when
+			// the constructor sets it.
+			if (name == "LibraryPath")
+			{
+				LibraryName = Path.GetFileName(LibraryPath);
+				LibraryIcon = FS.ImageSourceForDirectory(LibraryPath, FS.ShellIconSize.shellIconMedium);
+				RestoreLibraryLocationButton.IsEnabled = (LibraryPath != Config.defaultLibraryPath());
+			}
+			// Only the two checkbox properties are written to the config; the path is saved by the
+			// button handlers.
+			if (value is Boolean value2)
+			{
+				if (name == "StoreIPSWFilesInLibrary")
+				{
+					Config.Instance.storeIPSWFilesInLibrary(value2);
+				}
+				else if (name == "ManageVPPLicensesAutomatically")
+				{
+					Config.Instance.manageVPPLicensesAutomatically(value2);
+				}
+			}
+		}
+		
+		private void RestoreDefaultLibraryLocation(Object sender, RoutedEventArgs e)
+		{
+			// The path is set before saving so the name, icon and button refresh first.
+			this.LibraryPath = Config.defaultLibraryPath();
+			Config.Instance.libraryFolder(this.LibraryPath);
+		}
+	}
+}
