@@ -27,7 +27,7 @@ namespace NORSANEX.Data
         public AliasedTypeCollection()
         {
             _AssemblyListToLoadTypes.Add(typeof(string).Assembly);
-            _AssemblyListToLoadTypes.Add(Assembly.GetEntryAssembly());
+            AddAssemblyToLoadType(Assembly.GetEntryAssembly());
             _AssemblyListToLoadTypes.Add(Assembly.GetExecutingAssembly());
         }
 
