@@ -263,7 +263,7 @@ namespace CydaTra.Services
               {
                 Obbevik.Log("Request ended with state: " + requestState);
 
-                if (requestState.State == IPCRequestStateStatus.EndedWithError)
+                if (requestState.Error != null)
                 {
                   if (--actionRetryCount > 0)
                   {

@@ -29,7 +29,7 @@ namespace CydaTra.Services
 
     public override void OnIPCResponse(IPCRequest request, IPCResponse response)
     {
-      if (response.Status == IPCResponseStatus.Error)
+      if (response.Status == IPCResponseStatus.ERR)
       {
         Logger.Log(response + "\n" +
                    response.Header + "\n" +
