@@ -34,7 +34,7 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
   /// KindAny leaves out KindHomeVideo, so a mask test against KindAny does not match a track whose
   /// only flag is home video.
   /// </summary>
-  public const Kind KindAny        = (Kind.KindMusicGroup | Kind.KindMovie | Kind.KindTVShow | Kind.KindRingtone | Kind.KindVoiceMemo | Kind.KindPodcast | Kind.KindDigitalBooklet | Kind.KindBook | Kind.KindAudioBook | Kind.KindiTunesU);
+  public const Kind KindAny        = (KindMusicGroup | Kind.KindMovie | Kind.KindTVShow | Kind.KindRingtone | Kind.KindVoiceMemo | Kind.KindPodcast | Kind.KindDigitalBooklet | Kind.KindBook | Kind.KindAudioBook | Kind.KindiTunesU);
   
   /// <summary>
   /// The values are bits, but CopyStatusImageNamed compares for equality. A combined value such as

@@ -44,7 +44,7 @@ public abstract class ObjectDictionaryBase<TK,TV> where TV : class
 /// The sequence is its own enumerator, so two enumerations running at once share one position, and
 /// each GetEnumerator call resets it.
 /// </summary>
-public abstract class ObjectSequenceBase<T> : IEnumerable, IEnumerator where T : CoreObject
+public abstract class ObjectSequenceBase<T> : IEnumerable, IEnumerator where T : BasicObject
 {
 	public ObjectSequenceBase()
 	{}
@@ -88,6 +88,13 @@ public abstract class ObjectSequenceBase<T> : IEnumerable, IEnumerator where T :
 			list.Add((T)o);
 		return list;
 	}
+}
+
+/// <summary>
+/// Base of the vectors of BasicObject elements; it enumerates like ObjectSequenceBase.
+/// </summary>
+public abstract class ObjectVectorBase<T> : ObjectSequenceBase<T> where T : BasicObject
+{
 }
 
 public static class ListExtension

@@ -202,7 +202,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.copyToComputerAsVCard(uids, path, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.copyToComputerAsVCard(uids, path, runType);
             // Hands back the operation held by the auto pointer as a plain LegacyOperation.
             return operation.unsafePointer();
         }
@@ -221,7 +221,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.copyToComputerAsCSV(uids, path, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.copyToComputerAsCSV(uids, path, runType);
             return operation.unsafePointer();
         }
 
@@ -242,7 +242,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.exportAsVCard(uids, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.exportAsVCard(uids, runType);
             return operation.unsafePointer();
         }
 
@@ -263,7 +263,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.exportAsCSV(uids, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.exportAsCSV(uids, runType);
             return operation.unsafePointer();
         }
 
@@ -285,7 +285,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.copyToComputerAsXLS(uids, path, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.copyToComputerAsXLS(uids, path, runType);
             return operation.unsafePointer();
         }
 
@@ -303,7 +303,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.copyToDesktopContactApp(uids, path, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.copyToDesktopContactApp(uids, path, runType);
             return operation.unsafePointer();
         }
 
@@ -313,7 +313,7 @@ namespace CydaTra.Datasets.Contacts
 
         private LegacyOperation _Open(Contact contact, LegacyOperation.RunType runType)
         {
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.open(contact.Uid, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.open(contact.Uid, runType);
             return operation.unsafePointer();
         }
 
@@ -334,7 +334,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.open(uids, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.open(uids, runType);
             return operation.unsafePointer();
         }
 
@@ -360,7 +360,7 @@ namespace CydaTra.Datasets.Contacts
                     contact_vector.addObject(contact);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.copyToDevice(contact_vector, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.copyToDevice(contact_vector, runType);
             return operation.unsafePointer();
         }
 
@@ -371,7 +371,7 @@ namespace CydaTra.Datasets.Contacts
             if (data == null || data.Length == 0)
                 return null;
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.copyToDeviceFromVCardData(data, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.copyToDeviceFromVCardData(data, runType);
             return operation.unsafePointer();
         }
 
@@ -387,7 +387,7 @@ namespace CydaTra.Datasets.Contacts
                 uids.Add(contact.Uid);
             }
 
-            LegacyOperation_AutoPtr operation = NORSANEXContactManager.deleteFromDevice(uids, runType);
+            LegacyOperation_SafePointer operation = NORSANEXContactManager.deleteFromDevice(uids, runType);
             return operation.unsafePointer();
         }
         #endregion

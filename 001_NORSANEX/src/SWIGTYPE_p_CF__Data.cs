@@ -1,0 +1,21 @@
+namespace NORSANEX {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_CF__Data {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_CF__Data(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_CF__Data() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_CF__Data obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+}

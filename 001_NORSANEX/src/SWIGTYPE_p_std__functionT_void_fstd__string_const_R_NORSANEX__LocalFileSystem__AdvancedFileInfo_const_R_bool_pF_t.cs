@@ -1,0 +1,21 @@
+namespace NORSANEX {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_std__functionT_void_fstd__string_const_R_NORSANEX__LocalFileSystem__AdvancedFileInfo_const_R_bool_pF_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__functionT_void_fstd__string_const_R_NORSANEX__LocalFileSystem__AdvancedFileInfo_const_R_bool_pF_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__functionT_void_fstd__string_const_R_NORSANEX__LocalFileSystem__AdvancedFileInfo_const_R_bool_pF_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__functionT_void_fstd__string_const_R_NORSANEX__LocalFileSystem__AdvancedFileInfo_const_R_bool_pF_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+}
