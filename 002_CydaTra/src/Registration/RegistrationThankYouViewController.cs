@@ -64,7 +64,7 @@ public partial class RegistrationThankYouViewController : RegistrationContentVie
         base.ViewDidAppear();
         UpdateIcon();
         // Without an animation view the page still shows, only without confetti.
-        LottieSharp.WPF.LottieAnimationView lottieAnimationView = LottieHelper.CreateLottieAnimationView("Confettis", false);
+        LottieSharp.WPF.LottieAnimationView lottieAnimationView = LottieHelper.CreateLottieAnimationView("Confettis", false, Appearance);
         if (lottieAnimationView != null) {
             LottieAnimationView = lottieAnimationView;
             lottieAnimationView.HorizontalAlignment = HorizontalAlignment.Stretch;

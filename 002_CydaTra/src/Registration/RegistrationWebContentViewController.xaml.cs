@@ -168,7 +168,7 @@ namespace CydaTra.Registration {
                     return "An unexpected error occurred.";
                 case CoreWebView2WebErrorStatus.ValidAuthenticationCredentialsRequired:
                     return "User is prompted with a login, waiting on user action";
-                case CoreWebView2WebErrorStatus.ValidProxyAuthenticationCredentialsRequired:
+                case CoreWebView2WebErrorStatus.ValidProxyAuthenticationRequired:
                     return "User lacks proper authentication credentials for a proxy server.";
                 default:
                     return L10N.Localize("UnknownError_Info");

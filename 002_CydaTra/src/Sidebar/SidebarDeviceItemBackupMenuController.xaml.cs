@@ -3,7 +3,6 @@ using CydaTra.Datasets.BaseClasses;
 namespace CydaTra.Sidebar
 {
     using NORSANEX;
-    using DMFramework;
     using CydaTra.Datasets;
     using CydaTra.Datasets.Backups;
     using System.Windows;

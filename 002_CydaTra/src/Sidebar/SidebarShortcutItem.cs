@@ -2,7 +2,6 @@ using CydaTra.Datasets.BaseClasses;
 
 namespace CydaTra.Sidebar
 {
-    using DMFramework;
     using CydaTra.Datasets;
     using CydaTra.Datasets.Shortcuts;
 

@@ -8,8 +8,6 @@ using IMazing.Windows;
 
 using PrivaZa.iMazing.Resources.CA;
 
-using DMApp;
-using DMApp.Commands;
 
 namespace CydaTra.Datasets.DeviceInfo
 {

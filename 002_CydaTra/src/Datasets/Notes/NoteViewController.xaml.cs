@@ -22,7 +22,6 @@ using NORSANEX.Notifications;
 using TheArtOfDev.HtmlRenderer.PdfSharp;
 using PdfSharp;
 using PdfSharp.Pdf;
-using TheArtOfDev.HtmlRenderer.Core;
 
 using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;

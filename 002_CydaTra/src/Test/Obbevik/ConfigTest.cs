@@ -2,10 +2,6 @@ using System.Windows;
 
 using NORSANEX;
 
-using DMFramework;
-using DMFoundation.Tools;
-using DMFoundation.UI.Framework;
-using DMFoundation.UI.Data;
 
 
 namespace CydaTra.Test.Obbevik
