@@ -4,22 +4,14 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Media.Imaging;
 using DevMateKit.DMActivation.API;
 
 namespace DevMateKit.DMActivation.UI
 {
-    public class DMActivationWindow : Window
+    public class DMActivationWindow : DMWindow
     {
-        private readonly Image _IconImage = new Image { Width = 64, Height = 64, Margin = new Thickness(0, 0, 16, 0), VerticalAlignment = VerticalAlignment.Top };
         private readonly TextBox _LicenseKeyField = new TextBox { MinWidth = 320, Margin = new Thickness(0, 12, 0, 0) };
         private readonly TextBlock _MessageBlock = new TextBlock { TextWrapping = TextWrapping.Wrap, Margin = new Thickness(0, 8, 0, 0) };
-
-        public BitmapSource BigIconSource
-        {
-            get { return _IconImage.Source as BitmapSource; }
-            set { _IconImage.Source = value; }
-        }
 
         public bool ShowEnterActivationNumberScreenAtStart { get; set; }
 
@@ -31,10 +23,8 @@ namespace DevMateKit.DMActivation.UI
         {
         }
 
-        private DMActivationWindow(string title, string licenseKey)
+        private DMActivationWindow(string title, string licenseKey) : base("Activation")
         {
-            Title = "Activation";
-            SizeToContent = SizeToContent.WidthAndHeight;
             _LicenseKeyField.Text = licenseKey ?? "";
 
             var activateButton = new Button { Content = "Activate", MinWidth = 80, Margin = new Thickness(0, 0, 8, 0), IsDefault = true };
@@ -58,10 +48,7 @@ namespace DevMateKit.DMActivation.UI
             form.Children.Add(_MessageBlock);
             form.Children.Add(buttons);
 
-            var content = new DockPanel { Margin = new Thickness(20) };
-            content.Children.Add(_IconImage);
-            content.Children.Add(form);
-            Content = content;
+            SetForm(form);
 
             Loaded += (o, e) =>
             {

@@ -2,26 +2,14 @@
 // service is not here, so the text can be written but is not sent anywhere.
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Imaging;
 using DevMateKit.DMFeedback.API;
 
 namespace DevMateKit.DMFeedback.UI
 {
-    public class DMFeedbackWindow : Window
+    public class DMFeedbackWindow : DMWindow
     {
-        private readonly Image _IconImage = new Image { Width = 64, Height = 64, Margin = new Thickness(0, 0, 16, 0), VerticalAlignment = VerticalAlignment.Top };
-
-        public BitmapSource BigIconSource
+        public DMFeedbackWindow(FeedbackTypes type, string text) : base("Feedback")
         {
-            get { return _IconImage.Source as BitmapSource; }
-            set { _IconImage.Source = value; }
-        }
-
-        public DMFeedbackWindow(FeedbackTypes type, string text)
-        {
-            Title = "Feedback";
-            SizeToContent = SizeToContent.WidthAndHeight;
-
             var closeButton = new Button { Content = "Close", MinWidth = 80, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(0, 16, 0, 0), IsCancel = true };
             closeButton.Click += (o, e) => Close();
 
@@ -30,10 +18,7 @@ namespace DevMateKit.DMFeedback.UI
             form.Children.Add(new TextBox { Text = text ?? "", AcceptsReturn = true, TextWrapping = TextWrapping.Wrap, Width = 360, Height = 160, Margin = new Thickness(0, 12, 0, 0) });
             form.Children.Add(closeButton);
 
-            var content = new DockPanel { Margin = new Thickness(20) };
-            content.Children.Add(_IconImage);
-            content.Children.Add(form);
-            Content = content;
+            SetForm(form);
         }
     }
 }

@@ -2,21 +2,12 @@
 // is not here, so it reports that no update is available.
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Imaging;
 using DevMateKit.DMUpdates.RSS;
 
 namespace DevMateKit.DMUpdates.UI
 {
-    public class DMUpdatesWindow : Window
+    public class DMUpdatesWindow : DMWindow
     {
-        private readonly Image _IconImage = new Image { Width = 64, Height = 64, Margin = new Thickness(0, 0, 16, 0), VerticalAlignment = VerticalAlignment.Top };
-
-        public BitmapSource BigIconSource
-        {
-            get { return _IconImage.Source as BitmapSource; }
-            set { _IconImage.Source = value; }
-        }
-
         public DMUpdatesWindow() : this("No update is available.")
         {
         }
@@ -25,11 +16,8 @@ namespace DevMateKit.DMUpdates.UI
         {
         }
 
-        private DMUpdatesWindow(string message)
+        private DMUpdatesWindow(string message) : base("Updates")
         {
-            Title = "Updates";
-            SizeToContent = SizeToContent.WidthAndHeight;
-
             var closeButton = new Button { Content = "Close", MinWidth = 80, HorizontalAlignment = HorizontalAlignment.Right, Margin = new Thickness(0, 16, 0, 0), IsDefault = true, IsCancel = true };
             closeButton.Click += (o, e) => Close();
 
@@ -37,10 +25,7 @@ namespace DevMateKit.DMUpdates.UI
             form.Children.Add(new TextBlock { Text = message, MinWidth = 280 });
             form.Children.Add(closeButton);
 
-            var content = new DockPanel { Margin = new Thickness(20) };
-            content.Children.Add(_IconImage);
-            content.Children.Add(form);
-            Content = content;
+            SetForm(form);
         }
     }
 }
