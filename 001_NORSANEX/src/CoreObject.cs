@@ -35,6 +35,17 @@ public class CoreObject : BasicObject {
       base.Dispose();
     }
   }
+
+  #region CPP inline members
+
+  /// <summary>
+  /// The text of a StringObject (callers check that the object is one first); null for null.
+  /// </summary>
+  public static explicit operator string(CoreObject o) {
+    return (o == null) ? null : o.convertToType<StringObject>();
+  }
+
+  #endregion
 }
 
 }

@@ -201,7 +201,7 @@ namespace CydaTra.Shared
 				iTunes.SetEnvironmentPath();
 				Current.DispatcherUnhandledException += (o, e) => UnhandledException(e.Exception, "iMazing Error - Current Dispatcher Unhandled Exception");
 				AppDomain.CurrentDomain.UnhandledException += (o, e) => UnhandledException(e.ExceptionObject as Exception, "iMazing Error - Current Domain Unhandled Exception");
-				if(iTunes.Instance.CanUseCoreFoundation()) NativeException.setExceptionDelegate(Application.ExceptionDelegate);
+				if(iTunes.Instance.CanUseCoreFoundation()) NORSANEX.NativeException.setExceptionDelegate(Application.ExceptionDelegate);
 				// A false result means this process has already done its job (forwarded to a
 				// running copy, or only cleared the cache), so it exits before settings are
 				// migrated or any startup handlers are attached.
