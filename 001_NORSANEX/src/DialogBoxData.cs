@@ -278,7 +278,7 @@ public class DialogBoxData : CoreObject {
   /// Available space is signed and required space is unsigned, so callers must not assume one can
   /// be compared directly with the other.
   /// </summary>
-  public static bool checkAvailableSpace(string title, long availableSpace, ulong requiredSpace, FileSystemFormat fsFormat) {
+  public static bool checkAvailableSpace(string title, long availableSpace, ulong requiredSpace, LocalFileSystem.FileSystemFormat fsFormat) {
     bool ret = NORSANEXToolKitPINVOKE.DialogBoxData_checkAvailableSpace__SWIG_0(title, availableSpace, requiredSpace, (int)fsFormat);
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
     return ret;
