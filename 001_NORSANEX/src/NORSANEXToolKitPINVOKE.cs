@@ -217,6 +217,96 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_AMDeviceNotificationInfos")]
   public static extern IntPtr new_AMDeviceNotificationInfos();
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_SWIGUpcast")]
+  public static extern IntPtr Backup_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Backup")]
+  public static extern void delete_Backup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_displayName")]
+  public static extern string Backup_displayName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_deviceName")]
+  public static extern string Backup_deviceName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_deviceUDID")]
+  public static extern string Backup_deviceUDID(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_deviceOSVersion")]
+  public static extern IntPtr Backup_deviceOSVersion(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_iTunesBackupPath")]
+  public static extern string Backup_iTunesBackupPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_backupDeviceInfo")]
+  public static extern IntPtr Backup_backupDeviceInfo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_dataSets")]
+  public static extern uint Backup_dataSets(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_sizeOfDataset")]
+  public static extern ulong Backup_sizeOfDataset(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_encrypted")]
+  public static extern bool Backup_encrypted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_willBeEncrypted")]
+  public static extern bool Backup_willBeEncrypted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_linkedToDevice")]
+  public static extern bool Backup_linkedToDevice(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_isCurrentBackup")]
+  public static extern bool Backup_isCurrentBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_isPartialBackup")]
+  public static extern bool Backup_isPartialBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_shouldExists")]
+  public static extern bool Backup_shouldExists(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_cydaTraBackupVersion")]
+  public static extern int Backup_cydaTraBackupVersion(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_changePasswordASync")]
+  public static extern void Backup_changePasswordASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_removePasswordASync")]
+  public static extern void Backup_removePasswordASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_enableCloudBackupASync")]
+  public static extern void Backup_enableCloudBackupASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_disableCloudBackupASync")]
+  public static extern void Backup_disableCloudBackupASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_exportToFile")]
+  public static extern void Backup_exportToFile(HandleRef jarg1, string jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_exportToFolder")]
+  public static extern void Backup_exportToFolder(HandleRef jarg1, string jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_repairASync")]
+  public static extern void Backup_repairASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_DeleteASync")]
+  public static extern void Backup_DeleteASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_SaveToFileASync")]
+  public static extern void Backup_SaveToFileASync(HandleRef jarg1, string jarg2, bool jarg3, uint jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_restoreToDevice")]
+  public static extern IntPtr Backup_restoreToDevice(HandleRef jarg1, HandleRef jarg2, bool jarg3, bool jarg4, uint jarg5, HandleRef jarg6, string jarg7, string jarg8, bool jarg9);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_restoreToDevices")]
+  public static extern void Backup_restoreToDevices(HandleRef jarg1, HandleRef jarg2, bool jarg3, bool jarg4, uint jarg5, HandleRef jarg6, string jarg7, string jarg8, bool jarg9);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_cloneToDevice")]
+  public static extern IntPtr Backup_cloneToDevice(HandleRef jarg1, HandleRef jarg2, bool jarg3, bool jarg4, uint jarg5, HandleRef jarg6, string jarg7, string jarg8, bool jarg9);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_cloneToDevices")]
+  public static extern void Backup_cloneToDevices(HandleRef jarg1, HandleRef jarg2, bool jarg3, bool jarg4, uint jarg5, HandleRef jarg6, string jarg7, string jarg8, bool jarg9);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupItem_SWIGUpcast")]
   public static extern IntPtr BackupItem_SWIGUpcast(IntPtr jarg1);
 
@@ -1615,6 +1705,123 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ButtonData_Vector_ObjectSequence_filter")]
   public static extern void ButtonData_Vector_ObjectSequence_filter(HandleRef jarg1, HandleRef jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFBoolean_SWIGUpcast")]
+  public static extern IntPtr CFBoolean_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CFBoolean")]
+  public static extern void delete_CFBoolean(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_CFBoolean__SWIG_0")]
+  public static extern IntPtr new_CFBoolean__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_CFBoolean__SWIG_1")]
+  public static extern IntPtr new_CFBoolean__SWIG_1(bool jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFBoolean_GetValue")]
+  public static extern bool CFBoolean_GetValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFDictionary_SWIGUpcast")]
+  public static extern IntPtr CFDictionary_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CFDictionary")]
+  public static extern void delete_CFDictionary(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_CFDictionary__SWIG_0")]
+  public static extern IntPtr new_CFDictionary__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_CFDictionary__SWIG_1")]
+  public static extern IntPtr new_CFDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFDictionary_Count")]
+  public static extern uint CFDictionary_Count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFDictionary_PairAtIndex")]
+  public static extern IntPtr CFDictionary_PairAtIndex(HandleRef jarg1, uint jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFDictionary_AddValue")]
+  public static extern void CFDictionary_AddValue(HandleRef jarg1, string jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFDictionary_ValueForKey")]
+  public static extern IntPtr CFDictionary_ValueForKey(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFNumber_SWIGUpcast")]
+  public static extern IntPtr CFNumber_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CFNumber")]
+  public static extern void delete_CFNumber(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_CFNumber")]
+  public static extern IntPtr new_CFNumber(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFNumber_GetSignedLongLongValue")]
+  public static extern long CFNumber_GetSignedLongLongValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CFPair")]
+  public static extern void delete_CFPair(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFPair_GetKey")]
+  public static extern IntPtr CFPair_GetKey(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFPair_GetValue")]
+  public static extern IntPtr CFPair_GetValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFString_SWIGUpcast")]
+  public static extern IntPtr CFString_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CFString")]
+  public static extern void delete_CFString(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_CFString")]
+  public static extern IntPtr new_CFString(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFString_GetValue")]
+  public static extern string CFString_GetValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CFType")]
+  public static extern void delete_CFType(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFType_IsValid")]
+  public static extern bool CFType_IsValid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_SWIGUpcast")]
+  public static extern IntPtr CPPDatasetManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPDatasetManager")]
+  public static extern void delete_CPPDatasetManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyStatus_get")]
+  public static extern string CPPDatasetManager_NotificationInfoKeyStatus_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyMessage_get")]
+  public static extern string CPPDatasetManager_NotificationInfoKeyMessage_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyProgressPercent_get")]
+  public static extern string CPPDatasetManager_NotificationInfoKeyProgressPercent_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_SWIGUpcast")]
+  public static extern IntPtr CPPMediaPlaylist_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPMediaPlaylist")]
+  public static extern void delete_CPPMediaPlaylist(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_kind")]
+  public static extern int CPPMediaPlaylist_kind(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_name")]
+  public static extern string CPPMediaPlaylist_name(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaTrack_SWIGUpcast")]
+  public static extern IntPtr CPPMediaTrack_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPMediaTrack")]
+  public static extern void delete_CPPMediaTrack(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaTrack_kind")]
+  public static extern int CPPMediaTrack_kind(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaTrack_title")]
+  public static extern string CPPMediaTrack_title(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPMediaTrack_ObjectVector")]
   public static extern void delete_CPPMediaTrack_ObjectVector(HandleRef jarg1);
 
@@ -2149,6 +2356,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CalendarEvent_Vector_ObjectSequence")]
   public static extern void delete_CalendarEvent_Vector_ObjectSequence(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CalendarManager_SWIGUpcast")]
+  public static extern IntPtr CalendarManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CalendarManager")]
+  public static extern void delete_CalendarManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CalendarManager_copyToComputer")]
+  public static extern IntPtr CalendarManager_copyToComputer(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CalendarManager_exportAsCalendarEventsCSV")]
+  public static extern IntPtr CalendarManager_exportAsCalendarEventsCSV(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CalendarManager_exportAsCalendarEventsXLS")]
+  public static extern IntPtr CalendarManager_exportAsCalendarEventsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Calendar_ObjectVector")]
   public static extern void delete_Calendar_ObjectVector(HandleRef jarg1);
 
@@ -2199,6 +2421,72 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Calendar_ObjectVector_resize")]
   public static extern void Calendar_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_SWIGUpcast")]
+  public static extern IntPtr Call_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Call")]
+  public static extern void delete_Call(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Call")]
+  public static extern IntPtr new_Call();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_uid")]
+  public static extern long Call_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_callerName")]
+  public static extern string Call_callerName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_callerImageNamed")]
+  public static extern string Call_callerImageNamed(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_date")]
+  public static extern long Call_date(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_duration")]
+  public static extern long Call_duration(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_SWIGUpcast")]
+  public static extern IntPtr CallManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CallManager")]
+  public static extern void delete_CallManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_NotificationCallsUpdate_get")]
+  public static extern string CallManager_NotificationCallsUpdate_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_getCallsASync")]
+  public static extern void CallManager_getCallsASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_calls")]
+  public static extern IntPtr CallManager_calls(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_copyToComputer")]
+  public static extern IntPtr CallManager_copyToComputer(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_exportAsCSV")]
+  public static extern IntPtr CallManager_exportAsCSV(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_exportAsXLS")]
+  public static extern IntPtr CallManager_exportAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_open__SWIG_0")]
+  public static extern IntPtr CallManager_open__SWIG_0(HandleRef jarg1, long jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_open__SWIG_1")]
+  public static extern IntPtr CallManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Caller_SWIGUpcast")]
+  public static extern IntPtr Caller_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Caller")]
+  public static extern void delete_Caller(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Caller_name")]
+  public static extern string Caller_name(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Caller_imageNamed")]
+  public static extern string Caller_imageNamed(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Caller_ObjectVector")]
   public static extern void delete_Caller_ObjectVector(HandleRef jarg1);
@@ -2251,6 +2539,387 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Caller_ObjectVector_resize")]
   public static extern void Caller_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Config")]
+  public static extern void delete_Config(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_getInstance")]
+  public static extern IntPtr Config_getInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_defaultLibraryPath")]
+  public static extern string Config_defaultLibraryPath();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appID__SWIG_0")]
+  public static extern string Config_appID__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appID__SWIG_1")]
+  public static extern void Config_appID__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appName__SWIG_0")]
+  public static extern string Config_appName__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appName__SWIG_1")]
+  public static extern void Config_appName__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appVersion__SWIG_0")]
+  public static extern string Config_appVersion__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appVersion__SWIG_1")]
+  public static extern void Config_appVersion__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_trackingID__SWIG_0")]
+  public static extern string Config_trackingID__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_trackingID__SWIG_1")]
+  public static extern void Config_trackingID__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_lang__SWIG_0")]
+  public static extern string Config_lang__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_lang__SWIG_1")]
+  public static extern void Config_lang__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_langForDateTime__SWIG_0")]
+  public static extern string Config_langForDateTime__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_langForDateTime__SWIG_1")]
+  public static extern void Config_langForDateTime__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_tempFolder__SWIG_0")]
+  public static extern string Config_tempFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_tempFolder__SWIG_1")]
+  public static extern void Config_tempFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_cacheFolder__SWIG_0")]
+  public static extern string Config_cacheFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_cacheFolder__SWIG_1")]
+  public static extern void Config_cacheFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_prefFolder__SWIG_0")]
+  public static extern string Config_prefFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_prefFolder__SWIG_1")]
+  public static extern void Config_prefFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_resourcesFolder__SWIG_0")]
+  public static extern string Config_resourcesFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_resourcesFolder__SWIG_1")]
+  public static extern void Config_resourcesFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_imagesFolder__SWIG_0")]
+  public static extern string Config_imagesFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_imagesFolder__SWIG_1")]
+  public static extern void Config_imagesFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_toolKitResourceFolder__SWIG_0")]
+  public static extern string Config_toolKitResourceFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_toolKitResourceFolder__SWIG_1")]
+  public static extern void Config_toolKitResourceFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_libraryFolder__SWIG_0")]
+  public static extern string Config_libraryFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_libraryFolder__SWIG_1")]
+  public static extern void Config_libraryFolder__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesVersion__SWIG_0")]
+  public static extern string Config_iTunesVersion__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesVersion__SWIG_1")]
+  public static extern void Config_iTunesVersion__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesConfFile__SWIG_0")]
+  public static extern string Config_iTunesConfFile__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesConfFile__SWIG_1")]
+  public static extern void Config_iTunesConfFile__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesLibraryXMLFile__SWIG_0")]
+  public static extern string Config_iTunesLibraryXMLFile__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesLibraryXMLFile__SWIG_1")]
+  public static extern void Config_iTunesLibraryXMLFile__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_dataExportDelimiter__SWIG_0")]
+  public static extern string Config_dataExportDelimiter__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_dataExportDelimiter__SWIG_1")]
+  public static extern void Config_dataExportDelimiter__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyDomain__SWIG_0")]
+  public static extern string Config_proxyDomain__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyDomain__SWIG_1")]
+  public static extern void Config_proxyDomain__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appRegistered__SWIG_0")]
+  public static extern bool Config_appRegistered__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appRegistered__SWIG_1")]
+  public static extern void Config_appRegistered__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_trackingEnabled__SWIG_0")]
+  public static extern bool Config_trackingEnabled__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_trackingEnabled__SWIG_1")]
+  public static extern void Config_trackingEnabled__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_isAgent__SWIG_0")]
+  public static extern bool Config_isAgent__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_isAgent__SWIG_1")]
+  public static extern void Config_isAgent__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_darkModeEnabled__SWIG_0")]
+  public static extern bool Config_darkModeEnabled__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_darkModeEnabled__SWIG_1")]
+  public static extern void Config_darkModeEnabled__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_presentationModeEnabled__SWIG_0")]
+  public static extern bool Config_presentationModeEnabled__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_presentationModeEnabled__SWIG_1")]
+  public static extern void Config_presentationModeEnabled__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_doNotRemoveTempFolder__SWIG_0")]
+  public static extern bool Config_doNotRemoveTempFolder__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_doNotRemoveTempFolder__SWIG_1")]
+  public static extern void Config_doNotRemoveTempFolder__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_displayAlliOSApps__SWIG_0")]
+  public static extern bool Config_displayAlliOSApps__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_displayAlliOSApps__SWIG_1")]
+  public static extern void Config_displayAlliOSApps__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_contactExportAsSingleVCard__SWIG_0")]
+  public static extern bool Config_contactExportAsSingleVCard__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_contactExportAsSingleVCard__SWIG_1")]
+  public static extern void Config_contactExportAsSingleVCard__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_clearCacheFolderOnQuit__SWIG_0")]
+  public static extern bool Config_clearCacheFolderOnQuit__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_clearCacheFolderOnQuit__SWIG_1")]
+  public static extern void Config_clearCacheFolderOnQuit__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_forgetDevicesAndPairingRecordsOnQuit__SWIG_0")]
+  public static extern bool Config_forgetDevicesAndPairingRecordsOnQuit__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_forgetDevicesAndPairingRecordsOnQuit__SWIG_1")]
+  public static extern void Config_forgetDevicesAndPairingRecordsOnQuit__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_ignoreWiFiConnections__SWIG_0")]
+  public static extern bool Config_ignoreWiFiConnections__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_ignoreWiFiConnections__SWIG_1")]
+  public static extern void Config_ignoreWiFiConnections__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_wakeUpDevicesViaWiFiAtLaunch__SWIG_0")]
+  public static extern bool Config_wakeUpDevicesViaWiFiAtLaunch__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_wakeUpDevicesViaWiFiAtLaunch__SWIG_1")]
+  public static extern void Config_wakeUpDevicesViaWiFiAtLaunch__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_automaticallyEnableWiFiConnectionWhenConnectingNewDevices__SWIG_0")]
+  public static extern bool Config_automaticallyEnableWiFiConnectionWhenConnectingNewDevices__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_automaticallyEnableWiFiConnectionWhenConnectingNewDevices__SWIG_1")]
+  public static extern void Config_automaticallyEnableWiFiConnectionWhenConnectingNewDevices__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_isiTunesAutomaticDeviceBackupsDisabled__SWIG_0")]
+  public static extern bool Config_isiTunesAutomaticDeviceBackupsDisabled__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_isiTunesAutomaticDeviceBackupsDisabled__SWIG_1")]
+  public static extern void Config_isiTunesAutomaticDeviceBackupsDisabled__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_isiTunesDontAutomaticallySyncIPods__SWIG_0")]
+  public static extern bool Config_isiTunesDontAutomaticallySyncIPods__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_isiTunesDontAutomaticallySyncIPods__SWIG_1")]
+  public static extern void Config_isiTunesDontAutomaticallySyncIPods__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_manageVPPLicensesAutomatically__SWIG_0")]
+  public static extern bool Config_manageVPPLicensesAutomatically__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_manageVPPLicensesAutomatically__SWIG_1")]
+  public static extern void Config_manageVPPLicensesAutomatically__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_storeIPSWFilesInLibrary__SWIG_0")]
+  public static extern bool Config_storeIPSWFilesInLibrary__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_storeIPSWFilesInLibrary__SWIG_1")]
+  public static extern void Config_storeIPSWFilesInLibrary__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesLibraryMatchingMode__SWIG_0")]
+  public static extern int Config_iTunesLibraryMatchingMode__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesLibraryMatchingMode__SWIG_1")]
+  public static extern void Config_iTunesLibraryMatchingMode__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_photoExportFormat__SWIG_0")]
+  public static extern int Config_photoExportFormat__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_photoExportFormat__SWIG_1")]
+  public static extern void Config_photoExportFormat__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_videoExportFormat__SWIG_0")]
+  public static extern int Config_videoExportFormat__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_videoExportFormat__SWIG_1")]
+  public static extern void Config_videoExportFormat__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_photoExportQuality__SWIG_0")]
+  public static extern int Config_photoExportQuality__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_photoExportQuality__SWIG_1")]
+  public static extern void Config_photoExportQuality__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_videoExportQuality__SWIG_0")]
+  public static extern int Config_videoExportQuality__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_videoExportQuality__SWIG_1")]
+  public static extern void Config_videoExportQuality__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyType__SWIG_0")]
+  public static extern int Config_proxyType__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyType__SWIG_1")]
+  public static extern void Config_proxyType__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyPort__SWIG_0")]
+  public static extern int Config_proxyPort__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyPort__SWIG_1")]
+  public static extern void Config_proxyPort__SWIG_1(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyLogin")]
+  public static extern string Config_proxyLogin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_proxyPassword")]
+  public static extern string Config_proxyPassword(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_setProxyAuthentication")]
+  public static extern void Config_setProxyAuthentication(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_maxSimultaneousDownloads__SWIG_0")]
+  public static extern ulong Config_maxSimultaneousDownloads__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_maxSimultaneousDownloads__SWIG_1")]
+  public static extern void Config_maxSimultaneousDownloads__SWIG_1(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_defaultBackupRootPath")]
+  public static extern string Config_defaultBackupRootPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_logFolder")]
+  public static extern string Config_logFolder(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_iTunesLibraryMediaFolder")]
+  public static extern string Config_iTunesLibraryMediaFolder(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_uuid")]
+  public static extern string Config_uuid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_accountEmail")]
+  public static extern string Config_accountEmail(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_licenseTotalQuantity")]
+  public static extern uint Config_licenseTotalQuantity(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_licenseAvailableQuantity")]
+  public static extern uint Config_licenseAvailableQuantity(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_getDatasetRemainingItems")]
+  public static extern ulong Config_getDatasetRemainingItems(HandleRef jarg1, string jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_boolPrefForKey__SWIG_0")]
+  public static extern bool Config_boolPrefForKey__SWIG_0(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_boolPrefForKey__SWIG_1")]
+  public static extern void Config_boolPrefForKey__SWIG_1(HandleRef jarg1, string jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_stringPrefForKey__SWIG_0")]
+  public static extern string Config_stringPrefForKey__SWIG_0(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_stringPrefForKey__SWIG_1")]
+  public static extern void Config_stringPrefForKey__SWIG_1(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SWIGUpcast")]
+  public static extern IntPtr Contact_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Contact")]
+  public static extern void delete_Contact(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_contactsFromVCardFile")]
+  public static extern IntPtr Contact_contactsFromVCardFile(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_uid")]
+  public static extern long Contact_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_kind")]
+  public static extern int Contact_kind(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_prefix")]
+  public static extern string Contact_prefix(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_firstName")]
+  public static extern string Contact_firstName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_middleName")]
+  public static extern string Contact_middleName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_lastName")]
+  public static extern string Contact_lastName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_suffix")]
+  public static extern string Contact_suffix(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_firstPhonetic")]
+  public static extern string Contact_firstPhonetic(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_middlePhonetic")]
+  public static extern string Contact_middlePhonetic(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_lastPhonetic")]
+  public static extern string Contact_lastPhonetic(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_nickname")]
+  public static extern string Contact_nickname(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_organization")]
+  public static extern string Contact_organization(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_department")]
+  public static extern string Contact_department(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_jobTitle")]
+  public static extern string Contact_jobTitle(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_displayedFirstName")]
+  public static extern string Contact_displayedFirstName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_phone")]
+  public static extern string Contact_phone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_imagePath")]
+  public static extern string Contact_imagePath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_note")]
+  public static extern string Contact_note(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_birthday")]
+  public static extern long Contact_birthday(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_details")]
+  public static extern IntPtr Contact_details(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_SWIGUpcast")]
   public static extern IntPtr ContactDetail_SWIGUpcast(IntPtr jarg1);
 
@@ -2301,6 +2970,57 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_username")]
   public static extern string ContactDetail_username(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ContactDetail_ObjectVector")]
+  public static extern void delete_ContactDetail_ObjectVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_NotFound_get")]
+  public static extern ulong ContactDetail_ObjectVector_NotFound_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ContactDetail_ObjectVector__SWIG_0")]
+  public static extern IntPtr new_ContactDetail_ObjectVector__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ContactDetail_ObjectVector__SWIG_1")]
+  public static extern IntPtr new_ContactDetail_ObjectVector__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_count")]
+  public static extern ulong ContactDetail_ObjectVector_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_containsObject")]
+  public static extern bool ContactDetail_ObjectVector_containsObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_indexOfObject")]
+  public static extern ulong ContactDetail_ObjectVector_indexOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_indexesOfObject")]
+  public static extern IntPtr ContactDetail_ObjectVector_indexesOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_objectAtIndex")]
+  public static extern IntPtr ContactDetail_ObjectVector_objectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_firstObject")]
+  public static extern IntPtr ContactDetail_ObjectVector_firstObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_lastObject")]
+  public static extern IntPtr ContactDetail_ObjectVector_lastObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_addObject")]
+  public static extern void ContactDetail_ObjectVector_addObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_removeObjectAtIndex")]
+  public static extern void ContactDetail_ObjectVector_removeObjectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_insertObjectAtIndex")]
+  public static extern void ContactDetail_ObjectVector_insertObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_replaceObjectAtIndex")]
+  public static extern void ContactDetail_ObjectVector_replaceObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_removeAllObjects")]
+  public static extern void ContactDetail_ObjectVector_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_ObjectVector_resize")]
+  public static extern void ContactDetail_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactGroup_SWIGUpcast")]
   public static extern IntPtr ContactGroup_SWIGUpcast(IntPtr jarg1);
@@ -2788,6 +3508,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactOperationImportInContactDesktopAppData_SafePointer_isNotNull")]
   public static extern bool ContactOperationImportInContactDesktopAppData_SafePointer_isNotNull(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactStore_SWIGUpcast")]
+  public static extern IntPtr ContactStore_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ContactStore")]
+  public static extern void delete_ContactStore(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactStore_uid")]
+  public static extern long ContactStore_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactStore_name")]
+  public static extern string ContactStore_name(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactStore_kind")]
+  public static extern int ContactStore_kind(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactStore_ObjectVector_SWIGUpcast")]
   public static extern IntPtr ContactStore_ObjectVector_SWIGUpcast(IntPtr jarg1);
 
@@ -3201,6 +3936,312 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileOperation_stop")]
   public static extern void DatasetMobileOperation_stop(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetOperation_SWIGUpcast")]
+  public static extern IntPtr DatasetOperation_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_DatasetOperation")]
+  public static extern void delete_DatasetOperation(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetOperation_start")]
+  public static extern void DatasetOperation_start(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetOperation_stop")]
+  public static extern void DatasetOperation_stop(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_DateTime")]
+  public static extern void delete_DateTime(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_DeletePool")]
+  public static extern void delete_DeletePool(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeletePool_sharedInstance")]
+  public static extern IntPtr DeletePool_sharedInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeletePool_stop")]
+  public static extern void DeletePool_stop(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_SWIGUpcast")]
+  public static extern IntPtr Device_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Device")]
+  public static extern void delete_Device(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_NotificationDeviceInfosRefresh_get")]
+  public static extern string Device_NotificationDeviceInfosRefresh_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_uid")]
+  public static extern string Device_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_udid")]
+  public static extern string Device_udid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_name")]
+  public static extern string Device_name(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_displayName")]
+  public static extern string Device_displayName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_description")]
+  public static extern string Device_description(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_fullTextIndex")]
+  public static extern string Device_fullTextIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_iconPath")]
+  public static extern string Device_iconPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_productType")]
+  public static extern string Device_productType(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_model")]
+  public static extern string Device_model(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_serialNumber")]
+  public static extern string Device_serialNumber(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_osName")]
+  public static extern string Device_osName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_osVersion")]
+  public static extern IntPtr Device_osVersion(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_newOSUpdateAvailable")]
+  public static extern string Device_newOSUpdateAvailable(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_type")]
+  public static extern int Device_type(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_kind")]
+  public static extern int Device_kind(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_reachabilityStatus")]
+  public static extern int Device_reachabilityStatus(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_status")]
+  public static extern int Device_status(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_state")]
+  public static extern int Device_state(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_interfaceType")]
+  public static extern int Device_interfaceType(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_elementSet")]
+  public static extern uint Device_elementSet(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_featureSet")]
+  public static extern uint Device_featureSet(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_timeLastConnection")]
+  public static extern long Device_timeLastConnection(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_currentScreenshot")]
+  public static extern string Device_currentScreenshot(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_liveScreenshot")]
+  public static extern string Device_liveScreenshot(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_homeScreenPath")]
+  public static extern string Device_homeScreenPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_lockScreenPath")]
+  public static extern string Device_lockScreenPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_screenRect__SWIG_0")]
+  public static extern IntPtr Device_screenRect__SWIG_0(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_screenRect__SWIG_1")]
+  public static extern IntPtr Device_screenRect__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_totalDiskSpace")]
+  public static extern ulong Device_totalDiskSpace(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_availableDiskSpace")]
+  public static extern ulong Device_availableDiskSpace(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_purgeableDiskSpace")]
+  public static extern ulong Device_purgeableDiskSpace(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_totalSystemCapacity")]
+  public static extern ulong Device_totalSystemCapacity(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_audioDiskUsage")]
+  public static extern ulong Device_audioDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_audioPurgeableSize")]
+  public static extern ulong Device_audioPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_videoDiskUsage")]
+  public static extern ulong Device_videoDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_videoPurgeableSize")]
+  public static extern ulong Device_videoPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_podcastDiskUsage")]
+  public static extern ulong Device_podcastDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_podcastPurgeableSize")]
+  public static extern ulong Device_podcastPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_photosDiskUsage")]
+  public static extern ulong Device_photosDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_photosPurgeableSize")]
+  public static extern ulong Device_photosPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_appsDiskUsage")]
+  public static extern ulong Device_appsDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_appsPurgeableSize")]
+  public static extern ulong Device_appsPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_booksDiskUsage")]
+  public static extern ulong Device_booksDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_booksPurgeableSize")]
+  public static extern ulong Device_booksPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_documentsAndDataDiskUsage")]
+  public static extern ulong Device_documentsAndDataDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_documentsAndDataPurgeableSize")]
+  public static extern ulong Device_documentsAndDataPurgeableSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_logsDiskUsage")]
+  public static extern ulong Device_logsDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_otherDiskUsage")]
+  public static extern ulong Device_otherDiskUsage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_refreshDeviceInfos__SWIG_0")]
+  public static extern bool Device_refreshDeviceInfos__SWIG_0(HandleRef jarg1, bool jarg2, bool jarg3, bool jarg4, HandleRef jarg5);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_refreshDeviceInfos__SWIG_1")]
+  public static extern bool Device_refreshDeviceInfos__SWIG_1(HandleRef jarg1, bool jarg2, bool jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_refreshDeviceInfosASync")]
+  public static extern void Device_refreshDeviceInfosASync(HandleRef jarg1, bool jarg2, bool jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_deviceInfos")]
+  public static extern IntPtr Device_deviceInfos(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_deviceAdvancedInfos")]
+  public static extern IntPtr Device_deviceAdvancedInfos(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_forget")]
+  public static extern void Device_forget(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_mediaManager")]
+  public static extern IntPtr Device_mediaManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_storageManager")]
+  public static extern IntPtr Device_storageManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_storagePhotoLibraryManager")]
+  public static extern IntPtr Device_storagePhotoLibraryManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_DeviceFromNORSANEXObject")]
+  public static extern IntPtr Device_DeviceFromNORSANEXObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_SWIGUpcast")]
+  public static extern IntPtr DeviceAction_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_DeviceAction")]
+  public static extern void delete_DeviceAction(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_actions")]
+  public static extern IntPtr DeviceAction_actions(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_quickActions")]
+  public static extern IntPtr DeviceAction_quickActions(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_title")]
+  public static extern string DeviceAction_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_subtitle")]
+  public static extern string DeviceAction_subtitle(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_iconName")]
+  public static extern string DeviceAction_iconName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_colorIconName")]
+  public static extern string DeviceAction_colorIconName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_hasBadge")]
+  public static extern bool DeviceAction_hasBadge(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_isSeparator")]
+  public static extern bool DeviceAction_isSeparator(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_isQuickAction")]
+  public static extern bool DeviceAction_isQuickAction(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_isAllowedOnMultipleDevices")]
+  public static extern bool DeviceAction_isAllowedOnMultipleDevices(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_isDestructive")]
+  public static extern bool DeviceAction_isDestructive(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_notInTools")]
+  public static extern bool DeviceAction_notInTools(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_matches")]
+  public static extern bool DeviceAction_matches(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_executeASync")]
+  public static extern void DeviceAction_executeASync(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_DeviceAction_ObjectVector")]
+  public static extern void delete_DeviceAction_ObjectVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_NotFound_get")]
+  public static extern ulong DeviceAction_ObjectVector_NotFound_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_DeviceAction_ObjectVector__SWIG_0")]
+  public static extern IntPtr new_DeviceAction_ObjectVector__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_DeviceAction_ObjectVector__SWIG_1")]
+  public static extern IntPtr new_DeviceAction_ObjectVector__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_count")]
+  public static extern ulong DeviceAction_ObjectVector_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_containsObject")]
+  public static extern bool DeviceAction_ObjectVector_containsObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_indexOfObject")]
+  public static extern ulong DeviceAction_ObjectVector_indexOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_indexesOfObject")]
+  public static extern IntPtr DeviceAction_ObjectVector_indexesOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_objectAtIndex")]
+  public static extern IntPtr DeviceAction_ObjectVector_objectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_firstObject")]
+  public static extern IntPtr DeviceAction_ObjectVector_firstObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_lastObject")]
+  public static extern IntPtr DeviceAction_ObjectVector_lastObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_addObject")]
+  public static extern void DeviceAction_ObjectVector_addObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_removeObjectAtIndex")]
+  public static extern void DeviceAction_ObjectVector_removeObjectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_insertObjectAtIndex")]
+  public static extern void DeviceAction_ObjectVector_insertObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_replaceObjectAtIndex")]
+  public static extern void DeviceAction_ObjectVector_replaceObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_removeAllObjects")]
+  public static extern void DeviceAction_ObjectVector_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_ObjectVector_resize")]
+  public static extern void DeviceAction_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceManager_SWIGUpcast")]
   public static extern IntPtr DeviceManager_SWIGUpcast(IntPtr jarg1);
@@ -4461,6 +5502,36 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_Vector_ObjectSequence_filter")]
   public static extern void INoteDocument_Vector_ObjectSequence_filter(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_InfoValue")]
+  public static extern void delete_InfoValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue")]
+  public static extern IntPtr new_InfoValue(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValue")]
+  public static extern string InfoValue_stringValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_boolValue")]
+  public static extern bool InfoValue_boolValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_int64Value")]
+  public static extern long InfoValue_int64Value(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_uint64Value")]
+  public static extern ulong InfoValue_uint64Value(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_objectValue")]
+  public static extern IntPtr InfoValue_objectValue(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_listCount")]
+  public static extern uint InfoValue_listCount(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_listValueAt")]
+  public static extern IntPtr InfoValue_listValueAt(HandleRef jarg1, uint jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValueOr")]
+  public static extern string InfoValue_stringValueOr(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_ContactGroup_Map")]
   public static extern void delete_Int64_ContactGroup_Map(HandleRef jarg1);
@@ -5839,6 +6910,48 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LibraryManager_setNewerImportediTunesLibraryAppTime")]
   public static extern void LibraryManager_setNewerImportediTunesLibraryAppTime(HandleRef jarg1, long jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_LicensingHelper")]
+  public static extern void delete_LicensingHelper(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_VerifyLicenseAndShowTrialScreen")]
+  public static extern int LicensingHelper_VerifyLicenseAndShowTrialScreen(HandleRef jarg1, string jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_ActivateWithLicenseCode")]
+  public static extern void LicensingHelper_ActivateWithLicenseCode(string jarg1, string jarg2, string jarg3, bool jarg4, bool jarg5);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_DeactivateLicense")]
+  public static extern void LicensingHelper_DeactivateLicense();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_CancelSubscription")]
+  public static extern void LicensingHelper_CancelSubscription();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_UpdateSubscriptionPaymentMethod")]
+  public static extern void LicensingHelper_UpdateSubscriptionPaymentMethod();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_SendManageLicenseLinkViaEmail")]
+  public static extern void LicensingHelper_SendManageLicenseLinkViaEmail();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_ViewSubscriptionInfo")]
+  public static extern void LicensingHelper_ViewSubscriptionInfo();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_ShowLicenseLinkedDevices")]
+  public static extern void LicensingHelper_ShowLicenseLinkedDevices();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_IsJSONOrderValid")]
+  public static extern bool LicensingHelper_IsJSONOrderValid(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_GetLicenseLinkedDevicesWithDetails")]
+  public static extern IntPtr LicensingHelper_GetLicenseLinkedDevicesWithDetails(out IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_GetStoreURLForBrowser")]
+  public static extern string LicensingHelper_GetStoreURLForBrowser(string jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_ThankYouPageURL")]
+  public static extern string LicensingHelper_ThankYouPageURL(string jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LicensingHelper_GetAccountURL")]
+  public static extern string LicensingHelper_GetAccountURL();
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocalFSManager_SWIGUpcast")]
   public static extern IntPtr LocalFSManager_SWIGUpcast(IntPtr jarg1);
 
@@ -6462,6 +7575,108 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocalizationManager_fileProvider")]
   public static extern void LocalizationManager_fileProvider(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_Phone_get")]
+  public static extern string LocationScheme_Phone_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_Books_get")]
+  public static extern string LocationScheme_Books_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_Safari_get")]
+  public static extern string LocationScheme_Safari_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_AppsSection_get")]
+  public static extern string LocationScheme_AppsSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_AudioBooksDataSet_get")]
+  public static extern string LocationScheme_AudioBooksDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_BooksDataSet_get")]
+  public static extern string LocationScheme_BooksDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_CalendarsDataSet_get")]
+  public static extern string LocationScheme_CalendarsDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_CallsDataSet_get")]
+  public static extern string LocationScheme_CallsDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_CameraRollDataSet_get")]
+  public static extern string LocationScheme_CameraRollDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_ContactsDataSet_get")]
+  public static extern string LocationScheme_ContactsDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_DeviceSection_get")]
+  public static extern string LocationScheme_DeviceSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_FileAppSection_get")]
+  public static extern string LocationScheme_FileAppSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_FilesDataSet_get")]
+  public static extern string LocationScheme_FilesDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_MessagesDataSet_get")]
+  public static extern string LocationScheme_MessagesDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_MoviesDataSet_get")]
+  public static extern string LocationScheme_MoviesDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_MusicAndVideoSection_get")]
+  public static extern string LocationScheme_MusicAndVideoSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_MusicDataSet_get")]
+  public static extern string LocationScheme_MusicDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_NotesDataSet_get")]
+  public static extern string LocationScheme_NotesDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_PhotosDataSet_get")]
+  public static extern string LocationScheme_PhotosDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_PodcastsDataSet_get")]
+  public static extern string LocationScheme_PodcastsDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_ProfilesDataSet_get")]
+  public static extern string LocationScheme_ProfilesDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_RingtonesDataSet_get")]
+  public static extern string LocationScheme_RingtonesDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_SafariBookmarkDataSet_get")]
+  public static extern string LocationScheme_SafariBookmarkDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_SafariHistoryDataSet_get")]
+  public static extern string LocationScheme_SafariHistoryDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_SafariReadingListDataSet_get")]
+  public static extern string LocationScheme_SafariReadingListDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_ShortcutsSection_get")]
+  public static extern string LocationScheme_ShortcutsSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_StorageSection_get")]
+  public static extern string LocationScheme_StorageSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_VideoDataSection_get")]
+  public static extern string LocationScheme_VideoDataSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_VoiceMailsDataSet_get")]
+  public static extern string LocationScheme_VoiceMailsDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_VoiceMemosDataSet_get")]
+  public static extern string LocationScheme_VoiceMemosDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_WhatsAppDataSet_get")]
+  public static extern string LocationScheme_WhatsAppDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_WhatsAppSMBDataSet_get")]
+  public static extern string LocationScheme_WhatsAppSMBDataSet_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LocationScheme_iCloudSection_get")]
+  public static extern string LocationScheme_iCloudSection_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Lockable")]
+  public static extern void delete_Lockable(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MBDBProcessor")]
   public static extern void delete_MBDBProcessor(HandleRef jarg1);
@@ -7846,6 +9061,54 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaTrack_Vector_ObjectSequence")]
   public static extern void delete_MediaTrack_Vector_ObjectSequence(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_SWIGUpcast")]
+  public static extern IntPtr MessageBase_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase")]
+  public static extern void delete_MessageBase(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_kind")]
+  public static extern int MessageBase_kind(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_date")]
+  public static extern long MessageBase_date(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_text")]
+  public static extern string MessageBase_text(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_textFontSize")]
+  public static extern double MessageBase_textFontSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_replyToText")]
+  public static extern string MessageBase_replyToText(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_senderContact")]
+  public static extern string MessageBase_senderContact(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_senderID")]
+  public static extern string MessageBase_senderID(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_url")]
+  public static extern string MessageBase_url(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_mediaBackupPath")]
+  public static extern string MessageBase_mediaBackupPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_mediaThumbBackupPath")]
+  public static extern string MessageBase_mediaThumbBackupPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_mediaCachePath")]
+  public static extern string MessageBase_mediaCachePath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_mediaMapLatitude")]
+  public static extern double MessageBase_mediaMapLatitude(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_mediaMapLongitude")]
+  public static extern double MessageBase_mediaMapLongitude(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isKindExportableAttachment")]
+  public static extern bool MessageBase_isKindExportableAttachment(HandleRef jarg1, bool jarg2, bool jarg3);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase_ObjectVector")]
   public static extern void delete_MessageBase_ObjectVector(HandleRef jarg1);
 
@@ -7920,6 +9183,51 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_SafePointer_isNotNull")]
   public static extern bool MessageBase_SafePointer_isNotNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_SWIGUpcast")]
+  public static extern IntPtr MessageManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageManager")]
+  public static extern void delete_MessageManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_NotificationMessagesUpdate_get")]
+  public static extern string MessageManager_NotificationMessagesUpdate_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_getMessagesASync")]
+  public static extern void MessageManager_getMessagesASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_messages")]
+  public static extern IntPtr MessageManager_messages(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_exportAsHTML")]
+  public static extern IntPtr MessageManager_exportAsHTML(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_exportAsText")]
+  public static extern IntPtr MessageManager_exportAsText(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_exportAsCSV")]
+  public static extern IntPtr MessageManager_exportAsCSV(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_copyToComputerAsText")]
+  public static extern IntPtr MessageManager_copyToComputerAsText(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_copyToComputerAsCSV")]
+  public static extern IntPtr MessageManager_copyToComputerAsCSV(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_copyAttachmentsToComputer")]
+  public static extern IntPtr MessageManager_copyAttachmentsToComputer(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_open__SWIG_0")]
+  public static extern IntPtr MessageManager_open__SWIG_0(HandleRef jarg1, long jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_open__SWIG_1")]
+  public static extern IntPtr MessageManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_checkTrialModeMaxItemsExceeded")]
+  public static extern ulong MessageManager_checkTrialModeMaxItemsExceeded(HandleRef jarg1, ulong jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_setDatasetRemainingItems")]
+  public static extern void MessageManager_setDatasetRemainingItems(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessagePiece_ObjectVector")]
   public static extern void delete_MessagePiece_ObjectVector(HandleRef jarg1);
@@ -8131,6 +9439,24 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Message_Vector_ObjectSequence_filter")]
   public static extern void Message_Vector_ObjectSequence_filter(HandleRef jarg1, HandleRef jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_SWIGUpcast")]
+  public static extern IntPtr MessagingDatasetManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessagingDatasetManager")]
+  public static extern void delete_MessagingDatasetManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_getSuffixFor")]
+  public static extern string MessagingDatasetManager_getSuffixFor(int jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_buildLabelForMissingMedia")]
+  public static extern string MessagingDatasetManager_buildLabelForMissingMedia(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_latestMessageDate")]
+  public static extern long MessagingDatasetManager_latestMessageDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_oldestMessageDate")]
+  public static extern long MessagingDatasetManager_oldestMessageDate(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MimeType")]
   public static extern void delete_MimeType(HandleRef jarg1);
 
@@ -8271,6 +9597,57 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MobileSyncManager_ErrorCodeMobileSyncDeviceNotReady_get")]
   public static extern int MobileSyncManager_ErrorCodeMobileSyncDeviceNotReady_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_SWIGUpcast")]
+  public static extern IntPtr ModernDatasetManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ModernDatasetManager")]
+  public static extern void delete_ModernDatasetManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_locationScheme")]
+  public static extern string ModernDatasetManager_locationScheme(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_loadState")]
+  public static extern int ModernDatasetManager_loadState(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_loadType")]
+  public static extern int ModernDatasetManager_loadType(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_requestStop")]
+  public static extern void ModernDatasetManager_requestStop(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_removeCallbacks")]
+  public static extern void ModernDatasetManager_removeCallbacks(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldReloadData")]
+  public static extern bool ModernDatasetManager_shouldReloadData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldPerformFullBackup")]
+  public static extern void ModernDatasetManager_shouldPerformFullBackup(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldDisplayPartialBackupScreen")]
+  public static extern bool ModernDatasetManager_shouldDisplayPartialBackupScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldDisplayBackupRefreshScreen")]
+  public static extern bool ModernDatasetManager_shouldDisplayBackupRefreshScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh")]
+  public static extern bool ModernDatasetManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreen")]
+  public static extern bool ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreenWhenUserClicksRefresh")]
+  public static extern bool ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreenWhenUserClicksRefresh(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_itemsVector")]
+  public static extern IntPtr ModernDatasetManager_itemsVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_load")]
+  public static extern IntPtr ModernDatasetManager_load(HandleRef jarg1, ModernDatasetManager.LoadCallback.CSCallback jarg2, ModernDatasetManager.LoadCallback.CSCallback jarg3, ModernDatasetManager.LoadCallback.CSCallback jarg4, int jarg5);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_refresh")]
+  public static extern IntPtr ModernDatasetManager_refresh(HandleRef jarg1, ModernDatasetManager.LoadCallback.CSCallback jarg2, ModernDatasetManager.LoadCallback.CSCallback jarg3, ModernDatasetManager.LoadCallback.CSCallback jarg4, int jarg5);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ModernDatasetManager_LoadCallback_Group_PIMPL")]
   public static extern void delete_ModernDatasetManager_LoadCallback_Group_PIMPL(HandleRef jarg1);
@@ -8473,6 +9850,87 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Vector_Remove")]
   public static extern bool Int64_Vector_Remove(HandleRef jarg1, long jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_PHOTOS_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_PHOTOS_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_MESSAGES_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_MESSAGES_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_WHATSAPP_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_WHATSAPP_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_MEDIA_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_MEDIA_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_BOOKS_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_BOOKS_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_VOICEMEMOS_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_VOICEMEMOS_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_CALENDARS_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_CALENDARS_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_CONTACTS_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_CONTACTS_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_SAFARI_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_SAFARI_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_NOTES_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_NOTES_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_CALLHISTORY_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_CALLHISTORY_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_VOICEMAIL_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_VOICEMAIL_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_FILES_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_FILES_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_TRIAL_MODE_MAX_BACKUPFILES_COPY_get")]
+  public static extern int TRIAL_MODE_MAX_BACKUPFILES_COPY_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_bytesToHumanReadable")]
+  public static extern string bytesToHumanReadable(ulong jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_formatStringForPath__SWIG_0")]
+  public static extern string formatStringForPath__SWIG_0(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_formatStringForPath__SWIG_1")]
+  public static extern string formatStringForPath__SWIG_1(string jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_volumeName")]
+  public static extern string volumeName(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_md5")]
+  public static extern string md5(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_loadITLocalTracks")]
+  public static extern void loadITLocalTracks(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_loadFaviconFromCache")]
+  public static extern string loadFaviconFromCache(string jarg1, ref bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_downloadFavicon")]
+  public static extern string downloadFavicon(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_loadReadingListFromCache")]
+  public static extern bool loadReadingListFromCache(string jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_downloadReadingListData")]
+  public static extern bool downloadReadingListData(string jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_setResizeCallback")]
+  public static extern void setResizeCallback(ImageResizeDelegate jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_IsLegacyOperationBridge")]
+  public static extern bool IsLegacyOperationBridge(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperationBridgeEndedWithoutProperStart")]
+  public static extern bool LegacyOperationBridgeEndedWithoutProperStart(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_NativeException")]
   public static extern void delete_NativeException(HandleRef jarg1);
 
@@ -8553,6 +10011,150 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NetworkInterface_interfaceIndex")]
   public static extern uint NetworkInterface_interfaceIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_SWIGUpcast")]
+  public static extern IntPtr NewPhoto_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_NewPhoto")]
+  public static extern void delete_NewPhoto(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_uid")]
+  public static extern long NewPhoto_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_originalFilename")]
+  public static extern string NewPhoto_originalFilename(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_fileSize")]
+  public static extern ulong NewPhoto_fileSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_createdDate")]
+  public static extern long NewPhoto_createdDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_cacheThumbnailPath")]
+  public static extern string NewPhoto_cacheThumbnailPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_canBeDeleted")]
+  public static extern bool NewPhoto_canBeDeleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isACamerarollItem")]
+  public static extern bool NewPhoto_isACamerarollItem(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isLivePhoto")]
+  public static extern bool NewPhoto_isLivePhoto(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isMainBurst")]
+  public static extern bool NewPhoto_isMainBurst(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isBurstKept")]
+  public static extern bool NewPhoto_isBurstKept(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOriginalRAW")]
+  public static extern bool NewPhoto_isOriginalRAW(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isPortrait")]
+  public static extern bool NewPhoto_isPortrait(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isPanorama")]
+  public static extern bool NewPhoto_isPanorama(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isScreenshot")]
+  public static extern bool NewPhoto_isScreenshot(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isSloMo")]
+  public static extern bool NewPhoto_isSloMo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isTimeLaps")]
+  public static extern bool NewPhoto_isTimeLaps(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isProRes")]
+  public static extern bool NewPhoto_isProRes(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherPhoto")]
+  public static extern bool NewPhoto_isOtherPhoto(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherVideo")]
+  public static extern bool NewPhoto_isOtherVideo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_SWIGUpcast")]
+  public static extern IntPtr NewPhotoManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_NewPhotoManager")]
+  public static extern void delete_NewPhotoManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_firstAvailableDate")]
+  public static extern long NewPhotoManager_firstAvailableDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_lastAvailableDate")]
+  public static extern long NewPhotoManager_lastAvailableDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_hasThumbnails")]
+  public static extern bool NewPhotoManager_hasThumbnails(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_isProcessingThumbnails")]
+  public static extern bool NewPhotoManager_isProcessingThumbnails(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_GetLastImportedAlbum")]
+  public static extern string NewPhotoManager_GetLastImportedAlbum(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_sidebarItemsVector")]
+  public static extern IntPtr NewPhotoManager_sidebarItemsVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationGetDetailViewInfosFor")]
+  public static extern IntPtr NewPhotoManager_OperationGetDetailViewInfosFor(HandleRef jarg1, HandleRef jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationRenameAlbumOnDevice")]
+  public static extern IntPtr NewPhotoManager_OperationRenameAlbumOnDevice(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationOpenItems")]
+  public static extern IntPtr NewPhotoManager_OperationOpenItems(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationRemoveFromCameraroll")]
+  public static extern IntPtr NewPhotoManager_OperationRemoveFromCameraroll(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationRemoveFromDevice")]
+  public static extern IntPtr NewPhotoManager_OperationRemoveFromDevice(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationRemoveAlbumsFromDevice")]
+  public static extern IntPtr NewPhotoManager_OperationRemoveAlbumsFromDevice(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCopyToDevice")]
+  public static extern IntPtr NewPhotoManager_OperationCopyToDevice(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCopyAssetsToComputer")]
+  public static extern IntPtr NewPhotoManager_OperationCopyAssetsToComputer(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCopyToComputer__SWIG_0")]
+  public static extern IntPtr NewPhotoManager_OperationCopyToComputer__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3, bool jarg4, bool jarg5);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCopyToComputer__SWIG_1")]
+  public static extern IntPtr NewPhotoManager_OperationCopyToComputer__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6, bool jarg7, bool jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, uint jarg21, uint jarg22);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCopySidebarItemsToComputer")]
+  public static extern IntPtr NewPhotoManager_OperationCopySidebarItemsToComputer(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCountLivePhotoVideoAssets")]
+  public static extern IntPtr NewPhotoManager_OperationCountLivePhotoVideoAssets(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCountPortraitHEICOriginalsAssets")]
+  public static extern IntPtr NewPhotoManager_OperationCountPortraitHEICOriginalsAssets(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationGetAllBurstItems")]
+  public static extern IntPtr NewPhotoManager_OperationGetAllBurstItems(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCountJPGFromRAWAssets")]
+  public static extern IntPtr NewPhotoManager_OperationCountJPGFromRAWAssets(HandleRef jarg1, HandleRef jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCountOriginalsAssets")]
+  public static extern IntPtr NewPhotoManager_OperationCountOriginalsAssets(HandleRef jarg1, HandleRef jarg2, bool jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_OperationCountUltraWideAssets")]
+  public static extern IntPtr NewPhotoManager_OperationCountUltraWideAssets(HandleRef jarg1, HandleRef jarg2, bool jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_UpdateHighPriorityThumbnails")]
+  public static extern void NewPhotoManager_UpdateHighPriorityThumbnails(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_UpdateBurstsAssetsThumbnails")]
+  public static extern void NewPhotoManager_UpdateBurstsAssetsThumbnails(HandleRef jarg1, HandleRef jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_SWIGUpcast")]
   public static extern IntPtr NoteManager_SWIGUpcast(IntPtr jarg1);
@@ -8740,6 +10342,87 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Observer_director_connect")]
   public static extern void Observer_director_connect(HandleRef jarg1, Observer.SwigDelegateObserver_0 jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_SWIGUpcast")]
+  public static extern IntPtr Operation_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Operation")]
+  public static extern void delete_Operation(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_NotificationOperationStarted_get")]
+  public static extern string Operation_NotificationOperationStarted_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_NotificationOperationInProgress_get")]
+  public static extern string Operation_NotificationOperationInProgress_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_NotificationOperationPaused_get")]
+  public static extern string Operation_NotificationOperationPaused_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_NotificationOperationResumed_get")]
+  public static extern string Operation_NotificationOperationResumed_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_NotificationOperationEnded_get")]
+  public static extern string Operation_NotificationOperationEnded_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_NotificationInfoKeyOperation_get")]
+  public static extern string Operation_NotificationInfoKeyOperation_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_wizardRequestNotificationName_get")]
+  public static extern string Operation_wizardRequestNotificationName_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_uuid")]
+  public static extern IntPtr Operation_uuid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_runASync")]
+  public static extern void Operation_runASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_cancel")]
+  public static extern void Operation_cancel(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_pause")]
+  public static extern void Operation_pause(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_resume")]
+  public static extern void Operation_resume(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_executing")]
+  public static extern bool Operation_executing(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_finished")]
+  public static extern bool Operation_finished(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_cancelled")]
+  public static extern bool Operation_cancelled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_paused")]
+  public static extern bool Operation_paused(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_setupFailed")]
+  public static extern bool Operation_setupFailed(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_progress")]
+  public static extern IntPtr Operation_progress(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_error")]
+  public static extern IntPtr Operation_error(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_mimeType")]
+  public static extern IntPtr Operation_mimeType(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_options")]
+  public static extern int Operation_options(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_removeOption")]
+  public static extern void Operation_removeOption(HandleRef jarg1, int jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_infoForKey")]
+  public static extern IntPtr Operation_infoForKey(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_destinationFiles")]
+  public static extern IntPtr Operation_destinationFiles(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_destinationPath")]
+  public static extern string Operation_destinationPath(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Operation_AutoPointer")]
   public static extern void delete_Operation_AutoPointer(HandleRef jarg1);
 
@@ -8794,6 +10477,99 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_SafePointer_isNotNull")]
   public static extern bool Operation_SafePointer_isNotNull(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_OperationCallbacks")]
+  public static extern void delete_OperationCallbacks(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onStart")]
+  public static extern void OperationCallbacks_onStart(OperationCallbacks.OperationCallbackDelegate jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onProgress")]
+  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onFinish")]
+  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onCancel")]
+  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onPause")]
+  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onResume")]
+  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_removeOnProgress")]
+  public static extern void OperationCallbacks_removeOnProgress(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_removeOnFinish")]
+  public static extern void OperationCallbacks_removeOnFinish(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_removeOnCancel")]
+  public static extern void OperationCallbacks_removeOnCancel(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_SWIGUpcast")]
+  public static extern IntPtr Organization_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Organization")]
+  public static extern void delete_Organization(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_getOrganizations")]
+  public static extern IntPtr Organization_getOrganizations();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_addOrganization")]
+  public static extern IntPtr Organization_addOrganization(string jarg1, string jarg2, string jarg3, string jarg4, string jarg5, string jarg6, string jarg7, string jarg8, string jarg9, string jarg10, string jarg11, string jarg12, string jarg13);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_importOrganization")]
+  public static extern IntPtr Organization_importOrganization(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_exportOrganization")]
+  public static extern void Organization_exportOrganization(string jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_exportOrganizationPKCS12")]
+  public static extern void Organization_exportOrganizationPKCS12(string jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_removeOrganization")]
+  public static extern void Organization_removeOrganization(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_uuid")]
+  public static extern string Organization_uuid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_name")]
+  public static extern string Organization_name(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_phone")]
+  public static extern string Organization_phone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_supportPhone")]
+  public static extern string Organization_supportPhone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_email")]
+  public static extern string Organization_email(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_address")]
+  public static extern string Organization_address(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_city")]
+  public static extern string Organization_city(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_zipCode")]
+  public static extern string Organization_zipCode(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_state")]
+  public static extern string Organization_state(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_countryCode")]
+  public static extern string Organization_countryCode(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_department")]
+  public static extern string Organization_department(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_certificateCommonName")]
+  public static extern string Organization_certificateCommonName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_fullTextIndex")]
+  public static extern string Organization_fullTextIndex(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Organization_ObjectVector")]
   public static extern void delete_Organization_ObjectVector(HandleRef jarg1);
 
@@ -8844,6 +10620,30 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_ObjectVector_resize")]
   public static extern void Organization_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Organization_SafePointer")]
+  public static extern void delete_Organization_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Organization_SafePointer__SWIG_0")]
+  public static extern IntPtr new_Organization_SafePointer__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Organization_SafePointer__SWIG_1")]
+  public static extern IntPtr new_Organization_SafePointer__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Organization_SafePointer__SWIG_2")]
+  public static extern IntPtr new_Organization_SafePointer__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_SafePointer___ref__")]
+  public static extern IntPtr Organization_SafePointer___ref__(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_SafePointer_unsafePointer")]
+  public static extern IntPtr Organization_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_SafePointer_isNull")]
+  public static extern bool Organization_SafePointer_isNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Organization_SafePointer_isNotNull")]
+  public static extern bool Organization_SafePointer_isNotNull(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OverwriteDialogBoxData_SWIGUpcast")]
   public static extern IntPtr OverwriteDialogBoxData_SWIGUpcast(IntPtr jarg1);
@@ -9607,6 +11407,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoOperationRemove_SafePointer_isNotNull")]
   public static extern bool PhotoOperationRemove_SafePointer_isNotNull(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_SWIGUpcast")]
+  public static extern IntPtr PhotoSidebarItem_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_PhotoSidebarItem")]
+  public static extern void delete_PhotoSidebarItem(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_title")]
+  public static extern string PhotoSidebarItem_title(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Photo_ObjectVector")]
   public static extern void delete_Photo_ObjectVector(HandleRef jarg1);
 
@@ -9657,6 +11466,69 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Photo_ObjectVector_resize")]
   public static extern void Photo_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Point_")]
+  public static extern void delete_Point_(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Point__x_get")]
+  public static extern double Point__x_get(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Point__y_get")]
+  public static extern double Point__y_get(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SWIGUpcast")]
+  public static extern IntPtr Profile_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile")]
+  public static extern void delete_Profile(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_OpenProfileEditor")]
+  public static extern void Profile_OpenProfileEditor(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_name")]
+  public static extern string Profile_name(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_identifier")]
+  public static extern string Profile_identifier(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_path")]
+  public static extern string Profile_path(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_organization")]
+  public static extern string Profile_organization(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_SWIGUpcast")]
+  public static extern IntPtr ProfileLibraryManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ProfileLibraryManager")]
+  public static extern void delete_ProfileLibraryManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_getInstance")]
+  public static extern IntPtr ProfileLibraryManager_getInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_profiles__SWIG_0")]
+  public static extern IntPtr ProfileLibraryManager_profiles__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_profiles__SWIG_1")]
+  public static extern IntPtr ProfileLibraryManager_profiles__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_SWIGUpcast")]
+  public static extern IntPtr ProfileManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ProfileManager")]
+  public static extern void delete_ProfileManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_copyToComputer")]
+  public static extern IntPtr ProfileManager_copyToComputer(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_copyToDevice")]
+  public static extern IntPtr ProfileManager_copyToDevice(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_deleteItems")]
+  public static extern IntPtr ProfileManager_deleteItems(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_disableSingleAppMode")]
+  public static extern IntPtr ProfileManager_disableSingleAppMode(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_ObjectVector")]
   public static extern void delete_Profile_ObjectVector(HandleRef jarg1);
@@ -9709,6 +11581,39 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_ObjectVector_resize")]
   public static extern void Profile_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_SWIGUpcast")]
+  public static extern IntPtr Progress_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Progress")]
+  public static extern void delete_Progress(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_title")]
+  public static extern string Progress_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_message")]
+  public static extern string Progress_message(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_indeterminate")]
+  public static extern bool Progress_indeterminate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_totalUnitCount")]
+  public static extern ulong Progress_totalUnitCount(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_completedUnitCount")]
+  public static extern ulong Progress_completedUnitCount(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_fractionCompleted")]
+  public static extern double Progress_fractionCompleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Rect_")]
+  public static extern void delete_Rect_(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Rect__origin_get")]
+  public static extern IntPtr Rect__origin_get(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Rect__size_get")]
+  public static extern IntPtr Rect__size_get(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneManager_SWIGUpcast")]
   public static extern IntPtr RingtoneManager_SWIGUpcast(IntPtr jarg1);
 
@@ -9747,6 +11652,75 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneManager_getAsObjectMap")]
   public static extern IntPtr RingtoneManager_getAsObjectMap(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneTrack_SWIGUpcast")]
+  public static extern IntPtr RingtoneTrack_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_RingtoneTrack")]
+  public static extern void delete_RingtoneTrack(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_RingtoneTrack")]
+  public static extern IntPtr new_RingtoneTrack(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneTrack_title")]
+  public static extern string RingtoneTrack_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneTrack_path")]
+  public static extern string RingtoneTrack_path(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_SWIGUpcast")]
+  public static extern IntPtr SafariBookmark_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SafariBookmark")]
+  public static extern void delete_SafariBookmark(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_SafariBookmark")]
+  public static extern IntPtr new_SafariBookmark();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_bookmarkType")]
+  public static extern int SafariBookmark_bookmarkType(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_title")]
+  public static extern string SafariBookmark_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_url")]
+  public static extern string SafariBookmark_url(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_siteName")]
+  public static extern string SafariBookmark_siteName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_siteDescription")]
+  public static extern string SafariBookmark_siteDescription(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_imagePath")]
+  public static extern string SafariBookmark_imagePath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_subItems")]
+  public static extern IntPtr SafariBookmark_subItems(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_SWIGUpcast")]
+  public static extern IntPtr SafariBookmarkManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SafariBookmarkManager")]
+  public static extern void delete_SafariBookmarkManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_exportAsBookmarksHTML")]
+  public static extern IntPtr SafariBookmarkManager_exportAsBookmarksHTML(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_exportAsBookmarksCSV")]
+  public static extern IntPtr SafariBookmarkManager_exportAsBookmarksCSV(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_exportAsBookmarksXLS")]
+  public static extern IntPtr SafariBookmarkManager_exportAsBookmarksXLS(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_exportAsReadingListHTML")]
+  public static extern IntPtr SafariBookmarkManager_exportAsReadingListHTML(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_exportAsReadingListCSV")]
+  public static extern IntPtr SafariBookmarkManager_exportAsReadingListCSV(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_exportAsReadingListXLS")]
+  public static extern IntPtr SafariBookmarkManager_exportAsReadingListXLS(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_ObjectVector_SWIGUpcast")]
   public static extern IntPtr SafariBookmark_ObjectVector_SWIGUpcast(IntPtr jarg1);
@@ -9906,6 +11880,24 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_Vector_ObjectSequence_filter")]
   public static extern void SafariBookmark_Vector_ObjectSequence_filter(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_SWIGUpcast")]
+  public static extern IntPtr SafariHistory_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SafariHistory")]
+  public static extern void delete_SafariHistory(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_title")]
+  public static extern string SafariHistory_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_url")]
+  public static extern string SafariHistory_url(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_visitTime")]
+  public static extern long SafariHistory_visitTime(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_iconPath")]
+  public static extern string SafariHistory_iconPath(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_SWIGUpcast")]
   public static extern IntPtr SafariHistoryManager_SWIGUpcast(IntPtr jarg1);
@@ -10122,6 +12114,54 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SafeAMDevice")]
   public static extern void delete_SafeAMDevice(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_SWIGUpcast")]
+  public static extern IntPtr ScreenData_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ScreenData")]
+  public static extern void delete_ScreenData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ScreenData")]
+  public static extern IntPtr new_ScreenData();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_screenName")]
+  public static extern string ScreenData_screenName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_title")]
+  public static extern string ScreenData_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_message")]
+  public static extern string ScreenData_message(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_image")]
+  public static extern string ScreenData_image(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_status")]
+  public static extern string ScreenData_status(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_htmlURL")]
+  public static extern string ScreenData_htmlURL(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_cancelActionLabel")]
+  public static extern string ScreenData_cancelActionLabel(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_dismissAfter")]
+  public static extern double ScreenData_dismissAfter(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_device")]
+  public static extern IntPtr ScreenData_device(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_buttons")]
+  public static extern IntPtr ScreenData_buttons(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_cancel")]
+  public static extern void ScreenData_cancel(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_continueFromUI")]
+  public static extern void ScreenData_continueFromUI(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_hasBeenAutoDismissed")]
+  public static extern void ScreenData_hasBeenAutoDismissed(HandleRef jarg1, bool jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Semaphore_SWIGUpcast")]
   public static extern IntPtr Semaphore_SWIGUpcast(IntPtr jarg1);
@@ -10348,6 +12388,27 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Service_ObjectVector_resize")]
   public static extern void Service_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_SWIGUpcast")]
+  public static extern IntPtr SessionBase_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase")]
+  public static extern void delete_SessionBase(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
+  public static extern string SessionBase_uniqueName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_countableItems")]
+  public static extern ulong SessionBase_countableItems(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_isArchived")]
+  public static extern bool SessionBase_isArchived(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_isGroup")]
+  public static extern bool SessionBase_isGroup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_fullTextSearchIndex")]
+  public static extern string SessionBase_fullTextSearchIndex(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase_ObjectVector")]
   public static extern void delete_SessionBase_ObjectVector(HandleRef jarg1);
 
@@ -10495,6 +12556,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ShortcutManager_PIMPL")]
   public static extern IntPtr new_ShortcutManager_PIMPL();
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Shortcut_PIMPL")]
+  public static extern void delete_Shortcut_PIMPL(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Shortcut_Vector")]
   public static extern void delete_Shortcut_Vector(HandleRef jarg1);
 
@@ -10572,6 +12636,15 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Shortcut_Vector_reserve")]
   public static extern void Shortcut_Vector_reserve(HandleRef jarg1, uint jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Size_")]
+  public static extern void delete_Size_(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Size__width_get")]
+  public static extern double Size__width_get(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Size__height_get")]
+  public static extern double Size__height_get(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageItem_SWIGUpcast")]
   public static extern IntPtr StorageItem_SWIGUpcast(IntPtr jarg1);
@@ -11226,6 +13299,21 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageManager_setModificationTime")]
   public static extern bool StorageManager_setModificationTime(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageiOSManager_SWIGUpcast")]
+  public static extern IntPtr StorageiOSManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_StorageiOSManager")]
+  public static extern void delete_StorageiOSManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageiOSManager_installApp")]
+  public static extern IntPtr StorageiOSManager_installApp(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageiOSManager_uninstallApp")]
+  public static extern IntPtr StorageiOSManager_uninstallApp(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageiOSManager_extractApp")]
+  public static extern IntPtr StorageiOSManager_extractApp(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, int jarg4);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_StorageiOSPhotoManager_SWIGUpcast")]
   public static extern IntPtr StorageiOSPhotoManager_SWIGUpcast(IntPtr jarg1);
@@ -12454,6 +14542,30 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_TypeHelper")]
   public static extern IntPtr new_TypeHelper();
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_SWIGUpcast")]
+  public static extern IntPtr UINotification_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_UINotification")]
+  public static extern void delete_UINotification(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_identifier")]
+  public static extern string UINotification_identifier(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_isWaitingForReply")]
+  public static extern bool UINotification_isWaitingForReply(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_device")]
+  public static extern IntPtr UINotification_device(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_infoKeys")]
+  public static extern IntPtr UINotification_infoKeys(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_infoValueForKey")]
+  public static extern IntPtr UINotification_infoValueForKey(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UINotification_reply")]
+  public static extern void UINotification_reply(HandleRef jarg1, HandleRef jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_UInt32_String_Map")]
   public static extern void delete_UInt32_String_Map(HandleRef jarg1);
 
@@ -12574,6 +14686,69 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UInt64_Vector_Remove")]
   public static extern bool UInt64_Vector_Remove(HandleRef jarg1, ulong jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_UUID")]
+  public static extern void delete_UUID(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UUID_getString")]
+  public static extern string UUID_getString(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Version")]
+  public static extern void delete_Version(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Version_getString")]
+  public static extern string Version_getString(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VersionedBackupInfo")]
+  public static extern void delete_VersionedBackupInfo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_VersionedBackupInfo")]
+  public static extern IntPtr new_VersionedBackupInfo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_isValid")]
+  public static extern bool VersionedBackupInfo_isValid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_path")]
+  public static extern string VersionedBackupInfo_path(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_label__SWIG_0")]
+  public static extern string VersionedBackupInfo_label__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_label__SWIG_1")]
+  public static extern void VersionedBackupInfo_label__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_formattedDate")]
+  public static extern string VersionedBackupInfo_formattedDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_unixTimestamp")]
+  public static extern long VersionedBackupInfo_unixTimestamp(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_iOSVersion")]
+  public static extern string VersionedBackupInfo_iOSVersion(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_isEncrypted")]
+  public static extern bool VersionedBackupInfo_isEncrypted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_doNotDelete__SWIG_0")]
+  public static extern bool VersionedBackupInfo_doNotDelete__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_doNotDelete__SWIG_1")]
+  public static extern void VersionedBackupInfo_doNotDelete__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_backupReason")]
+  public static extern int VersionedBackupInfo_backupReason(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_homeScreenPath")]
+  public static extern string VersionedBackupInfo_homeScreenPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_lockScreenPath")]
+  public static extern string VersionedBackupInfo_lockScreenPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_defaultScreenshotPath")]
+  public static extern string VersionedBackupInfo_defaultScreenshotPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_IsEqual")]
+  public static extern bool VersionedBackupInfo_IsEqual(HandleRef jarg1, HandleRef jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VersionedBackupInfo_Vector")]
   public static extern void delete_VersionedBackupInfo_Vector(HandleRef jarg1);
 
@@ -12652,6 +14827,105 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VersionedBackupInfo_Vector_reserve")]
   public static extern void VersionedBackupInfo_Vector_reserve(HandleRef jarg1, uint jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_SWIGUpcast")]
+  public static extern IntPtr VoiceMail_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMail")]
+  public static extern void delete_VoiceMail(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_VoiceMail")]
+  public static extern IntPtr new_VoiceMail();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_uid")]
+  public static extern long VoiceMail_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_callerName")]
+  public static extern string VoiceMail_callerName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_callerImageNamed")]
+  public static extern string VoiceMail_callerImageNamed(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_date")]
+  public static extern long VoiceMail_date(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_duration")]
+  public static extern long VoiceMail_duration(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_SWIGUpcast")]
+  public static extern IntPtr VoiceMailManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMailManager")]
+  public static extern void delete_VoiceMailManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_NotificationVoiceMailsUpdate_get")]
+  public static extern string VoiceMailManager_NotificationVoiceMailsUpdate_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_getVoiceMailsASync")]
+  public static extern void VoiceMailManager_getVoiceMailsASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_voiceMails")]
+  public static extern IntPtr VoiceMailManager_voiceMails(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_copyToComputer")]
+  public static extern IntPtr VoiceMailManager_copyToComputer(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_exportAsCSV")]
+  public static extern IntPtr VoiceMailManager_exportAsCSV(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_open__SWIG_0")]
+  public static extern IntPtr VoiceMailManager_open__SWIG_0(HandleRef jarg1, long jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_open__SWIG_1")]
+  public static extern IntPtr VoiceMailManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_SWIGUpcast")]
+  public static extern IntPtr VoiceMemo_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMemo")]
+  public static extern void delete_VoiceMemo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_uid")]
+  public static extern long VoiceMemo_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_label")]
+  public static extern string VoiceMemo_label(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_date")]
+  public static extern long VoiceMemo_date(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_duration")]
+  public static extern double VoiceMemo_duration(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_SWIGUpcast")]
+  public static extern IntPtr VoiceMemoManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMemoManager")]
+  public static extern void delete_VoiceMemoManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_NotificationVoiceMemosUpdate_get")]
+  public static extern string VoiceMemoManager_NotificationVoiceMemosUpdate_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_getVoiceMemosASync")]
+  public static extern void VoiceMemoManager_getVoiceMemosASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_voiceMemos")]
+  public static extern IntPtr VoiceMemoManager_voiceMemos(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_copyToComputer__SWIG_0")]
+  public static extern IntPtr VoiceMemoManager_copyToComputer__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_copyToComputer__SWIG_1")]
+  public static extern IntPtr VoiceMemoManager_copyToComputer__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_open__SWIG_0")]
+  public static extern IntPtr VoiceMemoManager_open__SWIG_0(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_open__SWIG_1")]
+  public static extern IntPtr VoiceMemoManager_open__SWIG_1(HandleRef jarg1, long jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemoManager_open__SWIG_2")]
+  public static extern IntPtr VoiceMemoManager_open__SWIG_2(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMemo_ObjectVector")]
   public static extern void delete_VoiceMemo_ObjectVector(HandleRef jarg1);
 
@@ -12702,6 +14976,33 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_ObjectVector_resize")]
   public static extern void VoiceMemo_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_WhatsAppBaseManager_SWIGUpcast")]
+  public static extern IntPtr WhatsAppBaseManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_WhatsAppBaseManager")]
+  public static extern void delete_WhatsAppBaseManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_WhatsAppBaseManager_extractMedia")]
+  public static extern string WhatsAppBaseManager_extractMedia(HandleRef jarg1, string jarg2, ref bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_XS_IPC_Semaphore_Guard_PIMPL")]
+  public static extern void delete_XS_IPC_Semaphore_Guard_PIMPL(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_XS_IPC_Semaphore_PIMPL")]
+  public static extern void delete_XS_IPC_Semaphore_PIMPL(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iCloudManager_SWIGUpcast")]
+  public static extern IntPtr iCloudManager_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iCloudManager")]
+  public static extern void delete_iCloudManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iCloudManager_getInstance")]
+  public static extern IntPtr iCloudManager_getInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iCloudManager_isiCloudAvailable")]
+  public static extern bool iCloudManager_isiCloudAvailable(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_SWIGUpcast")]
   public static extern IntPtr iOSApp_SWIGUpcast(IntPtr jarg1);
@@ -13657,6 +15958,33 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSBackupDevice_Vector_ObjectSequence")]
   public static extern void delete_iOSBackupDevice_Vector_ObjectSequence(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDataset")]
+  public static extern void delete_iOSDataset(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_iOSDatasetForDataset")]
+  public static extern IntPtr iOSDataset_iOSDatasetForDataset(int jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_iOSDatasetsForDatasets")]
+  public static extern IntPtr iOSDataset_iOSDatasetsForDatasets(uint jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_datasetFlag")]
+  public static extern int iOSDataset_datasetFlag(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_localizedTitle")]
+  public static extern string iOSDataset_localizedTitle(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_defaultIconName")]
+  public static extern string iOSDataset_defaultIconName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_isInBackup")]
+  public static extern bool iOSDataset_isInBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_onlyInEncryptedBackup")]
+  public static extern bool iOSDataset_onlyInEncryptedBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_mustRestore")]
+  public static extern bool iOSDataset_mustRestore(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDataset_Vector")]
   public static extern void delete_iOSDataset_Vector(HandleRef jarg1);
 
@@ -13734,6 +16062,411 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDataset_Vector_reserve")]
   public static extern void iOSDataset_Vector_reserve(HandleRef jarg1, uint jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_SWIGUpcast")]
+  public static extern IntPtr iOSDevice_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDevice")]
+  public static extern void delete_iOSDevice(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_NotificationArchiveHasBeenSelected_get")]
+  public static extern string iOSDevice_NotificationArchiveHasBeenSelected_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_uid")]
+  public static extern string iOSDevice_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_deviceClass")]
+  public static extern string iOSDevice_deviceClass(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_deviceColor")]
+  public static extern string iOSDevice_deviceColor(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_deviceSketchImage")]
+  public static extern string iOSDevice_deviceSketchImage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_phoneNumber")]
+  public static extern string iOSDevice_phoneNumber(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_appleIDEmail")]
+  public static extern string iOSDevice_appleIDEmail(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_organizationName")]
+  public static extern string iOSDevice_organizationName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_language")]
+  public static extern string iOSDevice_language(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getCountry")]
+  public static extern string iOSDevice_getCountry(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_cacheFolder")]
+  public static extern string iOSDevice_cacheFolder(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_isPaired")]
+  public static extern bool iOSDevice_isPaired(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_reachable")]
+  public static extern bool iOSDevice_reachable(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_checkIfReachable")]
+  public static extern bool iOSDevice_checkIfReachable(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_isEmpty")]
+  public static extern bool iOSDevice_isEmpty(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_supervised")]
+  public static extern bool iOSDevice_supervised(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_findMyiPhone")]
+  public static extern bool iOSDevice_findMyiPhone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_wirelessConnectionOn")]
+  public static extern bool iOSDevice_wirelessConnectionOn(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_cloudBackupEnabled")]
+  public static extern bool iOSDevice_cloudBackupEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_iCloudPhotoLibraryEnabled")]
+  public static extern bool iOSDevice_iCloudPhotoLibraryEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_fileAppInstalled")]
+  public static extern bool iOSDevice_fileAppInstalled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_fileAppProInstalled")]
+  public static extern bool iOSDevice_fileAppProInstalled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_singleAppModeEnabled")]
+  public static extern bool iOSDevice_singleAppModeEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_voiceOverTouchEnabled")]
+  public static extern bool iOSDevice_voiceOverTouchEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_zoomTouchEnabled")]
+  public static extern bool iOSDevice_zoomTouchEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_invertDisplayEnabled")]
+  public static extern bool iOSDevice_invertDisplayEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_speakAutoCorrectionsEnabled")]
+  public static extern bool iOSDevice_speakAutoCorrectionsEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_monoAudioEnabled")]
+  public static extern bool iOSDevice_monoAudioEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_closedCaptioningEnabled")]
+  public static extern bool iOSDevice_closedCaptioningEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setAccessibilityOptions")]
+  public static extern bool iOSDevice_setAccessibilityOptions(HandleRef jarg1, bool jarg2, bool jarg3, bool jarg4, bool jarg5, bool jarg6, bool jarg7);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setLanguageAndCountry")]
+  public static extern bool iOSDevice_setLanguageAndCountry(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setWallpapers")]
+  public static extern bool iOSDevice_setWallpapers(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_clearPasscode")]
+  public static extern void iOSDevice_clearPasscode(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_clearRestrictionsPassword")]
+  public static extern void iOSDevice_clearRestrictionsPassword(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_hasPasscodeUnlockTokenStoredInKeychain")]
+  public static extern bool iOSDevice_hasPasscodeUnlockTokenStoredInKeychain(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getPasscodeUnlockToken")]
+  public static extern string iOSDevice_getPasscodeUnlockToken(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_hasOrganizationIdentityConfiguredIncydaTra")]
+  public static extern bool iOSDevice_hasOrganizationIdentityConfiguredIncydaTra(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getOrganizationIdentityLabel")]
+  public static extern string iOSDevice_getOrganizationIdentityLabel(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_batteryCurrentCapacity")]
+  public static extern int iOSDevice_batteryCurrentCapacity(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_batteryMaxChargePercent")]
+  public static extern double iOSDevice_batteryMaxChargePercent(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_batteryIsCharging")]
+  public static extern bool iOSDevice_batteryIsCharging(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_batteryHealth")]
+  public static extern int iOSDevice_batteryHealth(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_gasGaugeInfos")]
+  public static extern IntPtr iOSDevice_gasGaugeInfos(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exportBatteryInfo")]
+  public static extern void iOSDevice_exportBatteryInfo(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exportDeviceInfos")]
+  public static extern void iOSDevice_exportDeviceInfos(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_lowBatteryNotification")]
+  public static extern ushort iOSDevice_lowBatteryNotification(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_launchcydaTraWhenConnectingViaUSB")]
+  public static extern bool iOSDevice_launchcydaTraWhenConnectingViaUSB(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setConfig")]
+  public static extern void iOSDevice_setConfig(HandleRef jarg1, bool jarg2, ushort jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_isOpenAtLaunchEnabled")]
+  public static extern bool iOSDevice_isOpenAtLaunchEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_enableOpenAtLaunch")]
+  public static extern void iOSDevice_enableOpenAtLaunch(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_disableOpenAtLaunch")]
+  public static extern void iOSDevice_disableOpenAtLaunch(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_activateWiFiASync")]
+  public static extern bool iOSDevice_activateWiFiASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_disableWiFiASync")]
+  public static extern void iOSDevice_disableWiFiASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_changeNameASync__SWIG_0")]
+  public static extern void iOSDevice_changeNameASync__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_changeNameASync__SWIG_1")]
+  public static extern void iOSDevice_changeNameASync__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_startObservingDeviceInfoASync")]
+  public static extern void iOSDevice_startObservingDeviceInfoASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_stopObservingDeviceInfo")]
+  public static extern void iOSDevice_stopObservingDeviceInfo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_stopObservingEssentialDeviceInfo")]
+  public static extern void iOSDevice_stopObservingEssentialDeviceInfo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_restartASync")]
+  public static extern void iOSDevice_restartASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_shutdownASync")]
+  public static extern void iOSDevice_shutdownASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_sleepASync")]
+  public static extern void iOSDevice_sleepASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_enterInRecoveryModeASync")]
+  public static extern void iOSDevice_enterInRecoveryModeASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exitRecoveryModeASync")]
+  public static extern void iOSDevice_exitRecoveryModeASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_forgetASync")]
+  public static extern void iOSDevice_forgetASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_removeFromCacheASync")]
+  public static extern void iOSDevice_removeFromCacheASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_remove")]
+  public static extern void iOSDevice_remove(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_confirmExportRawData")]
+  public static extern bool iOSDevice_confirmExportRawData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exportRawDataASync")]
+  public static extern void iOSDevice_exportRawDataASync(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getBackup")]
+  public static extern IntPtr iOSDevice_getBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getSelectedBackup")]
+  public static extern IntPtr iOSDevice_getSelectedBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getNotArchiveDeviceForDisplayPurposeOnly")]
+  public static extern IntPtr iOSDevice_getNotArchiveDeviceForDisplayPurposeOnly(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_deleteBackup")]
+  public static extern void iOSDevice_deleteBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupPath")]
+  public static extern string iOSDevice_backupPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupRootPath")]
+  public static extern string iOSDevice_backupRootPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupVolumeName")]
+  public static extern string iOSDevice_backupVolumeName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_changeBackupRootPath")]
+  public static extern void iOSDevice_changeBackupRootPath(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupEncrypted")]
+  public static extern bool iOSDevice_backupEncrypted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupWillEncrypt")]
+  public static extern bool iOSDevice_backupWillEncrypt(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_estimatedBackupSize")]
+  public static extern ulong iOSDevice_estimatedBackupSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_totalBackups")]
+  public static extern uint iOSDevice_totalBackups(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_totalBackupSize")]
+  public static extern ulong iOSDevice_totalBackupSize(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_timeFirstBackup")]
+  public static extern long iOSDevice_timeFirstBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_timeLastBackup")]
+  public static extern long iOSDevice_timeLastBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_timeLastTrueOrPartialBackup")]
+  public static extern long iOSDevice_timeLastTrueOrPartialBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_timeLastiCloudBackup")]
+  public static extern long iOSDevice_timeLastiCloudBackup(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backedUpOnThisComputer")]
+  public static extern bool iOSDevice_backedUpOnThisComputer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_changeBackupPassword")]
+  public static extern void iOSDevice_changeBackupPassword(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_changeBackupPasswordASync")]
+  public static extern void iOSDevice_changeBackupPasswordASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_removeBackupPassword")]
+  public static extern void iOSDevice_removeBackupPassword(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_removeBackupPasswordASync")]
+  public static extern void iOSDevice_removeBackupPasswordASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_checkIfBackupLocationSupportsArchiving")]
+  public static extern bool iOSDevice_checkIfBackupLocationSupportsArchiving(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupArchivalEnabled__SWIG_0")]
+  public static extern bool iOSDevice_backupArchivalEnabled__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupArchivalEnabled__SWIG_1")]
+  public static extern void iOSDevice_backupArchivalEnabled__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupAutomaticCleaningEnabled__SWIG_0")]
+  public static extern bool iOSDevice_backupAutomaticCleaningEnabled__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupAutomaticCleaningEnabled__SWIG_1")]
+  public static extern void iOSDevice_backupAutomaticCleaningEnabled__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupNotifyBeforeCleaning__SWIG_0")]
+  public static extern bool iOSDevice_backupNotifyBeforeCleaning__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupNotifyBeforeCleaning__SWIG_1")]
+  public static extern void iOSDevice_backupNotifyBeforeCleaning__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupKeepMinDays__SWIG_0")]
+  public static extern ushort iOSDevice_backupKeepMinDays__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backupKeepMinDays__SWIG_1")]
+  public static extern void iOSDevice_backupKeepMinDays__SWIG_1(HandleRef jarg1, ushort jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_saveDeviceInfo")]
+  public static extern void iOSDevice_saveDeviceInfo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_getAutoBackupConfig")]
+  public static extern IntPtr iOSDevice_getAutoBackupConfig(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setAutoBackupConfig")]
+  public static extern void iOSDevice_setAutoBackupConfig(HandleRef jarg1, ulong jarg2, ushort jarg3, ushort jarg4, bool jarg5, ushort jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_hasArchives")]
+  public static extern bool iOSDevice_hasArchives(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_archiveIsSelected")]
+  public static extern bool iOSDevice_archiveIsSelected(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_selectedArchive")]
+  public static extern IntPtr iOSDevice_selectedArchive(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_selectArchiveASync")]
+  public static extern void iOSDevice_selectArchiveASync(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_resetArchiveSelectionASync")]
+  public static extern void iOSDevice_resetArchiveSelectionASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_refreshBackupVersionsASync")]
+  public static extern void iOSDevice_refreshBackupVersionsASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_changeSelectedArchiveLabel")]
+  public static extern void iOSDevice_changeSelectedArchiveLabel(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_lockSelectedArchive")]
+  public static extern void iOSDevice_lockSelectedArchive(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_unlockSelectedArchive")]
+  public static extern void iOSDevice_unlockSelectedArchive(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_deleteSelectedArchive")]
+  public static extern void iOSDevice_deleteSelectedArchive(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_acceptsRestoreWithAvailableVersion")]
+  public static extern bool iOSDevice_acceptsRestoreWithAvailableVersion(HandleRef jarg1, HandleRef jarg2, ref bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_shouldEraseBeforeRestore")]
+  public static extern bool iOSDevice_shouldEraseBeforeRestore(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_showShouldEraseBeforeRestoreWarning")]
+  public static extern void iOSDevice_showShouldEraseBeforeRestoreWarning(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_appManager")]
+  public static extern IntPtr iOSDevice_appManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_bookManager")]
+  public static extern IntPtr iOSDevice_bookManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_calendarManager")]
+  public static extern IntPtr iOSDevice_calendarManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_callManager")]
+  public static extern IntPtr iOSDevice_callManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_contactManager")]
+  public static extern IntPtr iOSDevice_contactManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_noteManager")]
+  public static extern IntPtr iOSDevice_noteManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_newPhotoManager")]
+  public static extern IntPtr iOSDevice_newPhotoManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_profileManager")]
+  public static extern IntPtr iOSDevice_profileManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_ringtoneManager")]
+  public static extern IntPtr iOSDevice_ringtoneManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_safariBookmarkManager")]
+  public static extern IntPtr iOSDevice_safariBookmarkManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_safariHistoryManager")]
+  public static extern IntPtr iOSDevice_safariHistoryManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_voiceMailManager")]
+  public static extern IntPtr iOSDevice_voiceMailManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_voiceMemoManager")]
+  public static extern IntPtr iOSDevice_voiceMemoManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppManager")]
+  public static extern IntPtr iOSDevice_whatsAppManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppSMBManager")]
+  public static extern IntPtr iOSDevice_whatsAppSMBManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backup__SWIG_0")]
+  public static extern IntPtr iOSDevice_backup__SWIG_0(HandleRef jarg1, uint jarg2, string jarg3, bool jarg4, int jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backup__SWIG_1")]
+  public static extern IntPtr iOSDevice_backup__SWIG_1(HandleRef jarg1, uint jarg2, string jarg3, bool jarg4, int jarg5);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_updateOSASync")]
+  public static extern void iOSDevice_updateOSASync(HandleRef jarg1, string jarg2, bool jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDevice_AutoPointer")]
   public static extern void delete_iOSDevice_AutoPointer(HandleRef jarg1);
@@ -14883,6 +17616,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_iOSPairingDevice")]
   public static extern IntPtr new_iOSPairingDevice();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSRestorableDevice_SWIGUpcast")]
+  public static extern IntPtr iOSRestorableDevice_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSRestorableDevice")]
+  public static extern void delete_iOSRestorableDevice(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iPodDevice_SWIGUpcast")]
   public static extern IntPtr iPodDevice_SWIGUpcast(IntPtr jarg1);
