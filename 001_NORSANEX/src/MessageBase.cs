@@ -42,7 +42,6 @@ public class MessageBase : CoreObject {
     ImageWithCaption,
     Video,
     VideoWithCaption,
-    Audio,
     Sticker,
     AnimatedImage,
     Url,

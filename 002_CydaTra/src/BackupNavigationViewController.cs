@@ -43,7 +43,7 @@ namespace CydaTra
             // If LILO device has no archive, we don't show this level
             //////////////////////////////////////////////////////
 
-            if (device.Device.type() == NORSANEX.Device.Type.LiloDevice && !device.HasArchives)
+            if (device.Device.type() == NORSANEX.Device.Type.iOS && !device.HasArchives)
                 return null;
 
             var provider = device.BackupHistoryProvider;
@@ -164,7 +164,7 @@ namespace CydaTra
             // Callbacks hold the controller weakly, so rows and providers do not keep it alive.
             var newItems = Provider.Items.ToList().Map(o => new BackupNavigationMenuItem(o, Weak.Action<BackupNavigationViewController, BackupHistoryItem>(this, (self, a) => self?.DidSelectItem(a))));
 
-            if (Device.Device.type() == NORSANEX.Device.Type.ConnectedDevice)
+            if (Device.Device.type() == NORSANEX.Device.Type.iOS)
             {
                 // The live row is active only while no archive is selected; its subtitle then
                 // offers switching back.
@@ -230,7 +230,7 @@ namespace CydaTra
         {
             if (item == null)
             {
-                if (Device.Device.type() == NORSANEX.Device.Type.ConnectedDevice)
+                if (Device.Device.type() == NORSANEX.Device.Type.iOS)
                 {
                     App.Current?.MainWindowController?.ResetArchiveSelection(Device);
                     Provider.Reload();
@@ -251,7 +251,7 @@ namespace CydaTra
             // When selecting live device, select live item
             //////////////////////////////////////////////////////
 
-            if (firstItem != null && Device.Device.type() == NORSANEX.Device.Type.LiloDevice && firstItem.RepresentsVersion(item.Info))
+            if (firstItem != null && Device.Device.type() == NORSANEX.Device.Type.iOS && firstItem.RepresentsVersion(item.Info))
             {
                 CurrentItem = null;
                 App.Current?.MainWindowController?.ResetArchiveSelection(Device);

@@ -136,7 +136,7 @@ namespace CydaTra {
 
 			// The launch-on-USB flag is read back and passed unchanged, so only the low-battery
 			// threshold is altered.
-			d.setConfig(d.launchiMazingWhenConnectingViaUSB(), (ushort) LowBatteryNotificationTag);
+			d.setConfig(d.launchcydaTraWhenConnectingViaUSB(), (ushort) LowBatteryNotificationTag);
 
 			// Zero means alerts are off; any non-zero threshold needs the helper running to
 			// deliver them.

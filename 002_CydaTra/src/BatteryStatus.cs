@@ -19,7 +19,7 @@ namespace CydaTra
         [DP] public bool Charging { get => Get<bool>(); set => Set(value); }
         [DP] public double Percent { get => Get<double>(); set => Set(value); }
         [DP] public ObservableCollection<TextInfoValue> Info { get => Get<ObservableCollection<TextInfoValue>>(); set => Set(value); }
-        [DP(DefaultValue = iOSDevice.BatteryHealth.GOOD)] public iOSDevice.BatteryHealth Health { get => Get<iOSDevice.BatteryHealth>(); set => Set(value); }
+        [DP(DefaultValue = iOSDevice.BatteryHealth.BatteryHealthGood)] public iOSDevice.BatteryHealth Health { get => Get<iOSDevice.BatteryHealth>(); set => Set(value); }
         [DP] public double MaxChargePercent { get => Get<double>(); set => Set(value); }
         [DP] public System.Drawing.Icon Icon { get => Get<System.Drawing.Icon>(); set => Set(value); }
 
@@ -32,7 +32,7 @@ namespace CydaTra
             Available = false;
             Charging = false;
             Percent = 0;
-            Health = iOSDevice.BatteryHealth.UNKNOWN;
+            Health = iOSDevice.BatteryHealth.BatteryHealthUnknown;
             MaxChargePercent = 0;
             Icon = null;
             Info.Clear();
@@ -55,7 +55,7 @@ namespace CydaTra
 
             // A device is skipped only when it is both not connected and unreachable. A device
             // that is reachable but not connected is still read.
-            if (device.status() != Device.Status.CONNECTED && device.reachabilityStatus() == Device.ReachabilityStatus.UNREACHABLE)
+            if (device.status() != Device.Status.Connected && device.reachabilityStatus() == Device.ReachabilityStatus.Unreachable)
             {
                 Reset();
                 return;

@@ -93,7 +93,7 @@ namespace CydaTra
             base.ViewDidLoad();
             // If the device is already connected when the view loads, no status change will
             // follow, so OnConnect is called here.
-            if (Device is NORSANEX.Device d && d.status() == NORSANEX.Device.Status.connected)
+            if (Device is NORSANEX.Device d && d.status() == NORSANEX.Device.Status.Connected)
                 OnConnect?.Invoke();
         }
 
@@ -122,7 +122,7 @@ namespace CydaTra
                 return;
             // Only a connect event for this screen's own device calls OnConnect; other devices and
             // other status changes are ignored.
-            if (device.uid() == Device?.uid() && device.status() == NORSANEX.Device.Status.connected)
+            if (device.uid() == Device?.uid() && device.status() == NORSANEX.Device.Status.Connected)
             {
                 OnConnect?.Invoke();
             }

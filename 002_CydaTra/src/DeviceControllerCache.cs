@@ -89,7 +89,7 @@ namespace CydaTra {
         private Page CreateControllerForDevice(Device device, string scheme) {
             // The iPad check has to precede the plain photos branch, which would otherwise match
             // first and give iPads the other photo view.
-            if (device.type()==Device.Type.iPad && scheme==LocationScheme.PhotosDataSet) {
+            if (device.productType().Contains("iPad") && scheme==LocationScheme.PhotosDataSet) {
                 return new Datasets.Photos.PhotoLibraryViewController(device);
             } else if (scheme==LocationScheme.PhotosDataSet) {
                 return new Datasets.Photos.PhotoViewController(device);

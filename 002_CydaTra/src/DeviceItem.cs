@@ -184,7 +184,7 @@ namespace CydaTra
 				DeviceIcon.ScreenshotType.Auto,
 				Dispatcher,
 				icon => Icon = icon );
-			IsPhysicalDevice							= Device.type() == NORSANEX.Device.Type.USB || Device.type() == NORSANEX.Device.Type.iPod;
+			IsPhysicalDevice							= Device.type() == NORSANEX.Device.Type.iOS || Device.type() == NORSANEX.Device.Type.iPod;
 			IsWakingUp									= Device.reachabilityStatus() == NORSANEX.Device.ReachabilityStatus.Sending;
 			IsConnected									= Device.reachabilityStatus() == NORSANEX.Device.ReachabilityStatus.Connected || Device.reachabilityStatus() == NORSANEX.Device.ReachabilityStatus.ConnectedButLocked;
 			LastConnectionTime							= Device.timeLastConnection();

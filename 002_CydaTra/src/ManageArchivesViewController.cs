@@ -268,7 +268,7 @@ namespace CydaTra
             }
 
             // The Options button is shown only for iPhones.
-            ShowOptionsVisibility = Device.Device.type() == NORSANEX.Device.Type.iPhone ? Visibility.Visible : Visibility.Collapsed;
+            ShowOptionsVisibility = Device.Device.productType().Contains("iPhone") ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void ShowOptions(object sender, RoutedEventArgs e)
@@ -342,7 +342,7 @@ namespace CydaTra
             var currentItem = Provider?.Items.FirstOrDefault();
             // On an iPad, choosing the version that the first list entry represents resets the
             // archive selection instead of selecting an archive.
-            if (currentItem != null && Device.Device.type() == NORSANEX.Device.Type.iPad && currentItem.RepresentsVersion(backupHistoryItem.Info))
+            if (currentItem != null && Device.Device.productType().Contains("iPad") && currentItem.RepresentsVersion(backupHistoryItem.Info))
             {
                 App.Current?.MainWindowController?.ResetArchiveSelection(Device);
             }

@@ -37,7 +37,7 @@ namespace CydaTra {
             var item = Item;
             // Any reachability other than connected dismisses the card, so unplugging while it
             // shows removes it.
-            if(item is not null && item.Device.Device.reachabilityStatus() != NORSANEX.Device.ReachabilityStatus.dsConnected) {
+            if(item is not null && item.Device.Device.reachabilityStatus() != NORSANEX.Device.ReachabilityStatus.Connected) {
                 Cancel();
             }
         }

@@ -85,13 +85,13 @@ namespace CydaTra
             Color foregroundColor = Colors.Black;
             // kUnknown is treated as a date header here and in AsDateHeader below; keep both
             // checks in step.
-            if (displayItem.Item.MessageKind == MessageBase.Kind.kUnknown) // WhatsAppMessage.Date
+            if (displayItem.Item.MessageKind == MessageBase.Kind.Unknown) // WhatsAppMessage.Date
             {
                 backgroundColor = this.Appearance == VisualAppearance.Dark 
                     ? WhatsAppDateBackgroundDark 
                     : WhatsAppDateBackgroundLight;
             }
-            else if (displayItem.Item.MessageKind == MessageBase.Kind.kSecurityNotification) //WhatsAppMessage.Notification
+            else if (displayItem.Item.MessageKind == MessageBase.Kind.SecurityNotification) //WhatsAppMessage.Notification
             {
                 backgroundColor = this.Appearance == VisualAppearance.Dark 
                     ? WhatsAppSecurityNotificationBackgroundDark 
@@ -100,7 +100,7 @@ namespace CydaTra
                     ? WhatsAppSecurityNotificationForegroundDark 
                     : WhatsAppSecurityNotificationForegroundLight;
             }
-            else if (displayItem.Item.MessageKind == MessageBase.Kind.eBusinessNotification) //WhatsAppMessage.BusinessNotification
+            else if (displayItem.Item.MessageKind == MessageBase.Kind.BusinessNotification) //WhatsAppMessage.BusinessNotification
             {
                 backgroundColor = this.Appearance == VisualAppearance.Dark 
                     ? WhatsAppBusinessNotificationBackgroundDark 
@@ -123,7 +123,7 @@ namespace CydaTra
             this.TextColor = new SolidColorBrush(foregroundColor);
             // Reads kind() rather than MessageKind, compared as int; it has to agree with the date
             // check above.
-            this.AsDateHeader = (int)displayItem.Item.kind() == (int)MessageBase.Kind.kUnknown; //WhatsAppMessage.Date
+            this.AsDateHeader = (int)displayItem.Item.kind() == (int)MessageBase.Kind.Unknown; //WhatsAppMessage.Date
         }
 
         #endregion

@@ -855,11 +855,11 @@ namespace CydaTra.Datasets
 
             foreach (D displayItem in selectedItems.CompactMap<D>())
             {
-                if (displayItem.Item.MessageKind == MessageBase.Kind.MessageKindLink)
+                if (displayItem.Item.MessageKind == MessageBase.Kind.Url)
                 {
                     NORSANEX.Helpers.URL.OpenInBrowser(displayItem.Item.Url);
                 }
-                else if (displayItem.Item.MessageKind == MessageBase.Kind.MessageKindLiveLocation)
+                else if (displayItem.Item.MessageKind == MessageBase.Kind.LiveLocation)
                 {
                     string latitude = displayItem.Item.MediaMapLatitude.ToString();
                     string longitude = displayItem.Item.MediaMapLongitude.ToString();
@@ -929,7 +929,7 @@ namespace CydaTra.Datasets
             {
                 LicensingHelper.VerifyLicenseAndShowTrialScreen(Device, "Messages", counter, this.Dispatcher, (status) =>
                 {
-                    if (status == LicensingHelper.LicenseStatus.Authorized)
+                    if (status == LicensingHelper.LicenseStatus.Valid)
                     {
                         DatasetCopyHelper.CopyTextToClipboard(null, value);
                     }
@@ -1118,7 +1118,7 @@ namespace CydaTra.Datasets
 
             foreach (D item in items.CompactMap<D>())
             {
-                if (item.Item.MessageKind != MessageBase.Kind.MessageKindUnknown)
+                if (item.Item.MessageKind != MessageBase.Kind.Unknown)
                 {
                     counter++;
                 }
@@ -1152,7 +1152,7 @@ namespace CydaTra.Datasets
         {
             foreach (D item in items.CompactMap<D>())
             {
-                if (!item.Item.IsKindExportableAttachment(true, true) && item.Item.MessageKind != MessageBase.Kind.MessageKindUnknown)
+                if (!item.Item.IsKindExportableAttachment(true, true) && item.Item.MessageKind != MessageBase.Kind.Unknown)
                 {
                     return true;
                 }

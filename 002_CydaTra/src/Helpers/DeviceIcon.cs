@@ -231,9 +231,9 @@ namespace CydaTra.Helpers {
                 return null;
             } else if (reachabilityStatus == Device.ReachabilityStatus.USB) {
                 return Image.ImageNamed("SidebarDeviceStatusUSBIcon", 0);
-            } else if (reachabilityStatus == Device.ReachabilityStatus.WiFi) {
+            } else if (reachabilityStatus == Device.ReachabilityStatus.WIFI) {
                 return Image.ImageNamed("SidebarDeviceStatusWiFiIcon", 0);
-            } else if (reachabilityStatus == Device.ReachabilityStatus.Sleeping) {
+            } else if (reachabilityStatus == Device.ReachabilityStatus.Sleep) {
                 return Image.ImageNamed("SidebarDeviceStatusSleepIcon", 0);
             }
             return Image.ImageNamed("SidebarDeviceStatusBackupIcon", 0);

@@ -430,7 +430,7 @@ namespace CydaTra.MainWindow
 			_SaveFile(device.displayName(),"imazing",(path)=>
 			{
 				// Nothing is exported when no backup is selected.
-				device.selectedBackup()?.unsafePointer()?.exportToFile(path,NORSANEX.Operation.RunType.Unsafe);
+				device.getSelectedBackup()?.unsafePointer()?.exportToFile(path,NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
 			});
 		}
 		public void ExportBackupAsiMazingFile(NORSANEX.Backup backup)
@@ -439,7 +439,7 @@ namespace CydaTra.MainWindow
 				return;
 			_SaveFile(backup.displayName(), "imazing", (path) =>
 			{
-				backup.exportToFile(path, NORSANEX.Operation.RunType.Unsafe);
+				backup.exportToFile(path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
 			});
 		}
 		public void ExportBackupAsFolder(ExecutedRoutedEventArgs e)
@@ -453,7 +453,7 @@ namespace CydaTra.MainWindow
 			// A null extension is passed because the export target is a folder.
 			_SaveFile(device.displayName(),null,(path)=>
 			{
-				device.selectedBackup()?.unsafePointer()?.exportToFolder(path,NORSANEX.Operation.RunType.Unsafe);
+				device.getSelectedBackup()?.unsafePointer()?.exportToFolder(path,NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
 			});
 		}
 		public void ExportBackupAsFolder(NORSANEX.Backup backup)
@@ -462,7 +462,7 @@ namespace CydaTra.MainWindow
 				return;
 			_SaveFile(backup.displayName(), null, (path) =>
 			{
-				backup.exportToFolder(path, NORSANEX.Operation.RunType.Unsafe);
+				backup.exportToFolder(path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
 			});
 		}
 		/// <summary>
@@ -486,7 +486,7 @@ namespace CydaTra.MainWindow
 		}
 		public void RevealBackupInFinder(NORSANEX.iOSDevice device)
 		{
-			var path = device?.selectedBackup()?.unsafePointer()?.iTunesBackupPath();
+			var path = device?.getSelectedBackup()?.unsafePointer()?.iTunesBackupPath();
 			// The folder opens only if it exists on disk.
 			if(path!= null && path.Length > 0 && System.IO.Directory.Exists(path))
 			{
@@ -501,7 +501,7 @@ namespace CydaTra.MainWindow
 		{
 			if (device==null)
 			 return;
-			var backup = device.selectedBackup()?.unsafePointer();
+			var backup = device.getSelectedBackup()?.unsafePointer();
 			if (backup == null)
 				return;
 			NORSANEX.BackupManager.getInstance().makeEditableBackup(backup,null);
@@ -734,7 +734,7 @@ namespace CydaTra.MainWindow
 		}
 		public void RepairBackup(NORSANEX.iOSDevice device)
 		{
-			device?.selectedBackup()?.unsafePointer()?.repairASync();
+			device?.getSelectedBackup()?.unsafePointer()?.repairASync();
 		}
 		public void RestoreBackupToDevices(ExecutedRoutedEventArgs e)
 		{
@@ -1320,7 +1320,7 @@ namespace CydaTra.MainWindow
 
 				// The backups button shows for an archive device or for a device that has
 				// archives. Otherwise it is collapsed.
-				if(item.Device.type()==NORSANEX.Device.Type.Archive)
+				if(item.Device.type()==NORSANEX.Device.Type.Backup)
 				{
 					showBackupData=true;
 				}

@@ -50,7 +50,7 @@ namespace CydaTra.Shared
 			
 			var appDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "iMazing");
 			
-			NORSANEXToolKit.setDirectorySizeCallBack(directorySizeDelegate);
+			LocalFileSystem.setDirectorySizeCallBack(directorySizeDelegate);
 			
 			if (File.Exists(iTunes.ConfigFile()))
 			{

@@ -278,7 +278,7 @@ namespace CydaTra.Shared
                 {
                     WakingUp = true;
                 }
-                else if (reach == Device.ReachabilityStatus.Reachabled)
+                else if (reach == Device.ReachabilityStatus.Reachable)
                 {
                     WakingUp = false;
                 }
@@ -456,7 +456,7 @@ namespace CydaTra.Shared
 
                     // The phone number is shown only if the device's element set includes
                     // PhoneNumber and the number is not empty.
-                    if ((Device.elementSet() & (uint) iOSDevice.Element.PhoneNumber) != 0 &&
+                    if ((Device.elementSet() & (uint) Device.ElementSet.PhoneBit) != 0 &&
                         iOSDevice.phoneNumber() != null && iOSDevice.phoneNumber().Length > 0)
                     {
                         info = new DeviceInfoDetailItem()

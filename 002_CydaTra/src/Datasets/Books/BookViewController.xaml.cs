@@ -100,10 +100,10 @@ namespace CydaTra.Datasets.Books
             if (sAllBooks.Length > 0)
             {
                 // The license check counts every selected item, including any that are not Book.
-                // The text is copied only on Success.
+                // The text is copied only on Valid.
                 LicensingHelper.VerifyLicenseAndShowTrialScreen(Device, "Books", ListView.SelectedItems.Count, Dispatcher, (status) =>
                 {
-                    if (status == LicensingHelper.LicenseStatus.Success)
+                    if (status == LicensingHelper.LicenseStatus.Valid)
                     {
                         DatasetCopyHelper.CopyTextToClipboard(null, sAllBooks);
                     }

@@ -45,7 +45,7 @@ namespace CydaTra.Datasets.Calendars
             DP.InitializeProperties(typeof(CalendarViewController));
         }
 
-        public CalendarViewController(NORSANEX.Device device) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.Calendar), device)
+        public CalendarViewController(NORSANEX.Device device) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.Calendars), device)
         {
             InitializeComponent();
 
@@ -171,7 +171,7 @@ namespace CydaTra.Datasets.Calendars
         {
             // Every command is disabled while the manager's load state is Unknown, before any
             // per-command rule applies.
-            if (Manager?.loadState() == Operation.State.Unknown) return false;
+            if (Manager?.loadState() == ModernDatasetManager.LoadState.NeverLoaded) return false;
 
             if (command.Name == ApplicationCommands.Shared.SelectAll.Name) return true;
             if (command.Name == ApplicationCommands.Shared.Copy.Name) return CalendarEventsView.SelectedItems.Count > 0;

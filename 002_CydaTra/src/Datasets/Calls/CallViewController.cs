@@ -45,7 +45,7 @@ namespace CydaTra.Datasets.Calls
         ListViewBehavior _CallsListViewBehavior;
 
         //Constructors
-        public CallViewController(Device device ) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.callHistory), device )
+        public CallViewController(Device device ) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.CallHistory), device )
         {
             // In the designer no data is set up, so CallManager, the filters and the collection
             // views stay null; later code checks for null because of this.
@@ -314,7 +314,7 @@ namespace CydaTra.Datasets.Calls
             // The licence check is given the number of calls being copied.
             LicensingHelper.VerifyLicenseAndShowTrialScreen(Device, "CallHistory", calls.Count, this.Dispatcher, (status) =>
             {
-                if (status == LicensingHelper.LicenseStatus.Authorized)
+                if (status == LicensingHelper.LicenseStatus.Valid)
                 {
                     // The clipboard is given both a file, written through the path callback, and
                     // the CSV text below.

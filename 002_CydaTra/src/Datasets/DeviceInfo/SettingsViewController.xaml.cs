@@ -56,7 +56,7 @@ namespace CydaTra.Datasets.DeviceInfo
         /// </summary>
         void _RefreshDeviceInfo() {
             WiFiEnabled = _Device.wirelessConnectionOn();
-            BackupEncryptionEnabled = _Device.backup().unsafePointer().willBeEncrypted();
+            BackupEncryptionEnabled = _Device.getBackup().unsafePointer().willBeEncrypted();
             iCloudBackupEnabled = _Device.cloudBackupEnabled();
         }
 
@@ -74,24 +74,24 @@ namespace CydaTra.Datasets.DeviceInfo
         /// </summary>
         void _EnableBackupEncryption(object sender, RoutedEventArgs e) {
             if (BackupEncryptionEnabled) {
-                _Device.backup().unsafePointer().changePasswordASync();
+                _Device.getBackup().unsafePointer().changePasswordASync();
             }
             else {
-                _Device.backup().unsafePointer().removePasswordASync();
+                _Device.getBackup().unsafePointer().removePasswordASync();
             }
         }
 
         void _EnableiCloudBackup (object sender, RoutedEventArgs e) {
             if (iCloudBackupEnabled) {
-                _Device.backup().unsafePointer().enableCloudBackupASync();
+                _Device.getBackup().unsafePointer().enableCloudBackupASync();
             }
             else {
-                _Device.backup().unsafePointer().disableCloudBackupASync();
+                _Device.getBackup().unsafePointer().disableCloudBackupASync();
             }
         }
 
         void _ChangeBackupPassword(object sender, RoutedEventArgs e) {
-            _Device.backup().unsafePointer().changePasswordASync();
+            _Device.getBackup().unsafePointer().changePasswordASync();
         }
 
         void _ChangeBackupLocation (object sender, RoutedEventArgs e) {

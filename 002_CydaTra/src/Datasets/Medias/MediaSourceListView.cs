@@ -213,7 +213,7 @@ namespace CydaTra.Datasets.Medias
 
             // The playlist context menu is offered only when a phone device is set. Otherwise the
             // menu is cleared.
-            if (Device != null && Device.type() == Device.Type.DEVICE_PHONE)
+            if (Device != null && Device.type() == Device.Type.iOS)
                 ContextMenu = new MediaPlaylistActionsMenu();
             else
                 ContextMenu = null;

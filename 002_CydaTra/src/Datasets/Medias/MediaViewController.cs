@@ -836,7 +836,7 @@ namespace CydaTra.Datasets.Medias
                 {
                     // Deleting, creating playlists, copying to the device, renaming and deleting
                     // playlists are offered only on phones.
-                    return this.Device.type() == Device.Type.Phone && libraryController.SelectedTracks().Count > 0;
+                    return this.Device.type() == Device.Type.iOS && libraryController.SelectedTracks().Count > 0;
                 }
                 else if (command.Name == ApplicationCommands.Shared.Open.Name
                       || command.Name == ApplicationCommands.Shared.ContextMenuMediaCopyToFolder.Name
@@ -846,12 +846,12 @@ namespace CydaTra.Datasets.Medias
                 }
                 else if (command.Name == ApplicationCommands.Shared.PlaylistCreate.Name)
                 {
-                    return this.Device.type() == Device.Type.Phone && libraryController.EnablePlaylistsMenu;
+                    return this.Device.type() == Device.Type.iOS && libraryController.EnablePlaylistsMenu;
                 }
                 else if (command.Name == ApplicationCommands.Shared.CopyToDevice.Name)
                 {
                     var sidebarItems = libraryController.SelectedSidebarItems();
-                    if (this.Device.type() == Device.Type.Phone
+                    if (this.Device.type() == Device.Type.iOS
                      && sidebarItems.Count == 1)
                     {
                         // Copying to the device needs a single target item that accepts at least
@@ -878,14 +878,14 @@ namespace CydaTra.Datasets.Medias
                 else if (command.Name == ApplicationCommands.Shared.PlaylistRename.Name)
                 {
                     var items = libraryController.SelectedSidebarItems();
-                    return this.Device.type() == Device.Type.Phone && items.Count == 1 && items.First().IsEditable;
+                    return this.Device.type() == Device.Type.iOS && items.Count == 1 && items.First().IsEditable;
                 }
                 else if (command.Name == ApplicationCommands.Shared.PlaylistDelete.Name)
                 {
                     var playlists = libraryController.SelectedSidebarItems().CompactMap(o => (o.Controller as MediaPlaylistViewController)?.Playlist);
                     // Deleting is enabled only when every selected sidebar item is a playlist. A
                     // mixed selection disables it.
-                    return this.Device.type() == Device.Type.Phone && playlists.Count > 0 && playlists.Count == libraryController.MediaSidebar?.SelectedItems.Count;
+                    return this.Device.type() == Device.Type.iOS && playlists.Count > 0 && playlists.Count == libraryController.MediaSidebar?.SelectedItems.Count;
                 }
             }
 

@@ -860,7 +860,7 @@ namespace CydaTra.Datasets.Medias
             validateDropEventArgs.AllowDrop = false;
 
             // Only devices of type Ipod accept drops here.
-            if (Manager?.Device?.type() != NORSANEX.Device.Type.Ipod) return;
+            if (Manager?.Device?.type() != NORSANEX.Device.Type.iPod) return;
             if (SelectedSidebarItems().Count > 1)
             {
                 //Can't drop with multiple items selected

@@ -49,42 +49,42 @@ namespace CydaTra.Datasets.Messages
         /// </summary>
         public Operation CopyItemsAsHTMLASyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAsHTMLToPath(items, path, NORSANEX.Operation.RunType.Asynchronous);
+            return _CopyItemsAsHTMLToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAsHTMLSyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAsHTMLToPath(items, path, NORSANEX.Operation.RunType.Synchronous);
+            return _CopyItemsAsHTMLToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAsTextASyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAsTextToPath(items, path, NORSANEX.Operation.RunType.Asynchronous);
+            return _CopyItemsAsTextToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAsTextSyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAsTextToPath(items, path, NORSANEX.Operation.RunType.Synchronous);
+            return _CopyItemsAsTextToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAsCSVASyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAsCSVToPath(items, path, NORSANEX.Operation.RunType.Asynchronous);
+            return _CopyItemsAsCSVToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAsCSVSyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAsCSVToPath(items, path, NORSANEX.Operation.RunType.Synchronous);
+            return _CopyItemsAsCSVToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAttachmentsASyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAttachmentsToPath(items, path, NORSANEX.Operation.RunType.Asynchronous);
+            return _CopyItemsAttachmentsToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation CopyItemsAttachmentsSyncToPath(List<Message> items, string path)
         {
-            return _CopyItemsAttachmentsToPath(items, path, NORSANEX.Operation.RunType.Synchronous);
+            return _CopyItemsAttachmentsToPath(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         #endregion
@@ -92,32 +92,32 @@ namespace CydaTra.Datasets.Messages
 
         public Operation ExportItemsAsHTMLASync(List<Message> items, string path)
         {
-            return _ExportItemsAsHTML(items, path, NORSANEX.Operation.RunType.Asynchronous);
+            return _ExportItemsAsHTML(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation ExportItemsAsHTMLSync(List<Message> items, string path)
         {
-            return _ExportItemsAsHTML(items, path, NORSANEX.Operation.RunType.Synchronous);
+            return _ExportItemsAsHTML(items, path, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation ExportItemsAsTextASync(List<Message> items)
         {
-            return _ExportItemsAsText(items, NORSANEX.Operation.RunType.Asynchronous);
+            return _ExportItemsAsText(items, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation ExportItemsAsTextSync(List<Message> items)
         {
-            return _ExportItemsAsText(items, NORSANEX.Operation.RunType.Synchronous);
+            return _ExportItemsAsText(items, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation ExportItemsAsCSVASync(List<Message> items)
         {
-            return _ExportItemsAsCSV(items, NORSANEX.Operation.RunType.Asynchronous);
+            return _ExportItemsAsCSV(items, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation ExportItemsAsCSVSync(List<Message> items)
         {
-            return _ExportItemsAsCSV(items, NORSANEX.Operation.RunType.Synchronous);
+            return _ExportItemsAsCSV(items, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         #endregion
@@ -125,22 +125,22 @@ namespace CydaTra.Datasets.Messages
 
         public Operation OpenASync(Message message)
         {
-            return _Open(message, NORSANEX.Operation.RunType.Asynchronous);
+            return _Open(message, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation OpenSync(Message message)
         {
-            return _Open(message, NORSANEX.Operation.RunType.Synchronous);
+            return _Open(message, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation OpenMultipleASync(List<Message> messages)
         {
-            return _OpenMultiple(messages, NORSANEX.Operation.RunType.Asynchronous);
+            return _OpenMultiple(messages, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation OpenMultipleSync(List<Message> messages)
         {
-            return _OpenMultiple(messages, NORSANEX.Operation.RunType.Synchronous);
+            return _OpenMultiple(messages, NORSANEX.Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         #endregion

@@ -630,7 +630,7 @@ namespace CydaTra.Datasets.Notes
         /// InitializeComponent. NoteManager stays null when the device has no note manager, which
         /// is why most members use ?. on it.
         /// </summary>
-        public NoteViewController(Device device) : base(NORSANEX.iOSDataset.iOSDatasetForDataset(NORSANEX.iOSDataset.Dataset.Note), device)
+        public NoteViewController(Device device) : base(NORSANEX.iOSDataset.iOSDatasetForDataset(NORSANEX.iOSDataset.Dataset.Notes), device)
         {
             if (!DesignerProperties.GetIsInDesignMode(this))
             {

@@ -1109,7 +1109,7 @@ namespace CydaTra.Datasets.Photos
 						{
 							var displayItem = new PhotoDisplayItem(item);
 							PhotoDisplayItems.Add(displayItem);
-							_DisplayItemsByIDs[item.IMazingUID] = displayItem;
+							_DisplayItemsByIDs[item.CydaTraUID] = displayItem;
 						}
 					});
 
@@ -1559,12 +1559,12 @@ namespace CydaTra.Datasets.Photos
 
 		public void UpdateHighPriorityThumbnails(List<PhotoDisplayItem> displayItems)
 		{
-			Manager?.UpdateHighPriorityThumbnails(displayItems);
+			Manager?.UpdateHighPriorityThumbnails(displayItems.Select(o => o.Item).ToList());
 		}
 
 		public void UpdateBurstsAssetsThumbnails(List<PhotoDisplayItem> displayItems)
 		{
-			Manager?.UpdateBurstsAssetsThumbnails(displayItems);
+			Manager?.UpdateBurstsAssetsThumbnails(displayItems.Select(o => o.Item).ToList());
 		}
 
 		/// <summary>

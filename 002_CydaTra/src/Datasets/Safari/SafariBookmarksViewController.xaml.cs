@@ -31,7 +31,7 @@ public partial class SafariBookmarksViewController : SingleListDatasetViewContro
 
 	#region Constructor
 
-	public SafariBookmarksViewController(Device device) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.BOOKMARKS), device)
+	public SafariBookmarksViewController(Device device) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.SafariBookmarks), device)
 	{
 		this.InitializeProperties();
 		InitializeComponent();
@@ -422,11 +422,11 @@ public partial class SafariBookmarksViewController : SingleListDatasetViewContro
 
 		if (data.Length > 0)
 		{
-			// The clipboard is written only when the license check reports OK; count is passed so
+			// The clipboard is written only when the license check reports Valid; count is passed so
 			// the check can account for how many bookmarks are being copied.
 			NORSANEX.LicensingHelper.VerifyLicenseAndShowTrialScreen(Device, "Safari", count, Dispatcher, status =>
 			{
-				if (status == LicensingHelper.LicenseStatus.OK)
+				if (status == LicensingHelper.LicenseStatus.Valid)
 				{
 					DatasetCopyHelper.CopyTextToClipboard(null, data);
 				}

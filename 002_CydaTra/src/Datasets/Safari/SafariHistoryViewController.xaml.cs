@@ -23,7 +23,7 @@ namespace CydaTra.Datasets.Safari
 		private DateTime _dateFilterFrom;
 		private DateTime _dateFilterTo;
 
-		public SafariHistoryViewController(Device device) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.kSafariHistory), device)
+		public SafariHistoryViewController(Device device) : base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.SafariHistory), device)
 		{
 			InitializeComponent();
 
@@ -278,9 +278,9 @@ namespace CydaTra.Datasets.Safari
 					Dispatcher,
 					status =>
 					{
-						// The clipboard is only written when the licence check reports Free
+						// The clipboard is only written when the licence check reports Valid
 						// status; any other status leaves it untouched.
-						if (status == LicensingHelper.LicenseStatus.Free)
+						if (status == LicensingHelper.LicenseStatus.Valid)
 						{
 							DatasetCopyHelper.CopyTextToClipboard(null, data);
 						}

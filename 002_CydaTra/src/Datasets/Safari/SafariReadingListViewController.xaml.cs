@@ -28,7 +28,7 @@ namespace CydaTra.Datasets.Safari
 
         #endregion
         
-        public SafariReadingListViewController (Device device) : base(DatasetBase.iOSDatasetForDataset (DatasetBase.Dataset.Safari), device)
+        public SafariReadingListViewController (Device device) : base(iOSDataset.iOSDatasetForDataset (iOSDataset.Dataset.SafariReadingList), device)
         {
             this.InitializeProperties();
 
@@ -113,7 +113,7 @@ namespace CydaTra.Datasets.Safari
                 // is expanded; any later ReadingList entries are skipped by the break below.
                 foreach (var item in Items.Reverse())
                 {
-                    if (item.Type == SafariBookmark.BookmarkType.ReadingList)
+                    if (item.Type == SafariBookmark.BookmarkType.READING_LIST)
                     {
                         foreach (var subItem in item.SubItems)
                         {

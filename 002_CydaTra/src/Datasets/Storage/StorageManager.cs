@@ -343,7 +343,7 @@ namespace CydaTra.Datasets.Storage
                 // already registered is returned.
                 if (rootItem.Device != null) {
                     // check if this is a manager for the Photo Library
-                    if (rootItem?.Device.type() == NORSANEX.Device.Type.IPOD /*iPhone Device*/)
+                    if (rootItem?.Device.type() == NORSANEX.Device.Type.iPod /*iPhone Device*/)
                     {
                         NORSANEX.StorageManager iPhonePhotoLibraryNORSANEXStorageManager = rootItem?.Device?.ConvertToType<NORSANEX.iPodDevice>()?.storagePhotoLibraryManager();
                         if (iPhonePhotoLibraryNORSANEXStorageManager != null && NORSANEXStorageManager == iPhonePhotoLibraryNORSANEXStorageManager)
@@ -379,7 +379,7 @@ namespace CydaTra.Datasets.Storage
 
         public static StorageManager StorageManagerForPhotoLibraryOnDevice(NORSANEX.Device device)
         {
-            if (device.type() == NORSANEX.Device.Type.IPOD) // iPhoneDevice
+            if (device.type() == NORSANEX.Device.Type.iPod) // iPhoneDevice
             {
                 // ConvertToType may give null, in which case the method returns null.
                 NORSANEX.StorageManager storageManager = device.ConvertToType<NORSANEX.iPodDevice>()?.storagePhotoLibraryManager();

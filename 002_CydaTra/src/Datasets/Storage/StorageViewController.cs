@@ -2811,7 +2811,7 @@ namespace CydaTra.Datasets.Storage
         {
             string copyToDeviceARChiveDescription = L10N.Localize("CopyToDevice_UserAction");
 
-            if (Device.type() == global::NORSANEX.Device.Type.iOSBackup)
+            if (Device.type() == global::NORSANEX.Device.Type.Backup)
             {
                 copyToDeviceARChiveDescription = L10N.Localize("CopyToBackup_UserAction");
             }

@@ -50,32 +50,32 @@ namespace CydaTra.Datasets.VoiceMemos
 
         public Operation CopyItemsASyncToPath(List<VoiceMemo> items, string path)
         {
-            return _CopyItemsToPath(items, path, Operation.RunType.ASync);
+            return _CopyItemsToPath(items, path, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation CopyItemsSyncToPath(List<VoiceMemo> items, string path)
         {
-            return _CopyItemsToPath(items, path, Operation.RunType.Sync);
+            return _CopyItemsToPath(items, path, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation OpenASync(VoiceMemo voiceMemo)
         {
-            return _Open(voiceMemo, Operation.RunType.ASync);
+            return _Open(voiceMemo, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation OpenSync(VoiceMemo voiceMemo)
         {
-            return _Open(voiceMemo, Operation.RunType.Sync);
+            return _Open(voiceMemo, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         public Operation OpenMultipleASync(List<VoiceMemo> voiceMemos)
         {
-            return _OpenMultiple(voiceMemos, Operation.RunType.ASync);
+            return _OpenMultiple(voiceMemos, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
         }
 
         public Operation OpenMultipleSync(List<VoiceMemo> voiceMemos)
         {
-            return _OpenMultiple(voiceMemos, Operation.RunType.Sync);
+            return _OpenMultiple(voiceMemos, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
         }
 
         #endregion

@@ -14,7 +14,7 @@ namespace CydaTra.Datasets.VoiceMemos
         /// Newest recordings are listed first by default; search matches only the label, per
         /// SearchableValuesForItem.
         /// </summary>
-        public VoiceMemoViewController(Device device): base (iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.voiceMemos), device)
+        public VoiceMemoViewController(Device device): base (iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.VoiceMemos), device)
         {
             InitializeComponent();
             SortBy("Date", ListSortDirection.Descending);

@@ -26,11 +26,11 @@ namespace CydaTra.Datasets.WhatsApp
 					// Other messages stay visible but cannot be selected or interacted with.
 					listViewItem.IsEnabled = (i.Item.MessageKind != NORSANEX.MessageBase.Kind.Other);
 				}
-				if (i.Item.MessageKind == MessageBase.Kind.ImageMessage ||
-					i.Item.MessageKind == MessageBase.Kind.ImageMessageWithCaption ||
-					i.Item.MessageKind == MessageBase.Kind.VideoMessage ||
-					i.Item.MessageKind == MessageBase.Kind.VideoMessageWithCaption ||
-					i.Item.MessageKind == MessageBase.Kind.StickerMessage)
+				if (i.Item.MessageKind == MessageBase.Kind.Image ||
+					i.Item.MessageKind == MessageBase.Kind.ImageWithCaption ||
+					i.Item.MessageKind == MessageBase.Kind.Video ||
+					i.Item.MessageKind == MessageBase.Kind.VideoWithCaption ||
+					i.Item.MessageKind == MessageBase.Kind.Sticker)
 				{
 					// Queued on each container preparation until loaded, so a recycled row
 					// scrolled back into view can be queued again.

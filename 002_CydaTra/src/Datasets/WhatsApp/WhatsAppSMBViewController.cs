@@ -11,7 +11,7 @@ namespace CydaTra.Datasets.WhatsApp
     public class WhatsAppSMBViewController : WhatsAppViewController
     {
 
-        public WhatsAppSMBViewController(Device device): base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.whatsAppSMB), device)
+        public WhatsAppSMBViewController(Device device): base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.WhatsAppSMB), device)
         {
 
         }

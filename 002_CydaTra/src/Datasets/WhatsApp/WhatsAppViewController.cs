@@ -20,7 +20,7 @@ namespace CydaTra.Datasets.WhatsApp
     public partial class WhatsAppViewController : MessagesViewController<WhatsAppMessageDisplayItem, WhatsAppSession, WhatsAppBaseManager>
     {
 
-        public WhatsAppViewController(Device device): base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.whatsApp), device)
+        public WhatsAppViewController(Device device): base(iOSDataset.iOSDatasetForDataset(iOSDataset.Dataset.WhatsApp), device)
         {
             Init();
         }

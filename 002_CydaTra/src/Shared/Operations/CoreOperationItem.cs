@@ -315,13 +315,13 @@ namespace CydaTra.Shared.Operations
 			DestinationPath = op.destinationPath().Length > 0 ? op.destinationPath() : null;
 			DestinationFileType = op.mimeType().extension().Length > 0 ? op.mimeType().extension() : null;
 			// True unless the Quiet option is set.
-			Hidden = !op.options().hasFlag(NORSANEX.Operation.Options.Quiet);
+			Hidden = !op.options().HasFlag(NORSANEX.Operation.Options.Quiet);
 			// Must follow DestinationPath and the other fields above, as the icon helper reads
 			// this item's DeviceUID and represented object.
 			Icon = OperationIcon.Refresh(this);
 			StatusIcon = OperationIcon.Status(op);
 			StatusColor = OperationIcon.StatusColor(op);
-			NotifyOnStart = op.options().hasFlag(NORSANEX.Operation.Options.NotifyOnStart);
+			NotifyOnStart = op.options().HasFlag(NORSANEX.Operation.Options.NotifyOnStart);
 			var wizIm = op.infoForKey("image").stringValueOr("");
 			WizardImageName = wizIm.Length == 0 ? null : wizIm;
 

@@ -255,7 +255,7 @@ namespace CydaTra.Shared.Operations
             // an empty string when the operation has none.
             if (notification.Name == Operation.wizardRequestNotificationName)
                 if (Properties.Settings.Default.hideWizards == false)
-                    ShowOperation(operation, NORSANEXToolKit.stringValueOr(operation.infoForKey("deviceUID"), ""));
+                    ShowOperation(operation, operation.infoForKey("deviceUID").stringValueOr(""));
         }
 
         public void LegacyOperationNotification(Notification notification)

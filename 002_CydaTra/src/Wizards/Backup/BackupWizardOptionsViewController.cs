@@ -72,7 +72,7 @@ namespace CydaTra.Wizards.Backup
 			// Set in DidBecomeActive, so a later pass through the wizard never hides a step the
 			// user has already seen.
 			if (_wasActive) return false;
-			var backup = Wizard.iOSDevice.backup().unsafePointer();
+			var backup = Wizard.iOSDevice.getBackup().unsafePointer();
 			if (!backup.exists()) return false;
 			if (backup.iMazingBackupVersion() < 2) return false;
 			return true;

@@ -137,7 +137,7 @@ namespace CydaTra.Wizards.Options
 				{
 					singleAppMode = device.singleAppModeEnabled();
 					hasToken = device.hasPasscodeUnlockTokenStoredInKeychain();
-					hasSupervisionID = device.hasOrganizationIdentityConfiguredIniMazing();
+					hasSupervisionID = device.hasOrganizationIdentityConfiguredIncydaTra();
 					if (!hasSupervisionID)
 					{
 						var identity = device.getOrganizationIdentityLabel();

@@ -147,7 +147,7 @@ namespace CydaTra.Wizards.Restore
 
 			foreach (My.Device d in availableDevices)
 			{
-				if (d.type() == My.Device.Type.iPhoneOS)
+				if (d.type() == My.Device.Type.iOS)
 				{
 					My.iOSDevice pDevice = d.ConvertToType<My.iOSDevice>();
 

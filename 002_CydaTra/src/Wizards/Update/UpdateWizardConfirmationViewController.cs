@@ -95,10 +95,10 @@ namespace CydaTra.Wizards.Update {
             Waiting = true;
             var device = Wizard?.Device;
             // The licence check runs on a background thread and reports back through this page's
-            // dispatcher; any outcome other than PROceed closes the wizard instead of updating.
+            // dispatcher; any outcome other than Valid closes the wizard instead of updating.
             new Thread(new ThreadStart(() => {
                 LicensingHelper.VerifyLicenseAndShowTrialScreen(null, "InstallIPSW", 0, this.Dispatcher, status => {
-                    if(status == LicensingHelper.LicenseStatus.PROceed) {
+                    if(status == LicensingHelper.LicenseStatus.Valid) {
                       Wizard?.iOSDevice?.updateOSASync(_ImagePath, backupBefore);
                     } else {
                       Wizard?.Close();

@@ -38,25 +38,25 @@ namespace CydaTra.Datasets.Medias.MediaExport
             // null tracks list throws ArgumentNullException here.
             Music = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tMusic).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Music).ToList();
             MusicVideos = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tMusicVideo).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_MusicVideo).ToList();
             Movies = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tMovie).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Movie).ToList();
             HomeVideos = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tHomeVideo).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_HomeVideo).ToList();
             TvShows = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tTVShow).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_TVShow).ToList();
             Podcasts = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tPodcast).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Podcast).ToList();
             AudioBooks = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.tAudioBook).ToList();
+                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_AudioBook).ToList();
 
             #region Already In iTunes
 
