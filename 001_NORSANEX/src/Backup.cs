@@ -32,8 +32,16 @@ public class Backup : CoreObject {
     }
   }
 
+  public string uid() {
+    return NORSANEXToolKitPINVOKE.Backup_uid(swigCPtr);
+  }
+
   public string displayName() {
     return NORSANEXToolKitPINVOKE.Backup_displayName(swigCPtr);
+  }
+
+  public void refreshInfo() {
+    NORSANEXToolKitPINVOKE.Backup_refreshInfo(swigCPtr);
   }
 
   public string deviceName() {

@@ -55,6 +55,14 @@ public class Config : IDisposable {
     return NORSANEXToolKitPINVOKE.Config_defaultLibraryPath();
   }
 
+  public string osVersion() {
+    return NORSANEXToolKitPINVOKE.Config_osVersion__SWIG_0(swigCPtr);
+  }
+
+  public void osVersion(string value) {
+    NORSANEXToolKitPINVOKE.Config_osVersion__SWIG_1(swigCPtr, value);
+  }
+
   public string appID() {
     return NORSANEXToolKitPINVOKE.Config_appID__SWIG_0(swigCPtr);
   }

@@ -160,6 +160,13 @@ public class MessageBase : CoreObject {
 
   #endregion
 
+  public SessionBase session() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.MessageBase_session(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new SessionBase(cPtr, false);
+  }
+
+  public SessionBase Session { get { return HasSwigHandle() ? session() : null; } }
+
 }
 
 }

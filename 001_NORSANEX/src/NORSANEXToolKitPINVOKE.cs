@@ -223,8 +223,14 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Backup")]
   public static extern void delete_Backup(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_uid")]
+  public static extern string Backup_uid(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_displayName")]
   public static extern string Backup_displayName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_refreshInfo")]
+  public static extern void Backup_refreshInfo(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_deviceName")]
   public static extern string Backup_deviceName(HandleRef jarg1);
@@ -2547,6 +2553,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_defaultLibraryPath")]
   public static extern string Config_defaultLibraryPath();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_osVersion__SWIG_0")]
+  public static extern string Config_osVersion__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_osVersion__SWIG_1")]
+  public static extern void Config_osVersion__SWIG_1(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appID__SWIG_0")]
   public static extern string Config_appID__SWIG_0(HandleRef jarg1);
@@ -9109,6 +9121,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isKindExportableAttachment")]
   public static extern bool MessageBase_isKindExportableAttachment(HandleRef jarg1, bool jarg2, bool jarg3);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
+  public static extern IntPtr MessageBase_session(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase_ObjectVector")]
   public static extern void delete_MessageBase_ObjectVector(HandleRef jarg1);
 
@@ -9456,6 +9471,27 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_oldestMessageDate")]
   public static extern long MessagingDatasetManager_oldestMessageDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationOpenAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationOpenAttachment(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportTo")]
+  public static extern IntPtr MessagingDatasetManager_operationExportTo(HandleRef jarg1, int jarg2, HandleRef jarg3, string jarg4, uint jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportSessionsTo")]
+  public static extern IntPtr MessagingDatasetManager_operationExportSessionsTo(HandleRef jarg1, int jarg2, HandleRef jarg3, long jarg4, long jarg5, string jarg6, string jarg7, uint jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationExportAttachment(HandleRef jarg1, HandleRef jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportSessionsAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationExportSessionsAttachment(HandleRef jarg1, HandleRef jarg2, long jarg3, long jarg4, string jarg5, string jarg6, bool jarg7, bool jarg8);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_OperationExportSessionsToPDF")]
+  public static extern IntPtr MessagingDatasetManager_OperationExportSessionsToPDF(HandleRef jarg1, HandleRef jarg2, long jarg3, long jarg4, string jarg5, int jarg6, int jarg7, int jarg8, int jarg9, int jarg10, int jarg11, int jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, bool jarg21, bool jarg22, string jarg23, bool jarg24);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_OperationExportToPDF")]
+  public static extern IntPtr MessagingDatasetManager_OperationExportToPDF(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4, int jarg5, int jarg6, int jarg7, int jarg8, int jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, string jarg18, bool jarg19);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MimeType")]
   public static extern void delete_MimeType(HandleRef jarg1);
@@ -10069,6 +10105,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isProRes")]
   public static extern bool NewPhoto_isProRes(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_burstUid")]
+  public static extern string NewPhoto_burstUid(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherPhoto")]
   public static extern bool NewPhoto_isOtherPhoto(HandleRef jarg1);
 
@@ -10422,6 +10461,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_destinationPath")]
   public static extern string Operation_destinationPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_runSync")]
+  public static extern void Operation_runSync(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Operation_AutoPointer")]
   public static extern void delete_Operation_AutoPointer(HandleRef jarg1);
@@ -11512,6 +11554,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_profiles__SWIG_1")]
   public static extern IntPtr ProfileLibraryManager_profiles__SWIG_1(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_newConfigurationProfile__SWIG_0")]
+  public static extern IntPtr ProfileLibraryManager_newConfigurationProfile__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_newConfigurationProfile__SWIG_1")]
+  public static extern IntPtr ProfileLibraryManager_newConfigurationProfile__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_importProfiles")]
+  public static extern void ProfileLibraryManager_importProfiles(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_exportProfiles")]
+  public static extern void ProfileLibraryManager_exportProfiles(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_removeProfiles")]
+  public static extern void ProfileLibraryManager_removeProfiles(HandleRef jarg1, HandleRef jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_SWIGUpcast")]
   public static extern IntPtr ProfileManager_SWIGUpcast(IntPtr jarg1);
 
@@ -11529,6 +11586,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_disableSingleAppMode")]
   public static extern IntPtr ProfileManager_disableSingleAppMode(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_enableSingleAppMode")]
+  public static extern IntPtr ProfileManager_enableSingleAppMode(HandleRef jarg1, string jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6, bool jarg7, bool jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, bool jarg21);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_ObjectVector")]
   public static extern void delete_Profile_ObjectVector(HandleRef jarg1);
@@ -11580,6 +11640,30 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_ObjectVector_resize")]
   public static extern void Profile_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_SafePointer")]
+  public static extern void delete_Profile_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_0")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_1")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_2")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer___ref__")]
+  public static extern IntPtr Profile_SafePointer___ref__(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_unsafePointer")]
+  public static extern IntPtr Profile_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_isNull")]
+  public static extern bool Profile_SafePointer_isNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_isNotNull")]
+  public static extern bool Profile_SafePointer_isNotNull(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_SWIGUpcast")]
   public static extern IntPtr Progress_SWIGUpcast(IntPtr jarg1);
@@ -16467,6 +16551,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_updateOSASync")]
   public static extern void iOSDevice_updateOSASync(HandleRef jarg1, string jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_applyBlueprint")]
+  public static extern IntPtr iOSDevice_applyBlueprint(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDevice_AutoPointer")]
   public static extern void delete_iOSDevice_AutoPointer(HandleRef jarg1);

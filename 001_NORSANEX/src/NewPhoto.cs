@@ -107,6 +107,10 @@ public class NewPhoto : CoreObject {
     return NORSANEXToolKitPINVOKE.NewPhoto_isProRes(swigCPtr);
   }
 
+  public string burstUid() {
+    return NORSANEXToolKitPINVOKE.NewPhoto_burstUid(swigCPtr);
+  }
+
   public bool isOtherPhoto() {
     return NORSANEXToolKitPINVOKE.NewPhoto_isOtherPhoto(swigCPtr);
   }
@@ -164,6 +168,9 @@ public class NewPhoto : CoreObject {
 
   private Nullable<bool> _IsProRes;
   public bool IsProRes { get { if (!_IsProRes.HasValue) { _IsProRes = HasSwigHandle() == false ? default(bool) : this.isProRes(); } return _IsProRes.Value; } }
+
+  private string _BurstUid;
+  public string BurstUid { get { if (_BurstUid == null) { _BurstUid = HasSwigHandle() == false ? "" : (this.burstUid() ?? ""); } return _BurstUid; } }
 
   private Nullable<bool> _IsOtherPhoto;
   public bool IsOtherPhoto { get { if (!_IsOtherPhoto.HasValue) { _IsOtherPhoto = HasSwigHandle() == false ? default(bool) : this.isOtherPhoto(); } return _IsOtherPhoto.Value; } }

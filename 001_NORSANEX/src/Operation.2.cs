@@ -166,6 +166,10 @@ public class Operation : CoreObject {
     return NORSANEXToolKitPINVOKE.Operation_destinationPath(swigCPtr);
   }
 
+  public void runSync() {
+    NORSANEXToolKitPINVOKE.Operation_runSync(swigCPtr);
+  }
+
 }
 
 }

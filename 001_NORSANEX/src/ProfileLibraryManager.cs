@@ -48,6 +48,26 @@ public class ProfileLibraryManager : CoreObject {
     return new Profile_ObjectVector(NORSANEXToolKitPINVOKE.ProfileLibraryManager_profiles__SWIG_1(swigCPtr, payloadType), true);
   }
 
+  public Profile_SafePointer newConfigurationProfile() {
+    return new Profile_SafePointer(NORSANEXToolKitPINVOKE.ProfileLibraryManager_newConfigurationProfile__SWIG_0(swigCPtr), true);
+  }
+
+  public Profile_SafePointer newConfigurationProfile(string payloadType) {
+    return new Profile_SafePointer(NORSANEXToolKitPINVOKE.ProfileLibraryManager_newConfigurationProfile__SWIG_1(swigCPtr, payloadType), true);
+  }
+
+  public void importProfiles(String_Vector paths) {
+    NORSANEXToolKitPINVOKE.ProfileLibraryManager_importProfiles(swigCPtr, String_Vector.getCPtr(paths));
+  }
+
+  public void exportProfiles(String_Vector identifiers, string path) {
+    NORSANEXToolKitPINVOKE.ProfileLibraryManager_exportProfiles(swigCPtr, String_Vector.getCPtr(identifiers), path);
+  }
+
+  public void removeProfiles(String_Vector identifiers) {
+    NORSANEXToolKitPINVOKE.ProfileLibraryManager_removeProfiles(swigCPtr, String_Vector.getCPtr(identifiers));
+  }
+
 }
 
 }

@@ -48,6 +48,10 @@ public class ProfileManager : ModernDatasetManager {
     return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.ProfileManager_disableSingleAppMode(swigCPtr), true);
   }
 
+  public Operation_AutoPointer enableSingleAppMode(string bundleID, string name, bool disableTouch, bool disableRotation, bool disableVolume, bool disableRinger, bool disableSleep, bool disableLock, bool voiceOver, bool zoom, bool invertColors, bool assistiveTouch, bool speakSelection, bool monoAudio, bool allowTouch, bool allowRotation, bool allowVolume, bool allowRinger, bool allowSleep, bool allowLock) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.ProfileManager_enableSingleAppMode(swigCPtr, bundleID, name, disableTouch, disableRotation, disableVolume, disableRinger, disableSleep, disableLock, voiceOver, zoom, invertColors, assistiveTouch, speakSelection, monoAudio, allowTouch, allowRotation, allowVolume, allowRinger, allowSleep, allowLock), true);
+  }
+
 }
 
 }

@@ -588,6 +588,10 @@ public class iOSDevice : Device {
     NORSANEXToolKitPINVOKE.iOSDevice_updateOSASync(swigCPtr, imagePath, backupBefore);
   }
 
+  public Operation_SafePointer applyBlueprint(string blueprintUID, string logFolder, bool eraseDevice) {
+    return new Operation_SafePointer(NORSANEXToolKitPINVOKE.iOSDevice_applyBlueprint(swigCPtr, blueprintUID, logFolder, eraseDevice), true);
+  }
+
 }
 
 }

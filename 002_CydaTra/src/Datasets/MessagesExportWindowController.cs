@@ -86,7 +86,7 @@ namespace CydaTra.Datasets
 				ShowExportItemsOptions = showExportSelected;
 			}
 
-			if (exportFormat == ExportFormat.Attachments)
+			if (exportFormat == ExportFormat.exportAsFilesOnDisk)
 			{
 				_exportAllButton.Content = isDateRangeFiltered ? L10N.Localize("ExportDateRangeAttachments_Label") : L10N.Localize("ExportAllAttachments_Label");
 				_exportSelectedButton.Content = L10N.Localize("ExportSelectedAttachments_Label");
@@ -97,11 +97,11 @@ namespace CydaTra.Datasets
 				_exportAllButton.Content = isDateRangeFiltered ? L10N.Localize("ExportDateRangeMessages_Label") : L10N.Localize("ExportAllMessages_Label");
 				_exportSelectedButton.Content = L10N.Localize("ExportSelectedMessages_Label");
 
-				if (exportFormat == ExportFormat.Xls)
+				if (exportFormat == ExportFormat.exportAsXLS)
 				{
 					Title = L10N.Localize("ExportToXLS_UserAction");
 				}
-				else if (exportFormat == ExportFormat.Csv)
+				else if (exportFormat == ExportFormat.exportAsCSV)
 				{
 					Title = L10N.Localize("ExportToCSV_UserAction");
 				}
@@ -118,19 +118,19 @@ namespace CydaTra.Datasets
 												_includeSeparatorButton.Visibility = _createFolderForEachSessionButton.Visibility = Visibility.Collapsed;
 			ShowOptions = false;
 
-			if (exportFormat == ExportFormat.Txt)
+			if (exportFormat == ExportFormat.exportAsText)
 			{
 				_includeChatSessionButton.Visibility = _includeSenderButton.Visibility = _includeDateTimeButton.Visibility = _includeStatusButton.Visibility =
 					_includeAttachmentInfoButton.Visibility = _includeNotificationsButton.Visibility = _includeReplyToButton.Visibility =
 					_includeSeparatorButton.Visibility = Visibility.Visible;
 				ShowOptions = true;
 			}
-			else if (exportFormat == ExportFormat.Csv || exportFormat == ExportFormat.Xls)
+			else if (exportFormat == ExportFormat.exportAsCSV || exportFormat == ExportFormat.exportAsXLS)
 			{
 				_includeHeaderRowButton.Visibility = _includeChatSessionButton.Visibility = Visibility.Visible;
 				ShowOptions = true;
 			}
-			else if (exportFormat == ExportFormat.Attachments)
+			else if (exportFormat == ExportFormat.exportAsFilesOnDisk)
 			{
 				_createFolderForEachSessionButton.Visibility = Visibility.Visible;
 				ShowOptions = true;
