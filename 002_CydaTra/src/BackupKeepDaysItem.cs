@@ -8,8 +8,8 @@ namespace CydaTra
 	/// </summary>
 	public class BackupKeepDaysItem : DependencyObject
 	{
-		[DP] public ushort Days { get; set; }
-		[DP] public string Description { get; set; }
+		[DP] public ushort Days { get => this.Get<ushort>(); set => this.Set(value); }
+		[DP] public string Description { get => this.Get<string>(); set => this.Set(value); }
 
 		static BackupKeepDaysItem()
 		{

@@ -58,15 +58,15 @@ namespace CydaTra
 
         private BackupVersioningManager Manager { get; set; }
 
-        [DP] public ImageSource Icon { get => Get<ImageSource>(); set => Set(value); }
-        [DP] public string      Title   { get => Get<string>();      set => Set(value); }
-        [DP] public string      Subtitle { get => Get<string>(); set => Set(value); }
-        [DP] public bool IsEncrypted { get => Get<bool>(); set => Set(value); }
-        [DP] public bool IsCurrentBackup { get => Get<bool>(); set => Set(value); }
-        [DP] public bool IsActiveVersion { get => Get<bool>(); set => Set(value); }
-        [DP] public string Label    { get => Get<string>(); set => Set(value); }
-        [DP] public bool DoNotDelete { get => Get<bool>(); set => Set(value); }
-        [DP] public ulong Size { get => Get<ulong>();  set => Set(value); }
+        [DP] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
+        [DP] public string      Title   { get => this.Get<string>();      set => this.Set(value); }
+        [DP] public string      Subtitle { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public bool IsEncrypted { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public bool IsCurrentBackup { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public bool IsActiveVersion { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public string Label    { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public bool DoNotDelete { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public ulong Size { get => this.Get<ulong>();  set => this.Set(value); }
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -212,11 +212,11 @@ namespace CydaTra
 
         private iOSDevice Device { get; set; }
 
-        [DP] public ObservableCollection<BackupHistoryItem> Items { get => Get<ObservableCollection<BackupHistoryItem>>(); set => Set(value); }
-        [DP(DefaultValue = true)] public bool IsLoading { get => Get<bool>(); set => Set(value); }
-        [DP(DefaultValue = true)] public bool BackupVolumeNotFound { get => Get<bool>(); set => Set(value); }
-        [DP] public string LoadingLabel { get => Get<string>(); set => Set(value); }
-        [DP] public BackupHistoryItem ActiveVersion { get => Get<BackupHistoryItem>(); set => Set(value); }
+        [DP] public ObservableCollection<BackupHistoryItem> Items { get => this.Get<ObservableCollection<BackupHistoryItem>>(); set => this.Set(value); }
+        [DP(DefaultValue = true)] public bool IsLoading { get => this.Get<bool>(); set => this.Set(value); }
+        [DP(DefaultValue = true)] public bool BackupVolumeNotFound { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public string LoadingLabel { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public BackupHistoryItem ActiveVersion { get => this.Get<BackupHistoryItem>(); set => this.Set(value); }
 
         public BackupVersioningManager Manager { get; private set; }
 

@@ -7,7 +7,7 @@ namespace CydaTra
 {
     public partial class BatteryHealthView : Border, IControl
     {
-        [DP(DefaultValue = BatteryHealthStyle.Unknown)] public BatteryHealthStyle HealthStyle { get; set; }
+        [DP(DefaultValue = BatteryHealthStyle.Unknown)] public BatteryHealthStyle HealthStyle { get => this.Get<BatteryHealthStyle>(); set => this.Set(value); }
 
         #region Visual Appearance
 

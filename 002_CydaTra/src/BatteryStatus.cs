@@ -15,13 +15,13 @@ namespace CydaTra
     [DP]
     public class BatteryStatus : DependencyObject
     {
-        [DP] public bool Available { get => Get<bool>(); set => Set(value); }
-        [DP] public bool Charging { get => Get<bool>(); set => Set(value); }
-        [DP] public double Percent { get => Get<double>(); set => Set(value); }
-        [DP] public ObservableCollection<TextInfoValue> Info { get => Get<ObservableCollection<TextInfoValue>>(); set => Set(value); }
-        [DP(DefaultValue = iOSDevice.BatteryHealth.GOOD)] public iOSDevice.BatteryHealth Health { get => Get<iOSDevice.BatteryHealth>(); set => Set(value); }
-        [DP] public double MaxChargePercent { get => Get<double>(); set => Set(value); }
-        [DP] public System.Drawing.Icon Icon { get => Get<System.Drawing.Icon>(); set => Set(value); }
+        [DP] public bool Available { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public bool Charging { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public double Percent { get => this.Get<double>(); set => this.Set(value); }
+        [DP] public ObservableCollection<TextInfoValue> Info { get => this.Get<ObservableCollection<TextInfoValue>>(); set => this.Set(value); }
+        [DP(DefaultValue = iOSDevice.BatteryHealth.GOOD)] public iOSDevice.BatteryHealth Health { get => this.Get<iOSDevice.BatteryHealth>(); set => this.Set(value); }
+        [DP] public double MaxChargePercent { get => this.Get<double>(); set => this.Set(value); }
+        [DP] public System.Drawing.Icon Icon { get => this.Get<System.Drawing.Icon>(); set => this.Set(value); }
 
         static BatteryStatus() => DP.InitializeProperties(typeof(BatteryStatus));
 

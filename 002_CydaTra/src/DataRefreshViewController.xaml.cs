@@ -12,15 +12,15 @@ namespace CydaTra
 {
     public partial class DataRefreshViewController : UserControl
     {
-        [DP] public ImageSource Icon { get; set; }
-        [DP] public string Title { get; set; }
-        [DP] public string SubtitleText { get; set; }
+        [DP] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
+        [DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string SubtitleText { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public string QuickLoadTitle { get; set; }
-        [DP] public string QuickLoadSubtitle { get; set; }
+        [DP] public string QuickLoadTitle { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string QuickLoadSubtitle { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public string RefreshTitle { get; set; }
-        [DP] public string RefreshSubtitle { get; set; }
+        [DP] public string RefreshTitle { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string RefreshSubtitle { get => this.Get<string>(); set => this.Set(value); }
 
         private iOSDevice Device { get; set; }
         private Weak<DataAccessViewDelegate> Delegate { get; set; }

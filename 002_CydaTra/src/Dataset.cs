@@ -23,33 +23,33 @@ namespace CydaTra
 	{
 		[DP] public string Name
 		{
-			get => Get<string>();
-			set => Set(value);
+			get => this.Get<string>();
+			set => this.Set(value);
 		}
 		[DP] public ImageSource ColorIcon
 		{
-			get => Get<ImageSource>();
-			set => Set(value);
+			get => this.Get<ImageSource>();
+			set => this.Set(value);
 		}
 		[DP] public Icon TemplateIcon
 		{
-			get => Get<Icon>();
-			set => Set(value);
+			get => this.Get<Icon>();
+			set => this.Set(value);
 		}
 		[DP] public string Scheme
 		{
-			get => Get<string>();
-			set => Set(value);
+			get => this.Get<string>();
+			set => this.Set(value);
 		}
 		[DP] public int Sorting
 		{ 
-			get => Get<int>();
-			set => Set(value);
+			get => this.Get<int>();
+			set => this.Set(value);
 		}
 		[DP] public bool IsShortcut
 		{
-			get => Get<bool>();
-			set => Set(value);
+			get => this.Get<bool>();
+			set => this.Set(value);
 		}
 
 		static Dataset() => InitializeProperties(typeof(Dataset));

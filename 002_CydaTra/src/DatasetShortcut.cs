@@ -11,8 +11,8 @@ namespace CydaTra
 	{
 		[DP] public Shortcut Shortcut
 		{
-			get => Get<Shortcut>();
-			set => Set(value);
+			get => this.Get<Shortcut>();
+			set => this.Set(value);
 		}
 		
 		static DatasetShortcut() => DP.InitializeProperties(typeof(DatasetShortcut));

@@ -13,8 +13,8 @@ namespace CydaTra
 	{
 		[DP] public DatasetShortcut Item
 		{
-			get => Get<DatasetShortcut>();
-			set => Set(value);
+			get => this.Get<DatasetShortcut>();
+			set => this.Set(value);
 		}
 
 		static DatasetShortcutProxy() => InitializeProperties(typeof(DatasetShortcutProxy));

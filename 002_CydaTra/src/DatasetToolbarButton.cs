@@ -64,9 +64,9 @@ namespace CydaTra {
             Click += this.ShowMenu;
         }
 
-        [DP] public Icon Icon { get; set; }
-        [DP] public List<DatasetToolbarButton> Children { get; set; }
-        [DP] public bool ShowLabels { get; set; }
+        [DP] public Icon Icon { get => this.Get<Icon>(); set => this.Set(value); }
+        [DP] public List<DatasetToolbarButton> Children { get => this.Get<List<DatasetToolbarButton>>(); set => this.Set(value); }
+        [DP] public bool ShowLabels { get => this.Get<bool>(); set => this.Set(value); }
 
         private Action<ContextMenu> MenuOpen;
 

@@ -23,7 +23,7 @@ namespace CydaTra
     /// </summary>
     public abstract class DatasetViewController : MainWindow.MainWindowDeviceContentViewController, IDisposable, DataAccessViewDelegate
     {
-        [DP] public iOSDataset Dataset { get; set; }
+        [DP] public iOSDataset Dataset { get => this.Get<iOSDataset>(); set => this.Set(value); }
         public abstract Device Device { get; protected set; }
         public abstract List<DatasetToolbarButton> ToolbarButtons();
         /// <summary>

@@ -13,8 +13,8 @@ namespace CydaTra
     {
         static DeviceCollection() => DP.InitializeProperties(typeof(DeviceCollection));
 
-        [DP] public CollectionViewSource Source { get => Get<CollectionViewSource>(); set => Set(value); }
-        [DP] public ICollectionView View { get => Get<ICollectionView>(); set => Set(value); }
+        [DP] public CollectionViewSource Source { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
+        [DP] public ICollectionView View { get => this.Get<ICollectionView>(); set => this.Set(value); }
 
         public DeviceCollection()
         {

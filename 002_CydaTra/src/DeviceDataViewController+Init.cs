@@ -21,14 +21,14 @@ namespace CydaTra {
             DP.InitializeProperties(typeof(DeviceDataViewController));
         }
 
-        [DP] private DeviceItem Item { get; set; }
-        [DP] private ObservableCollection<Dataset> SectionsCollection { get; set; }
-        [DP] private ICollectionView Datasets { get; set; }
-        [DP] public Page ContentController { get; set; }
-        [DP] public DatasetNavigationViewController DatasetNavigation { get; set; }
-        [DP] public GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get; set; }
-        [DP] public UserControl ScreenController { get; set; }
-        [DP] public HintViewController HintController { get; set; }
+        [DP] private DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
+        [DP] private ObservableCollection<Dataset> SectionsCollection { get => this.Get<ObservableCollection<Dataset>>(); set => this.Set(value); }
+        [DP] private ICollectionView Datasets { get => this.Get<ICollectionView>(); set => this.Set(value); }
+        [DP] public Page ContentController { get => this.Get<Page>(); set => this.Set(value); }
+        [DP] public DatasetNavigationViewController DatasetNavigation { get => this.Get<DatasetNavigationViewController>(); set => this.Set(value); }
+        [DP] public GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get => this.Get<GenericBlockViewController<DiskUsageWidgetViewController>>(); set => this.Set(value); }
+        [DP] public UserControl ScreenController { get => this.Get<UserControl>(); set => this.Set(value); }
+        [DP] public HintViewController HintController { get => this.Get<HintViewController>(); set => this.Set(value); }
 
         Dataset InitialDataset { get; set; }
 

@@ -81,44 +81,44 @@ namespace CydaTra
 		public event HasBackupChangedHandler OnHasBackupChanged;
 		
 		
-		[DP] public Device Device { get; set; }
-		[DP] public ImageSource Icon { get; set; }
-		[DP( DefaultValue = "" )] public string Title { get; set; }
-		[DP( DefaultValue = "" )] public string Description { get; set; }
-		[DP] public string Udid { get; set; }
-		[DP] public bool name { get; set; }
-		[DP( DefaultValue = false )]	public bool IsConnected { get; set; }
-		[DP( DefaultValue = false )]	public bool IsPhysicalDevice { get; set; }
-		[DP( DefaultValue = false )]	public bool IsiPhone { get; set; }
-		[DP( DefaultValue = false )]	public bool IsiPad { get; set; }
-		[DP( DefaultValue = false )]	public bool IsiPodTouch { get; set; }
-		[DP( DefaultValue = false )]	public bool IsAppleWatch { get; set; }
-		[DP( DefaultValue = false )]	public bool IsAppleTV { get; set; }
-		[DP( DefaultValue = false )]	public bool IsiPodClassic { get; set; }
-		[DP( DefaultValue = false )]	public bool IsRealityDevice { get; set; }
-		[DP( DefaultValue = false )]	public bool IsWakingUp { get; set; }
-		[DP( DefaultValue = false )]	public bool HasBackup { get; set; }
-		[DP( DefaultValue = false )]	public bool HasArchives { get; set; }
-		[DP] public DiskUsage DiskUsage { get; set; }
-		[DP] public BatteryStatus BatteryStatus { get; set; }
-		[DP( DefaultValue = "" )] public string BatteryPercent { get; set; }
-		[DP] public int BatteryPercentInt { get; set; }
-		[DP( DefaultValue = "" )] public string FullTextIndex { get; set; }
-		[DP] public ObservableCollection<Dataset> Datasets  { get; set; }
-		[DP] public ObservableCollection<TextInfoValue> Infos  { get; set; }
-		[DP] public ObservableCollection<DeviceAction> Actions  { get; set; }
-		[DP] public ObservableCollection<DeviceAction> QuickActions  { get; set; }
-		[DP] public System.Windows.Controls.ContextMenu ActionsMenu  { get; set; }
-		[DP] public long? DateFirstBackup { get; set; }
-		[DP] public long? DateLatestBackup { get; set; }
-		[DP] public System.Drawing.Icon AccessoryImage { get; set; }
-		[DP] public string AccessoryImageTooltip { get; set; }
-		[DP] public int AccessoryImageSortId { get; set; }
-		[DP] public VersionedBackupInfo SelectedArchive { get; set; }
-		[DP] public BackupData BackupItemData { get; set; }
-	    [DP( DefaultValue = 0 )] public int SortId { get; set; }
-		[DP] public long LastConnectionTime { get; set; }
-        [DP] public bool IsRestorableDevice { get; set; }
+		[DP] public Device Device { get => this.Get<Device>(); set => this.Set(value); }
+		[DP] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
+		[DP( DefaultValue = "" )] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP( DefaultValue = "" )] public string Description { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string Udid { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public bool name { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsConnected { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsPhysicalDevice { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsiPhone { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsiPad { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsiPodTouch { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsAppleWatch { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsAppleTV { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsiPodClassic { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsRealityDevice { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool IsWakingUp { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool HasBackup { get => this.Get<bool>(); set => this.Set(value); }
+		[DP( DefaultValue = false )]	public bool HasArchives { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public DiskUsage DiskUsage { get => this.Get<DiskUsage>(); set => this.Set(value); }
+		[DP] public BatteryStatus BatteryStatus { get => this.Get<BatteryStatus>(); set => this.Set(value); }
+		[DP( DefaultValue = "" )] public string BatteryPercent { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public int BatteryPercentInt { get => this.Get<int>(); set => this.Set(value); }
+		[DP( DefaultValue = "" )] public string FullTextIndex { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public ObservableCollection<Dataset> Datasets { get => this.Get<ObservableCollection<Dataset>>(); set => this.Set(value); }
+		[DP] public ObservableCollection<TextInfoValue> Infos { get => this.Get<ObservableCollection<TextInfoValue>>(); set => this.Set(value); }
+		[DP] public ObservableCollection<DeviceAction> Actions { get => this.Get<ObservableCollection<DeviceAction>>(); set => this.Set(value); }
+		[DP] public ObservableCollection<DeviceAction> QuickActions { get => this.Get<ObservableCollection<DeviceAction>>(); set => this.Set(value); }
+		[DP] public System.Windows.Controls.ContextMenu ActionsMenu { get => this.Get<System.Windows.Controls.ContextMenu>(); set => this.Set(value); }
+		[DP] public long? DateFirstBackup { get => this.Get<long?>(); set => this.Set(value); }
+		[DP] public long? DateLatestBackup { get => this.Get<long?>(); set => this.Set(value); }
+		[DP] public System.Drawing.Icon AccessoryImage { get => this.Get<System.Drawing.Icon>(); set => this.Set(value); }
+		[DP] public string AccessoryImageTooltip { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public int AccessoryImageSortId { get => this.Get<int>(); set => this.Set(value); }
+		[DP] public VersionedBackupInfo SelectedArchive { get => this.Get<VersionedBackupInfo>(); set => this.Set(value); }
+		[DP] public BackupData BackupItemData { get => this.Get<BackupData>(); set => this.Set(value); }
+	    [DP( DefaultValue = 0 )] public int SortId { get => this.Get<int>(); set => this.Set(value); }
+		[DP] public long LastConnectionTime { get => this.Get<long>(); set => this.Set(value); }
+        [DP] public bool IsRestorableDevice { get => this.Get<bool>(); set => this.Set(value); }
 
         #region - Event Notifications
 

@@ -16,29 +16,29 @@ namespace CydaTra
     public class DeviceItemProvider : DependencyObject, IDisposable
     {
         [DP]
-        public CollectionViewSource Devices { get; set; }
+        public CollectionViewSource Devices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource IOSDevices { get; set; }
+        public CollectionViewSource IOSDevices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource IOSStandardDevices { get; set; }
+        public CollectionViewSource IOSStandardDevices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource IOSStandardDevicesAndClassiciPods { get; set; }
+        public CollectionViewSource IOSStandardDevicesAndClassiciPods { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource Physical { get; set; }
+        public CollectionViewSource Physical { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource PhysicalIOSDevices { get; set; }
+        public CollectionViewSource PhysicalIOSDevices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource PhysicalIOSStandardDevices { get; set; }
+        public CollectionViewSource PhysicalIOSStandardDevices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource PhysicalIOSStandardDevicesAndClassiciPods { get; set; }
+        public CollectionViewSource PhysicalIOSStandardDevicesAndClassiciPods { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource NonPhysical { get; set; }
+        public CollectionViewSource NonPhysical { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource NonPhysicalIOSDevices { get; set; }
+        public CollectionViewSource NonPhysicalIOSDevices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource NonPhysicalIOSStandardDevices { get; set; }
+        public CollectionViewSource NonPhysicalIOSStandardDevices { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
         [DP]
-        public CollectionViewSource NonPhysicalIOSStandardDevicesAndClassiciPods { get; set; }
+        public CollectionViewSource NonPhysicalIOSStandardDevicesAndClassiciPods { get => this.Get<CollectionViewSource>(); set => this.Set(value); }
 
         private static readonly Lazy<DeviceItemProvider> Instance;
         public static DeviceItemProvider Shared => Instance.Value;

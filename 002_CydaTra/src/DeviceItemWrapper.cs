@@ -12,6 +12,6 @@ namespace CydaTra
         /// </summary>
         public bool IsEqual(IDeviceItemWrapper o) => DeviceItem?.IsEqual(o.DeviceItem) ?? false;
 
-        [DP] public DeviceItem DeviceItem { get => Get<DeviceItem>(); set => Set(value); }
+        [DP] public DeviceItem DeviceItem { get => this.Get<DeviceItem>(); set => this.Set(value); }
     }
 }

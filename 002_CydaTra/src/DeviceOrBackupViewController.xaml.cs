@@ -12,15 +12,15 @@ namespace CydaTra
 {
     public partial class DeviceOrBackupViewController : UserControl
     {
-        [DP] public ImageSource Icon { get; set; }
-        [DP] public string Title { get; set; }
-        [DP] public string SubtitleText { get; set; }
+        [DP] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
+        [DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string SubtitleText { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public string LoadFromDeviceTitle { get; set; }
-        [DP] public string LoadFromDeviceSubtitle { get; set; }
+        [DP] public string LoadFromDeviceTitle { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string LoadFromDeviceSubtitle { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public string LoadFromBackupTitle { get; set; }
-        [DP] public string LoadFromBackupSubtitle { get; set; }
+        [DP] public string LoadFromBackupTitle { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string LoadFromBackupSubtitle { get => this.Get<string>(); set => this.Set(value); }
 
         private iOSDevice Device { get; set; }
         private Weak<DeviceOrBackupViewDelegate> Delegate { get; set; }

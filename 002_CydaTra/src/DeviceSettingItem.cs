@@ -37,15 +37,15 @@ namespace CydaTra
 			}
 		}
 
-		[DP] public string Title { get; set; }
-		[DP] public string Subtitle { get; set; }
-		[DP] public UISymbol Icon { get; set; }
-		[DP] public UISymbol SelectedIcon { get; set; }
-		[DP] public UISymbol AccessoryIcon { get; set; }
-		[DP] public string AccessoryText { get; set; }
+		[DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string Subtitle { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public UISymbol Icon { get => this.Get<UISymbol>(); set => this.Set(value); }
+		[DP] public UISymbol SelectedIcon { get => this.Get<UISymbol>(); set => this.Set(value); }
+		[DP] public UISymbol AccessoryIcon { get => this.Get<UISymbol>(); set => this.Set(value); }
+		[DP] public string AccessoryText { get => this.Get<string>(); set => this.Set(value); }
 		/// <summary>
 		/// An entry reads as Off until RefreshStatusIcon is first called.
 		/// </summary>
-		[DP(DefaultValue = DisplayableStatus.Off)] public DisplayableStatus? Status { get; set; }
+		[DP(DefaultValue = DisplayableStatus.Off)] public DisplayableStatus? Status { get => this.Get<DisplayableStatus?>(); set => this.Set(value); }
 	}
 }

@@ -30,16 +30,16 @@ namespace CydaTra
 
         #region Properties
 
-        [DP] public DeviceItem Item { get; set; }
+        [DP] public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 
-        [DP] public string Title       { get; set; }
-        [DP] public bool   Saving      { get; set; } // Saving in progress flag
-        [DP] public bool   EnableSaveAndDiscard       { get; set; }
+        [DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public bool   Saving { get => this.Get<bool>(); set => this.Set(value); } // Saving in progress flag
+        [DP] public bool   EnableSaveAndDiscard { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP(DefaultValue = true)]
-        public   bool ShowPreferencesButton { get; set; }
+        public   bool ShowPreferencesButton { get => this.Get<bool>(); set => this.Set(value); }
 
-        [DP] public BackupLocationViewController BackupLocationViewController { get; set; }
+        [DP] public BackupLocationViewController BackupLocationViewController { get => this.Get<BackupLocationViewController>(); set => this.Set(value); }
         public bool                             EnableScrolling               => false;
 
         private BackupLocationItem CurrentBackupLocation;

@@ -26,7 +26,7 @@ namespace CydaTra
 
         #region Properties
 
-        [DP] public DeviceItem Item  { get; set; }
+        [DP] public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 
         public DeviceSettingsDeviceOptionsViewController(DeviceItem item)
         {
@@ -34,9 +34,9 @@ namespace CydaTra
             InitializeComponent();
         }
 
-        [DP] public string                              Title                    { get; set; }
-        [DP] public DeviceSettingsWizardViewController  DeviceSettingsViewController { get; set; }
-        [DP] public FrameworkElement                    ContentElement           { get; set; }
+        [DP] public string                              Title { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public DeviceSettingsWizardViewController  DeviceSettingsViewController { get => this.Get<DeviceSettingsWizardViewController>(); set => this.Set(value); }
+        [DP] public FrameworkElement                    ContentElement { get => this.Get<FrameworkElement>(); set => this.Set(value); }
 
         public bool EnableSaveAndDiscard
         {

@@ -245,15 +245,15 @@ namespace CydaTra
 		}
 
         // ReSharper disable InconsistentNaming
-        [DP] public DeviceItem Item { get; set; }
-        [DP] public IDeviceSetting ContentViewController { get; set; }
-        [DP] public DeviceToolbarController ToolbarController { get; set; }
-        [DP] private bool HasSaveDiscardButtons { get; set; }
-        [DP(DefaultValue = Visibility.Collapsed)] private Visibility SaveDiscardButtonsVisibilityOnFirstTime { get; set; }
-        [DP] private ListItem SelectedItem { get; set; }
-        [DP] private ScrollBarVisibility ContentScrollBarVisibility { get; set; }
-        [DP(DefaultValue = true)] public bool ShowToolbar { get; set; }
-        [DP] public bool ShowButtonsSeparator { get; set; }
+        [DP] public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
+        [DP] public IDeviceSetting ContentViewController { get => this.Get<IDeviceSetting>(); set => this.Set(value); }
+        [DP] public DeviceToolbarController ToolbarController { get => this.Get<DeviceToolbarController>(); set => this.Set(value); }
+        [DP] private bool HasSaveDiscardButtons { get => this.Get<bool>(); set => this.Set(value); }
+        [DP(DefaultValue = Visibility.Collapsed)] private Visibility SaveDiscardButtonsVisibilityOnFirstTime { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] private ListItem SelectedItem { get => this.Get<ListItem>(); set => this.Set(value); }
+        [DP] private ScrollBarVisibility ContentScrollBarVisibility { get => this.Get<ScrollBarVisibility>(); set => this.Set(value); }
+        [DP(DefaultValue = true)] public bool ShowToolbar { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public bool ShowButtonsSeparator { get => this.Get<bool>(); set => this.Set(value); }
         // ReSharper restore InconsistentNaming
 
         public static DependencyProperty EnableSaveAndDiscardProperty =

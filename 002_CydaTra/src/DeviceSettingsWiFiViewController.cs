@@ -9,12 +9,12 @@ namespace CydaTra
 {
 	public partial class DeviceSettingsWiFiViewController : ViewController, IDeviceSetting, ISwitchable
 	{
-		[DP] public DeviceItem Item { get; set; }
-		[DP] public string Title { get; set; }
-		[DP] public bool IsUpdatingWifi { get; set; }
+		[DP] public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
+		[DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public bool IsUpdatingWifi { get => this.Get<bool>(); set => this.Set(value); }
 
 		[DP]
-		public bool WifiIsEnabled { get; set; }
+		public bool WifiIsEnabled { get => this.Get<bool>(); set => this.Set(value); }
 
 		public bool EnableScrolling => true;
 

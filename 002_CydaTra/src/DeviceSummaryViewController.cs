@@ -11,15 +11,15 @@ namespace CydaTra
 {
     public partial class DeviceSummaryViewController : ViewController, HelpURLProvider, IndexedElement
     {
-		[DP] public DeviceItem Item { get; set; }
+		[DP] public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 		Action<Dataset> ShowDataset { get; set; }
 		Action ShowTools { get; set; }
-		[DP] BlockViewController ExpandedWidget { get; set; }
-		[DP] ShortcutWidgetViewController ShortcutsController { get; set; }
-		[DP] GenericBlockViewController<DeviceInfoWidgetViewController> InfoViewController { get; set; }
-		[DP] GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get; set; }
-		[DP] GenericBlockViewController<BatteryWidgetViewController> BatteryViewController { get; set; }
-        [DP] GenericBlockViewController<DeviceActionsWidgetViewController> ActionsViewController { get; set; }
+		[DP] BlockViewController ExpandedWidget { get => this.Get<BlockViewController>(); set => this.Set(value); }
+		[DP] ShortcutWidgetViewController ShortcutsController { get => this.Get<ShortcutWidgetViewController>(); set => this.Set(value); }
+		[DP] GenericBlockViewController<DeviceInfoWidgetViewController> InfoViewController { get => this.Get<GenericBlockViewController<DeviceInfoWidgetViewController>>(); set => this.Set(value); }
+		[DP] GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get => this.Get<GenericBlockViewController<DiskUsageWidgetViewController>>(); set => this.Set(value); }
+		[DP] GenericBlockViewController<BatteryWidgetViewController> BatteryViewController { get => this.Get<GenericBlockViewController<BatteryWidgetViewController>>(); set => this.Set(value); }
+        [DP] GenericBlockViewController<DeviceActionsWidgetViewController> ActionsViewController { get => this.Get<GenericBlockViewController<DeviceActionsWidgetViewController>>(); set => this.Set(value); }
         DeviceInfoWidgetViewController InfoViewControllerExpanded { get; set; }
         DiskUsageDetailsWidgetViewController DiskSpaceViewControllerExpanded { get; set; }
         BatteryInfoWidgetViewController BatteryViewControllerExpanded { get; set; }

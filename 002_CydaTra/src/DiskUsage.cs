@@ -9,59 +9,59 @@ namespace CydaTra
     public class DiskUsage : DependencyObject
     {
         [DP]
-        public ulong Capacity { get; set; }
+        public ulong Capacity { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong Used { get; set; }
+        public ulong Used { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong Free { get; set; }
+        public ulong Free { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong Purgeable { get; set; }
+        public ulong Purgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Audio { get; set; }
+        public ulong Audio { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong AudioPurgeable { get; set; }
+        public ulong AudioPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Video { get; set; }
+        public ulong Video { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong VideoPurgeable { get; set; }
+        public ulong VideoPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Podcast { get; set; }
+        public ulong Podcast { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong PodcastPurgeable { get; set; }
+        public ulong PodcastPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Photos { get; set; }
+        public ulong Photos { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong PhotosPurgeable { get; set; }
+        public ulong PhotosPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Apps { get; set; }
+        public ulong Apps { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong AppsPurgeable { get; set; }
+        public ulong AppsPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Books { get; set; }
+        public ulong Books { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong BooksPurgeable { get; set; }
+        public ulong BooksPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Documents { get; set; }
+        public ulong Documents { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong DocumentsPurgeable { get; set; }
+        public ulong DocumentsPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong System { get; set; }
+        public ulong System { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Logs { get; set; }
+        public ulong Logs { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public ulong Other { get; set; }
+        public ulong Other { get => this.Get<ulong>(); set => this.Set(value); }
         [DP]
-        public ulong OtherPurgeable { get; set; }
+        public ulong OtherPurgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         static DiskUsage() { DP.InitializeProperties(typeof(DiskUsage)); }
         public DiskUsage() { }

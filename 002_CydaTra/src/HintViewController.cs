@@ -10,8 +10,8 @@ namespace CydaTra
 {
     public partial class HintViewController : ViewController
     {
-        [DP] public String Text { get; set; }
-        [DP] public bool HintVisible { get; set; }
+        [DP] public String Text { get => this.Get<String>(); set => this.Set(value); }
+        [DP] public bool HintVisible { get => this.Get<bool>(); set => this.Set(value); }
 
         /// <summary>
         /// Null whenever no auto-close is pending; persistent hints never create one.

@@ -8,9 +8,9 @@ using ViewKit;
 /// </summary>
 public class HomeDiscoverTourBaseViewController : ViewController
 {
-    [DP] public string Title      { get; set; }
-    [DP] public string Message    { get; set; }
-    [DP] public string TrackingID { get; set; }
+    [DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+    [DP] public string Message { get => this.Get<string>(); set => this.Set(value); }
+    [DP] public string TrackingID { get => this.Get<string>(); set => this.Set(value); }
 
     static HomeDiscoverTourBaseViewController()
     {

@@ -61,7 +61,7 @@ namespace CydaTra
         /*================================================================================*/
         #region Variables
 
-        [DP] public bool AlternateImage { get => Get<bool>(); set => Set(value); }
+        [DP] public bool AlternateImage { get => this.Get<bool>(); set => this.Set(value); }
 
         /// <summary>
         /// Non-null only between ViewDidAppear and ViewDidDisappear.

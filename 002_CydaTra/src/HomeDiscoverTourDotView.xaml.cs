@@ -11,7 +11,7 @@ public partial class HomeDiscoverTourDotView : ViewController
     /// <summary>
     /// When true, the dot's style trigger fills it with the accent colour instead of grey.
     /// </summary>
-    [DP] public bool IsActive { get; set; }
+    [DP] public bool IsActive { get => this.Get<bool>(); set => this.Set(value); }
 
     static HomeDiscoverTourDotView()
     {

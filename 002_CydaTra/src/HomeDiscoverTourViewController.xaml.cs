@@ -14,26 +14,26 @@ using DevKit.AppSupport;
 /// </summary>
 public partial class HomeDiscoverTourViewController : ViewController
 {
-    [DP] public AnimatedContentControl        Container          { get; set; }
-    [DP] public System.Windows.Controls.StackPanel DotsContainer   { get; set; }
-    [DP] public bool                          CanGoLeft          { get; set; }
-    [DP] public bool                          CanGoRight         { get; set; }
+    [DP] public AnimatedContentControl        Container { get => this.Get<AnimatedContentControl>(); set => this.Set(value); }
+    [DP] public System.Windows.Controls.StackPanel DotsContainer { get => this.Get<System.Windows.Controls.StackPanel>(); set => this.Set(value); }
+    [DP] public bool                          CanGoLeft { get => this.Get<bool>(); set => this.Set(value); }
+    [DP] public bool                          CanGoRight { get => this.Get<bool>(); set => this.Set(value); }
     /// <summary>
     /// -1 means no slide is shown yet. The first Controllers assignment moves it to 0, and that
     /// change is what shows the first slide.
     /// </summary>
-    [DP(DefaultValue = -1)] public int        Index              { get; set; }
+    [DP(DefaultValue = -1)] public int        Index { get => this.Get<int>(); set => this.Set(value); }
     /// <summary>
     /// Setting this rebuilds the dots and restarts the carousel at the first slide, through
     /// OnPropertyChanged.
     /// </summary>
-    [DP] private List<HomeDiscoverTourBaseViewController> Controllers { get; set; }
+    [DP] private List<HomeDiscoverTourBaseViewController> Controllers { get => this.Get<List<HomeDiscoverTourBaseViewController>>(); set => this.Set(value); }
 
-    [DP(DefaultValue = "")] public string     RightButtonTitle  { get; set; }
-    [DP]                    public System.Drawing.Icon RightButtonImage  { get; set; }
-    [DP] public bool                          AppRegistered     { get; set; }
-    [DP] public bool                          HideView          { get; set; }
-    [DP] public bool                          ShowLicenseButton { get; set; }
+    [DP(DefaultValue = "")] public string     RightButtonTitle { get => this.Get<string>(); set => this.Set(value); }
+    [DP]                    public System.Drawing.Icon RightButtonImage { get => this.Get<System.Drawing.Icon>(); set => this.Set(value); }
+    [DP] public bool                          AppRegistered { get => this.Get<bool>(); set => this.Set(value); }
+    [DP] public bool                          HideView { get => this.Get<bool>(); set => this.Set(value); }
+    [DP] public bool                          ShowLicenseButton { get => this.Get<bool>(); set => this.Set(value); }
 
     static HomeDiscoverTourViewController()
     {

@@ -24,7 +24,7 @@ public partial class HomeDiscoverViewController : ViewController, IndexedElement
     /// Rebuilt on every appearance and cleared on disappearance, so it is null or empty while the
     /// page is hidden.
     /// </summary>
-    [DP] public List<HomeDiscoverSectionViewController> Sections { get; set; }
+    [DP] public List<HomeDiscoverSectionViewController> Sections { get => this.Get<List<HomeDiscoverSectionViewController>>(); set => this.Set(value); }
     public IndexPath            IndexPath { get; set; } = new IndexPath();
 
 	/// <summary>

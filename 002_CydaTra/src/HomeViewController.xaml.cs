@@ -270,8 +270,8 @@ namespace CydaTra
         /*================================================================================*/
         #region Variables
 
-        [DP] public System.Windows.Controls.UserControl ContentViewController { get => Get<System.Windows.Controls.UserControl>(); set => Set(value); }
-        [DP] public System.Windows.Controls.UserControl SidebarOverlayController { get => Get<System.Windows.Controls.UserControl>(); set => Set(value); }
+        [DP] public System.Windows.Controls.UserControl ContentViewController { get => this.Get<System.Windows.Controls.UserControl>(); set => this.Set(value); }
+        [DP] public System.Windows.Controls.UserControl SidebarOverlayController { get => this.Get<System.Windows.Controls.UserControl>(); set => this.Set(value); }
 
         public enum HomeSections
         {

@@ -139,10 +139,10 @@ namespace CydaTra
         }
 
         [DP]
-        public string Localized { get; set; }
+        public string Localized { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public double Width { get; set; }
+        public double Width { get => this.Get<double>(); set => this.Set(value); }
 
         public string Serialized()
         {

@@ -26,11 +26,11 @@ namespace CydaTra
 
 
 
-        [DP] protected Visibility LeftTailVisibility { get; set; }
-        [DP] protected Visibility RightTailVisibility { get; set; }
-        [DP] protected SolidColorBrush BubbleColor { get; set; }
-        [DP] protected Thickness ContentMargin { get; set; }
-        [DP] public VisualAppearance TextAppearance { get; set; }
+        [DP] protected Visibility LeftTailVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] protected Visibility RightTailVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] protected SolidColorBrush BubbleColor { get => this.Get<SolidColorBrush>(); set => this.Set(value); }
+        [DP] protected Thickness ContentMargin { get => this.Get<Thickness>(); set => this.Set(value); }
+        [DP] public VisualAppearance TextAppearance { get => this.Get<VisualAppearance>(); set => this.Set(value); }
 
         static MessageBubble()
         {

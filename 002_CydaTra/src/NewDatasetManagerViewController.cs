@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 
+using BetterDP;
 using CydaTra.Datasets;
 using CydaTra.UICustom.DialogBox;
 
@@ -20,11 +21,11 @@ namespace CydaTra
     /// </summary>
     public abstract class NewDatasetManagerViewController : DatasetViewController, IDatasetManagerDelegate
     {
-        [DP] public override Device Device { get; protected set; }
+        [DP] public override Device Device { get => this.Get<Device>(); protected set => this.Set(value); }
 
-        [DP] public DatasetManager Manager { get; set; }
+        [DP] public DatasetManager Manager { get => this.Get<DatasetManager>(); set => this.Set(value); }
 
-        [DP] public DatasetLoadViewController LoadViewController { get; private set; }
+        [DP] public DatasetLoadViewController LoadViewController { get => this.Get<DatasetLoadViewController>(); private set => this.Set(value); }
 
         public abstract override List<DatasetToolbarButton> ToolbarButtons();
 

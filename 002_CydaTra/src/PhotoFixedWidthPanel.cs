@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using BetterDP;
 
 namespace CydaTra
 {
@@ -16,7 +17,7 @@ namespace CydaTra
         /// </summary>
         static readonly double WidthForItemsCount = 50;
 
-        [DP] public bool HasProgress { get; set; }
+        [DP] public bool HasProgress { get => this.Get<bool>(); set => this.Set(value); }
 
         static PhotoFixedWidthPanel()
         {

@@ -136,31 +136,31 @@ namespace CydaTra
         #region BetterDP
 
         [DP]
-        public ICollectionView CollectionView { get; set; }
+        public ICollectionView CollectionView { get => this.Get<ICollectionView>(); set => this.Set(value); }
 
         [DP(DefaultValue = true)]
-        public bool EnableBackupLocationButtons { get; set; }
+        public bool EnableBackupLocationButtons { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public string CanRemoveSelectedLocation { get; set; }
+        public string CanRemoveSelectedLocation { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public string BackupPath { get; set; }
+        public string BackupPath { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public string BackupPathName { get; set; }
+        public string BackupPathName { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public ImageSource BackupPathIcon { get; set; }
+        public ImageSource BackupPathIcon { get => this.Get<ImageSource>(); set => this.Set(value); }
 
         [DP]
-        public BackupLocationViewController BackupLocationViewController { get; set; }
+        public BackupLocationViewController BackupLocationViewController { get => this.Get<BackupLocationViewController>(); set => this.Set(value); }
 
         [DP(DefaultValue = Visibility.Collapsed)]
-        public Visibility IMazingMiniOptionsVisibility { get; set; }
+        public Visibility IMazingMiniOptionsVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
 
         [DP]
-        public ViewController IMazingMiniAdditionalOptions { get; set; }
+        public ViewController IMazingMiniAdditionalOptions { get => this.Get<ViewController>(); set => this.Set(value); }
 
         #endregion BetterDP
     }

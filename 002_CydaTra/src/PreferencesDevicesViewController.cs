@@ -35,19 +35,19 @@ namespace CydaTra
         #region BetterDP
 
         [DP]
-        public bool IsiTunesDontAutomaticallySyncIPods { get; set; }
+        public bool IsiTunesDontAutomaticallySyncIPods { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool IsiTunesAutomaticDeviceBackupsDisabled { get; set; }
+        public bool IsiTunesAutomaticDeviceBackupsDisabled { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool AutomaticallyEnableWiFiConnectionWhenConnectingNewDevices { get; set; }
+        public bool AutomaticallyEnableWiFiConnectionWhenConnectingNewDevices { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool WakeUpDevicesViaWiFiAtLaunch { get; set; }
+        public bool WakeUpDevicesViaWiFiAtLaunch { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool IgnoreWiFiConnections { get; set; }
+        public bool IgnoreWiFiConnections { get => this.Get<bool>(); set => this.Set(value); }
 
         /// <summary>
         /// Writes each changed checkbox back to the config by property name; non-bool values are

@@ -89,16 +89,16 @@ namespace CydaTra
         #region BetterDP
 
         [DP]
-        public bool PresentationModeEnabled { get; set; }
+        public bool PresentationModeEnabled { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool AllowTracking { get; set; }
+        public bool AllowTracking { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP(DefaultValue = "")]
-        public string AnalyticsInfo { get; set; }
+        public string AnalyticsInfo { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public bool DebugMode { get; set; }
+        public bool DebugMode { get => this.Get<bool>(); set => this.Set(value); }
 
         #endregion BetterDP
 

@@ -13,11 +13,11 @@ namespace CydaTra
 {
 	public partial class PreferencesLibraryViewController : ViewController
 	{
-		[DP] public String LibraryName { get; set; }
-		[DP] public String LibraryPath { get; set; }
-		[DP] public ImageSource LibraryIcon { get; set; }
-		[DP] public Boolean StoreIPSWFilesInLibrary { get; set; }
-		[DP] public Boolean ManageVPPLicensesAutomatically { get; set; }
+		[DP] public String LibraryName { get => this.Get<String>(); set => this.Set(value); }
+		[DP] public String LibraryPath { get => this.Get<String>(); set => this.Set(value); }
+		[DP] public ImageSource LibraryIcon { get => this.Get<ImageSource>(); set => this.Set(value); }
+		[DP] public Boolean StoreIPSWFilesInLibrary { get => this.Get<Boolean>(); set => this.Set(value); }
+		[DP] public Boolean ManageVPPLicensesAutomatically { get => this.Get<Boolean>(); set => this.Set(value); }
 		static PreferencesLibraryViewController() { DP.InitializeProperties(typeof(PreferencesLibraryViewController)); }
 
 		// MARK: - ViewController

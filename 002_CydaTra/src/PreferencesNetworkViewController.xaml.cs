@@ -11,14 +11,14 @@ namespace CydaTra
 {
 	public partial class PreferencesNetworkViewController : ViewController
 	{
-		[DP(DefaultValue = 1.0)]	public Double	 TextOpacity			{ get; set; }
-		[DP(DefaultValue = 1.0)]	public Double	 AuthTextOpacity		{ get; set; }
-		[DP(DefaultValue = 0)]		public Int32	 SelectedProxyType		{ get; set; }
-		[DP(DefaultValue = false)]	public Boolean	 HasProxySettings		{ get; set; }
-		[DP(DefaultValue = false)]	public Boolean	 ProxyRequiresPassword	{ get; set; }
-		[DP(DefaultValue = "")]		public String	 Domain					{ get; set; }
-		[DP(DefaultValue = null)]	public Int32?	 Port					{ get; set; }
-		[DP(DefaultValue = "")]		public String	 Username				{ get; set; }
+		[DP(DefaultValue = 1.0)]	public Double	 TextOpacity { get => this.Get<Double>(); set => this.Set(value); }
+		[DP(DefaultValue = 1.0)]	public Double	 AuthTextOpacity { get => this.Get<Double>(); set => this.Set(value); }
+		[DP(DefaultValue = 0)]		public Int32	 SelectedProxyType { get => this.Get<Int32>(); set => this.Set(value); }
+		[DP(DefaultValue = false)]	public Boolean	 HasProxySettings { get => this.Get<Boolean>(); set => this.Set(value); }
+		[DP(DefaultValue = false)]	public Boolean	 ProxyRequiresPassword { get => this.Get<Boolean>(); set => this.Set(value); }
+		[DP(DefaultValue = "")]		public String	 Domain { get => this.Get<String>(); set => this.Set(value); }
+		[DP(DefaultValue = null)]	public Int32?	 Port { get => this.Get<Int32?>(); set => this.Set(value); }
+		[DP(DefaultValue = "")]		public String	 Username { get => this.Get<String>(); set => this.Set(value); }
 		static PreferencesNetworkViewController() { DP.InitializeProperties(typeof(PreferencesNetworkViewController)); }
 
 		// MARK: - ViewController

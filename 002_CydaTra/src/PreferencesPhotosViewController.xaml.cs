@@ -10,8 +10,8 @@ namespace CydaTra
     {
 	    static PreferencesPhotosViewController() { DP.InitializeProperties(typeof(PreferencesPhotosViewController)); }
 
-		[DP] public String PhotoExportQualityText { get; set; }
-		[DP] public String VideoExportQualityText { get; set; }
+		[DP] public String PhotoExportQualityText { get => this.Get<String>(); set => this.Set(value); }
+		[DP] public String VideoExportQualityText { get => this.Get<String>(); set => this.Set(value); }
 
 		// MARK: - ViewController
 		

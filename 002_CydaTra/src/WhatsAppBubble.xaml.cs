@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Media;
 
+using BetterDP;
 using CydaTra.Datasets.WhatsApp;
 
 using ViewKit;
@@ -22,9 +23,9 @@ namespace CydaTra
 
         #region Data
 
-        [DP] protected Visibility LeftTailVisibility { get; set; }
-        [DP] protected Visibility RightTailVisibility { get; set; }
-        [DP] protected SolidColorBrush BubbleColor { get; set; }
+        [DP] protected Visibility LeftTailVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] protected Visibility RightTailVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] protected SolidColorBrush BubbleColor { get => this.Get<SolidColorBrush>(); set => this.Set(value); }
         #endregion
 
         #region Initialization

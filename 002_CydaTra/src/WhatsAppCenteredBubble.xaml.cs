@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Media;
 
+using BetterDP;
 using CydaTra.Datasets.WhatsApp;
 
 using NORSANEX;
@@ -41,9 +42,9 @@ namespace CydaTra
 
         #region Data
 
-        [DP] protected SolidColorBrush BubbleColor { get; set; }
-        [DP] public Brush TextColor { get; set; }
-        [DP] public bool AsDateHeader { get; set; }
+        [DP] protected SolidColorBrush BubbleColor { get => this.Get<SolidColorBrush>(); set => this.Set(value); }
+        [DP] public Brush TextColor { get => this.Get<Brush>(); set => this.Set(value); }
+        [DP] public bool AsDateHeader { get => this.Get<bool>(); set => this.Set(value); }
 
         #endregion
 

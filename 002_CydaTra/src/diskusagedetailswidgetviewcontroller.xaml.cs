@@ -192,27 +192,27 @@ namespace CydaTra
         }
 
         [DP]
-        public DeviceItem Item { get; set; }
+        public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 
         [DP]
-        public string Title { get; set; }
+        public string Title { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public string TitleExtra { get; set; }
+        public string TitleExtra { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public string Subtitle { get; set; }
+        public string Subtitle { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public InfoViewController InfoViewController { get; set; }
+        public InfoViewController InfoViewController { get => this.Get<InfoViewController>(); set => this.Set(value); }
 
         [DP]
-        public bool HasPurgeableData { get; set; }
+        public bool HasPurgeableData { get => this.Get<bool>(); set => this.Set(value); }
 
         /// <summary>
         /// Defaults to true, so purgeable space is shown separately until this is switched off.
         /// </summary>
         [DP(DefaultValue = true)]
-        public bool ShowPurgeableData { get; set; }
+        public bool ShowPurgeableData { get => this.Get<bool>(); set => this.Set(value); }
     }
 }

@@ -90,13 +90,13 @@ namespace CydaTra
         }
 
         [DP]
-        public DeviceItem Item { get; set; }
+        public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 
         [DP]
-        public ObservableCollection<DiskUsageWidgetDataItem> Items { get; set; }
+        public ObservableCollection<DiskUsageWidgetDataItem> Items { get => this.Get<ObservableCollection<DiskUsageWidgetDataItem>>(); set => this.Set(value); }
 
         [DP]
-        public ICollectionView Collection { get; set; }
+        public ICollectionView Collection { get => this.Get<ICollectionView>(); set => this.Set(value); }
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -203,9 +203,9 @@ namespace CydaTra
         }
 
         [DP]
-        public string Title { get; set; }
+        public string Title { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public Brush Color { get; set; }
+        public Brush Color { get => this.Get<Brush>(); set => this.Set(value); }
     }
 }

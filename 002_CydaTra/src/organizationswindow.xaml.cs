@@ -30,17 +30,17 @@ namespace CydaTra
         public delegate void OnChooseOrg(Organization org);
 
         // bindings
-        [DP] public ICollectionView _CollectionView { get; set; }
-        [DP] public bool _IsLoading { get; set; }
-        [DP] public bool _ShowOrgs { get; set; }
-        [DP] public bool _ShowNewOrg { get; set; }
-        [DP] public OrganizationItem _SelectedOrg { get; set; }
-        [DP] public OrganizationItem _NewOrg { get; set; }
-        [DP] public string _TitleString { get; set; }
-        [DP] public string DoneButtonString { get; set; }
-        [DP] public string _IdentityBoxString { get; set; }
-        [DP] public bool IsChooseWindow { get; set; }
-        [DP] public ISOCountry SelectedCountry { get; set; }
+        [DP] public ICollectionView _CollectionView { get => this.Get<ICollectionView>(); set => this.Set(value); }
+        [DP] public bool _IsLoading { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public bool _ShowOrgs { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public bool _ShowNewOrg { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public OrganizationItem _SelectedOrg { get => this.Get<OrganizationItem>(); set => this.Set(value); }
+        [DP] public OrganizationItem _NewOrg { get => this.Get<OrganizationItem>(); set => this.Set(value); }
+        [DP] public string _TitleString { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string DoneButtonString { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string _IdentityBoxString { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public bool IsChooseWindow { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public ISOCountry SelectedCountry { get => this.Get<ISOCountry>(); set => this.Set(value); }
 
         // Constructor
 

@@ -50,13 +50,13 @@ namespace CydaTra
         }
 
         [DP]
-        public DeviceItem Item { get; set; }
+        public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 
         [DP]
-        public DynamicCollection<Dataset> Collection { get; set; }
+        public DynamicCollection<Dataset> Collection { get => this.Get<DynamicCollection<Dataset>>(); set => this.Set(value); }
 
         [DP]
-        public string SearchText { get; set; }
+        public string SearchText { get => this.Get<string>(); set => this.Set(value); }
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {

@@ -53,40 +53,40 @@ namespace CydaTra.Datasets
         }
 
         [DP]
-        public bool IsPrintOperation { get; set; }
+        public bool IsPrintOperation { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool IsMultipleSession { get; set; }
+        public bool IsMultipleSession { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP(DefaultValue = true)]
-        public bool ShowMessagingExportOptions { get; set; }
+        public bool ShowMessagingExportOptions { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool ShowExportFileTypeOptions { get; set; }
+        public bool ShowExportFileTypeOptions { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool ShowExportItemsOptions { get; set; }
+        public bool ShowExportItemsOptions { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public ObservableCollection<Printer> Printers { get; set; }
+        public ObservableCollection<Printer> Printers { get => this.Get<ObservableCollection<Printer>>(); set => this.Set(value); }
 
         [DP]
-        public ObservableCollection<PaperSize> Papers { get; set; }
+        public ObservableCollection<PaperSize> Papers { get => this.Get<ObservableCollection<PaperSize>>(); set => this.Set(value); }
 
         [DP]
-        public PaperSize SelectedPaper { get; set; }
+        public PaperSize SelectedPaper { get => this.Get<PaperSize>(); set => this.Set(value); }
 
         [DP]
-        public bool name { get; set; }
+        public bool name { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public Printer SelectedPrinter { get; set; }
+        public Printer SelectedPrinter { get => this.Get<Printer>(); set => this.Set(value); }
 
         [DP]
-        public string MarginsGroupLabel { get; set; }
+        public string MarginsGroupLabel { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public bool IsOrientationPortrait { get; set; }
+        public bool IsOrientationPortrait { get => this.Get<bool>(); set => this.Set(value); }
 
         private bool _exportSelectedItems;
 

@@ -143,17 +143,17 @@ namespace CydaTra.Registration {
 
         // Properties
 
-        [DP] public UINotification TrialNotification { get => Get<UINotification>(); set => Set(value); }
-        [DP] public DeviceItem DeviceItem { get => Get<DeviceItem>(); set => Set(value); }
-        [DP] public string Title { get => Get<string>(); set => Set(value); }
-        [DP] public string Message { get => Get<string>(); set => Set(value); }
-        [DP] public string Note { get => Get<string>(); set => Set(value); }
-        [DP] public string ActionButtonTitle { get => Get<string>(); set => Set(value); }
-        [DP] public Uri StoreURL { get => Get<Uri>(); set => Set(value); }
-        [DP] public Uri StoreBrowserURL { get => Get<Uri>(); set => Set(value); }
-        [DP] public ulong TotalSlots { get => Get<ulong>(); set => Set(value); }
-        [DP] public ulong AvailableSlots { get => Get<ulong>(); set => Set(value); }
-        [DP] public ulong UsedSlots { get => Get<ulong>(); set => Set(value); }
-        [DP] public bool CanLink { get => Get<bool>(); set => Set(value); }
+        [DP] public UINotification TrialNotification { get => this.Get<UINotification>(); set => this.Set(value); }
+        [DP] public DeviceItem DeviceItem { get => this.Get<DeviceItem>(); set => this.Set(value); }
+        [DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string Message { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string Note { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public string ActionButtonTitle { get => this.Get<string>(); set => this.Set(value); }
+        [DP] public Uri StoreURL { get => this.Get<Uri>(); set => this.Set(value); }
+        [DP] public Uri StoreBrowserURL { get => this.Get<Uri>(); set => this.Set(value); }
+        [DP] public ulong TotalSlots { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public ulong AvailableSlots { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public ulong UsedSlots { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public bool CanLink { get => this.Get<bool>(); set => this.Set(value); }
     }
 }

@@ -23,7 +23,7 @@ namespace CydaTra.Registration {
         public RegistrationContentViewController() {
         }
         
-        [DP] public bool CanGoBack { get => Get<bool>(); private set => Set(value); }
+        [DP] public bool CanGoBack { get => this.Get<bool>(); private set => this.Set(value); }
         
         // Note: called when the view is fully displayed
         public virtual void HasBeenDisplayed() {

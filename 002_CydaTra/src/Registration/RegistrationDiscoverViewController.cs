@@ -17,12 +17,12 @@ namespace CydaTra.Registration
 			Premium,
 		}
 		
-		[DP] public ItemKind Kind { get => Get<ItemKind>(); set => Set(value); }
-		[DP("")] public string Identifier { get => Get<string>(); set => Set(value); }
-		[DP("")] public string Title { get => Get<string>(); set => Set(value); }
-		[DP(null)] public ImageSource Icon { get => Get<ImageSource>(); set => Set(value); }
-		[DP(null)] public string LimitText { get => Get<string>(); set => Set(value); }
-		[DP(0ul)] public UInt64 Remaining { get => Get<UInt64>(); set => Set(value); }
+		[DP] public ItemKind Kind { get => this.Get<ItemKind>(); set => this.Set(value); }
+		[DP("")] public string Identifier { get => this.Get<string>(); set => this.Set(value); }
+		[DP("")] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP(null)] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
+		[DP(null)] public string LimitText { get => this.Get<string>(); set => this.Set(value); }
+		[DP(0ul)] public UInt64 Remaining { get => this.Get<UInt64>(); set => this.Set(value); }
 		
 		/// <summary>
 		/// Pair of the dataset name passed to the config store and the trial maximum for it. Null
@@ -170,8 +170,8 @@ namespace CydaTra.Registration
 	
 	public partial class RegistrationDiscoverViewController : RegistrationContentViewController
 	{
-		[DP(null)] ObservableCollection<RegistrationDiscoverItem> FreeCollection { get => Get<ObservableCollection<RegistrationDiscoverItem>>(); set => Set(value); }
-		[DP(null)] ObservableCollection<RegistrationDiscoverItem> PremiumCollection { get => Get<ObservableCollection<RegistrationDiscoverItem>>(); set => Set(value); }
+		[DP(null)] ObservableCollection<RegistrationDiscoverItem> FreeCollection { get => this.Get<ObservableCollection<RegistrationDiscoverItem>>(); set => this.Set(value); }
+		[DP(null)] ObservableCollection<RegistrationDiscoverItem> PremiumCollection { get => this.Get<ObservableCollection<RegistrationDiscoverItem>>(); set => this.Set(value); }
 		
 		static RegistrationDiscoverViewController()
 		{

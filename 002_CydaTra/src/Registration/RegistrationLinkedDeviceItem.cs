@@ -9,20 +9,20 @@ namespace CydaTra.Registration
 {
 	public class RegistrationLinkedDeviceItem : DependencyObject
 	{
-		[DP] public string Title { get => Get<string>(); set => Set(value); }
-		[DP] public string Subtitle { get => Get<string>(); set => Set(value); }
-		[DP] public string CydaTraDeviceID { get => Get<string>(); set => Set(value); }
-		[DP] public string Model { get => Get<string>(); set => Set(value); }
-		[DP] public string OSVersion { get => Get<string>(); set => Set(value); }
-		[DP] public string DeviceClass { get => Get<string>(); set => Set(value); }
-		[DP] public ImageSource Icon { get => Get<ImageSource>(); set => Set(value); }
-		[DP] public string UDID { get => Get<string>(); set => Set(value); }
-		[DP] public string Name { get => Get<string>(); set => Set(value); }
-		[DP] public string SerialNumber { get => Get<string>(); set => Set(value); }
-		[DP] public DateTime? LastConnectionTime { get => Get<DateTime?>(); set => Set(value); }
-		[DP] public DateTime? LastBackupTime { get => Get<DateTime?>(); set => Set(value); }
-		[DP] public CFDictionary Info { get => Get<CFDictionary>(); set => Set(value); }
-		[DP] public DeviceItem DeviceItem { get => Get<DeviceItem>(); set => Set(value); }
+		[DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string Subtitle { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string CydaTraDeviceID { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string Model { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string OSVersion { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string DeviceClass { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
+		[DP] public string UDID { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string Name { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string SerialNumber { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public DateTime? LastConnectionTime { get => this.Get<DateTime?>(); set => this.Set(value); }
+		[DP] public DateTime? LastBackupTime { get => this.Get<DateTime?>(); set => this.Set(value); }
+		[DP] public CFDictionary Info { get => this.Get<CFDictionary>(); set => this.Set(value); }
+		[DP] public DeviceItem DeviceItem { get => this.Get<DeviceItem>(); set => this.Set(value); }
 		
 		static RegistrationLinkedDeviceItem()
 		{

@@ -23,9 +23,9 @@ namespace CydaTra.Registration
 {
     public partial class RegistrationWindowController: ViewKit.RoundedWindow
     {
-        [DP] public bool AppIsActive { get; set; }
+        [DP] public bool AppIsActive { get => this.Get<bool>(); set => this.Set(value); }
         
-        [DP] public System.Windows.Media.SolidColorBrush BottomViewColor { get; set; }
+        [DP] public System.Windows.Media.SolidColorBrush BottomViewColor { get => this.Get<System.Windows.Media.SolidColorBrush>(); set => this.Set(value); }
 
         /// <summary>
         /// Single lazily created window shared app-wide; the constructor is private, so every

@@ -303,19 +303,19 @@ namespace CydaTra.Wizards {
 
 
         [DP(DefaultValue = ColorStyle.Text)]
-        public ColorStyle MessageLabelStyle { get => Get<ColorStyle>(); set => Set(value); }
+        public ColorStyle MessageLabelStyle { get => this.Get<ColorStyle>(); set => this.Set(value); }
 
         [DP]
-        public LottieViewController LottieController { get => Get<LottieViewController>(); set => Set(value); }
+        public LottieViewController LottieController { get => this.Get<LottieViewController>(); set => this.Set(value); }
 
         [DP]
-        public CoreObject? Operation { get => Get<CoreObject>(); set => Set(value); }
+        public CoreObject? Operation { get => this.Get<CoreObject>(); set => this.Set(value); }
 
         [DP]
-        public IOperationItem? Item { get => Get<IOperationItem>(); set => Set(value); }
+        public IOperationItem? Item { get => this.Get<IOperationItem>(); set => this.Set(value); }
 
         [DP(DefaultValue = "")]
-        public string? Message { get => Get<string>(); set => Set(value); }
+        public string? Message { get => this.Get<string>(); set => this.Set(value); }
 
         private readonly ImageAndTextButtonController ResumeButton;
         private readonly ImageAndTextButtonController PauseButton;

@@ -34,7 +34,7 @@ namespace CydaTra.Datasets.Calendars
         public ObservableCollection<CalendarEvent> CalendarEvents { get; set; }
 
         [DP]
-        public ICollectionView EventsCollectionView { get; set; }
+        public ICollectionView EventsCollectionView { get => this.Get<ICollectionView>(); set => this.Set(value); }
 
         DateTime _dateFilterFrom;
         DateTime _dateFilterTo;

@@ -88,23 +88,23 @@ namespace CydaTra.Datasets.Medias
 
 		// Bindable property
 
-		[DP] public MediaPlayerViewController Player { get; set; }
+		[DP] public MediaPlayerViewController Player { get => this.Get<MediaPlayerViewController>(); set => this.Set(value); }
 		public string[] AllowedExtensions { get; set; }
 
-		[DP] public ObservableCollection<MediaTrack> Tracks { get; set; }
-		[DP] public ICollectionView TracksView { get; set; }
+		[DP] public ObservableCollection<MediaTrack> Tracks { get => this.Get<ObservableCollection<MediaTrack>>(); set => this.Set(value); }
+		[DP] public ICollectionView TracksView { get => this.Get<ICollectionView>(); set => this.Set(value); }
 
 		// Commands
-		[DP] public Action<MediaBaseListViewController> PresentController { get; set; }
-		[DP] public ICommand ShowAlbumForTrackCommand { get; set; }
-		[DP] public ICommand PlayTrackCommand { get; set; }
-		[DP] public ICommand PauseTrackCommand { get; set; }
-		[DP] public ICommand CannotTransfertTrackCommand { get; set; }
-		[DP] public ICommand CannotPlayTrackCommand { get; set; }
+		[DP] public Action<MediaBaseListViewController> PresentController { get => this.Get<Action<MediaBaseListViewController>>(); set => this.Set(value); }
+		[DP] public ICommand ShowAlbumForTrackCommand { get => this.Get<ICommand>(); set => this.Set(value); }
+		[DP] public ICommand PlayTrackCommand { get => this.Get<ICommand>(); set => this.Set(value); }
+		[DP] public ICommand PauseTrackCommand { get => this.Get<ICommand>(); set => this.Set(value); }
+		[DP] public ICommand CannotTransfertTrackCommand { get => this.Get<ICommand>(); set => this.Set(value); }
+		[DP] public ICommand CannotPlayTrackCommand { get => this.Get<ICommand>(); set => this.Set(value); }
 
-		[DP] public MediaTableColumnsSettings ColumnsSettings { get; set; }
-		[DP] public bool IsPlayingView { get; set; }
-		[DP] public Action Back { get; set; }
+		[DP] public MediaTableColumnsSettings ColumnsSettings { get => this.Get<MediaTableColumnsSettings>(); set => this.Set(value); }
+		[DP] public bool IsPlayingView { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public Action Back { get => this.Get<Action>(); set => this.Set(value); }
 
 
 		// ==============================================================================

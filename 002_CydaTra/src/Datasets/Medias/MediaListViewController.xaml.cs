@@ -41,11 +41,11 @@ namespace CydaTra.Datasets.Medias
 
         #region Dependency properties
         [DP]
-        public MediaBaseListViewController Owner { get; set; }
+        public MediaBaseListViewController Owner { get => this.Get<MediaBaseListViewController>(); set => this.Set(value); }
         [DP]
-        public string PurchasedOrAppleMusicToolTip { get; set; }
+        public string PurchasedOrAppleMusicToolTip { get => this.Get<string>(); set => this.Set(value); }
         [DP]
-        public string ShowAlbumLabel { get; set; }
+        public string ShowAlbumLabel { get => this.Get<string>(); set => this.Set(value); }
         #endregion
 
         #region Properties

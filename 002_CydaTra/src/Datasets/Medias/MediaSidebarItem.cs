@@ -81,18 +81,18 @@ namespace CydaTra.Datasets.Medias {
 
 		// MARK: Public Properties
 
-		[DP] public string Title { get; set; }
-		[DP] public Icon Icon { get; set; }
-		[DP] public bool IsSection { get; set; }
-		[DP] public bool IsEditable { get; set; }
-		[DP] public bool AllowCreatePlaylistsOnExport { get; set; }
-		[DP] public bool IsTransferable { get; set; }
-		[DP] public bool IsLeaf { get; set; }
-		[DP] public bool AsAccent { get; set; }
-		[DP] public bool CanPlay { get; set; }
-		[DP] public List<MediaSidebarItem> Children { get; set; }
-		[DP] public MediaBaseListViewController Controller { get; set; }
-		[DP] public bool IsSelected { get; set; }
+		[DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public Icon Icon { get => this.Get<Icon>(); set => this.Set(value); }
+		[DP] public bool IsSection { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool IsEditable { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool AllowCreatePlaylistsOnExport { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool IsTransferable { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool IsLeaf { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool AsAccent { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool CanPlay { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public List<MediaSidebarItem> Children { get => this.Get<List<MediaSidebarItem>>(); set => this.Set(value); }
+		[DP] public MediaBaseListViewController Controller { get => this.Get<MediaBaseListViewController>(); set => this.Set(value); }
+		[DP] public bool IsSelected { get => this.Get<bool>(); set => this.Set(value); }
 	}
 
 
@@ -134,11 +134,11 @@ namespace CydaTra.Datasets.Medias {
 
 		// MARK: Public Properties
 
-		[DP] public string Title { get; set; }
-		[DP] public string AccessibilityLabel { get; set; }
-		[DP] public object RepresentedObject { get; set; }
-		[DP] public bool HasRepresentedObject { get; set; }
-		[DP] public bool IsSelected { get; set; }
-		[DP] public bool IsCompilation { get; set; }
+		[DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string AccessibilityLabel { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public object RepresentedObject { get => this.Get<object>(); set => this.Set(value); }
+		[DP] public bool HasRepresentedObject { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool IsSelected { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public bool IsCompilation { get => this.Get<bool>(); set => this.Set(value); }
 	}
 }

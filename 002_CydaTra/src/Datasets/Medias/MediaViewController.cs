@@ -24,7 +24,7 @@ namespace CydaTra.Datasets.Medias
     {
         public bool DoNotAllowSidebarSelectedTitleChange = false;
 
-        [DP] public string SidebarSeletedTitle { get; set; }
+        [DP] public string SidebarSeletedTitle { get => this.Get<string>(); set => this.Set(value); }
 
         MediaCopyiTunesProgressHandler MediaCopyiTunesProgressHandler;
 
@@ -957,7 +957,7 @@ namespace CydaTra.Datasets.Medias
         #region LibraryController
 
         [DP]
-        public MediaLibraryViewController LibraryController { get; set; }
+        public MediaLibraryViewController LibraryController { get => this.Get<MediaLibraryViewController>(); set => this.Set(value); }
 
         private void LibraryController_KeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {

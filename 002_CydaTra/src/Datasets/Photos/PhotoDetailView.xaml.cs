@@ -29,46 +29,46 @@ namespace CydaTra.Datasets.Photos {
   /// </summary>
   public partial class PhotoDetailView : ViewController {
     [DP]
-    public PhotoDisplayItem SelectedItem { get; set; }
+    public PhotoDisplayItem SelectedItem { get => this.Get<PhotoDisplayItem>(); set => this.Set(value); }
     
     [DP]
-    public ICollectionView CollectionView { get; set; }
+    public ICollectionView CollectionView { get => this.Get<ICollectionView>(); set => this.Set(value); }
 
     [DP]
-    public Visibility PreviousButtonVisibility { get; set; }
+    public Visibility PreviousButtonVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
     
     [DP]
-    public Visibility NextButtonVisibility { get; set; }
+    public Visibility NextButtonVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
       
     [DP]
-    public bool ShowMediaElement { get; set; }
+    public bool ShowMediaElement { get => this.Get<bool>(); set => this.Set(value); }
     
     [DP]
-    public ICollectionView InfoDataItems { get; set; }
+    public ICollectionView InfoDataItems { get => this.Get<ICollectionView>(); set => this.Set(value); }
     
     [DP]
-    public bool ShowInfoView { get; set; }  
+    public bool ShowInfoView { get => this.Get<bool>(); set => this.Set(value); }  
     
     [DP]
-    public ICollectionView AssetItems { get; set; }  
+    public ICollectionView AssetItems { get => this.Get<ICollectionView>(); set => this.Set(value); }  
     
     [DP]
-    public bool ShowingBurstAssets { get; set; }  
+    public bool ShowingBurstAssets { get => this.Get<bool>(); set => this.Set(value); }  
     
     [DP]
-    public ICollectionView SelectedAssetInfoData { get; set; }  
+    public ICollectionView SelectedAssetInfoData { get => this.Get<ICollectionView>(); set => this.Set(value); }  
     
     [DP]
-    public bool IsShowingFullScreen { get; set; }  
+    public bool IsShowingFullScreen { get => this.Get<bool>(); set => this.Set(value); }  
     
     [DP]
-    public Visibility FullScreenCarouselVisibility { get; set; }
+    public Visibility FullScreenCarouselVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
     
     [DP]
-    public string MultipleAssetsSelectionLabel { get; set; }
+    public string MultipleAssetsSelectionLabel { get => this.Get<string>(); set => this.Set(value); }
     
     [DP]
-    public GridLength CarouselHeight { get; set; }
+    public GridLength CarouselHeight { get => this.Get<GridLength>(); set => this.Set(value); }
     
     
     // *************************** PUBLIC PROPERTIES *************************** //

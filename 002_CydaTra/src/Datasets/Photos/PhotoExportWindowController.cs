@@ -36,27 +36,27 @@ namespace CydaTra.Datasets.Photos
         #region Binding Properties
 
         [DP]
-        public string TotalItemsLabel { get; set; }
+        public string TotalItemsLabel { get => this.Get<string>(); set => this.Set(value); }
         [DP]
-        public string SelectedItemsLabel { get; set; }
-        [DP]
-        public bool EnableNextButton { get; set; } = false;
+        public string SelectedItemsLabel { get => this.Get<string>(); set => this.Set(value); }
+        [DP(DefaultValue = false)]
+        public bool EnableNextButton { get => this.Get<bool>(); set => this.Set(value); }
+
+        [DP(DefaultValue = false)]
+        public bool ShowConversionWarning { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public bool ShowConversionWarning { get; set; } = false;
+        public string PhotoExportQualityLabel { get => this.Get<string>(); set => this.Set(value); }
+        [DP]
+        public string VideoExportQualityLabel { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP]
-        public string PhotoExportQualityLabel { get; set; }
-        [DP]
-        public string VideoExportQualityLabel { get; set; }
+        [DP(DefaultValue = false)]
+        public bool HasPhotoItems { get => this.Get<bool>(); set => this.Set(value); }
+        [DP(DefaultValue = false)]
+        public bool HasVideoItems { get => this.Get<bool>(); set => this.Set(value); }
 
-        [DP]
-        public bool HasPhotoItems { get; set; } = false;
-        [DP]
-        public bool HasVideoItems { get; set; } = false;
-
-        [DP]
-        public bool ShowingBurstsOnly { get; set; } = false;
+        [DP(DefaultValue = false)]
+        public bool ShowingBurstsOnly { get => this.Get<bool>(); set => this.Set(value); }
 
         #endregion
 

@@ -30,22 +30,22 @@ namespace CydaTra.Datasets.Photos
 	public partial class PhotoViewController : ModernManagerDatasetViewController<NewPhoto, NewPhotoManager>, IDisplayOperation
 	{
 		[DP]
-		public ICollectionView SidebarItemsView { get; set; }
-		[DP] public bool ShowBadges { get; set; }
-		[DP] public string MultipleSidebarSelectionLabel { get; set; }
-		[DP] public string VisibleDatesRange { get; set; }
+		public ICollectionView SidebarItemsView { get => this.Get<ICollectionView>(); set => this.Set(value); }
+		[DP] public bool ShowBadges { get => this.Get<bool>(); set => this.Set(value); }
+		[DP] public string MultipleSidebarSelectionLabel { get => this.Get<string>(); set => this.Set(value); }
+		[DP] public string VisibleDatesRange { get => this.Get<string>(); set => this.Set(value); }
 
 		#region For Detail View
-		[DP(DefaultValue = false)] public bool IsShowingDetailView { get; set; }
-		[DP(DefaultValue = false)] public bool ShowCollectionViews { get; set; }
-		[DP(DefaultValue = 1D)] public double CollectionViewsOpacity { get; set; }
-		[DP] public ICollectionView MomentsCollectionView { get; set; }
-		[DP] public ICollectionView IconsCollectionView { get; set; }
-		[DP(DefaultValue = 5D)] public double ColumnsNumber { get; set; }
+		[DP(DefaultValue = false)] public bool IsShowingDetailView { get => this.Get<bool>(); set => this.Set(value); }
+		[DP(DefaultValue = false)] public bool ShowCollectionViews { get => this.Get<bool>(); set => this.Set(value); }
+		[DP(DefaultValue = 1D)] public double CollectionViewsOpacity { get => this.Get<double>(); set => this.Set(value); }
+		[DP] public ICollectionView MomentsCollectionView { get => this.Get<ICollectionView>(); set => this.Set(value); }
+		[DP] public ICollectionView IconsCollectionView { get => this.Get<ICollectionView>(); set => this.Set(value); }
+		[DP(DefaultValue = 5D)] public double ColumnsNumber { get => this.Get<double>(); set => this.Set(value); }
 		#endregion
 
 		[DP]
-		public Visibility AlbumButtonsVisibility { get; set; }
+		public Visibility AlbumButtonsVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
 
 		private PortableDevice _PortableDevice;
 		List<PortableDeviceFile> _AppleDCIMFiles;

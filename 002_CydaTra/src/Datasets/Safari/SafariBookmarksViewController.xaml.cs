@@ -297,10 +297,10 @@ public partial class SafariBookmarksViewController : SingleListDatasetViewContro
 
 	#region Properties
 
-	[DP] public ObservableCollection<SafariBookmarkDisplayItem>? DisplayItems              { get; set; }
-	[DP] public ICollectionView?                                 DisplayCollectionView      { get; set; }
-	[DP] public ObservableCollection<SafariBookmarkDisplayItem>? SearchDisplayItems        { get; set; }
-	[DP] public ICollectionView?                                 SearchDisplayCollectionView { get; set; }
+	[DP] public ObservableCollection<SafariBookmarkDisplayItem>? DisplayItems { get => this.Get<ObservableCollection<SafariBookmarkDisplayItem>?>(); set => this.Set(value); }
+	[DP] public ICollectionView?                                 DisplayCollectionView { get => this.Get<ICollectionView?>(); set => this.Set(value); }
+	[DP] public ObservableCollection<SafariBookmarkDisplayItem>? SearchDisplayItems { get => this.Get<ObservableCollection<SafariBookmarkDisplayItem>?>(); set => this.Set(value); }
+	[DP] public ICollectionView?                                 SearchDisplayCollectionView { get => this.Get<ICollectionView?>(); set => this.Set(value); }
 
 	#endregion
 

@@ -23,8 +23,8 @@ namespace CydaTra.Datasets.Safari
     public partial class SafariReadingListViewController : SingleListDatasetViewController<SafariBookmark, SafariBookmarkManager> 
     {
         #region PROPERTIES
-        [DP] public ObservableCollection<SafariReadingListDisplayItem> DisplayItems { get; set; }
-        [DP] public System.ComponentModel.ICollectionView  DisplayCollectionView { get; set; }
+        [DP] public ObservableCollection<SafariReadingListDisplayItem> DisplayItems { get => this.Get<ObservableCollection<SafariReadingListDisplayItem>>(); set => this.Set(value); }
+        [DP] public System.ComponentModel.ICollectionView  DisplayCollectionView { get => this.Get<System.ComponentModel.ICollectionView>(); set => this.Set(value); }
 
         #endregion
         

@@ -11,20 +11,20 @@ namespace CydaTra.UICustom.ProgressInfo
         /// Runs on each click of the page button; null makes the button do nothing.
         /// </summary>
         public Action? ButtonAction { get; set; }
-        [DP] public        string?    TitleText                 { get; set; }
+        [DP] public        string?    TitleText { get => this.Get<string?>(); set => this.Set(value); }
         /// <summary>
         /// Visibility properties default to visible, so a caller must hide the title, bar or button
         /// explicitly.
         /// </summary>
-        [DP(DefaultValue = Visibility.Visible)] public        Visibility TitleVisibility           { get; set; }
-        [DP] public        string?    DescriptionText           { get; set; }
-        [DP] public        int        ProgressBarMax            { get; set; }
-        [DP] public        bool       ProgressBarIsIndeterminate { get; set; }
-        [DP] public        int        ProgressBarValue          { get; set; }
-        [DP(DefaultValue = Visibility.Visible)] public        Visibility ProgressBarVisibility     { get; set; }
-        [DP] public        string?    ButtonText                { get; set; }
-        [DP(DefaultValue = Visibility.Visible)] public        Visibility ButtonVisibility          { get; set; }
-        [DP] public        bool       ButtonEnabled              { get; set; }
+        [DP(DefaultValue = Visibility.Visible)] public        Visibility TitleVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] public        string?    DescriptionText { get => this.Get<string?>(); set => this.Set(value); }
+        [DP] public        int        ProgressBarMax { get => this.Get<int>(); set => this.Set(value); }
+        [DP] public        bool       ProgressBarIsIndeterminate { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public        int        ProgressBarValue { get => this.Get<int>(); set => this.Set(value); }
+        [DP(DefaultValue = Visibility.Visible)] public        Visibility ProgressBarVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] public        string?    ButtonText { get => this.Get<string?>(); set => this.Set(value); }
+        [DP(DefaultValue = Visibility.Visible)] public        Visibility ButtonVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
+        [DP] public        bool       ButtonEnabled { get => this.Get<bool>(); set => this.Set(value); }
 
         static ProgressInfoView()
         {

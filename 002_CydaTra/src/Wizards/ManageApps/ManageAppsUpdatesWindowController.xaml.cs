@@ -143,7 +143,7 @@ namespace CydaTra.Wizards.ManageApps
         /// value set after InitializeComponent.
         /// </summary>
         [DP]
-        public string CheckBoxLabel { get; set; }
+        public string CheckBoxLabel { get => this.Get<string>(); set => this.Set(value); }
         #endregion
 
         #endregion

@@ -25,13 +25,13 @@ namespace CydaTra.Wizards.ManageApps
         #region TargetPath,TargetFolderName,TargetFolderImage dependency property
 
         [BetterDP.DP]
-        public string TargetPath { get; set; }
+        public string TargetPath { get => this.Get<string>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public string TargetFolderName { get; set; }
+        public string TargetFolderName { get => this.Get<string>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public ImageSource TargetFolderImage { get; set; }
+        public ImageSource TargetFolderImage { get => this.Get<ImageSource>(); set => this.Set(value); }
         
         #endregion
 

@@ -94,17 +94,17 @@ namespace CydaTra.Wizards.Update {
         }
 
 
-        [DP] public bool ManualInstall { get => Get<bool>(); set => Set(value); }
+        [DP] public bool ManualInstall { get => this.Get<bool>(); set => this.Set(value); }
 
-        [DP] public string UpdateTypeLabel { get => Get<string>(); set => Set(value); }
+        [DP] public string UpdateTypeLabel { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public bool UpdateAvailable { get => Get<bool>(); set => Set(value); }
+        [DP] public bool UpdateAvailable { get => this.Get<bool>(); set => this.Set(value); }
 
-        [DP] public bool BackupBefore { get => Get<bool>(); set => Set(value); }
+        [DP] public bool BackupBefore { get => this.Get<bool>(); set => this.Set(value); }
 
-        [DP] public string InstallImagePath { get => Get<string>(); set => Set(value); }
+        [DP] public string InstallImagePath { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public string DownloadInfoText { get => Get<string>(); set => Set(value); }
+        [DP] public string DownloadInfoText { get => this.Get<string>(); set => this.Set(value); }
 
         public void _ManualInstallClick(object sender, RoutedEventArgs e) {
             // A manual-install click opens the file picker only when no image has been chosen yet.

@@ -74,11 +74,11 @@ namespace CydaTra.Wizards.Update {
 
 
 
-        [DP] public ImageSource? Icon { get => Get<ImageSource>(); set => Set(value); }
+        [DP] public ImageSource? Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
 
-        [DP] public string InfoText { get => Get<string>(); set => Set(value); }
+        [DP] public string InfoText { get => this.Get<string>(); set => this.Set(value); }
 
-        [DP] public bool Waiting { get => Get<bool>(); set => Set(value); }
+        [DP] public bool Waiting { get => this.Get<bool>(); set => this.Set(value); }
 
 
         /// <summary>
