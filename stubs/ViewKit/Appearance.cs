@@ -1,5 +1,6 @@
 // ViewKit stand-in (the maker's UI library is not served by any registry): the current visual appearance, handed down the visual tree
 // through the inherited Appearance property.
+using System;
 using System.Windows;
 
 namespace ViewKit
@@ -14,6 +15,9 @@ namespace ViewKit
 
         private VisualAppearance _current = VisualAppearance.Light;
 
+        /// <summary>Raised after CurrentVisualAppearance changes.</summary>
+        public event Action CurrentVisualAppearanceChanged;
+
         /// <summary>The appearance of the application's windows; setting it restyles each open window.</summary>
         public VisualAppearance CurrentVisualAppearance
         {
@@ -21,6 +25,7 @@ namespace ViewKit
             set
             {
                 _current = value;
+                CurrentVisualAppearanceChanged?.Invoke();
                 if (Application.Current == null)
                     return;
                 foreach (System.Windows.Window window in Application.Current.Windows)

@@ -59,6 +59,12 @@ namespace ViewKit
             }
         }
 
+        /// <summary>Shows items as one section without a header.</summary>
+        public void SetItems<T>(List<T> items) where T : IDisplayable
+        {
+            SetItems(new List<(string, List<IDisplayable>)> { ("", items.Cast<IDisplayable>().ToList()) });
+        }
+
         public void SelectItem(int index)
         {
             if (index >= 0 && index < _items.Count)

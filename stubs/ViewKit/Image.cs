@@ -32,7 +32,7 @@ namespace ViewKit
         }
 
         /// <summary>The frame of the image (a registered name, a resource name or a file path) nearest to size pixels; size 0 takes the largest.</summary>
-        public static ImageSource ImageNamed(string name, double size = 0)
+        public static BitmapSource ImageNamed(string name, double size = 0)
         {
             BitmapFrame[] frames = null;
             if (!string.IsNullOrEmpty(name))

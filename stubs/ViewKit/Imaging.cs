@@ -88,7 +88,7 @@ namespace ViewKit
             }
         }
 
-        public static ImageSource ImageToImageSource(System.Drawing.Image image)
+        public static ImageSource ImageToImageSource(this System.Drawing.Image image)
         {
             if (image == null)
                 return null;

@@ -48,6 +48,26 @@ namespace ViewKit
 
         public string Info2 { get => _info2.Text; set { _info2.Text = value; Update(); } }
 
+        /// <summary>The style of the title.</summary>
+        public Text.Style TextStyle1
+        {
+            get => _title.FontWeight == FontWeights.Bold ? Text.Style.bold : Text.Style.Body;
+            set => _title.FontWeight = value == Text.Style.bold ? FontWeights.Bold : FontWeights.SemiBold;
+        }
+
+        /// <summary>The colour of the text.</summary>
+        public Text.ColorStyle TextColorStyle2
+        {
+            get => _textColorStyle2;
+            set
+            {
+                _textColorStyle2 = value;
+                _info.Foreground = Text.TextColors.Brush(value, Appearance);
+            }
+        }
+
+        private Text.ColorStyle _textColorStyle2 = Text.ColorStyle.Text;
+
         private DisplayStyles _displayStyle;
 
         public DisplayStyles DisplayStyle

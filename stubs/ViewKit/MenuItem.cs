@@ -14,6 +14,17 @@ namespace ViewKit
         public static readonly DependencyProperty IconSizeProperty = DependencyProperty.Register(
             nameof(IconSize), typeof(double), typeof(MenuItem), new PropertyMetadata(16.0, (d, e) => ((MenuItem)d).UpdateIcon()));
 
+        /// <summary>The item holds a search field: it stays open when clicked and doesn't highlight.</summary>
+        public bool AsSearchField
+        {
+            get => StaysOpenOnClick;
+            set
+            {
+                StaysOpenOnClick = value;
+                Focusable = !value;
+            }
+        }
+
         public bool IconIsTemplate
         {
             get => (bool)GetValue(IconIsTemplateProperty);

@@ -7,6 +7,12 @@ namespace ViewKit
 
         public int Index => Owner?.Segments.IndexOf(this) ?? -1;
 
+        public string Title
+        {
+            get => Content as string;
+            set => Content = value;
+        }
+
         public bool IsSelected
         {
             get => IsChecked == true;

@@ -1,0 +1,9 @@
+// ViewKit stand-in (the maker's UI library is not served by any registry): the kit's text styles.
+namespace ViewKit.Text
+{
+    public enum Style
+    {
+        Body,
+        bold
+    }
+}
