@@ -12,7 +12,6 @@ using System.Windows.Media;
 using BetterDP;
 using NORSANEX;
 using static CydaTra.UICustom.DialogBox.DialogBoxWindow;
-using static ViewKit.ViewTools;
 
 namespace CydaTra
 {

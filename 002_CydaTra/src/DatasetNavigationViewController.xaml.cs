@@ -5,6 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using BetterDP;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
+using ContextMenu = System.Windows.Controls.ContextMenu;
+using MenuItem = System.Windows.Controls.MenuItem;
 
 namespace CydaTra
 {

@@ -8,6 +8,7 @@ using System.Windows.Automation.Peers;
 using ViewKit;
 using BetterDP;
 using CydaTra.Helpers;
+using ContextMenu = System.Windows.Controls.ContextMenu;
 
 namespace CydaTra {
     /// <summary>

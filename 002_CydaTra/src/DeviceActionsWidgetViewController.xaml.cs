@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra
 {

@@ -4,6 +4,7 @@ using NORSANEX;
 using FunctionalSharp;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.MainWindow;
+using ViewKit;
 
 namespace CydaTra {
     public partial class DeviceDataViewController : ViewController, ICommandRouter, HelpURLProvider, DeviceViewer {

@@ -4,6 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using BetterDP;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
+using ContextMenu = System.Windows.Controls.ContextMenu;
+using MenuItem = System.Windows.Controls.MenuItem;
 
 namespace CydaTra
 {

@@ -6,8 +6,6 @@ using System.Windows.Controls;
 using BetterDP;
 using DevKit;
 using System.Linq;
-using ViewKit.Devices.Popout;
-using static ViewKit.Devices.Popout.DeviceBreadCrumbs;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 

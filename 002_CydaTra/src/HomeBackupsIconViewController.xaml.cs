@@ -9,6 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
 
 namespace CydaTra
 {

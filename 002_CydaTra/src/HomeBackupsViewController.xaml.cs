@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
 
 namespace CydaTra
 {

@@ -10,6 +10,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra
 {

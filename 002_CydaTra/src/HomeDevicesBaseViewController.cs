@@ -5,6 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 using ViewKit;
 using Functional;
+using Button = System.Windows.Controls.Button;
+using ContextMenu = System.Windows.Controls.ContextMenu;
+using MenuItem = System.Windows.Controls.MenuItem;
+using BetterDP;
 
 namespace CydaTra
 {

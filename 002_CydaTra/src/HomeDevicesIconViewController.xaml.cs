@@ -6,6 +6,8 @@ using System.Windows.Controls;
 using NORSANEX.UICustom.Popover;
 using CydaTra.Shared;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
+using BetterDP;
 
 namespace CydaTra
 {

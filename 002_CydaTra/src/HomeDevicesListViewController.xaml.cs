@@ -10,6 +10,7 @@ using System.Windows.Markup;
 using NORSANEX.UICustom.Popover;
 using CydaTra.Shared;
 using ViewKit;
+using BetterDP;
 
 namespace CydaTra
 {

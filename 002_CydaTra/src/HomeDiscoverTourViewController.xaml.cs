@@ -6,8 +6,6 @@ using CydaTra.Registration;
 using System.Collections.Generic;
 using System.Windows;
 using ViewKit;
-using ViewKit.Theme;
-using DevKit.AppSupport;
 
 /// <summary>
 ///   Interaction logic for HomeDiscoverTourViewController.xaml

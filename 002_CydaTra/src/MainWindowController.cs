@@ -36,6 +36,8 @@ using URL = DevKit.URL;
 using DevKit.Updates;
 using ViewKit;
 using DevKit.About;
+using Window = System.Windows.Window;
+using BetterDP;
 
 namespace CydaTra
 {
@@ -412,7 +414,7 @@ namespace CydaTra
 
             if (Settings.Default.appearanceOverride == 1)
             {
-                Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Dark;
+                ViewKit.Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Dark;
             }
 
             OperationPopoverView = new OperationPopoverView();
@@ -827,11 +829,11 @@ namespace CydaTra
             {
                 if (Settings.Default.appearanceOverride == 1)
                 {
-                    Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Dark;
+                    ViewKit.Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Dark;
                 }
                 else
                 {
-                    Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Light;
+                    ViewKit.Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Light;
                 }
             }
         }

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Functional;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra
 {

@@ -7,6 +7,7 @@ using NORSANEX;
 using NORSANEX.Helpers;
 using ViewKit;
 using CydaTra.UICustom.DialogBox;
+using Window = System.Windows.Window;
 
 namespace CydaTra
 {

@@ -3,6 +3,8 @@ using System.Windows.Controls;
 
 using CydaTra.UICustom.DialogBox;
 using ViewKit;
+using ComboBox = System.Windows.Controls.ComboBox;
+using Window = System.Windows.Window;
 
 namespace CydaTra
 {

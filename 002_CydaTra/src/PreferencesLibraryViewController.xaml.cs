@@ -8,6 +8,7 @@ using BetterDP;
 using NORSANEX;
 using NORSANEX.Helpers;
 using ViewKit;
+using ComboBox = System.Windows.Controls.ComboBox;
 
 namespace CydaTra
 {

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using ViewKit;
 using BetterDP;
 using NORSANEX;
+using ComboBox = System.Windows.Controls.ComboBox;
 
 namespace CydaTra
 {

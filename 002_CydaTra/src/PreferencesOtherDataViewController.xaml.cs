@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using ViewKit;
 using NORSANEX;
+using ComboBox = System.Windows.Controls.ComboBox;
 
 namespace CydaTra
 {

@@ -14,6 +14,7 @@ using ViewKit;
 using System.Windows.Input;
 using CydaTra.UICustom;
 using CydaTra.UICustom.DialogBox;
+using Functional;
 
 namespace CydaTra
 {

@@ -7,6 +7,7 @@ using CydaTra.Datasets.WhatsApp;
 using NORSANEX;
 
 using ViewKit;
+using Colors = System.Windows.Media.Colors;
 
 namespace CydaTra
 {

@@ -1,6 +1,7 @@
 using BetterDP;
 using Functional;
 using ViewKit;
+using Text = ViewKit.Text;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -23,6 +23,9 @@ using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.UICustom.DialogBox;
 using CydaTra.QuickLook;
+using Button = System.Windows.Controls.Button;
+using ListView = System.Windows.Controls.ListView;
+using MenuItem = System.Windows.Controls.MenuItem;
 
 namespace CydaTra.Datasets
 {

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using NORSANEX;
 using CydaTra;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra.Helpers
 {

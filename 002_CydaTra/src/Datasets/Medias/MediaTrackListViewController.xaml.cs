@@ -12,7 +12,6 @@ using ViewKit;
 
 using NORSANEX;
 using BetterDP;
-using DevKit.Debug;
 using static CydaTra.ApplicationCommands.Shared;
 using static CydaTra.ApplicationCommands.File;
 using System.Collections.ObjectModel;

@@ -22,6 +22,7 @@ using CydaTra.UICustom.DisplayText;
 using CydaTra.UICustom.DialogBox;
 using Microsoft.Win32;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra.Datasets.Photos {
   /// <summary>

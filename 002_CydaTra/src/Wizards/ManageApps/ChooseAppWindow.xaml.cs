@@ -11,6 +11,7 @@ using NORSANEX;
 using NORSANEX.Helpers;
 using JetBrains.Annotations;
 using ViewKit;
+using Functional;
 
 namespace CydaTra.Wizards.ManageApps {
 	public partial class ChooseAppWindow : RoundedWindow {

@@ -7,6 +7,7 @@ using NORSANEX;
 using CydaTra.UICustom.DialogBox;
 using ValueTransformers;
 using ViewKit;
+using BetterDP;
 
 namespace CydaTra.Wizards.ManageApps
 {

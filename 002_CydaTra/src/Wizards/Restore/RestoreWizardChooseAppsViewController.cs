@@ -9,6 +9,7 @@ using System.Windows.Threading;
 using NORSANEX;
 using NORSANEX.Notifications;
 using ViewKit;
+using Functional;
 using Action = System.Action;
 
 namespace CydaTra.Wizards.Restore

@@ -1,0 +1,22 @@
+// DevKit stand-in (the maker's library is not served by any registry): opens a link with the program the system has for it.
+using System;
+using System.Diagnostics;
+
+namespace DevKit
+{
+    public static class URL
+    {
+        public static void Open(string url)
+        {
+            if (!string.IsNullOrEmpty(url))
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+        }
+
+        public static void Open(Uri url) => Open(url?.AbsoluteUri);
+
+        /// <summary>Opens a web link in the default browser.</summary>
+        public static void OpenInBrowser(string url) => Open(url);
+
+        public static void OpenInBrowser(Uri url) => Open(url);
+    }
+}
