@@ -188,10 +188,10 @@ namespace CydaTra
                 return DialogBoxWindow.ShowDialogBoxWithCustomButtons(
                     L10N.Localize("QuitIMazingWithOpInProgressWarning_Title"),
                     L10N.Localize("QuitIMazingWithOpInProgressWarning_Info"),
-                    kind: DialogKind.Warning,
+                    "", DialogKind.Warning,
                     buttons: new List<DialogButton> {
-                        new DialogButton(L10N.Localize("Quit_UserAction"), index: 0),
-                        new DialogButton(L10N.Localize("Cancel_UserAction"), behavior: DialogButton.Behavior.Default, index: 1) }) == 0;
+                        new DialogButton(L10N.Localize("Quit_UserAction"), DialogButton.Behavior.Normal, 0),
+                        new DialogButton(L10N.Localize("Cancel_UserAction"), DialogButton.Behavior.Default, 1) }) == 0;
 
             return true;
         }

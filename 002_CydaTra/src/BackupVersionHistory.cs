@@ -151,9 +151,9 @@ namespace CydaTra
         public void EditLabel()
         {
             UICustom.DialogBox.DialogBoxWindow dialog = new UICustom.DialogBox.DialogBoxWindow(
-                title: L10N.Localize("EditLabel(Backup)_UserAction"),
-                info: L10N.Localize("ArchiveEditLabel_Tooltip"),
-                value: ""
+                L10N.Localize("EditLabel(Backup)_UserAction"),
+                L10N.Localize("ArchiveEditLabel_Tooltip"),
+                "", UICustom.DialogBox.DialogKind.Question, UICustom.DialogBox.DialogButtonsKind.OKCancel
                 )
             {
                 TextBoxRowVisibility = Visibility.Visible,

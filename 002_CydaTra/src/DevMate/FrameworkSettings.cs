@@ -15,7 +15,7 @@ namespace CydaTra.DevMate
 
 		public enum TrialModeKind
 		{
-			None,
+			NoTrial,
 			Time,
 			Manual,
 		}
@@ -56,7 +56,7 @@ namespace CydaTra.DevMate
                 // the installer.
                 Updater.Shared.BeforeInstall += (o) =>
                 {
-                    IPC.SendMessageToiMazingMini(command: "Exit", value1: "1");
+                    IPC.SendMessageToiMazingMini("Exit", "1");
                     Config.Instance.doNotRemoveTempFolder(true);
                     (Application.Current as App)?.SafeShutdown();
                 };

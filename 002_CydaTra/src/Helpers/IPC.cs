@@ -47,7 +47,7 @@ namespace CydaTra.Helpers
         /// Returns at once if the app is already running, so the message is then dropped; callers
         /// wanting delivery to a running instance use SendMessageToiMazing.
         /// </summary>
-        public static void StartIMazing(bool waitUntilLaunched, MessageDictionary message)
+        public static void StartIMazing(bool waitUntilLaunched = false, MessageDictionary message = null)
         {
             if (message == null)
                 message = new MessageDictionary();
@@ -113,7 +113,7 @@ namespace CydaTra.Helpers
         /// Same flow as StartIMazing for the mini app, including the early return when it is
         /// already running and the unbounded wait.
         /// </summary>
-        public static void StartIMazingMini(bool waitUntilLaunched, MessageDictionary message)
+        public static void StartIMazingMini(bool waitUntilLaunched = false, MessageDictionary message = null)
         {
             if (message == null)
                 message = new MessageDictionary();
@@ -170,7 +170,7 @@ namespace CydaTra.Helpers
             SendMessageToiMazing(message, startIfNotRunning);
         }
 
-        public static void SendMessageToiMazingMini(string key, string value, bool startIfNotRunning)
+        public static void SendMessageToiMazingMini(string key, string value, bool startIfNotRunning = false)
         {
             MessageDictionary message = new MessageDictionary { [key] = value };
             SendMessageToiMazingMini(message, startIfNotRunning);

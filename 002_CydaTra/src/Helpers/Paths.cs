@@ -1,4 +1,3 @@
-using CydaTra.UICustom.EditBox;
 using System;
 using System.IO;
 using Microsoft.Win32;

@@ -12,7 +12,7 @@ using Microsoft.Win32;
 
 namespace CydaTra.Helpers
 {
-    public class iTunes
+    public class iTunes : Singleton<iTunes>
     {
         /// <summary>
         /// Must be assigned before the first access to Instance; the constructor throws
@@ -20,11 +20,6 @@ namespace CydaTra.Helpers
         /// </summary>
         public static Action ApplicationRestarter = null;
         public static Action QuickApplicationRestarter = null;
-
-        /// <summary>
-        /// Lazy gives a single instance, created on first use of Instance.
-        /// </summary>
-        private static readonly Lazy<iTunes> LazyInstance = new Lazy<iTunes>(() => new iTunes());
 
         private static readonly int _SW_HIDE = 0;
         private static readonly int _SW_SHOWNORMAL = 1;
@@ -43,11 +38,6 @@ namespace CydaTra.Helpers
 		public static readonly string MinXPAppleMobileDeviceSupportVersion = "8.1.1.3";
 		public static readonly string MinAppleBonjourVersion = "3.1.0.1";
 		public static readonly string MinXPAppleBonjourVersion = "3.0.0.10";
-
-        public static iTunes Instance
-        {
-            get { return LazyInstance.Value; }
-        }
 
         private readonly string _iTunesPath = "";
         public bool iTunesWindowsStoreIsInstalled;
@@ -230,15 +220,15 @@ namespace CydaTra.Helpers
         }
 
         /// <summary>
-        /// checkPInvoke is not read; only the presence of CoreFoundation.dll decides.
+        /// installIfnotFound is not read; only the presence of CoreFoundation.dll decides.
         /// </summary>
-        public bool HasMinimumComponentsInstalledToRunIMazing(bool checkPInvoke = true)
+        public bool HasMinimumComponentsInstalledToRunIMazing(bool installIfnotFound = true)
         {
             if (CanUseCoreFoundation())
                 return true;
             return false;
         }
-        public bool HasAllRequiredAppleComponentsInstalled(bool checkPInvoke = true)
+        public bool HasAllRequiredAppleComponentsInstalled(bool installIfnotFound = true)
         {
             if (CanUseiMazingMobileDevice())
                 return true;
@@ -569,6 +559,21 @@ namespace CydaTra.Helpers
             }
             User32._ShowWindow(_MainWindow, _SW_SHOWMINIMIZED);
             User32._ShowWindow(_MainWindow, _SW_SHOW);
+        }
+
+        /// <summary>
+        /// The library file iTunes shares with other applications, in its folder under My Music;
+        /// an empty string when there is none.
+        /// </summary>
+        public static string CurrentLibraryXMLFilePath()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic), "iTunes");
+            foreach (string name in new[] { "iTunes Music Library.xml", "iTunes Library.xml" })
+            {
+                if (File.Exists(Path.Combine(folder, name)))
+                    return Path.Combine(folder, name);
+            }
+            return "";
         }
 
         public static string ConfigFile()

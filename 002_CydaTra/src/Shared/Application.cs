@@ -467,8 +467,8 @@ namespace CydaTra.Shared
 			{
 				var buttons = new List<UICustom.DialogBox.DialogButton>()
 				{
-					new UICustom.DialogBox.DialogButton(L10N.Localize("InstallAppleDrivers_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, replyTag: 1), // 0
-					new UICustom.DialogBox.DialogButton(L10N.Localize("Ignore_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, replyTag: 2), // 1
+					new UICustom.DialogBox.DialogButton(L10N.Localize("InstallAppleDrivers_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, 1), // 0
+					new UICustom.DialogBox.DialogButton(L10N.Localize("Ignore_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, 2), // 1
 				};
 				int? replyTag = UICustom.DialogBox.DialogBoxWindow.ShowDialogBoxWitchCheckBoxAndCustomButtons(
 					L10N.Localize("iMazingAppleDriversInstaller_Title"),
@@ -476,8 +476,8 @@ namespace CydaTra.Shared
 					"",
 					UICustom.DialogBox.DialogKind.Question,
 					buttons,
-					checkBoxMessage: L10N.Localize("DontShowAgain_Label"),
-					settingName: "DontCheckAppleComponentsVersions");
+					checkBoxText: L10N.Localize("DontShowAgain_Label"), checkBoxValue: false,
+					checkBoxAppSettingKey: "DontCheckAppleComponentsVersions");
 				if(replyTag == 1)
 				{
 					iTunes.Instance.InstallAppleComponents(true);
@@ -490,8 +490,8 @@ namespace CydaTra.Shared
 			{
 				var buttons = new List<UICustom.DialogBox.DialogButton>()
 				{
-					new UICustom.DialogBox.DialogButton(L10N.Localize("DownloadiTunes_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, replyTag: 1), // 0
-					new UICustom.DialogBox.DialogButton(L10N.Localize("NoThanks_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, replyTag: 2), // 1
+					new UICustom.DialogBox.DialogButton(L10N.Localize("DownloadiTunes_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, 1), // 0
+					new UICustom.DialogBox.DialogButton(L10N.Localize("NoThanks_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, 2), // 1
 				};
 				int? replyTag = UICustom.DialogBox.DialogBoxWindow.ShowDialogBoxWitchCheckBoxAndCustomButtons(
 					L10N.Localize("iMazingAppleRecentDriverAlert_Title"),
@@ -499,8 +499,8 @@ namespace CydaTra.Shared
 					"",
 					UICustom.DialogBox.DialogKind.Information,
 					buttons,
-					checkBoxMessage: L10N.Localize("DontShowAgain_Label"),
-					settingName: "DontCheckiTunesVersion");
+					checkBoxText: L10N.Localize("DontShowAgain_Label"), checkBoxValue: false,
+					checkBoxAppSettingKey: "DontCheckiTunesVersion");
 				if(replyTag == 1)
 				{
 					if((NORSANEXApplication.IsWinXP() == false) && (NORSANEXApplication.IsWinVista() == false))

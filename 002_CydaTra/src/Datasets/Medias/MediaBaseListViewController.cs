@@ -412,8 +412,8 @@ namespace CydaTra.Datasets.Medias
 
 			var buttons = new List<DialogButton>
 			{
-				new DialogButton(value: L10N.Localize("Cancel_UserAction"), behavior: DialogButton.Behavior.Normal, tag: 0),
-				new DialogButton(value: L10N.Localize("Continue_UserReply"), behavior: DialogButton.Behavior.Default, tag: 1),
+				new DialogButton(L10N.Localize("Cancel_UserAction"), DialogButton.Behavior.Normal, 0),
+				new DialogButton(L10N.Localize("Continue_UserReply"), DialogButton.Behavior.Default, 1),
 			};
 
 			// Only the Continue button, tag 1, approves the operation. Cancel or closing the

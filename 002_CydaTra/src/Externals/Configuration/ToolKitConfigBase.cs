@@ -7,7 +7,7 @@ using NORSANEX;
 using NORSANEX.CSharp.Windows;
 using NORSANEX.Debugging;
 using NORSANEX.Helpers;
-using Externals.Helpers;
+using CydaTra.Helpers;
 
 namespace Externals.Configuration
 {

@@ -462,7 +462,7 @@ namespace CydaTra.UICustom.DialogBox
 		/// <summary>
 		/// Show error dialog box with OK button
 		/// </summary>
-		public static void ShowDialogBoxError(string title, string text, string image, Window owner = null)
+		public static void ShowDialogBoxError(string title, string text, string image = "", Window owner = null)
 		{
 			ShowDialogBoxOK(title, text, image, DialogKind.Error, owner);
 		}
@@ -678,7 +678,7 @@ namespace CydaTra.UICustom.DialogBox
 			});
 		}
 
-		public static string[] ShowOpenDialog(string title, string defaultExt = "", string filter = "", Window owner = null)
+		public static string[] ShowOpenDialog(string title = null, string defaultExt = "", string filter = "", Window owner = null)
 		{
 			return Application.Current.Dispatcher.Invoke(() =>
 			{

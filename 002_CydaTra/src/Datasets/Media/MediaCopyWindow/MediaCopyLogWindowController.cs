@@ -52,7 +52,7 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
             // Default name carries the current date, e.g. "iMazing-MediaCopy-" followed by
             // 2024-05-01 style yyyy-MM-dd.
             string defaultName = "iMazing-MediaCopy-" + DateTime.Now.ToString("yyyy-MM-dd");
-            string path = DialogBoxWindow.ShowSaveDialog(defaultName: defaultName, defaultExtension: ".txt", filter: "Text Files(*.txt)|*.txt|Comma Delimited(*.csv)|*.csv");
+            string path = DialogBoxWindow.ShowSaveDialog(null, defaultName, ".txt", "Text Files(*.txt)|*.txt|Comma Delimited(*.csv)|*.csv");
             // A null path means the dialog was dismissed, so nothing is written.
             if (path != null)
             {

@@ -1,6 +1,6 @@
 using NORSANEX;
 
-namespace Externals.Datasets.BaseClasses
+namespace CydaTra.Datasets.BaseClasses
 {
   /// <summary>
   /// One callback per update stage; the failure callback also carries the error object.

@@ -1,6 +1,6 @@
 using NORSANEX;
 
-namespace Externals.Datasets.Storage
+namespace CydaTra.Datasets.Storage
 {
   /// <summary>
   /// One callback per storage item update stage; failure also passes the error.
