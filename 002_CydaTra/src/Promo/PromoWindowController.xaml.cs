@@ -83,6 +83,7 @@ namespace CydaTra.Promo
                     // Setting URL is expected to drive the WebBrowser navigation; Navigated then
                     // calls Show.
                     URL = url;
+                    WebView.Navigate(url);
                 }
                 catch(Exception)
                 {

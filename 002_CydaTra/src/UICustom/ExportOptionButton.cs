@@ -7,7 +7,7 @@ using System.Windows.Threading;
 using BetterDP;
 using NORSANEX;
 using ViewKit;
-using L10N = iMazingFrameworks.L10N;
+using L10N = NORSANEX.Helpers.L10N;
 using Page = System.Windows.Controls.Page;
 using UserControl = System.Windows.Controls.UserControl;
 
