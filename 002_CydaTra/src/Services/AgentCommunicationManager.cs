@@ -7,7 +7,7 @@ using NORSANEX.Data;
 using NORSANEX.Debugging;
 using NORSANEX.Development;
 using NORSANEX.IPC;
-using Externals.Operations;
+using CydaTra.Operations;
 using IMazing.Properties;
 
 namespace CydaTra.Services
@@ -80,7 +80,7 @@ namespace CydaTra.Services
     {
       // For any other developer the client stays null, which makes every Send method a no-op and
       // leaves operation changes unobserved.
-      if (Developer.DeveloperIsOneOf(Developer.DeveloperID.Obbevik))
+      if (Developer.DeveloperIsOneOf(Developer.DeveloperID.Branedor))
       {
         _AgentServiceClient = new AgentServiceClient();
 

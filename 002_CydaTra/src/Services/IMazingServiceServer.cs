@@ -1,7 +1,7 @@
 using System;
 
 using NORSANEX.IPC;
-using Externals.Operations;
+using CydaTra.Operations;
 
 namespace CydaTra.Services
 {
