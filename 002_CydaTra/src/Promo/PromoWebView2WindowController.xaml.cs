@@ -170,7 +170,7 @@ namespace CydaTra.Promo
                 
                 // Records the ID as soon as it is shown, so the opt-out check in
                 // LoadAndShowIfNecessary compares later promotions against it.
-                Settings.Default.promoScreenID = data.ID;
+                Settings.Default.promoScreenID = (int)data.ID;
             }
             catch (Exception)
             { }

@@ -127,7 +127,7 @@ namespace CydaTra.Promo
                 Focus();
                 action?.Invoke();
                 // Stores the shown ID so a later opt-out applies only up to this promotion.
-                Settings.Default.promoScreenID = data.ID;
+                Settings.Default.promoScreenID = (int)data.ID;
             }
             catch (Exception)
             { }

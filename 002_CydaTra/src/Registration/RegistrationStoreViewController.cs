@@ -27,7 +27,7 @@ public class RegistrationStoreViewController : RegistrationWebContentViewControl
     public static bool OpenChineseStoreIfNecessary()
     {
         if (Config.Instance.LanguageIsChinese()) {
-            URL.Open(ChineseStoreURL.AbsoluteUri);
+            DevKit.URL.Open(ChineseStoreURL.AbsoluteUri);
             return true;
         }
 
@@ -63,7 +63,7 @@ public class RegistrationStoreViewController : RegistrationWebContentViewControl
             return true;
         }
 
-        URL.Open(browserURL.AbsoluteUri);
+        DevKit.URL.Open(browserURL.AbsoluteUri);
 
         if (showRestartScreen) {
             var vc = new RegistrationBrowserRestartViewController(browserURL);
@@ -116,7 +116,7 @@ public class RegistrationStoreViewController : RegistrationWebContentViewControl
                     // web view and opened in the system browser.
                     if (list.Contains("forceBrowser=true") || list.Contains("forceBrowser=1")) {
                         e.Cancel = true;
-                        URL.Open(uri1.AbsoluteUri);
+                        DevKit.URL.Open(uri1.AbsoluteUri);
                         return;
                     }
                 }
@@ -148,7 +148,7 @@ public class RegistrationStoreViewController : RegistrationWebContentViewControl
                         if (lang != null && lang.Length > 0 && lang != "en") {
                             url = "https://www.vendor.example/" + lang + "/enterprise";
                         }
-                        URL.Open(url);
+                        DevKit.URL.Open(url);
                     } else if (!ProcessFragment(fragment, e)) {
                         base.NavigationStarting(sender, e);
                     }

@@ -58,17 +58,17 @@ namespace CydaTra.Registration
             // notification handlers stay alive for the whole session.
             Closing += OnClosing;
             UINotifications.Register("ShowLicenseWindow",
-               observer: this,
-               queue: Dispatcher,
-               handler: (notification, deviceItem) => HandleShowLicenseNotification(notification, deviceItem)
+               owner: this,
+               dispatcher: Dispatcher,
+               callback: (notification, deviceItem) => HandleShowLicenseNotification(notification, deviceItem)
             );
             
             // Mirrors activation state onto the main window. Missing keys read as false or an
             // empty status, so a sparse notification clears these flags.
             UINotifications.Register("ActivationStateChanged",
-               observer: this,
-               queue: Dispatcher,
-               handler: (notification, deviceItem) =>
+               owner: this,
+               dispatcher: Dispatcher,
+               callback: (notification, deviceItem) =>
                {
                    var mainWindowController = App.Current?.MainWindowController;
                    // Before the main window exists, the notification is dropped entirely,
@@ -124,9 +124,9 @@ namespace CydaTra.Registration
            );
         
            UINotifications.Register("OpenURL",
-               observer: this,
-               queue: Dispatcher,
-               handler: (notification, deviceItem) =>
+               owner: this,
+               dispatcher: Dispatcher,
+               callback: (notification, deviceItem) =>
                {
                    var url = notification.UIInfo.ValueOrNull("URL")?.StringValue;
                    if (url != null)
