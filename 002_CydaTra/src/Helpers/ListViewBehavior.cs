@@ -46,6 +46,43 @@ namespace CydaTra.Helpers
         private Thumb _HeaderGripper;
 
         /// <summary>
+        /// Width of the list's scroll content, whose presenter is looked up once in the template.
+        /// </summary>
+        private double _ScrollContentWidth
+        {
+            get
+            {
+                _ScrollContentPresenter ??= _FindVisualChild<ScrollContentPresenter>(OwnerListView, presenter => true);
+                return _ScrollContentPresenter?.ActualWidth ?? 0;
+            }
+        }
+
+        /// <summary>
+        /// Width of the gripper that resizes a column, looked up once in a column header.
+        /// </summary>
+        private double _HeaderGripperWidth
+        {
+            get
+            {
+                _HeaderGripper ??= _FindVisualChild<Thumb>(OwnerListView, thumb => thumb.Name == "PART_HeaderGripper");
+                return _HeaderGripper?.ActualWidth ?? 0;
+            }
+        }
+
+        private static T _FindVisualChild<T>(DependencyObject parent, Func<T, bool> match) where T : DependencyObject
+        {
+            if (parent == null)
+                return null;
+            for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent); i++)
+            {
+                var child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i);
+                if ((child is T found && match(found)) || (found = _FindVisualChild(child, match)) != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// One behavior per ListView; entries are never removed, so each registered ListView stays
         /// referenced for the life of the app.
         /// </summary>

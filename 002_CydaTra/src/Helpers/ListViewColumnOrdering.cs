@@ -7,6 +7,8 @@ using NORSANEX;
 using CydaTra;
 using ViewKit;
 
+using ListView = System.Windows.Controls.ListView;
+
 namespace CydaTra.Helpers
 {
     /// <summary>
