@@ -31,7 +31,7 @@ namespace CydaTra
 
         public App()
         {
-            DialogBoxWindow.ApplicationSettings = Properties.Settings.Default;
+            DialogBoxWindow.ApplicationSettings = CydaTra.Properties.Settings.Default;
             DialogBoxWindow.FolderBrowserDialogLastPathSettingsKey = "lastSavePath";
             DialogBoxWindow.DefaultOwnerWindowGetter = () =>
             {
@@ -92,7 +92,7 @@ namespace CydaTra
                 Shared.Application.IsLoginItemEnabled(miDir, (enabled) => { if (enabled) IPC.SendMessageToiMazingMini(new IPC.Messenger.MessageDictionary(), true); });
             }
 
-            if (Properties.Settings.Default.autoUpdate)
+            if (CydaTra.Properties.Settings.Default.autoUpdate)
             {
                 // The 5-second deferred check runs only when the automatic flag was previously
                 // off. The timer stops itself so it fires once.
@@ -153,7 +153,7 @@ namespace CydaTra
 
             try
             {
-                ShouldShowHiddenFiles = () => Properties.Settings.Default.showHiddenFiles;
+                ShouldShowHiddenFiles = () => CydaTra.Properties.Settings.Default.showHiddenFiles;
                 ShouldUseAutomaticThumbnailGeneration = _ => true;
 
                 InitialiseFolderImage();

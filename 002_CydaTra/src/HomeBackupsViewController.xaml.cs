@@ -3,7 +3,7 @@ using NORSANEX;
 using NORSANEX.UICustom.Popover;
 using Functional;
 using IMazing.Model;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.Shared;
 using CydaTra.UICustom.DialogBox;
 using System;

@@ -17,7 +17,7 @@ using IMazing.Devices;
 using CydaTra.Helpers;
 using static CydaTra.Helpers.IPC;
 using CydaTra.Operations;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.Registration;
 using CydaTra.Shared.Operations;
 using CydaTra.UICustom.DialogBox;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using ViewKit;
-using Settings = IMazing.Properties.Settings;
+using Settings = CydaTra.Properties.Settings;
 using ComponentModel = System.ComponentModel;
 using Interop = System.Windows.Interop;
 using BetterDP;

@@ -15,7 +15,7 @@ using System.Windows.Markup;
 using System.Windows.Threading;
 using BetterDP;
 using NORSANEX;
-using IMazing.Properties;
+using CydaTra.Properties;
 using ViewKit;
 
 namespace CydaTra.Datasets

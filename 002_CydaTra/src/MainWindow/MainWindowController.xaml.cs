@@ -12,7 +12,7 @@ using System.Windows.Navigation;
 using System.Windows.Media.Animation;
 using IMazing.Trial;
 using CydaTra.DevMate;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.UICustom.DialogBox;
 using IMazing.AboutIMazingWindow;
 using IMazing.DeviceConsole;

@@ -1,5 +1,5 @@
 using BetterDP;
-using IMazing.Properties;
+using CydaTra.Properties;
 using Microsoft.Web.WebView2.Core;
 using System;
 using System.Windows;

@@ -1,5 +1,5 @@
 using BetterDP;
-using IMazing.Properties;
+using CydaTra.Properties;
 using System;
 using System.Windows;
 using System.Windows.Controls;

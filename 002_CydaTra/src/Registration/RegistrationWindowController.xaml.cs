@@ -11,7 +11,7 @@ using System.Threading;
 using System.Windows.Media;
 using CydaTra.Promo;
 
-using IMazing.Properties;
+using CydaTra.Properties;
 using NORSANEX;
 using NORSANEX.Interop;
 using ViewKit;

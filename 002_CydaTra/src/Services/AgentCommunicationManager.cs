@@ -8,7 +8,7 @@ using NORSANEX.Debugging;
 using NORSANEX.Development;
 using NORSANEX.IPC;
 using Externals.Operations;
-using IMazing.Properties;
+using CydaTra.Properties;
 
 namespace CydaTra.Services
 {

@@ -259,10 +259,10 @@ namespace CydaTra.Shared
 			{
 				// firstLaunch is cleared at the first clean exit, so it stays true until a session
 				// ends normally.
-				if(Properties.Settings.Default.firstLaunch == true)
+				if(CydaTra.Properties.Settings.Default.firstLaunch == true)
 				{
-					Properties.Settings.Default.firstLaunch = false;
-					Properties.Settings.Default.Save();
+					CydaTra.Properties.Settings.Default.firstLaunch = false;
+					CydaTra.Properties.Settings.Default.Save();
 				}
 			} 
 			catch
@@ -383,8 +383,8 @@ namespace CydaTra.Shared
 			{
 				CheckSettings();
 				// from any older version to any newer version, if a new settings file has been added to the release
-				if(Properties.Settings.Default.settingsVersion != NORSANEXApplication.ApplicationVersion())
-					Properties.Settings.Default.Upgrade();
+				if(CydaTra.Properties.Settings.Default.settingsVersion != NORSANEXApplication.ApplicationVersion())
+					CydaTra.Properties.Settings.Default.Upgrade();
 				// Nota Bene:
 				//
 				// if moving to a next release from the same previous release, with both releases having the same RuntimeVersion
@@ -394,8 +394,8 @@ namespace CydaTra.Shared
 				// you will have to manually migrate your previous settings to the current settings
 				//
 				// set the settingsVersion to actually allow settings migration
-				Properties.Settings.Default.settingsVersion = NORSANEXApplication.ApplicationVersion();
-				Properties.Settings.Default.Save();
+				CydaTra.Properties.Settings.Default.settingsVersion = NORSANEXApplication.ApplicationVersion();
+				CydaTra.Properties.Settings.Default.Save();
 			}
 			catch(ConfigurationErrorsException e)
 			{
@@ -463,7 +463,7 @@ namespace CydaTra.Shared
 			}
 
 			if( (iTunes.Instance.HasAllRequiredAppleComponentsInstalled(installIfnotFound: true) == false) ||
-				((iTunes.Instance.IsAppleComponentsVersionsSupported() == false) && (Properties.Settings.Default.DontCheckAppleComponentsVersions == false)) )
+				((iTunes.Instance.IsAppleComponentsVersionsSupported() == false) && (CydaTra.Properties.Settings.Default.DontCheckAppleComponentsVersions == false)) )
 			{
 				var buttons = new List<UICustom.DialogBox.DialogButton>()
 				{
@@ -486,7 +486,7 @@ namespace CydaTra.Shared
 			}
 			if( (iTunes.Instance.IsInstalled()) &&
 				(iTunes.Instance.IsVersionSupported() == false) &&
-				(Properties.Settings.Default.DontCheckiTunesVersion == false) )
+				(CydaTra.Properties.Settings.Default.DontCheckiTunesVersion == false) )
 			{
 				var buttons = new List<UICustom.DialogBox.DialogButton>()
 				{
@@ -556,7 +556,7 @@ namespace CydaTra.Shared
 						if(app != null) 
 						{
 							app.OnExit();
-							if(Properties.Settings.Default.clearCacheFolderOnQuit == true)
+							if(CydaTra.Properties.Settings.Default.clearCacheFolderOnQuit == true)
 							{
 								// The cache is cleared by a separate process started with
 								// "deletecachewithoutrestart". That process waits before deleting,
@@ -592,7 +592,7 @@ namespace CydaTra.Shared
 			}
 			try
 			{
-				Properties.Settings.Default.Save();
+				CydaTra.Properties.Settings.Default.Save();
 			}
 			catch
 			{

@@ -18,7 +18,7 @@ using IMazing.Devices;
 using CydaTra.Helpers;
 using CydaTra.MainWindow;
 using CydaTra.Operations;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.UserInteraction;
 
 namespace CydaTra.Sidebar

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using IMazing.Properties;
+using CydaTra.Properties;
 
 namespace CydaTra.Datasets.Medias
 {

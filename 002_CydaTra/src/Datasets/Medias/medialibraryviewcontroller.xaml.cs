@@ -15,7 +15,7 @@ using Functional;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.Helpers;
-using IMazing.Properties;
+using CydaTra.Properties;
 
 namespace CydaTra.Datasets.Medias
 {

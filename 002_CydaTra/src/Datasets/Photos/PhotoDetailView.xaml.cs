@@ -17,7 +17,7 @@ using NORSANEX;
 using NORSANEX.UICustom;
 using Functional;
 using CydaTra.Datasets.DevicesTree;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.UICustom.DisplayText;
 using CydaTra.UICustom.DialogBox;
 using Microsoft.Win32;

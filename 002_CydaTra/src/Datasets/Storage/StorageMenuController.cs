@@ -6,7 +6,7 @@ using NORSANEX;
 
 using IMazing.ApplicationCommands;
 using CydaTra.Datasets.BaseClasses;
-using IMazing.Properties;
+using CydaTra.Properties;
 using static CydaTra.L10N;
 
 namespace CydaTra.Datasets.Storage {

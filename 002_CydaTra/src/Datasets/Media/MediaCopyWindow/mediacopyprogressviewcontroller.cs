@@ -10,9 +10,9 @@ using NORSANEX.Notifications;
 using NORSANEX.Helpers;
 using NORSANEX.Interop;
 using CydaTra.Helpers;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.UICustom.DialogBox;
-using Settings = IMazing.Properties.Settings;
+using Settings = CydaTra.Properties.Settings;
 using Image = CydaTra.Helpers.Image;
 
 namespace CydaTra.Datasets.Media.MediaCopyWindow
