@@ -6,7 +6,6 @@ using System.Windows.Media;
 using BetterDP;
 using NORSANEX;
 using Functional;
-using IMazing.Wizard.Operations;
 using ViewKit.Text;
 
 namespace CydaTra.Shared.Operations
@@ -314,8 +313,8 @@ namespace CydaTra.Shared.Operations
 			TotalItems = op.progress().totalUnitCount();
 			DestinationPath = op.destinationPath().Length > 0 ? op.destinationPath() : null;
 			DestinationFileType = op.mimeType().extension().Length > 0 ? op.mimeType().extension() : null;
-			// True unless the Quiet option is set.
-			Hidden = !op.options().hasFlag(NORSANEX.Operation.Options.Quiet);
+			// True when the Quiet option is set.
+			Hidden = op.options().hasFlag(NORSANEX.Operation.Options.Quiet);
 			// Must follow DestinationPath and the other fields above, as the icon helper reads
 			// this item's DeviceUID and represented object.
 			Icon = OperationIcon.Refresh(this);

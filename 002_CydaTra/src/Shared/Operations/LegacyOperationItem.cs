@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Media;
 using BetterDP;
 using Functional;
-using IMazing.Wizard.Operations;
 using ViewKit.Text;
 
 namespace CydaTra.Shared.Operations
