@@ -37,6 +37,9 @@ namespace CydaTra
         {
             base.ViewDidLoad();
 
+            ListView.OnSelectableDeviceSelectionChanged = OnSelectableDevicesSelectionChanged;
+            ListView.OnSelect = OnSelect;
+
             // Without multiple selection the checkbox column is collapsed to zero width rather
             // than removed, so the column layout stays the same.
             if (!Options.Contains(HomeDevicesBaseViewController.DisplayOptions.multipleSelection))
@@ -47,6 +50,8 @@ namespace CydaTra
             }
 
         }
+
+        public void UpdateSelectAllCheckboxState() => ListView.UpdateSelectAllCheckboxState();
 
         private void OnSelectableDevicesSelectionChanged()
         {

@@ -2,7 +2,6 @@ using BetterDP;
 using NORSANEX;
 using NORSANEX.UICustom.Popover;
 using Functional;
-using IMazing.Model;
 using CydaTra.Properties;
 using CydaTra.Shared;
 using CydaTra.UICustom.DialogBox;
@@ -47,6 +46,8 @@ namespace CydaTra
             // ContainerView must be set before base.ViewDidLoad, which runs with it already
             // assigned.
             ContainerView = _ContainerView;
+            IconViewController = new HomeBackupsIconViewController(Devices.IconView, Options, OnSelectionChanged, OnSelect);
+            ListViewController = new HomeBackupsListViewController(Devices.ListView, Options, OnSelectionChanged, OnSelect);
             
             base.ViewDidLoad();
 

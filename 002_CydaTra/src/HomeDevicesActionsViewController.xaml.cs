@@ -1,7 +1,6 @@
 using BetterDP;
 using NORSANEX;
 using Functional;
-using IMazing.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -58,6 +58,9 @@ namespace CydaTra
         {
             base.ViewDidLoad();
 
+            ListView.OnSelectableDeviceSelectionChanged = OnSelectableDevicesSelectionChanged;
+            ListView.OnSelect = OnSelect;
+
             // Without multiple selection the checkbox column is collapsed to zero width instead of
             // removed, so column layout in the markup stays the same.
             if (!Options.Contains(HomeDevicesBaseViewController.DisplayOptions.multipleSelection))
@@ -69,6 +72,8 @@ namespace CydaTra
         }
 
         #endregion ViewController
+        public void UpdateSelectAllCheckboxState() => ListView.UpdateSelectAllCheckboxState();
+
         private void OnSelectableDevicesSelectionChanged()
         {
             OnSelectionChanged?.Invoke();

@@ -57,6 +57,14 @@ namespace CydaTra
             UpdateSorting();
         }
 
+        protected override void ViewDidAppear()
+        {
+            IconViewController ??= new HomeDevicesIconViewController(Devices.IconView, Options, OnSelectionChanged, OnSelect);
+            ListViewController ??= new HomeDevicesListViewController(Devices.ListView, Options, OnSelectionChanged, OnSelect);
+
+            base.ViewDidAppear();
+        }
+
         protected override void ViewDidDisappear()
         {
             base.ViewDidDisappear();

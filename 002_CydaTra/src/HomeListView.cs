@@ -20,6 +20,7 @@ namespace CydaTra {
             Loaded += ViewDidLoad;
             Loaded += ViewDidAppear;
             MouseUp += OnMouseUp;
+            AddHandler(GridViewColumnHeader.ClickEvent, new RoutedEventHandler(ColumnHeader_Click));
         }
 
         private void ViewDidAppear(object sender, RoutedEventArgs e) {
