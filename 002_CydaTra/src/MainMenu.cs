@@ -48,6 +48,11 @@ namespace CydaTra
                 }
             };
         }
+        private void OnLoad(object sender, RoutedEventArgs e)
+        {
+            MainWindowController = Window.GetWindow(this) as MainWindowController;
+        }
+
         private void AppRegisteredChanged(bool activated)
         {
             SetRegistrationStatus();

@@ -1015,6 +1015,11 @@ namespace CydaTra
             ViewKit.Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Light;
         }
 
+        public void ToggleToolbar(ExecutedRoutedEventArgs e)
+        {
+            Settings.Default.showToolbar = !Settings.Default.showToolbar;
+        }
+
         public void CheckForUpdate(ExecutedRoutedEventArgs e)
         {
             Updater.Shared.CheckForUpdates();

@@ -637,6 +637,18 @@ namespace CydaTra.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool showSidebar {
+            get {
+                return ((bool)(this["showSidebar"]));
+            }
+            set {
+                this["showSidebar"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool showToolbar {
             get {
                 return ((bool)(this["showToolbar"]));
@@ -1063,6 +1075,18 @@ namespace CydaTra.Properties {
             }
             set {
                 this["photosInfoViewWidth"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string mediaVisibleFiltersSerialized {
+            get {
+                return ((string)(this["mediaVisibleFiltersSerialized"]));
+            }
+            set {
+                this["mediaVisibleFiltersSerialized"] = value;
             }
         }
         
