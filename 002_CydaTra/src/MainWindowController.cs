@@ -36,6 +36,7 @@ using URL = DevKit.URL;
 using DevKit.Updates;
 using ViewKit;
 using DevKit.About;
+using Window = System.Windows.Window;
 
 namespace CydaTra
 {

@@ -4,7 +4,6 @@ using Functional;
 using CydaTra.Operations;
 using CydaTra.Shared.Operations;
 using System;
-using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
