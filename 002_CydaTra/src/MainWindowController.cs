@@ -105,7 +105,7 @@ namespace CydaTra
                 {
                     if (arg.Length > 0 && System.IO.Path.HasExtension(arg))
                     {
-                        if (System.IO.Path.GetExtension(arg) == Documents.IMazingBackupDocument.FileExtension || System.IO.Path.GetExtension(arg) == Documents.IMazingAppDocument.FileExtension)
+                        if (System.IO.Path.GetExtension(arg) == Documents.BackupDocument.FileExtension || System.IO.Path.GetExtension(arg) == Documents.AppDocument.FileExtension)
                         {
                             if (System.IO.File.Exists(arg))
                             {
@@ -255,11 +255,11 @@ namespace CydaTra
                         // An app document only shows an information alert. A backup document is
                         // registered with BackupManager when an instance exists. Any other
                         // extension does nothing.
-                        if (System.IO.Path.GetExtension(path) == Documents.IMazingAppDocument.FileExtension)
+                        if (System.IO.Path.GetExtension(path) == Documents.AppDocument.FileExtension)
                         {
                             MessageBox.Show(this, L10N.Localize("iMazingAppOpenInfoAlert_Info"), L10N.Localize("iMazingAppOpenInfoAlert_Title"));
                         }
-                        else if (System.IO.Path.GetExtension(path) == Documents.IMazingBackupDocument.FileExtension)
+                        else if (System.IO.Path.GetExtension(path) == Documents.BackupDocument.FileExtension)
                         {
                             BackupManager bm = BackupManager.getInstance();
 

@@ -299,12 +299,12 @@ namespace CydaTra.Shared
 								svrDocument = arg;
 								break;
 							}
-							else if(arg.EndsWith(Documents.IMazingAppDocument.FileExtension))
+							else if(arg.EndsWith(Documents.AppDocument.FileExtension))
 							{
 								cliDocument = arg;
 								break;
 							}
-							else if(arg.EndsWith(Documents.IMazingBackupDocument.FileExtension))
+							else if(arg.EndsWith(Documents.BackupDocument.FileExtension))
 							{
 								cliDocument = arg;
 								break;
