@@ -316,7 +316,7 @@ namespace CydaTra.Shared
 							if(id != null)
 							{
 								// exclude native InterOp semi-uim processes
-								var processes = Process.GetProcessesByName("iMazing");
+								var processes = Process.GetProcessesByName(processName);
 								foreach(var process in processes)
 								{
 									CopyDataMessage.SendMessage(process.MainWindowHandle, id, svrDocument);
@@ -329,7 +329,7 @@ namespace CydaTra.Shared
 							if(id != null)
 							{
 								// exclude native InterOp semi-uim processes
-								var processes = Process.GetProcessesByName("iMazing");
+								var processes = Process.GetProcessesByName(processName);
 								foreach(var process in processes)
 								{
 									CopyDataMessage.SendMessage(process.MainWindowHandle, id, cliDocument);
