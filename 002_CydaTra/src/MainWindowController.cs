@@ -12,12 +12,12 @@ using NORSANEX.Helpers;
 using NORSANEX.Interop;
 using NORSANEX.Notifications;
 using CydaTra.Datasets.BaseClasses;
-using IMazing.DeviceConsole;
-using IMazing.Devices;
+using CydaTra.DeviceConsole;
+using CydaTra.Devices;
 using CydaTra.Helpers;
 using static CydaTra.Helpers.IPC;
 using CydaTra.Operations;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.Registration;
 using CydaTra.Shared.Operations;
 using CydaTra.UICustom.DialogBox;
@@ -106,7 +106,7 @@ namespace CydaTra
                 {
                     if (arg.Length > 0 && System.IO.Path.HasExtension(arg))
                     {
-                        if (System.IO.Path.GetExtension(arg) == Documents.IMazingBackupDocument.FileExtension || System.IO.Path.GetExtension(arg) == Documents.IMazingAppDocument.FileExtension)
+                        if (System.IO.Path.GetExtension(arg) == Documents.BackupDocument.FileExtension || System.IO.Path.GetExtension(arg) == Documents.AppDocument.FileExtension)
                         {
                             if (System.IO.File.Exists(arg))
                             {
@@ -256,11 +256,11 @@ namespace CydaTra
                         // An app document only shows an information alert. A backup document is
                         // registered with BackupManager when an instance exists. Any other
                         // extension does nothing.
-                        if (System.IO.Path.GetExtension(path) == Documents.IMazingAppDocument.FileExtension)
+                        if (System.IO.Path.GetExtension(path) == Documents.AppDocument.FileExtension)
                         {
                             MessageBox.Show(this, L10N.Localize("iMazingAppOpenInfoAlert_Info"), L10N.Localize("iMazingAppOpenInfoAlert_Title"));
                         }
-                        else if (System.IO.Path.GetExtension(path) == Documents.IMazingBackupDocument.FileExtension)
+                        else if (System.IO.Path.GetExtension(path) == Documents.BackupDocument.FileExtension)
                         {
                             BackupManager bm = BackupManager.getInstance();
 
@@ -1015,6 +1015,11 @@ namespace CydaTra
             }
 
             ViewKit.Appearance.Shared.CurrentVisualAppearance = VisualAppearance.Light;
+        }
+
+        public void ToggleToolbar(ExecutedRoutedEventArgs e)
+        {
+            Settings.Default.showToolbar = !Settings.Default.showToolbar;
         }
 
         public void CheckForUpdate(ExecutedRoutedEventArgs e)
