@@ -135,6 +135,11 @@ public partial class BackupWizardChooseLocationViewController : WizardWindowDele
 		}
 	}
 
+	public void ControllerDidChooseLocation(ChooseBackupLocationViewController controller, string location, bool isVolume)
+	{
+		ControllerDidChooseLocation(controller, location != null);
+	}
+
 	/// <summary>
 	/// Device passed in through ScreenData wins; otherwise falls back to the wizard's own device.
 	/// </summary>

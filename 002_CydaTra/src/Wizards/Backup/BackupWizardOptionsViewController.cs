@@ -74,7 +74,7 @@ namespace CydaTra.Wizards.Backup
 			if (_wasActive) return false;
 			var backup = Wizard.iOSDevice.backup().unsafePointer();
 			if (!backup.exists()) return false;
-			if (backup.iMazingBackupVersion() < 2) return false;
+			if (backup.cydaTraBackupVersion() < 2) return false;
 			return true;
 		}
 		
@@ -202,7 +202,7 @@ namespace CydaTra.Wizards.Backup
 		private void _ChooseLocation(object sender, RoutedEventArgs e)
 		{
 			e.Handled = true;
-			this.Wizard.InsertNextController(new BackupWizardChooseLocationViewController(), isUserAction: true);
+			this.Wizard.InsertNextController(new BackupWizardChooseLocationViewController(), showChildController: true);
 		}
 		
 		/// <summary>
@@ -212,7 +212,7 @@ namespace CydaTra.Wizards.Backup
 		private void _ArchiveSettings(object sender, RoutedEventArgs e)
 		{
 			e.Handled = true;
-			this.Wizard.InsertNextController(new BackupWizardArchiveSettingsViewController(), isUserAction: true);
+			this.Wizard.InsertNextController(new BackupWizardArchiveSettingsViewController(), showChildController: true);
 		}
 		
 		#endregion

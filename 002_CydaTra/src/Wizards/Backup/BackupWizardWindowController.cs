@@ -29,7 +29,7 @@ public class BackupWizardWindowController : WizardWindowController
 	}
 
 	private BackupWizardWindowController(Device device, Behavior behavior)
-		: base(L10N.Localize("Backup_UserAction"), device, displayOptions: false)
+		: base(L10N.Localize("Backup_UserAction"), device, requiresConnection: false)
 	{
 		// In Auto mode with no need for the wizard, the backup starts directly and the throw
 		// aborts building the window; CreateController turns that into null.

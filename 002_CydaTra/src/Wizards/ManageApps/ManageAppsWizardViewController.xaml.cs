@@ -635,6 +635,42 @@ namespace CydaTra.Wizards.ManageApps
                     this.Dispatcher.Invoke(() => DisplayError());
             });
         }
+
+        private void AddFromAppStore_Click(object sender, RoutedEventArgs e)
+        {
+            if (_manager == null)
+                return;
+
+            var window = new ManageAppsSearchWindowController(_manager) { Owner = System.Windows.Window.GetWindow(this) };
+            window.ShowDialog();
+            if (window.DidAddApps)
+                LoadData();
+        }
+
+        /// <summary>
+        /// Checks the selected apps of the visible tab for updates, or all of them when none is
+        /// selected; an update installed to the device is followed like any install.
+        /// </summary>
+        private void CheckUpdates_Click(object sender, RoutedEventArgs e)
+        {
+            if (_manager == null)
+                return;
+
+            var isDevice = DeviceSegment.IsSelected;
+            var apps = GetSelectedAppsFromListView(isDevice ? DeviceListView : LibraryListView);
+            var window = new ManageAppsUpdatesWindowController(_manager, apps, isDevice) { Owner = System.Windows.Window.GetWindow(this) };
+            window.ShowDialog();
+            if (!window.DidUpdate)
+                return;
+
+            if (window.installOperation != null)
+            {
+                StartLoadingWithMessage("");
+                _installOperation = window.installOperation;
+            }
+            else
+                LoadData();
+        }
         #endregion
         #region Actions
         #region Install/Uninstall
