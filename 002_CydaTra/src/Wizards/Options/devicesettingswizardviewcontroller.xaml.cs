@@ -15,7 +15,6 @@ using ViewKit;
 using CydaTra.Helpers;
 using CydaTra.Wizards.ManageApps;
 using CydaTra.UICustom.DialogBox;
-using IMazing.Utilities;
 using System.IO;
 
 namespace CydaTra.Wizards.Options
@@ -364,6 +363,27 @@ namespace CydaTra.Wizards.Options
 			t.Start();
 		}
 
+		/// <summary>
+		/// Ticking single app mode asks for the app to lock the device to; without a choice the
+		/// box is unticked again.
+		/// </summary>
+		private void EnableSingleAppMode_Click(object sender, RoutedEventArgs e)
+		{
+			if (!this.EnableSingleAppMode)
+			{
+				this.AppItem = null;
+				return;
+			}
+			this._appsWindow = new ChooseAppWindow(false, this._LoadApps) { Owner = System.Windows.Window.GetWindow(this) };
+			this._appsWindow.onChooseApps = apps =>
+			{
+				this._AppChosen(apps);
+				this.EnableSingleAppMode = this.AppItem != null;
+				this._appsWindow = null;
+			};
+			this._appsWindow.ShowDialog();
+		}
+
 		private void _AppChosen(List<iOSApp> apps)
 		{
 			var app = apps?.First();
@@ -509,72 +529,6 @@ namespace CydaTra.Wizards.Options
 
 			t.Start();
 		}
-
-		internal StackPanel NoOrgPanel;
-
-		#region WPF
-		bool _contentLoaded = false;
-		[System.Diagnostics.DebuggerNonUserCode()]
-		[System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "8.0.4.0")]
-		public void InitializeComponent()
-		{
-			if (_contentLoaded) return;
-			_contentLoaded = true;
-			var uri = new Uri("/iMazing;component/shared/wizards/options/devicesettingswizardviewcontroller.xaml", UriKind.Relative);
-			System.Windows.Application.LoadComponent(this, uri);
-		}
-
-		[System.Diagnostics.DebuggerNonUserCode()]
-		[System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "8.0.4.0")]
-		internal System.Delegate _CreateDelegate(System.Type delegateType, string handler)
-		{
-			return System.Delegate.CreateDelegate(delegateType, this, handler);
-		}
-
-		[System.Diagnostics.DebuggerNonUserCode()]
-		[System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "8.0.4.0")]
-		[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-		void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-		{
-			switch (connectionId)
-			{
-				case 1:
-					this.NoOrgPanel = ((System.Windows.Controls.StackPanel)(target));
-					return;
-				case 2:
-					((ViewKit.ImageButton)(target)).Click += new System.Windows.RoutedEventHandler(this.RemoveLockScreen_Click);
-					return;
-				case 3:
-					((ViewKit.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.ChooseLockScreenButton_Click);
-					return;
-				case 4:
-					((ViewKit.ImageButton)(target)).Click += new System.Windows.RoutedEventHandler(this.RemoveHomeScreen_Click);
-					return;
-				case 5:
-					((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.RemoveHomeScreen_Click);
-					return;
-				case 6:
-					((ViewKit.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.ChooseHomeScreenButton_Click);
-					return;
-				case 7:
-					((ViewKit.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.SaveToken_Click);
-					return;
-				case 8:
-					((ViewKit.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.ClearPasscode_Click);
-					return;
-				case 9:
-					((ViewKit.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.ClearRestrictionsPW_Click);
-					return;
-				case 10:
-					((ViewKit.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.DisableSingleAppMode_Click);
-					return;
-				case 11:
-					((ViewKit.CheckBox)(target)).Click += new System.Windows.RoutedEventHandler(this.EnableSingleAppMode_Click);
-					return;
-			}
-			this._contentLoaded = true;
-		}
-		#endregion
 
 		#region Custom Images
 		private string _lockScreenPath;

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Collections.Generic;
 
-using CydaTra.UICustom.Internals;
+using CydaTra.UICustom.DialogBox;
 using ViewKit;
 using NORSANEX;
 
@@ -155,6 +155,20 @@ namespace CydaTra.Wizards.Reinstall
         void _ChooseInstallImage(object sender, RoutedEventArgs e)
         {
             this._ChooseInstallImage();
+        }
+
+        /// <summary>
+        /// A cancelled picker keeps the image already chosen; with none, the install goes back to
+        /// the automatic download.
+        /// </summary>
+        void _ChooseInstallImage()
+        {
+            var path = DialogBoxWindow.ShowOpenDialogForSingleFile("", "", "iOS Software (*.ipsw)|*.ipsw");
+            if (path != null && path.Length > 0)
+            {
+                this.InstallImagePath = path;
+            }
+            this.ManualInstall = this.InstallImagePath?.Length > 0;
         }
 
         public void _ManualInstallClick(object sender, RoutedEventArgs e)

@@ -106,6 +106,21 @@ namespace CydaTra.Wizards.Update {
 
         [DP] public string DownloadInfoText { get => Get<string>(); set => Set(value); }
 
+        /// <summary>
+        /// A cancelled picker keeps the image already chosen; the page can go on with an update
+        /// available or an image chosen.
+        /// </summary>
+        void _ChooseInstallImage(object sender, RoutedEventArgs e) {
+            var path = UICustom.DialogBox.DialogBoxWindow.ShowOpenDialogForSingleFile("", "", "iOS Software (*.ipsw)|*.ipsw");
+            if(path != null && path.Length > 0) {
+                InstallImagePath = path;
+                ManualInstall = true;
+            }
+            if(Wizard != null) {
+                Wizard.RightButtonEnabled = UpdateAvailable || InstallImagePath.Length > 0;
+            }
+        }
+
         public void _ManualInstallClick(object sender, RoutedEventArgs e) {
             // A manual-install click opens the file picker only when no image has been chosen yet.
             if(InstallImagePath == null || InstallImagePath.Length == 0) {
