@@ -380,7 +380,7 @@ namespace CydaTra
 		[DP] public string Udid { get { return this.Get<string>(); } set { this.Set(value); } }
 		[DP] public string Serial { get { return this.Get<string>(); } set { this.Set(value); } }
 		[DP] public string OsName { get { return this.Get<string>(); } set { this.Set(value); } }
-		[DP] public bool IsiMazingBackupLocation { get { return this.Get<bool>(); } set { this.Set(value); } }
+		[DP] public bool IscydaTraBackupLocation { get { return this.Get<bool>(); } set { this.Set(value); } }
 		[DP] public bool IsiTunesBackupLocation { get { return this.Get<bool>(); } set { this.Set(value); } }
 		[DP] public GroupingData Grouping { get { return this.Get<GroupingData>(); } set { this.Set(value); } }
 
@@ -444,7 +444,7 @@ namespace CydaTra
 			this.Udid = null;
 			this.Serial = null;
 			this.OsName = null;
-			this.IsiMazingBackupLocation = false;
+			this.IscydaTraBackupLocation = false;
 			this.IsiTunesBackupLocation = false;
 			this.Grouping = null;
 		}
@@ -470,7 +470,7 @@ namespace CydaTra
 			this.OsName = device.osName() + " " + device.osVersion().getString();
 			// Both flags compare paths as exact strings, so a difference only in case or a
 			// trailing separator leaves them false.
-			this.IsiMazingBackupLocation = device.backupRootPath() == BackupManager.defaultBackupRootPath();
+			this.IscydaTraBackupLocation = device.backupRootPath() == BackupManager.defaultBackupRootPath();
 			this.IsiTunesBackupLocation = device.backupRootPath() == BackupManager.iTunesBackupRootPath();
 			
 			// A missing backup or pointer counts as a full backup, so grouping then goes by root

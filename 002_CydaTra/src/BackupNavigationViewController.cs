@@ -66,6 +66,7 @@ namespace CydaTra
             CollectionView = CollectionViewSource.GetDefaultView(Items);
 
             InitializeComponent();
+            BackgroundView.MouseOverChanged = OnMouseOverChanged;
 
             UpdateVisibility();
         }
@@ -83,6 +84,22 @@ namespace CydaTra
             base.ViewDidLoad();
 
             CreateItemsMenu();
+        }
+
+        /// <summary>
+        /// Subscribes to the device and provider while visible, and rebuilds the rows that
+        /// ViewDidDisappear disposed.
+        /// </summary>
+        protected override void ViewDidAppear()
+        {
+            base.ViewDidAppear();
+
+            Device.OnArchiveChanged += ArchiveChanged;
+            Provider.ItemsChanged += CreateItemsMenu;
+            Device.OnHasBackupChanged += UpdateVisibility;
+
+            CreateItemsMenu();
+            UpdateVisibility();
         }
 
         /// <summary>

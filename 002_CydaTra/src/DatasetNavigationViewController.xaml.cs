@@ -20,6 +20,7 @@ namespace CydaTra
             CollectionView = CollectionViewSource.GetDefaultView(item.Datasets);
             OnSelect = onSelect;
             InitializeComponent();
+            BackgroundView.MouseOverChanged = OnMouseOverChanged;
         }
 
         // Initializer

@@ -9,6 +9,7 @@ using BetterDP;
 using NORSANEX;
 using FunctionalSharp;
 using CydaTra.Datasets.BaseClasses;
+using CydaTra.MainWindow;
 using ViewKit;
 
 namespace CydaTra {
@@ -68,6 +69,62 @@ namespace CydaTra {
             if(Item.IsiPodClassic) {
                 DiskSpaceViewController=new GenericBlockViewController<DiskUsageWidgetViewController>(L10N.Localize("DiskSpace_Label"), new DiskUsageWidgetViewController(Item), new ViewKit.EdgeInsets(10, 20, 20, 20));
             }
+        }
+
+        /// <summary>
+        /// Attaches the toolbar, device item and navigation handlers that ViewDidDisappear
+        /// detaches, then shows the dataset asked for at creation, the one last shown, or the
+        /// first one.
+        /// </summary>
+        protected override void ViewDidAppear() {
+            base.ViewDidAppear();
+
+            CachedToolBar=new DeviceToolbarController { Device=Item };
+            CachedToolBar.LeftButtons.Add(DatasetNavigation);
+            CachedToolBar.OnSearch+=Search;
+            ToolbarContainer.Content=CachedToolBar;
+            DatasetNavigation.OnSelect=Weak.Action(this, (DeviceDataViewController self, Dataset o) => self?.SelectDataset(o));
+
+            Item.OnArchiveChanged+=ArchiveChanged;
+            Item.OnRefresh+=OnRefresh;
+            OnRefresh();
+
+            var dataset=InitialDataset??DatasetNavigation.CurrentItem??Item.Datasets.FirstOrDefault();
+            InitialDataset=null;
+            if(dataset!=null) { SelectDataset(dataset); }
+        }
+
+        /// <summary>
+        /// Shows the page of a dataset, taken from the shared cache so that revisiting a category
+        /// keeps its state; the add-shortcut entry opens the shortcut wizard instead.
+        /// </summary>
+        void SelectDataset(Dataset dataset) {
+            if(dataset is DatasetAddShortcut) {
+                App.Current?.MainWindowController?.ShowWizard(new Wizards.Shortcut.ShortcutWizardWindowController(Item.Device), Item);
+                return;
+            }
+            var controller=DeviceControllerCache.Shared.ControllerForDevice(Item.Device, dataset);
+            if(ContentController is DatasetViewController previous) { previous.OnDataRefresh-=OnDataRefresh; }
+            if(controller!=ContentController) {
+                var oldController=ContentController as MainWindowDeviceContentViewController;
+                var newController=controller as MainWindowDeviceContentViewController;
+                oldController?.WillResignActive();
+                newController?.WillBecomeActive();
+                ContentController=controller;
+                oldController?.DidResignActive();
+                newController?.DidBecomeActive();
+            }
+            if(controller is DatasetViewController current) { current.OnDataRefresh+=OnDataRefresh; }
+            DatasetNavigation.CurrentItem=dataset;
+            DeviceNavigationHistory.Shared.Push("data:"+dataset.Scheme, DeviceNavigationHistory.PushStyle.Normal, () => new DeviceViewController(Item, dataset));
+        }
+
+        /// <summary>
+        /// A refresh of the shown data also reloads the device item, so the list and disk usage
+        /// follow.
+        /// </summary>
+        void OnDataRefresh() {
+            Item.Refresh();
         }
 
         /// <summary>

@@ -69,5 +69,15 @@ namespace CydaTra {
                 ScreenController=null;
             }
         }
+
+        /// <summary>
+        /// The toolbar search field takes the placeholder of a content page that has its own
+        /// search; otherwise the default one.
+        /// </summary>
+        private void ContentControllerHasSearchFeatureChanged(object sender, DependencyPropertyChangedEventArgs args) {
+            if(CachedToolBar==null) { return; }
+            var controller=ContentController as MainWindowDeviceContentViewController;
+            CachedToolBar.SearchPlaceholder=controller?.HasSearchFeature==true ? controller.SearchPlaceholder : null;
+        }
     }
 }

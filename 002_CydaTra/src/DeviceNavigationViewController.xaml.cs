@@ -39,6 +39,7 @@ namespace CydaTra
                 }
             }
             InitializeComponent();
+            BackgroundView.MouseOverChanged = OnMouseOverChanged;
         }
 
         // Initializer

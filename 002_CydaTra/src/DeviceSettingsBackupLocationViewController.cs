@@ -13,7 +13,7 @@ using ViewKit;
 
 namespace CydaTra
 {
-    public partial class DeviceSettingsBackupLocationViewController : ViewController, IDeviceSetting
+    public partial class DeviceSettingsBackupLocationViewController : ViewController, IDeviceSetting, ISavable, ISwitchable
     {
         #region Static Initializer
 

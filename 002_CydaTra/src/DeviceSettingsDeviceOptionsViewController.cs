@@ -7,7 +7,7 @@ using ViewKit;
 
 namespace CydaTra
 {
-    public partial class DeviceSettingsDeviceOptionsViewController : ViewController, IDeviceSetting
+    public partial class DeviceSettingsDeviceOptionsViewController : ViewController, IDeviceSetting, ISavable
     {
         #region Static Initializer
 

@@ -42,6 +42,47 @@ namespace CydaTra
         }
 
         /// <summary>
+        /// Builds the toolbar and the widgets each time the page appears, since ViewDidDisappear
+        /// drops them, and hooks the search and refresh handlers that ViewDidDisappear unhooks.
+        /// </summary>
+        protected override void ViewDidAppear()
+        {
+            base.ViewDidAppear();
+
+            var toolbar = new DeviceToolbarController { Device = Item };
+            toolbar.OnSearch += Search;
+            CachedToolbar = toolbar;
+            ToolbarContainer.Content = toolbar;
+
+            var insets = new EdgeInsets(10, 20, 20, 20);
+            ShortcutsController = new ShortcutWidgetViewController(Item, ShowDataset);
+            InfoViewController = new GenericBlockViewController<DeviceInfoWidgetViewController>(L10N.Localize("DeviceInformation_Title"), new DeviceInfoWidgetViewController(Item, DeviceInfoWidgetViewController.InfoWidgetStyle.Dynamic), insets)
+            {
+                ButtonInfo = new ButtonInfo(L10N.Localize("More_UserAction"), new RelayCommand((o) => { ExpandDeviceInfo(); }))
+            };
+            DiskSpaceViewController = new GenericBlockViewController<DiskUsageWidgetViewController>(L10N.Localize("DiskSpace_Label"), new DiskUsageWidgetViewController(Item), insets)
+            {
+                OnMouseUpAction = ExpandDiskSpace
+            };
+            BatteryViewController = new GenericBlockViewController<BatteryWidgetViewController>(L10N.Localize("Battery_Title"), new BatteryWidgetViewController(Item), insets)
+            {
+                ButtonInfo = new ButtonInfo(L10N.Localize("More_UserAction"), new RelayCommand((o) => { ExpandBatteryInfo(); })),
+                OnMouseUpAction = ExpandBatteryInfo
+            };
+            ActionsViewController = new GenericBlockViewController<DeviceActionsWidgetViewController>(L10N.Localize("QuickActions_Label"), new DeviceActionsWidgetViewController(Item), insets)
+            {
+                ButtonInfo = new ButtonInfo(L10N.Localize("Tools_Title"), new RelayCommand((o) => { ShowTools?.Invoke(); }))
+            };
+
+            Item.OnRefresh += UpdateBatteryWidget;
+            Item.OnRefresh += UpdateDiskSpaceWidget;
+            UpdateBatteryWidget();
+            UpdateDiskSpaceWidget();
+
+            DeviceNavigationHistory.Shared.Push("summary", DeviceNavigationHistory.PushStyle.Normal, () => new DeviceViewController(Item, DeviceViewController.DevicePage.Summary));
+        }
+
+        /// <summary>
         /// Unhooks the toolbar search and refresh handlers and clears the button and mouse-up
         /// callbacks that capture this controller, so the widgets and device item stop calling back
         /// into a page that is gone.

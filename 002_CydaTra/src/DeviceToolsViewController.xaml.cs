@@ -45,6 +45,30 @@ namespace CydaTra
         }
 
         /// <summary>
+        /// Builds the tools list and hooks the device item and the toolbar search; a hosted wizard
+        /// brings its own toolbar, which gets no search handler.
+        /// </summary>
+        protected override void ViewDidAppear()
+        {
+            base.ViewDidAppear();
+            if (this.Wizard?.Adapter.Toolbar is MainWindowToolbarController wizardToolbar)
+            {
+                this.CachedToolbar = wizardToolbar;
+            }
+            else
+            {
+                var toolbar = new DeviceToolbarController { Device = this.Item };
+                toolbar.OnSearch += Search;
+                this.CachedToolbar = toolbar;
+                this.ToolbarContainer.Content = toolbar;
+            }
+            this.Item.OnRefresh += UpdateActions;
+            this.Item.OnArchiveChanged += ArchiveChanged;
+            UpdateActions();
+            DeviceNavigationHistory.Shared.Push("tools", DeviceNavigationHistory.PushStyle.Normal, ToolsDeviceViewController);
+        }
+
+        /// <summary>
         /// Undoes the subscriptions to the toolbar and device item and clears Wizard, which in turn
         /// disposes the old wizard through OnPropertyChanged.
         /// </summary>
@@ -166,6 +190,12 @@ namespace CydaTra
                     action.ExecuteASync(new List<DeviceItem> { this.Item });
                 lv.UnselectAll();
             }
+        }
+
+        private void ItemsPanelLoaded(object sender, RoutedEventArgs e)
+        {
+            if (sender is UniformWidthPanel panel)
+                panel.ColumnNumbers = ListViewColumnNumbers;
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using NORSANEX;
-using IMazing.Resources;
+using CydaTra.Properties;
 
 namespace CydaTra
 {

@@ -353,6 +353,14 @@ namespace CydaTra
             Provider?.Reload();
         }
 
+        /// <summary>
+        /// A double click views the snapshot under the pointer, as its menu's View Snapshot does.
+        /// </summary>
+        private void ListViewDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ViewSnapshot(ListView.SelectedItem);
+        }
+
         private void RestoreSelectedItems(object sender, RoutedEventArgs e)
         {
             // Restore needs exactly one selected backup; any other count beeps.

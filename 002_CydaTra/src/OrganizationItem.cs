@@ -28,7 +28,7 @@ namespace CydaTra {
 
 		public string FullTextIndex { get; set; }
 
-		public OrganizationItem(Organization org) {
+		public OrganizationItem(Organization org = null) {
 			// With no organization, every text field is set to empty instead of null so that
 			// bindings and searches need no null checks. Org stays null in this case.
 			if (org == null) {

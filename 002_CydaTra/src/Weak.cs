@@ -220,4 +220,20 @@ namespace CydaTra
             };
         }
     }
+
+    /// <summary>
+    /// Holds its target only through a WeakReference; Target is null once the target has been
+    /// collected, so every reader must check for null.
+    /// </summary>
+    public class Weak<T> where T : class
+    {
+        private readonly WeakReference<T> Reference;
+
+        public Weak(T target)
+        {
+            Reference = new WeakReference<T>(target);
+        }
+
+        public T Target => Reference.TryGetTarget(out T target) ? target : null;
+    }
 }
