@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Windows;
-using CydaTra.Helpers.IPC;
+using static CydaTra.Helpers.IPC;
 
 namespace CydaTra
 {
