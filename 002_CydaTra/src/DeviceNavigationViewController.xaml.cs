@@ -42,6 +42,7 @@ namespace CydaTra
                 }
             }
             InitializeComponent();
+            BackgroundView.MouseOverChanged = OnMouseOverChanged;
         }
 
         // Initializer
