@@ -78,7 +78,18 @@ namespace BetterDP
             Type type = property.PropertyType;
             object defaultValue = attribute.HasDefaultValue ? ConvertDefault(attribute.DefaultValue, type)
                 : (type.IsValueType ? Activator.CreateInstance(type) : null);
-            return DependencyProperty.Register(property.Name, type, owner, new FrameworkPropertyMetadata(defaultValue));
+            try
+            {
+                return DependencyProperty.Register(property.Name, type, owner, new FrameworkPropertyMetadata(defaultValue));
+            }
+            catch (ArgumentException)
+            {
+                // Registered by hand under another field name: use that registration.
+                DependencyProperty registered = DependencyPropertyDescriptor.FromName(property.Name, owner, owner)?.DependencyProperty;
+                if (registered == null)
+                    throw;
+                return registered;
+            }
         }
 
         private static object ConvertDefault(object value, Type type)
