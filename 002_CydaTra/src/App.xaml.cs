@@ -1,20 +1,12 @@
 using NORSANEX;
-using NORSANEX.ComponentModel;
 using DevKit.Updates;
-using IMazing.Controls.MainWindowManager;
 using CydaTra.Datasets.Storage;
 using CydaTra.DevMate;
 using CydaTra.Helpers;
-using IMazing.Io;
 using CydaTra.Shared;
 using CydaTra.Shared.Operations;
-using CydaTra.Shared.Setup;
-using IMazing.Support.Messaging.Response_Taker;
 using CydaTra.UICustom;
 using CydaTra.UICustom.DialogBox;
-using CydaTra.UICustom.iTunes;
-using CydaTra.UICustom.Notifications;
-using CydaTra.UICustom.Services.UpdateService;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -31,7 +23,7 @@ namespace CydaTra
 
         public App()
         {
-            DialogBoxWindow.ApplicationSettings = Properties.Settings.Default;
+            DialogBoxWindow.ApplicationSettings = CydaTra.Properties.Settings.Default;
             DialogBoxWindow.FolderBrowserDialogLastPathSettingsKey = "lastSavePath";
             DialogBoxWindow.DefaultOwnerWindowGetter = () =>
             {
@@ -92,7 +84,7 @@ namespace CydaTra
                 Shared.Application.IsLoginItemEnabled(miDir, (enabled) => { if (enabled) IPC.SendMessageToiMazingMini(new IPC.Messenger.MessageDictionary(), true); });
             }
 
-            if (Properties.Settings.Default.autoUpdate)
+            if (CydaTra.Properties.Settings.Default.autoUpdate)
             {
                 // The 5-second deferred check runs only when the automatic flag was previously
                 // off. The timer stops itself so it fires once.
@@ -153,7 +145,7 @@ namespace CydaTra
 
             try
             {
-                ShouldShowHiddenFiles = () => Properties.Settings.Default.showHiddenFiles;
+                ShouldShowHiddenFiles = () => CydaTra.Properties.Settings.Default.showHiddenFiles;
                 ShouldUseAutomaticThumbnailGeneration = _ => true;
 
                 InitialiseFolderImage();
@@ -188,10 +180,10 @@ namespace CydaTra
                 return DialogBoxWindow.ShowDialogBoxWithCustomButtons(
                     L10N.Localize("QuitIMazingWithOpInProgressWarning_Title"),
                     L10N.Localize("QuitIMazingWithOpInProgressWarning_Info"),
-                    kind: DialogKind.Warning,
+                    "", DialogKind.Warning,
                     buttons: new List<DialogButton> {
-                        new DialogButton(L10N.Localize("Quit_UserAction"), index: 0),
-                        new DialogButton(L10N.Localize("Cancel_UserAction"), behavior: DialogButton.Behavior.Default, index: 1) }) == 0;
+                        new DialogButton(L10N.Localize("Quit_UserAction"), DialogButton.Behavior.Normal, 0),
+                        new DialogButton(L10N.Localize("Cancel_UserAction"), DialogButton.Behavior.Default, 1) }) == 0;
 
             return true;
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using BetterDP;
 using NORSANEX;
 using CydaTra.Datasets;
@@ -23,7 +24,7 @@ namespace CydaTra
     /// </summary>
     public abstract class DatasetViewController : MainWindow.MainWindowDeviceContentViewController, IDisposable, DataAccessViewDelegate
     {
-        [DP] public iOSDataset Dataset { get; set; }
+        [DP] public iOSDataset Dataset { get => this.Get<iOSDataset>(); set => this.Set(value); }
         public abstract Device Device { get; protected set; }
         public abstract List<DatasetToolbarButton> ToolbarButtons();
         /// <summary>

@@ -11,15 +11,15 @@ namespace CydaTra
 {
     public partial class DeviceSummaryViewController : ViewController, HelpURLProvider, IndexedElement
     {
-		[DP] public DeviceItem Item { get; set; }
+		[DP] public DeviceItem Item { get => this.Get<DeviceItem>(); set => this.Set(value); }
 		Action<Dataset> ShowDataset { get; set; }
 		Action ShowTools { get; set; }
-		[DP] BlockViewController ExpandedWidget { get; set; }
-		[DP] ShortcutWidgetViewController ShortcutsController { get; set; }
-		[DP] GenericBlockViewController<DeviceInfoWidgetViewController> InfoViewController { get; set; }
-		[DP] GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get; set; }
-		[DP] GenericBlockViewController<BatteryWidgetViewController> BatteryViewController { get; set; }
-        [DP] GenericBlockViewController<DeviceActionsWidgetViewController> ActionsViewController { get; set; }
+		[DP] BlockViewController ExpandedWidget { get => this.Get<BlockViewController>(); set => this.Set(value); }
+		[DP] ShortcutWidgetViewController ShortcutsController { get => this.Get<ShortcutWidgetViewController>(); set => this.Set(value); }
+		[DP] GenericBlockViewController<DeviceInfoWidgetViewController> InfoViewController { get => this.Get<GenericBlockViewController<DeviceInfoWidgetViewController>>(); set => this.Set(value); }
+		[DP] GenericBlockViewController<DiskUsageWidgetViewController> DiskSpaceViewController { get => this.Get<GenericBlockViewController<DiskUsageWidgetViewController>>(); set => this.Set(value); }
+		[DP] GenericBlockViewController<BatteryWidgetViewController> BatteryViewController { get => this.Get<GenericBlockViewController<BatteryWidgetViewController>>(); set => this.Set(value); }
+        [DP] GenericBlockViewController<DeviceActionsWidgetViewController> ActionsViewController { get => this.Get<GenericBlockViewController<DeviceActionsWidgetViewController>>(); set => this.Set(value); }
         DeviceInfoWidgetViewController InfoViewControllerExpanded { get; set; }
         DiskUsageDetailsWidgetViewController DiskSpaceViewControllerExpanded { get; set; }
         BatteryInfoWidgetViewController BatteryViewControllerExpanded { get; set; }
@@ -39,6 +39,47 @@ namespace CydaTra
             ShowTools = showTools;
 
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Builds the toolbar and the widgets each time the page appears, since ViewDidDisappear
+        /// drops them, and hooks the search and refresh handlers that ViewDidDisappear unhooks.
+        /// </summary>
+        protected override void ViewDidAppear()
+        {
+            base.ViewDidAppear();
+
+            var toolbar = new DeviceToolbarController { Device = Item };
+            toolbar.OnSearch += Search;
+            CachedToolbar = toolbar;
+            ToolbarContainer.Content = toolbar;
+
+            var insets = new EdgeInsets(10, 20, 20, 20);
+            ShortcutsController = new ShortcutWidgetViewController(Item, ShowDataset);
+            InfoViewController = new GenericBlockViewController<DeviceInfoWidgetViewController>(L10N.Localize("DeviceInformation_Title"), new DeviceInfoWidgetViewController(Item, DeviceInfoWidgetViewController.InfoWidgetStyle.Dynamic), insets)
+            {
+                ButtonInfo = new ButtonInfo(L10N.Localize("More_UserAction"), new RelayCommand((o) => { ExpandDeviceInfo(); }))
+            };
+            DiskSpaceViewController = new GenericBlockViewController<DiskUsageWidgetViewController>(L10N.Localize("DiskSpace_Label"), new DiskUsageWidgetViewController(Item), insets)
+            {
+                OnMouseUpAction = ExpandDiskSpace
+            };
+            BatteryViewController = new GenericBlockViewController<BatteryWidgetViewController>(L10N.Localize("Battery_Title"), new BatteryWidgetViewController(Item), insets)
+            {
+                ButtonInfo = new ButtonInfo(L10N.Localize("More_UserAction"), new RelayCommand((o) => { ExpandBatteryInfo(); })),
+                OnMouseUpAction = ExpandBatteryInfo
+            };
+            ActionsViewController = new GenericBlockViewController<DeviceActionsWidgetViewController>(L10N.Localize("QuickActions_Label"), new DeviceActionsWidgetViewController(Item), insets)
+            {
+                ButtonInfo = new ButtonInfo(L10N.Localize("Tools_Title"), new RelayCommand((o) => { ShowTools?.Invoke(); }))
+            };
+
+            Item.OnRefresh += UpdateBatteryWidget;
+            Item.OnRefresh += UpdateDiskSpaceWidget;
+            UpdateBatteryWidget();
+            UpdateDiskSpaceWidget();
+
+            DeviceNavigationHistory.Shared.Push("summary", DeviceNavigationHistory.PushStyle.Normal, () => new DeviceViewController(Item, DeviceViewController.DevicePage.Summary));
         }
 
         /// <summary>

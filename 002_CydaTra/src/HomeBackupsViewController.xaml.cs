@@ -2,8 +2,7 @@ using BetterDP;
 using NORSANEX;
 using NORSANEX.UICustom.Popover;
 using Functional;
-using IMazing.Model;
-using IMazing.Properties;
+using CydaTra.Properties;
 using CydaTra.Shared;
 using CydaTra.UICustom.DialogBox;
 using System;
@@ -13,6 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
 
 namespace CydaTra
 {
@@ -47,6 +47,8 @@ namespace CydaTra
             // ContainerView must be set before base.ViewDidLoad, which runs with it already
             // assigned.
             ContainerView = _ContainerView;
+            IconViewController = new HomeBackupsIconViewController(Devices.IconView, Options, OnSelectionChanged, OnSelect);
+            ListViewController = new HomeBackupsListViewController(Devices.ListView, Options, OnSelectionChanged, OnSelect);
             
             base.ViewDidLoad();
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Windows;
-using CydaTra.Helpers.IPC;
+using static CydaTra.Helpers.IPC;
 
 namespace CydaTra
 {
@@ -219,5 +219,21 @@ namespace CydaTra
                     return action(null, arg1, arg2, arg3, arg4, arg5);
             };
         }
+    }
+
+    /// <summary>
+    /// Holds its target only through a WeakReference; Target is null once the target has been
+    /// collected, so every reader must check for null.
+    /// </summary>
+    public class Weak<T> where T : class
+    {
+        private readonly WeakReference<T> Reference;
+
+        public Weak(T target)
+        {
+            Reference = new WeakReference<T>(target);
+        }
+
+        public T Target => Reference.TryGetTarget(out T target) ? target : null;
     }
 }

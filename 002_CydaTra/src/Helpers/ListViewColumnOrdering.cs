@@ -6,6 +6,9 @@ using System.Windows.Controls;
 using NORSANEX;
 using CydaTra;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
+
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra.Helpers
 {

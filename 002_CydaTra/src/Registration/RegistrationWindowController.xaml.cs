@@ -11,7 +11,7 @@ using System.Threading;
 using System.Windows.Media;
 using CydaTra.Promo;
 
-using IMazing.Properties;
+using CydaTra.Properties;
 using NORSANEX;
 using NORSANEX.Interop;
 using ViewKit;
@@ -23,9 +23,9 @@ namespace CydaTra.Registration
 {
     public partial class RegistrationWindowController: ViewKit.RoundedWindow
     {
-        [DP] public bool AppIsActive { get; set; }
+        [DP] public bool AppIsActive { get => this.Get<bool>(); set => this.Set(value); }
         
-        [DP] public System.Windows.Media.SolidColorBrush BottomViewColor { get; set; }
+        [DP] public System.Windows.Media.SolidColorBrush BottomViewColor { get => this.Get<System.Windows.Media.SolidColorBrush>(); set => this.Set(value); }
 
         /// <summary>
         /// Single lazily created window shared app-wide; the constructor is private, so every
@@ -58,17 +58,17 @@ namespace CydaTra.Registration
             // notification handlers stay alive for the whole session.
             Closing += OnClosing;
             UINotifications.Register("ShowLicenseWindow",
-               observer: this,
-               queue: Dispatcher,
-               handler: (notification, deviceItem) => HandleShowLicenseNotification(notification, deviceItem)
+               owner: this,
+               dispatcher: Dispatcher,
+               callback: (notification, deviceItem) => HandleShowLicenseNotification(notification, deviceItem)
             );
             
             // Mirrors activation state onto the main window. Missing keys read as false or an
             // empty status, so a sparse notification clears these flags.
             UINotifications.Register("ActivationStateChanged",
-               observer: this,
-               queue: Dispatcher,
-               handler: (notification, deviceItem) =>
+               owner: this,
+               dispatcher: Dispatcher,
+               callback: (notification, deviceItem) =>
                {
                    var mainWindowController = App.Current?.MainWindowController;
                    // Before the main window exists, the notification is dropped entirely,
@@ -124,9 +124,9 @@ namespace CydaTra.Registration
            );
         
            UINotifications.Register("OpenURL",
-               observer: this,
-               queue: Dispatcher,
-               handler: (notification, deviceItem) =>
+               owner: this,
+               dispatcher: Dispatcher,
+               callback: (notification, deviceItem) =>
                {
                    var url = notification.UIInfo.ValueOrNull("URL")?.StringValue;
                    if (url != null)
