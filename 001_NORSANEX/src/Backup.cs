@@ -96,6 +96,10 @@ public class Backup : CoreObject {
     return NORSANEXToolKitPINVOKE.Backup_shouldExists(swigCPtr);
   }
 
+  public bool exists() {
+    return NORSANEXToolKitPINVOKE.Backup_exists(swigCPtr);
+  }
+
   public int cydaTraBackupVersion() {
     return NORSANEXToolKitPINVOKE.Backup_cydaTraBackupVersion(swigCPtr);
   }

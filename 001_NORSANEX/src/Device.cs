@@ -398,6 +398,10 @@ public class Device : CoreObject {
 
   #endregion
 
+  public Operation_AutoPointer reinstallOS(string imagePath, bool erase) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.Device_reinstallOS(swigCPtr, imagePath, erase), true);
+  }
+
 }
 
 }

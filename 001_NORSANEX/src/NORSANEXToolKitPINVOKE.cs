@@ -271,6 +271,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_shouldExists")]
   public static extern bool Backup_shouldExists(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_exists")]
+  public static extern bool Backup_exists(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_cydaTraBackupVersion")]
   public static extern int Backup_cydaTraBackupVersion(HandleRef jarg1);
 
@@ -1788,21 +1791,6 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFType_IsValid")]
   public static extern bool CFType_IsValid(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_SWIGUpcast")]
-  public static extern IntPtr CPPDatasetManager_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPDatasetManager")]
-  public static extern void delete_CPPDatasetManager(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyStatus_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyStatus_get();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyMessage_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyMessage_get();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyProgressPercent_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyProgressPercent_get();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_SWIGUpcast")]
   public static extern IntPtr CPPMediaPlaylist_SWIGUpcast(IntPtr jarg1);
@@ -4206,6 +4194,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_DeviceFromNORSANEXObject")]
   public static extern IntPtr Device_DeviceFromNORSANEXObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_reinstallOS")]
+  public static extern IntPtr Device_reinstallOS(HandleRef jarg1, string jarg2, bool jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_SWIGUpcast")]
   public static extern IntPtr DeviceAction_SWIGUpcast(IntPtr jarg1);
@@ -12466,6 +12457,12 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ScreenData")]
   public static extern void delete_ScreenData(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_NotificationUserInteraction_get")]
+  public static extern string ScreenData_NotificationUserInteraction_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_NotificationInfoKeyScreenData_get")]
+  public static extern string ScreenData_NotificationInfoKeyScreenData_get();
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ScreenData")]
   public static extern IntPtr new_ScreenData();
 
@@ -16866,6 +16863,24 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_applyBlueprint")]
   public static extern IntPtr iOSDevice_applyBlueprint(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_appDownloadManager")]
+  public static extern IntPtr iOSDevice_appDownloadManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_detectSpyware")]
+  public static extern IntPtr iOSDevice_detectSpyware(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_erase")]
+  public static extern IntPtr iOSDevice_erase(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exportAllData")]
+  public static extern IntPtr iOSDevice_exportAllData(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setupDone")]
+  public static extern bool iOSDevice_setupDone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_startObservingEssentialDeviceInfoASync")]
+  public static extern void iOSDevice_startObservingEssentialDeviceInfoASync(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDevice_AutoPointer")]
   public static extern void delete_iOSDevice_AutoPointer(HandleRef jarg1);

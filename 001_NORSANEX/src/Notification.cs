@@ -13,7 +13,7 @@ public class Notification : IDisposable {
   protected bool swigCMemOwn;
 
   public string Name { get { return name(); } }
-  public CoreObject Sender { get { return _Convert(sender()); } }
+  public CoreObject Sender { get { return Convert(sender()); } }
   public System.Collections.Generic.Dictionary<string, NORSANEX.CoreObject> Infos {
     get {
       // The map is converted once and then cached, so later native changes to the infos are not
@@ -22,7 +22,7 @@ public class Notification : IDisposable {
         _Infos = new System.Collections.Generic.Dictionary<string, NORSANEX.CoreObject>();
         foreach (System.Collections.Generic.KeyValuePair<string, NORSANEX.CoreObject> pair in infos()) {
           // A duplicate key overwrites the earlier entry instead of throwing.
-          _Infos[pair.Key] = _Convert(pair.Value);
+          _Infos[pair.Key] = Convert(pair.Value);
         }
       }
       return _Infos;
@@ -34,7 +34,7 @@ public class Notification : IDisposable {
   /// none match. The order matters: the iOS pairing device and iOS device checks come before the
   /// plain device check, so a more general test never catches a subtype first.
   /// </summary>
-  private NORSANEX.CoreObject _Convert(NORSANEX.CoreObject o) {
+  public static NORSANEX.CoreObject Convert(NORSANEX.CoreObject o) {
     if (o == null)
       return null;
 

@@ -32,6 +32,18 @@ public class ScreenData : CoreObject {
     }
   }
 
+  public static string NotificationUserInteraction {
+    get {
+      return NORSANEXToolKitPINVOKE.ScreenData_NotificationUserInteraction_get();
+    } 
+  }
+
+  public static string NotificationInfoKeyScreenData {
+    get {
+      return NORSANEXToolKitPINVOKE.ScreenData_NotificationInfoKeyScreenData_get();
+    } 
+  }
+
   public ScreenData() : this(NORSANEXToolKitPINVOKE.new_ScreenData(), true) {
   }
 

@@ -592,6 +592,31 @@ public class iOSDevice : Device {
     return new Operation_SafePointer(NORSANEXToolKitPINVOKE.iOSDevice_applyBlueprint(swigCPtr, blueprintUID, logFolder, eraseDevice), true);
   }
 
+  public iOSAppDownloadManager appDownloadManager() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.iOSDevice_appDownloadManager(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new iOSAppDownloadManager(cPtr, false);
+  }
+
+  public Operation_AutoPointer detectSpyware(string stixFolder, string logFolder, bool excelFormat) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.iOSDevice_detectSpyware(swigCPtr, stixFolder, logFolder, excelFormat), true);
+  }
+
+  public Operation_AutoPointer erase() {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.iOSDevice_erase(swigCPtr), true);
+  }
+
+  public Operation_AutoPointer exportAllData(string path) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.iOSDevice_exportAllData(swigCPtr, path), true);
+  }
+
+  public bool setupDone() {
+    return NORSANEXToolKitPINVOKE.iOSDevice_setupDone(swigCPtr);
+  }
+
+  public void startObservingEssentialDeviceInfoASync() {
+    NORSANEXToolKitPINVOKE.iOSDevice_startObservingEssentialDeviceInfoASync(swigCPtr);
+  }
+
 }
 
 }

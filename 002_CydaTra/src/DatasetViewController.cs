@@ -404,7 +404,7 @@ namespace CydaTra
         #region Legacy
         private class LegacyDatasetManagerInfo
         {
-            public static LegacyDatasetManagerInfo Create(DatasetManager manager, CPPDatasetManager norsanexManager)
+            public static LegacyDatasetManagerInfo Create(DatasetManager manager, NORSANEX.DatasetManager norsanexManager)
             {
                 // Returns null unless both parts exist, so callers fall through to their default
                 // answers.
@@ -412,14 +412,14 @@ namespace CydaTra
                 return new LegacyDatasetManagerInfo(manager, norsanexManager);
             }
 
-            private LegacyDatasetManagerInfo(DatasetManager manager, CPPDatasetManager norsanexManager)
+            private LegacyDatasetManagerInfo(DatasetManager manager, NORSANEX.DatasetManager norsanexManager)
             {
                 Manager = manager;
                 NORSANEXManager = norsanexManager;
             }
 
             public DatasetManager Manager { get; set; }
-            public CPPDatasetManager NORSANEXManager { get; set; }
+            public NORSANEX.DatasetManager NORSANEXManager { get; set; }
         }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace CydaTra
             if (mediaViewController != null)
             {
                 var norsanexManager = mediaViewController.Manager as NORSANEX.MediaManager;
-                if (norsanexManager != null) return LegacyDatasetManagerInfo.Create(norsanexManager, norsanexManager.CPPObject);
+                if (norsanexManager != null) return LegacyDatasetManagerInfo.Create(norsanexManager, norsanexManager);
             }
 
             var storageViewController = this as StorageViewController;

@@ -146,7 +146,7 @@ namespace CydaTra
 
             // The message is optional; when it is missing or is not a StringObject the overlay
             // shows an empty string.
-            notification.Infos.TryGetValue(CPPDatasetManager.NotificationInfoKeyMessage, out CoreObject messageObject);
+            notification.Infos.TryGetValue(NORSANEX.DatasetManager.NotificationInfoKeyMessage, out CoreObject messageObject);
             this.SearchString = null;
             this.LoadViewController.Error = false;
             // CanStop is set after ShowLoadView so each new update allows stopping again, even if
@@ -157,13 +157,13 @@ namespace CydaTra
 
         public virtual void DatasetManagerUpdateInProgress(DatasetManager datasetManager, Notification notification)
         {
-            notification.Infos.TryGetValue(CPPDatasetManager.NotificationInfoKeyMessage, out CoreObject messageObject);
+            notification.Infos.TryGetValue(NORSANEX.DatasetManager.NotificationInfoKeyMessage, out CoreObject messageObject);
             this.LoadViewController.Visibility = Visibility.Visible;
             this.LoadViewController.Message = messageObject is StringObject ? (string)messageObject : "";
             this.LoadViewController.WizardImage = datasetManager.WizardImage;
             // A missing or non-numeric progress value is treated as 0, which selects the
             // indeterminate state below.
-            NumberObject progressOject = notification.Infos[CPPDatasetManager.NotificationInfoKeyProgressPercent] as NumberObject ?? new NumberObject(0);
+            NumberObject progressOject = notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyProgressPercent] as NumberObject ?? new NumberObject(0);
             // The percent is scaled to the 0..1 range used by ProgressMax; for example 45 becomes
             // 0.45.
             double progress = progressOject.doubleValue() / 100d;

@@ -143,7 +143,7 @@ namespace CydaTra.Datasets.BaseClasses
 
                 // if the operation is in progress, check if the progress info is in there and set it to 0 
 
-                if (status == NORSANEX.DatasetManager.NotificationStatus.InProgress)
+                if (status == NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateInProgress)
                 {
                     string progressInfo = NORSANEX.DatasetManager.NotificationInfoKeyProgressPercent;
 
@@ -178,7 +178,7 @@ namespace CydaTra.Datasets.BaseClasses
                 }
             }
 
-            if (status == NORSANEX.DatasetManager.NotificationStatus.Starting)
+            if (status == NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateStarted)
             {
                 UpdateRequestDidStart(notification);
                 if (DatasetManagerDelegate != null)
@@ -187,7 +187,7 @@ namespace CydaTra.Datasets.BaseClasses
                         DatasetManagerDelegate.DatasetManagerUpdateDidStart(this, notification);
                     }));
             }
-            else if (status == NORSANEX.DatasetManager.NotificationStatus.InProgress)
+            else if (status == NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateInProgress)
             {
                 UpdateRequestInProgress(notification);
                 if (DatasetManagerDelegate != null)
@@ -196,7 +196,7 @@ namespace CydaTra.Datasets.BaseClasses
                         DatasetManagerDelegate.DatasetManagerUpdateInProgress(this, notification);
                     }));
             }
-            else if (status == NORSANEX.DatasetManager.NotificationStatus.Done)
+            else if (status == NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateEnded)
             {
                 // Both fields are set so that later aborts or failures fall back to DataAvaiable.
                 CurrentUpdateStatus = UpdateStatus.DataAvaiable;

@@ -371,7 +371,7 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
         LoadViewController.Error = false;
         LoadViewController.CanStop = true;
         // Progress messages are optional: a missing or non-string entry shows an empty message.
-        LoadViewController.Message = notification.Infos[CPPDatasetManager.NotificationInfoKeyMessage] is StringObject message ? (string) message : "";
+        LoadViewController.Message = notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyMessage] is StringObject message ? (string) message : "";
         // Stopping only requests an abort. The overlay stays up showing "Stopping", and the stop
         // button is disabled and its handler cleared so the abort is requested once. UpdateDidEnd
         // hides the overlay.
@@ -388,10 +388,10 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
     {
         // The percent arrives as 0–100 and is scaled to 0–1 against ProgressMax 1.0, so 45 becomes
         // 0.45.
-        var progressNumberObject = notification.Infos[CPPDatasetManager.NotificationInfoKeyProgressPercent] as NumberObject;
+        var progressNumberObject = notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyProgressPercent] as NumberObject;
         var progress = progressNumberObject != null ? (double) progressNumberObject : 0.0;
 
-        LoadViewController.Message = notification.Infos[CPPDatasetManager.NotificationInfoKeyMessage] is StringObject message ? (string) message : "";
+        LoadViewController.Message = notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyMessage] is StringObject message ? (string) message : "";
         LoadViewController.WizardImage = datasetManager.WizardImage;
 
         // A missing value and an exact 0 are treated the same: the bar switches to indeterminate
@@ -412,7 +412,7 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
 
     public virtual void DatasetManagerUpdateDidEnd(DatasetManager datasetManager, Notification notification)
     {
-        LoadViewController.Message = notification.Infos[CPPDatasetManager.NotificationInfoKeyMessage] is StringObject message ? (string) message : "";
+        LoadViewController.Message = notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyMessage] is StringObject message ? (string) message : "";
         HideProgressIndicatorHudView();
     }
 

@@ -392,7 +392,7 @@ namespace CydaTra.Datasets.Storage
         }
 
         private void _HandleStorageItemNotification(NORSANEX.Notification notification) {
-            NORSANEX.CPPDatasetManager.NotificationStatus? notificationStatus = null;
+            NORSANEX.DatasetManager.NotificationStatus? notificationStatus = null;
             NORSANEX.ErrorObject error = null;
             var app = Application.Current;
 
@@ -405,9 +405,9 @@ namespace CydaTra.Datasets.Storage
             // Without Infos there is neither a status nor an error, so the notification is
             // ignored.
             if (notification.Infos != null) {
-                NORSANEX.NumberObject status = notification.Infos[NORSANEX.CPPDatasetManager.NotificationInfoKeyStatus] as NORSANEX.NumberObject;
+                NORSANEX.NumberObject status = notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyStatus] as NORSANEX.NumberObject;
                 if (status != null) {
-                    notificationStatus = (NORSANEX.CPPDatasetManager.NotificationStatus)status.int32Value();
+                    notificationStatus = (NORSANEX.DatasetManager.NotificationStatus)status.int32Value();
                 }
                 error = notification.Infos[NORSANEX.ErrorObject.NotificationInfoKeyError] as NORSANEX.ErrorObject;
             } else {
@@ -429,7 +429,7 @@ namespace CydaTra.Datasets.Storage
                 }
             }
             switch (notificationStatus) {
-                case NORSANEX.CPPDatasetManager.NotificationStatus.StatusBeginning:
+                case NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateStarted:
                     UpdateRequestDidStart(notification);
                     if (StorageItemDelegate != null) {
                         app.Dispatcher.Invoke(() => {
@@ -437,7 +437,7 @@ namespace CydaTra.Datasets.Storage
                         });
                     }
                     break;
-                case NORSANEX.CPPDatasetManager.NotificationStatus.StatusInProgress:
+                case NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateInProgress:
                     UpdateRequestInProgress(notification);
                     if (StorageItemDelegate != null) {
                         app.Dispatcher.Invoke(() => {
@@ -445,7 +445,7 @@ namespace CydaTra.Datasets.Storage
                         });
                     }
                     break;
-                case NORSANEX.CPPDatasetManager.NotificationStatus.StatusFinished:
+                case NORSANEX.DatasetManager.NotificationStatus.NotificationStatusDataUpdateEnded:
                     // Children are rebuilt before the status is set to StatusDataAvailable. Anyone
                     // who sees DataAvailable therefore also sees the new list.
                     UpdateRequestDidEnd(notification);

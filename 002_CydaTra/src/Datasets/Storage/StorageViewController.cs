@@ -2013,7 +2013,7 @@ namespace CydaTra.Datasets.Storage
             {
                 // Show hud only for whole storage update (such as refresh button press)
                 LoadViewController.CanStop = false;
-                var message = notification.Infos[global::NORSANEX.CPPDatasetManager.NotificationInfoKeyMessage] as global::NORSANEX.StringObject;
+                var message = notification.Infos[global::NORSANEX.DatasetManager.NotificationInfoKeyMessage] as global::NORSANEX.StringObject;
                 LoadViewController.Message = message != null ? (string)message : "";
                 ShowProgressIndicatorHudViewUsingDismissDelegate(null);
             }

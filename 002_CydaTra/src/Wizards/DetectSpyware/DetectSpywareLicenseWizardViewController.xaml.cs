@@ -35,7 +35,7 @@ public partial class DetectSpywareLicenseWizardViewController : WizardWindowDele
 				{
 					return;
 				}
-				if (status == LicensingHelper.LicenseStatus.PROceed)
+				if (status == LicensingHelper.LicenseStatus.Valid)
 				{
 					Wizard?.Next();
 				}

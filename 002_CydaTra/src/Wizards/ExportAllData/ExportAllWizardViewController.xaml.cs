@@ -67,7 +67,7 @@ public partial class ExportAllWizardViewController : WizardWindowDelegate
 		{
 			LicensingHelper.VerifyLicenseAndShowTrialScreen(device, "ExportAllData", 0, Dispatcher, status =>
 			{
-				if (status == LicensingHelper.LicenseStatus.PROceed)
+				if (status == LicensingHelper.LicenseStatus.Valid)
 				{
 					Wizard?.Next();
 				}

@@ -308,10 +308,10 @@ private static DependencyProperty __SelectAllIsCheckedProperty = DependencyPrope
 			// sender is ignored.
 			if (notification.Sender != _appManager) return;
 
-			if (!notification.Infos.ContainsKey(CPPDatasetManager.NotificationInfoKeyStatus)) return;
+			if (!notification.Infos.ContainsKey(NORSANEX.DatasetManager.NotificationInfoKeyStatus)) return;
 			// Only status 3 completes the load; other statuses keep the spinner and wait for a
 			// later notification.
-			if ((notification.Infos[CPPDatasetManager.NotificationInfoKeyStatus] as NumberObject)?.int32Value() != 3) return;
+			if ((notification.Infos[NORSANEX.DatasetManager.NotificationInfoKeyStatus] as NumberObject)?.int32Value() != 3) return;
 
 			// Clearing first keeps a repeated completion notification from duplicating rows.
 			_AppItems.Clear();

@@ -184,8 +184,8 @@ namespace CydaTra.Wizards.Shortcut
 			if( notification != null )
 			{
 				if( notification.Sender != _AppManager ) return;
-				if( !notification.Infos.ContainsKey( CPPDatasetManager.NotificationInfoKeyStatus ) ) return;
-				if( ( notification.Infos[ CPPDatasetManager.NotificationInfoKeyStatus ] as NORSANEX.NumberObject )?.int32Value() != 3 ) return;
+				if( !notification.Infos.ContainsKey( NORSANEX.DatasetManager.NotificationInfoKeyStatus ) ) return;
+				if( ( notification.Infos[ NORSANEX.DatasetManager.NotificationInfoKeyStatus ] as NORSANEX.NumberObject )?.int32Value() != 3 ) return;
 			}
 			foreach( var app in _AppManager.userApps().allValues() )
 			{
