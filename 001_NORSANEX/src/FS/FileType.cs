@@ -10,7 +10,7 @@ namespace NORSANEX.FS
 	/// </summary>
 	public class FileType : Singleton<FileType>
 	{
-		public enum Type { Unknown, Image, Audio, Video, PDF }
+		public enum Type { Unknown, Image, Audio, Video, PDF, Archive, Executable, Shortcut, Application }
 		
 		public void AddExtensionForType(string ext, Type type)
 		{
@@ -19,7 +19,7 @@ namespace NORSANEX.FS
 				return;
 			}
 			
-			// Only the four listed types can gain extensions; Unknown and other values are
+			// Only the listed types can gain extensions; Unknown and other values are
 			// ignored.
 			if (!_TypeExtensions.ContainsKey(type))
 			{
@@ -89,7 +89,11 @@ namespace NORSANEX.FS
 			{ Type.Image, new List<string> {".jpg", ".jpeg", ".png", ".gif", ".bmp", ".ico", ".tiff", ".tif"} },
 			{ Type.Audio, new List<string> {".mp3", ".m4a", ".aac", ".wav", ".caf"} },
 			{ Type.Video, new List<string> {".mov", ".mp4", ".avi", ".mpeg"} },
-			{ Type.PDF,   new List<string> {".pdf"} }
+			{ Type.PDF,   new List<string> {".pdf"} },
+			{ Type.Archive,     new List<string> {".zip", ".rar", ".7z", ".tar", ".gz", ".tgz", ".bz2"} },
+			{ Type.Executable,  new List<string> {".exe", ".msi", ".bat", ".cmd", ".com", ".scr", ".ps1", ".vbs"} },
+			{ Type.Shortcut,    new List<string> {".lnk", ".url"} },
+			{ Type.Application, new List<string> {".app", ".ipa", ".appx"} }
 		};
 		// Private...
 	}

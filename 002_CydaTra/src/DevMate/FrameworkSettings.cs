@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using NORSANEX;
+using DateTime = System.DateTime;
 using CydaTra.Helpers;
 using DevKit;
 

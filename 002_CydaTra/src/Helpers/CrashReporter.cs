@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Threading;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.CSharp.Windows;
 using CydaTra.Helpers;
 using System.Linq;

@@ -8,8 +8,6 @@ using CydaTra;
 using ViewKit;
 using ListView = System.Windows.Controls.ListView;
 
-using ListView = System.Windows.Controls.ListView;
-
 namespace CydaTra.Helpers
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using NORSANEX;
+using Version = System.Version;
 using NORSANEX.CSharp.Windows;
 using NORSANEX.Helpers;
 using NORSANEX.Interop;

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Media;
 using BetterDP;
 using NORSANEX;
+using DateTime = System.DateTime;
 using ViewKit;
 
 namespace CydaTra.Registration

@@ -105,8 +105,8 @@ namespace CydaTra.UICustom
             };
 
             // The returned ids are kept so CancelOperation can unregister exactly these callbacks.
-            _OnProgressUUID = operation.onProgress(_OnProgressCallBackDelegate);
-            _OnFinishUUID   = operation.onFinish(_OnFinishCallBackDelegate);
+            _OnProgressUUID = OperationCallbacks.onProgress(operation, _OnProgressCallBackDelegate);
+            _OnFinishUUID   = OperationCallbacks.onFinish(operation, _OnFinishCallBackDelegate);
             Label           = LabelNoCount != null ? L10N.Localize(LabelNoCount) : "";
 
             // Keeps the count-free label so it stays available after Label is replaced by the
@@ -138,13 +138,13 @@ namespace CydaTra.UICustom
 
             if (_OnProgressUUID != null)
             {
-                _Operation.removeOnProgress(_OnProgressUUID);
+                OperationCallbacks.removeOnProgress(_Operation, _OnProgressUUID);
                 _OnProgressUUID = null;
             }
 
             if (_OnFinishUUID != null)
             {
-                _Operation.removeOnFinish(_OnFinishUUID);
+                OperationCallbacks.removeOnFinish(_Operation, _OnFinishUUID);
                 _OnFinishUUID = null;
             }
 
