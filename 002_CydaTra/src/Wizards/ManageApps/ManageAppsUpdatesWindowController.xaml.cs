@@ -10,7 +10,6 @@ using ViewKit;
 using BetterDP;
 
 using Functional;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Threading.Tasks;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 
-using CydaTra.UICustom.Internals;
 
 using NORSANEX;
 

@@ -1,9 +1,6 @@
 using System.Windows;
 
-using CydaTra.UICustom.Internals;
-using CydaTra.UICustom.Sidebar;
 
-using NORSANEX.DataSet;
 using NORSANEX;
 
 namespace CydaTra.Wizards.Reinstall

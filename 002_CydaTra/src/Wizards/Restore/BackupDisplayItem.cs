@@ -16,7 +16,7 @@ namespace CydaTra.Wizards.Restore
 		}
 
 		[DP] public VersionedBackupInfo VersionInfo { get => this.Get<VersionedBackupInfo>(); set => this.Set(value); }
-		[DP] public Backup Backup { get => this.Get<Backup>(); set => this.Set(value); }
+		[DP] public NORSANEX.Backup Backup { get => this.Get<NORSANEX.Backup>(); set => this.Set(value); }
 		[DP] public ImageSource Icon { get => this.Get<ImageSource>(); set => this.Set(value); }
 		[DP] public string Title { get => this.Get<string>(); set => this.Set(value); }
 		[DP] public string Subtitle { get => this.Get<string>(); set => this.Set(value); }

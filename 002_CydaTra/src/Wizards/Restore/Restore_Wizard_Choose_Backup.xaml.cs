@@ -2,7 +2,6 @@ namespace CydaTra.Wizards.Restore
 {
     using System;
     using System.Collections.Generic;
-    using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.Linq;
     using System.Windows;

@@ -3,7 +3,6 @@ using System.Windows;
 namespace CydaTra.Wizards.Restore
 {
     using System;
-    using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.Windows.Controls;
     using System.Linq;

@@ -1,5 +1,4 @@
 using My = NORSANEX;
-using CydaTra.Backup;
 using CydaTra.Wizards.Backup;
 using ViewKit;
 

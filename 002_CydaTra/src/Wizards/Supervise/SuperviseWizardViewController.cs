@@ -8,7 +8,6 @@ using NORSANEX;
 using CydaTra;
 using CydaTra.Helpers;
 using CydaTra.UICustom.DialogBox;
-using CydaTra.Utilities;
 using CydaTra.Wizards.Options;
 using ViewKit;
 using Image = ViewKit.Image;
