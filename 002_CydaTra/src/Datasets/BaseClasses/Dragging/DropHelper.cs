@@ -83,7 +83,7 @@ namespace CydaTra.Datasets.BaseClasses.Dragging
             }
         }
 
-        public static List<string> FilesFromDragEventArgs(DragEventArgs args, string[] allowedExtensions)
+        public static List<string> FilesFromDragEventArgs(DragEventArgs args, string[] allowedExtensions = null)
         {
             string[] files = null;
             if (args.Data.GetDataPresent(DataFormats.FileDrop))
