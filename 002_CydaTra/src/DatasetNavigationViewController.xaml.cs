@@ -5,6 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using BetterDP;
 using ViewKit;
+using Button = System.Windows.Controls.Button;
+using ContextMenu = System.Windows.Controls.ContextMenu;
+using MenuItem = System.Windows.Controls.MenuItem;
 
 namespace CydaTra
 {
@@ -20,6 +23,7 @@ namespace CydaTra
             CollectionView = CollectionViewSource.GetDefaultView(item.Datasets);
             OnSelect = onSelect;
             InitializeComponent();
+            BackgroundView.MouseOverChanged = OnMouseOverChanged;
         }
 
         // Initializer

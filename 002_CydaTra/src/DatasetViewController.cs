@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using BetterDP;
 using NORSANEX;
 using CydaTra.Datasets;
@@ -23,7 +24,7 @@ namespace CydaTra
     /// </summary>
     public abstract class DatasetViewController : MainWindow.MainWindowDeviceContentViewController, IDisposable, DataAccessViewDelegate
     {
-        [DP] public iOSDataset Dataset { get; set; }
+        [DP] public iOSDataset Dataset { get => this.Get<iOSDataset>(); set => this.Set(value); }
         public abstract Device Device { get; protected set; }
         public abstract List<DatasetToolbarButton> ToolbarButtons();
         /// <summary>
@@ -403,7 +404,7 @@ namespace CydaTra
         #region Legacy
         private class LegacyDatasetManagerInfo
         {
-            public static LegacyDatasetManagerInfo Create(DatasetManager manager, CPPDatasetManager norsanexManager)
+            public static LegacyDatasetManagerInfo Create(DatasetManager manager, NORSANEX.DatasetManager norsanexManager)
             {
                 // Returns null unless both parts exist, so callers fall through to their default
                 // answers.
@@ -411,14 +412,14 @@ namespace CydaTra
                 return new LegacyDatasetManagerInfo(manager, norsanexManager);
             }
 
-            private LegacyDatasetManagerInfo(DatasetManager manager, CPPDatasetManager norsanexManager)
+            private LegacyDatasetManagerInfo(DatasetManager manager, NORSANEX.DatasetManager norsanexManager)
             {
                 Manager = manager;
                 NORSANEXManager = norsanexManager;
             }
 
             public DatasetManager Manager { get; set; }
-            public CPPDatasetManager NORSANEXManager { get; set; }
+            public NORSANEX.DatasetManager NORSANEXManager { get; set; }
         }
 
         /// <summary>
@@ -443,7 +444,7 @@ namespace CydaTra
             if (mediaViewController != null)
             {
                 var norsanexManager = mediaViewController.Manager as NORSANEX.MediaManager;
-                if (norsanexManager != null) return LegacyDatasetManagerInfo.Create(norsanexManager, norsanexManager.CPPObject);
+                if (norsanexManager != null) return LegacyDatasetManagerInfo.Create(norsanexManager, norsanexManager);
             }
 
             var storageViewController = this as StorageViewController;

@@ -4,6 +4,7 @@ using NORSANEX;
 using FunctionalSharp;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.MainWindow;
+using ViewKit;
 
 namespace CydaTra {
     public partial class DeviceDataViewController : ViewController, ICommandRouter, HelpURLProvider, DeviceViewer {
@@ -68,6 +69,16 @@ namespace CydaTra {
             } else {
                 ScreenController=null;
             }
+        }
+
+        /// <summary>
+        /// The toolbar search field takes the placeholder of a content page that has its own
+        /// search; otherwise the default one.
+        /// </summary>
+        private void ContentControllerHasSearchFeatureChanged(object sender, DependencyPropertyChangedEventArgs args) {
+            if(CachedToolBar==null) { return; }
+            var controller=ContentController as MainWindowDeviceContentViewController;
+            CachedToolBar.SearchPlaceholder=controller?.HasSearchFeature==true ? controller.SearchPlaceholder : null;
         }
     }
 }

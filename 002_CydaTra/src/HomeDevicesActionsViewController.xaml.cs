@@ -1,7 +1,6 @@
 using BetterDP;
 using NORSANEX;
 using Functional;
-using IMazing.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,6 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using ViewKit;
+using ListView = System.Windows.Controls.ListView;
 
 namespace CydaTra
 {

@@ -268,7 +268,7 @@ namespace CydaTra
             }
 
             // The Options button is shown only for iPhones.
-            ShowOptionsVisibility = Device.Device.type() == NORSANEX.Device.Type.iPhone ? Visibility.Visible : Visibility.Collapsed;
+            ShowOptionsVisibility = Device.Device.productType().Contains("iPhone") ? Visibility.Visible : Visibility.Collapsed;
         }
 
         private void ShowOptions(object sender, RoutedEventArgs e)
@@ -342,7 +342,7 @@ namespace CydaTra
             var currentItem = Provider?.Items.FirstOrDefault();
             // On an iPad, choosing the version that the first list entry represents resets the
             // archive selection instead of selecting an archive.
-            if (currentItem != null && Device.Device.type() == NORSANEX.Device.Type.iPad && currentItem.RepresentsVersion(backupHistoryItem.Info))
+            if (currentItem != null && Device.Device.productType().Contains("iPad") && currentItem.RepresentsVersion(backupHistoryItem.Info))
             {
                 App.Current?.MainWindowController?.ResetArchiveSelection(Device);
             }
@@ -351,6 +351,14 @@ namespace CydaTra
                 App.Current?.MainWindowController?.SelectArchive(backupHistoryItem.Info, Device);
             }
             Provider?.Reload();
+        }
+
+        /// <summary>
+        /// A double click views the snapshot under the pointer, as its menu's View Snapshot does.
+        /// </summary>
+        private void ListViewDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ViewSnapshot(ListView.SelectedItem);
         }
 
         private void RestoreSelectedItems(object sender, RoutedEventArgs e)

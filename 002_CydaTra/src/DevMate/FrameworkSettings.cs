@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using NORSANEX;
+using DateTime = System.DateTime;
 using CydaTra.Helpers;
 using DevKit;
 
@@ -15,7 +16,7 @@ namespace CydaTra.DevMate
 
 		public enum TrialModeKind
 		{
-			None,
+			NoTrial,
 			Time,
 			Manual,
 		}
@@ -56,7 +57,7 @@ namespace CydaTra.DevMate
                 // the installer.
                 Updater.Shared.BeforeInstall += (o) =>
                 {
-                    IPC.SendMessageToiMazingMini(command: "Exit", value1: "1");
+                    IPC.SendMessageToiMazingMini("Exit", "1");
                     Config.Instance.doNotRemoveTempFolder(true);
                     (Application.Current as App)?.SafeShutdown();
                 };

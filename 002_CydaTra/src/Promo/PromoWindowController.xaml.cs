@@ -1,5 +1,5 @@
 using BetterDP;
-using IMazing.Properties;
+using CydaTra.Properties;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -83,6 +83,7 @@ namespace CydaTra.Promo
                     // Setting URL is expected to drive the WebBrowser navigation; Navigated then
                     // calls Show.
                     URL = url;
+                    WebView.Navigate(url);
                 }
                 catch(Exception)
                 {
@@ -126,7 +127,7 @@ namespace CydaTra.Promo
                 Focus();
                 action?.Invoke();
                 // Stores the shown ID so a later opt-out applies only up to this promotion.
-                Settings.Default.promoScreenID = data.ID;
+                Settings.Default.promoScreenID = (int)data.ID;
             }
             catch (Exception)
             { }

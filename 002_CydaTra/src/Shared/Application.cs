@@ -201,7 +201,7 @@ namespace CydaTra.Shared
 				iTunes.SetEnvironmentPath();
 				Current.DispatcherUnhandledException += (o, e) => UnhandledException(e.Exception, "iMazing Error - Current Dispatcher Unhandled Exception");
 				AppDomain.CurrentDomain.UnhandledException += (o, e) => UnhandledException(e.ExceptionObject as Exception, "iMazing Error - Current Domain Unhandled Exception");
-				if(iTunes.Instance.CanUseCoreFoundation()) NativeException.setExceptionDelegate(Application.ExceptionDelegate);
+				if(iTunes.Instance.CanUseCoreFoundation()) NORSANEX.NativeException.setExceptionDelegate(Application.ExceptionDelegate);
 				// A false result means this process has already done its job (forwarded to a
 				// running copy, or only cleared the cache), so it exits before settings are
 				// migrated or any startup handlers are attached.
@@ -259,10 +259,10 @@ namespace CydaTra.Shared
 			{
 				// firstLaunch is cleared at the first clean exit, so it stays true until a session
 				// ends normally.
-				if(Properties.Settings.Default.firstLaunch == true)
+				if(CydaTra.Properties.Settings.Default.firstLaunch == true)
 				{
-					Properties.Settings.Default.firstLaunch = false;
-					Properties.Settings.Default.Save();
+					CydaTra.Properties.Settings.Default.firstLaunch = false;
+					CydaTra.Properties.Settings.Default.Save();
 				}
 			} 
 			catch
@@ -299,12 +299,12 @@ namespace CydaTra.Shared
 								svrDocument = arg;
 								break;
 							}
-							else if(arg.EndsWith(Documents.IMazingAppDocument.FileExtension))
+							else if(arg.EndsWith(Documents.AppDocument.FileExtension))
 							{
 								cliDocument = arg;
 								break;
 							}
-							else if(arg.EndsWith(Documents.IMazingBackupDocument.FileExtension))
+							else if(arg.EndsWith(Documents.BackupDocument.FileExtension))
 							{
 								cliDocument = arg;
 								break;
@@ -316,7 +316,7 @@ namespace CydaTra.Shared
 							if(id != null)
 							{
 								// exclude native InterOp semi-uim processes
-								var processes = Process.GetProcessesByName("iMazing");
+								var processes = Process.GetProcessesByName(processName);
 								foreach(var process in processes)
 								{
 									CopyDataMessage.SendMessage(process.MainWindowHandle, id, svrDocument);
@@ -329,7 +329,7 @@ namespace CydaTra.Shared
 							if(id != null)
 							{
 								// exclude native InterOp semi-uim processes
-								var processes = Process.GetProcessesByName("iMazing");
+								var processes = Process.GetProcessesByName(processName);
 								foreach(var process in processes)
 								{
 									CopyDataMessage.SendMessage(process.MainWindowHandle, id, cliDocument);
@@ -383,8 +383,8 @@ namespace CydaTra.Shared
 			{
 				CheckSettings();
 				// from any older version to any newer version, if a new settings file has been added to the release
-				if(Properties.Settings.Default.settingsVersion != NORSANEXApplication.ApplicationVersion())
-					Properties.Settings.Default.Upgrade();
+				if(CydaTra.Properties.Settings.Default.settingsVersion != NORSANEXApplication.ApplicationVersion())
+					CydaTra.Properties.Settings.Default.Upgrade();
 				// Nota Bene:
 				//
 				// if moving to a next release from the same previous release, with both releases having the same RuntimeVersion
@@ -394,8 +394,8 @@ namespace CydaTra.Shared
 				// you will have to manually migrate your previous settings to the current settings
 				//
 				// set the settingsVersion to actually allow settings migration
-				Properties.Settings.Default.settingsVersion = NORSANEXApplication.ApplicationVersion();
-				Properties.Settings.Default.Save();
+				CydaTra.Properties.Settings.Default.settingsVersion = NORSANEXApplication.ApplicationVersion();
+				CydaTra.Properties.Settings.Default.Save();
 			}
 			catch(ConfigurationErrorsException e)
 			{
@@ -463,12 +463,12 @@ namespace CydaTra.Shared
 			}
 
 			if( (iTunes.Instance.HasAllRequiredAppleComponentsInstalled(installIfnotFound: true) == false) ||
-				((iTunes.Instance.IsAppleComponentsVersionsSupported() == false) && (Properties.Settings.Default.DontCheckAppleComponentsVersions == false)) )
+				((iTunes.Instance.IsAppleComponentsVersionsSupported() == false) && (CydaTra.Properties.Settings.Default.DontCheckAppleComponentsVersions == false)) )
 			{
 				var buttons = new List<UICustom.DialogBox.DialogButton>()
 				{
-					new UICustom.DialogBox.DialogButton(L10N.Localize("InstallAppleDrivers_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, replyTag: 1), // 0
-					new UICustom.DialogBox.DialogButton(L10N.Localize("Ignore_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, replyTag: 2), // 1
+					new UICustom.DialogBox.DialogButton(L10N.Localize("InstallAppleDrivers_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, 1), // 0
+					new UICustom.DialogBox.DialogButton(L10N.Localize("Ignore_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, 2), // 1
 				};
 				int? replyTag = UICustom.DialogBox.DialogBoxWindow.ShowDialogBoxWitchCheckBoxAndCustomButtons(
 					L10N.Localize("iMazingAppleDriversInstaller_Title"),
@@ -476,8 +476,8 @@ namespace CydaTra.Shared
 					"",
 					UICustom.DialogBox.DialogKind.Question,
 					buttons,
-					checkBoxMessage: L10N.Localize("DontShowAgain_Label"),
-					settingName: "DontCheckAppleComponentsVersions");
+					checkBoxText: L10N.Localize("DontShowAgain_Label"), checkBoxValue: false,
+					checkBoxAppSettingKey: "DontCheckAppleComponentsVersions");
 				if(replyTag == 1)
 				{
 					iTunes.Instance.InstallAppleComponents(true);
@@ -486,12 +486,12 @@ namespace CydaTra.Shared
 			}
 			if( (iTunes.Instance.IsInstalled()) &&
 				(iTunes.Instance.IsVersionSupported() == false) &&
-				(Properties.Settings.Default.DontCheckiTunesVersion == false) )
+				(CydaTra.Properties.Settings.Default.DontCheckiTunesVersion == false) )
 			{
 				var buttons = new List<UICustom.DialogBox.DialogButton>()
 				{
-					new UICustom.DialogBox.DialogButton(L10N.Localize("DownloadiTunes_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, replyTag: 1), // 0
-					new UICustom.DialogBox.DialogButton(L10N.Localize("NoThanks_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, replyTag: 2), // 1
+					new UICustom.DialogBox.DialogButton(L10N.Localize("DownloadiTunes_UserAction"), UICustom.DialogBox.DialogButton.Behavior.Default, 1), // 0
+					new UICustom.DialogBox.DialogButton(L10N.Localize("NoThanks_UserReply"), UICustom.DialogBox.DialogButton.Behavior.Cancel, 2), // 1
 				};
 				int? replyTag = UICustom.DialogBox.DialogBoxWindow.ShowDialogBoxWitchCheckBoxAndCustomButtons(
 					L10N.Localize("iMazingAppleRecentDriverAlert_Title"),
@@ -499,8 +499,8 @@ namespace CydaTra.Shared
 					"",
 					UICustom.DialogBox.DialogKind.Information,
 					buttons,
-					checkBoxMessage: L10N.Localize("DontShowAgain_Label"),
-					settingName: "DontCheckiTunesVersion");
+					checkBoxText: L10N.Localize("DontShowAgain_Label"), checkBoxValue: false,
+					checkBoxAppSettingKey: "DontCheckiTunesVersion");
 				if(replyTag == 1)
 				{
 					if((NORSANEXApplication.IsWinXP() == false) && (NORSANEXApplication.IsWinVista() == false))
@@ -556,7 +556,7 @@ namespace CydaTra.Shared
 						if(app != null) 
 						{
 							app.OnExit();
-							if(Properties.Settings.Default.clearCacheFolderOnQuit == true)
+							if(CydaTra.Properties.Settings.Default.clearCacheFolderOnQuit == true)
 							{
 								// The cache is cleared by a separate process started with
 								// "deletecachewithoutrestart". That process waits before deleting,
@@ -592,7 +592,7 @@ namespace CydaTra.Shared
 			}
 			try
 			{
-				Properties.Settings.Default.Save();
+				CydaTra.Properties.Settings.Default.Save();
 			}
 			catch
 			{

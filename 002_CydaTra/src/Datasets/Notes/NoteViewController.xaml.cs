@@ -22,7 +22,6 @@ using NORSANEX.Notifications;
 using TheArtOfDev.HtmlRenderer.PdfSharp;
 using PdfSharp;
 using PdfSharp.Pdf;
-using TheArtOfDev.HtmlRenderer.Core;
 
 using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;
@@ -631,7 +630,7 @@ namespace CydaTra.Datasets.Notes
         /// InitializeComponent. NoteManager stays null when the device has no note manager, which
         /// is why most members use ?. on it.
         /// </summary>
-        public NoteViewController(Device device) : base(NORSANEX.iOSDataset.iOSDatasetForDataset(NORSANEX.iOSDataset.Dataset.Note), device)
+        public NoteViewController(Device device) : base(NORSANEX.iOSDataset.iOSDatasetForDataset(NORSANEX.iOSDataset.Dataset.Notes), device)
         {
             if (!DesignerProperties.GetIsInDesignMode(this))
             {

@@ -23,12 +23,12 @@ namespace CydaTra.Datasets.Safari
     public partial class SafariReadingListViewController : SingleListDatasetViewController<SafariBookmark, SafariBookmarkManager> 
     {
         #region PROPERTIES
-        [DP] public ObservableCollection<SafariReadingListDisplayItem> DisplayItems { get; set; }
-        [DP] public System.ComponentModel.ICollectionView  DisplayCollectionView { get; set; }
+        [DP] public ObservableCollection<SafariReadingListDisplayItem> DisplayItems { get => this.Get<ObservableCollection<SafariReadingListDisplayItem>>(); set => this.Set(value); }
+        [DP] public System.ComponentModel.ICollectionView  DisplayCollectionView { get => this.Get<System.ComponentModel.ICollectionView>(); set => this.Set(value); }
 
         #endregion
         
-        public SafariReadingListViewController (Device device) : base(DatasetBase.iOSDatasetForDataset (DatasetBase.Dataset.Safari), device)
+        public SafariReadingListViewController (Device device) : base(iOSDataset.iOSDatasetForDataset (iOSDataset.Dataset.SafariReadingList), device)
         {
             this.InitializeProperties();
 
@@ -113,7 +113,7 @@ namespace CydaTra.Datasets.Safari
                 // is expanded; any later ReadingList entries are skipped by the break below.
                 foreach (var item in Items.Reverse())
                 {
-                    if (item.Type == SafariBookmark.BookmarkType.ReadingList)
+                    if (item.Type == SafariBookmark.BookmarkType.READING_LIST)
                     {
                         foreach (var subItem in item.SubItems)
                         {

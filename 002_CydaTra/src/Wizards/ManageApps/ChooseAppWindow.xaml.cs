@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -11,6 +10,7 @@ using NORSANEX;
 using NORSANEX.Helpers;
 using JetBrains.Annotations;
 using ViewKit;
+using Functional;
 
 namespace CydaTra.Wizards.ManageApps {
 	public partial class ChooseAppWindow : RoundedWindow {

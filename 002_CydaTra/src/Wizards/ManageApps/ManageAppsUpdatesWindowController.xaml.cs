@@ -10,7 +10,6 @@ using ViewKit;
 using BetterDP;
 
 using Functional;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Threading.Tasks;
 
@@ -143,7 +142,7 @@ namespace CydaTra.Wizards.ManageApps
         /// value set after InitializeComponent.
         /// </summary>
         [DP]
-        public string CheckBoxLabel { get; set; }
+        public string CheckBoxLabel { get => this.Get<string>(); set => this.Set(value); }
         #endregion
 
         #endregion
