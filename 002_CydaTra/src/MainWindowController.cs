@@ -12,7 +12,6 @@ using NORSANEX.Helpers;
 using NORSANEX.Interop;
 using NORSANEX.Notifications;
 using CydaTra.Datasets.BaseClasses;
-using CydaTra.DeviceConsole;
 using CydaTra.Devices;
 using CydaTra.Helpers;
 using static CydaTra.Helpers.IPC;
