@@ -1,4 +1,5 @@
 using BetterDP;
+using System.Windows;
 using System.ComponentModel;
 using System.Windows.Data;
 

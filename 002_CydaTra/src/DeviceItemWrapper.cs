@@ -1,4 +1,5 @@
 using BetterDP;
+using System.Windows;
 
 namespace CydaTra
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Media;
 using BetterDP;
-using NORSANEXInterop;
 using ViewKit;
 
 namespace CydaTra

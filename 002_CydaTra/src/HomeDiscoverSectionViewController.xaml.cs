@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using BetterDP;
-using NORSANEXInterop;
 using Functional;
 using ViewKit;
 
