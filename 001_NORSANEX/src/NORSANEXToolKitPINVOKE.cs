@@ -2476,6 +2476,57 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_open__SWIG_1")]
   public static extern IntPtr CallManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Call_ObjectVector")]
+  public static extern void delete_Call_ObjectVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_NotFound_get")]
+  public static extern ulong Call_ObjectVector_NotFound_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Call_ObjectVector__SWIG_0")]
+  public static extern IntPtr new_Call_ObjectVector__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Call_ObjectVector__SWIG_1")]
+  public static extern IntPtr new_Call_ObjectVector__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_count")]
+  public static extern ulong Call_ObjectVector_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_containsObject")]
+  public static extern bool Call_ObjectVector_containsObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_indexOfObject")]
+  public static extern ulong Call_ObjectVector_indexOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_indexesOfObject")]
+  public static extern IntPtr Call_ObjectVector_indexesOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_objectAtIndex")]
+  public static extern IntPtr Call_ObjectVector_objectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_firstObject")]
+  public static extern IntPtr Call_ObjectVector_firstObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_lastObject")]
+  public static extern IntPtr Call_ObjectVector_lastObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_addObject")]
+  public static extern void Call_ObjectVector_addObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_removeObjectAtIndex")]
+  public static extern void Call_ObjectVector_removeObjectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_insertObjectAtIndex")]
+  public static extern void Call_ObjectVector_insertObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_replaceObjectAtIndex")]
+  public static extern void Call_ObjectVector_replaceObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_removeAllObjects")]
+  public static extern void Call_ObjectVector_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_resize")]
+  public static extern void Call_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Caller_SWIGUpcast")]
   public static extern IntPtr Caller_SWIGUpcast(IntPtr jarg1);
 
@@ -5533,6 +5584,66 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValueOr")]
   public static extern string InfoValue_stringValueOr(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_Map_ObjectDictionary")]
+  public static extern void delete_Int64_Call_Map_ObjectDictionary(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_0")]
+  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_1")]
+  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_begin")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_end")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_end(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_cbegin")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_cbegin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_cend")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_cend(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_allKeys")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_allKeys(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_allValues")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_allValues(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_count")]
+  public static extern ulong Int64_Call_Map_ObjectDictionary_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_keyExists")]
+  public static extern bool Int64_Call_Map_ObjectDictionary_keyExists(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_objectForKey")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_objectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_0")]
+  public static extern void Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_0(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_1")]
+  public static extern void Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_1(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_removeObjectForKey")]
+  public static extern void Int64_Call_Map_ObjectDictionary_removeObjectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_removeObjectsForKeys")]
+  public static extern void Int64_Call_Map_ObjectDictionary_removeObjectsForKeys(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_removeAllObjects")]
+  public static extern void Int64_Call_Map_ObjectDictionary_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_ObjectMap_SWIGUpcast")]
+  public static extern IntPtr Int64_Call_ObjectMap_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_ObjectMap")]
+  public static extern void delete_Int64_Call_ObjectMap(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_ObjectMap")]
+  public static extern IntPtr new_Int64_Call_ObjectMap();
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_ContactGroup_Map")]
   public static extern void delete_Int64_ContactGroup_Map(HandleRef jarg1);
 
@@ -6363,6 +6474,66 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_PhotoAlbum_ObjectMap")]
   public static extern IntPtr new_Int64_PhotoAlbum_ObjectMap();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_Map_ObjectDictionary")]
+  public static extern void delete_Int64_VoiceMail_Map_ObjectDictionary(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_0")]
+  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1")]
+  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_begin")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_end")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_end(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_cbegin")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_cbegin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_cend")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_cend(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_allKeys")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_allKeys(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_allValues")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_allValues(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_count")]
+  public static extern ulong Int64_VoiceMail_Map_ObjectDictionary_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_keyExists")]
+  public static extern bool Int64_VoiceMail_Map_ObjectDictionary_keyExists(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_objectForKey")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_objectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_0")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_0(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_1")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_1(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_removeObjectForKey")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_removeObjectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_removeObjectsForKeys")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_removeObjectsForKeys(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_removeAllObjects")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_ObjectMap_SWIGUpcast")]
+  public static extern IntPtr Int64_VoiceMail_ObjectMap_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_ObjectMap")]
+  public static extern void delete_Int64_VoiceMail_ObjectMap(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_ObjectMap")]
+  public static extern IntPtr new_Int64_VoiceMail_ObjectMap();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMemo_Map")]
   public static extern void delete_Int64_VoiceMemo_Map(HandleRef jarg1);
@@ -14877,6 +15048,57 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_open__SWIG_1")]
   public static extern IntPtr VoiceMailManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMail_ObjectVector")]
+  public static extern void delete_VoiceMail_ObjectVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_NotFound_get")]
+  public static extern ulong VoiceMail_ObjectVector_NotFound_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_VoiceMail_ObjectVector__SWIG_0")]
+  public static extern IntPtr new_VoiceMail_ObjectVector__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_VoiceMail_ObjectVector__SWIG_1")]
+  public static extern IntPtr new_VoiceMail_ObjectVector__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_count")]
+  public static extern ulong VoiceMail_ObjectVector_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_containsObject")]
+  public static extern bool VoiceMail_ObjectVector_containsObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_indexOfObject")]
+  public static extern ulong VoiceMail_ObjectVector_indexOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_indexesOfObject")]
+  public static extern IntPtr VoiceMail_ObjectVector_indexesOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_objectAtIndex")]
+  public static extern IntPtr VoiceMail_ObjectVector_objectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_firstObject")]
+  public static extern IntPtr VoiceMail_ObjectVector_firstObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_lastObject")]
+  public static extern IntPtr VoiceMail_ObjectVector_lastObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_addObject")]
+  public static extern void VoiceMail_ObjectVector_addObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_removeObjectAtIndex")]
+  public static extern void VoiceMail_ObjectVector_removeObjectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_insertObjectAtIndex")]
+  public static extern void VoiceMail_ObjectVector_insertObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_replaceObjectAtIndex")]
+  public static extern void VoiceMail_ObjectVector_replaceObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_removeAllObjects")]
+  public static extern void VoiceMail_ObjectVector_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_resize")]
+  public static extern void VoiceMail_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_SWIGUpcast")]
   public static extern IntPtr VoiceMemo_SWIGUpcast(IntPtr jarg1);

@@ -1,0 +1,107 @@
+namespace NORSANEX {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class Int64_Call_Map_ObjectDictionary : ObjectDictionaryBase<long, Call>, IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Int64_Call_Map_ObjectDictionary(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Int64_Call_Map_ObjectDictionary obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Int64_Call_Map_ObjectDictionary() {
+    Dispose();
+  }
+
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          NORSANEXToolKitPINVOKE.delete_Int64_Call_Map_ObjectDictionary(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public Int64_Call_Map_ObjectDictionary() : this(NORSANEXToolKitPINVOKE.new_Int64_Call_Map_ObjectDictionary__SWIG_0(), true) {
+  }
+
+  public Int64_Call_Map_ObjectDictionary(Int64_Call_Map_ObjectDictionary d) : this(NORSANEXToolKitPINVOKE.new_Int64_Call_Map_ObjectDictionary__SWIG_1(Int64_Call_Map_ObjectDictionary.getCPtr(d)), true) {
+    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__iterator begin() {
+    return new SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__iterator(NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_begin(swigCPtr), true);
+  }
+
+  public SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__iterator end() {
+    return new SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__iterator(NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_end(swigCPtr), true);
+  }
+
+  public SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__const_iterator cbegin() {
+    return new SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__const_iterator(NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_cbegin(swigCPtr), true);
+  }
+
+  public SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__const_iterator cend() {
+    return new SWIGTYPE_p_std__mapT_long_long_NORSANEX__Call_p_std__lessT_long_long_t_t__const_iterator(NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_cend(swigCPtr), true);
+  }
+
+  public Int64_Vector allKeys() {
+    return new Int64_Vector(NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_allKeys(swigCPtr), true);
+  }
+
+  public Call_ObjectVector allValues() {
+    return new Call_ObjectVector(NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_allValues(swigCPtr), true);
+  }
+
+  public ulong count() {
+    ulong ret = NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_count(swigCPtr);
+    return ret;
+  }
+
+  public bool keyExists(long key) {
+    bool ret = NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_keyExists(swigCPtr, key);
+    return ret;
+  }
+
+  public Call objectForKey(long key) {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_objectForKey(swigCPtr, key);
+    Call ret = (cPtr == IntPtr.Zero) ? null : new Call(cPtr, false);
+    return ret;
+  }
+
+  public void setObjectForKey(Call arg0, long key) {
+    NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_0(swigCPtr, Call.getCPtr(arg0), key);
+  }
+
+  public void setObjectForKey(SWIGTYPE_p_NORSANEX__Core__SafePointerT_std__remove_pointerT_NORSANEX__Call_p_t__type_t arg0, long key) {
+    NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_1(swigCPtr, SWIGTYPE_p_NORSANEX__Core__SafePointerT_std__remove_pointerT_NORSANEX__Call_p_t__type_t.getCPtr(arg0), key);
+    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void removeObjectForKey(long key) {
+    NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_removeObjectForKey(swigCPtr, key);
+  }
+
+  public void removeObjectsForKeys(Int64_Vector keys) {
+    NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_removeObjectsForKeys(swigCPtr, Int64_Vector.getCPtr(keys));
+    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public void removeAllObjects() {
+    NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_removeAllObjects(swigCPtr);
+  }
+
+}
+
+}
