@@ -1,8 +1,7 @@
+namespace NORSANEX {
+
 using System;
 using System.Runtime.InteropServices;
-
-namespace NORSANEX
-{
 
 public class Int64_VoiceMail_ObjectMap : Int64_VoiceMail_Map_ObjectDictionary {
   private HandleRef swigCPtr;
@@ -21,11 +20,13 @@ public class Int64_VoiceMail_ObjectMap : Int64_VoiceMail_Map_ObjectDictionary {
 
   public override void Dispose() {
     lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
-        swigCMemOwn = false;
-        NORSANEXToolKitPINVOKE.delete_Int64_VoiceMail_ObjectMap(swigCPtr);
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          NORSANEXToolKitPINVOKE.delete_Int64_VoiceMail_ObjectMap(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
       base.Dispose();
     }
