@@ -150,6 +150,10 @@ if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPI
 if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public void changeDefaultBackupLocationSync(string path) {
+    NORSANEXToolKitPINVOKE.BackupManager_changeDefaultBackupLocationSync(swigCPtr, path);
+  }
+
   public string getBackupLocationVolumeName(string path) {
     string ret = NORSANEXToolKitPINVOKE.BackupManager_getBackupLocationVolumeName(swigCPtr, path);
 if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();

@@ -483,6 +483,17 @@ public class BackupVersioningManager : CoreObject {
     VersioningActivityCopying
   }
 
+  #region CPP inline members
+
+  /// <summary>
+  /// Writes the label and the do-not-delete flag of info back to its version.
+  /// </summary>
+  public bool Update(VersionedBackupInfo info) {
+    return updateVersionUserInfo(info.unixTimestamp(), info.label(), info.doNotDelete(), new Error_OptionalOutParameter());
+  }
+
+  #endregion
+
 }
 
 }

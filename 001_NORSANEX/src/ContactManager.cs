@@ -189,6 +189,12 @@ public class ContactManager : DatasetMobileManager {
     return ret;
   }
 
+  public LegacyOperation_SafePointer copyToComputerAsXLS(Int64_Vector items, string destinationPath, LegacyOperation.RunType runType) {
+    LegacyOperation_SafePointer ret = new LegacyOperation_SafePointer(NORSANEXToolKitPINVOKE.ContactManager_copyToComputerAsXLS(swigCPtr, Int64_Vector.getCPtr(items), destinationPath, (int)runType), true);
+    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
   public LegacyOperation_SafePointer copyToComputerAsCSV(Int64_Vector items, string destinationPath) {
     LegacyOperation_SafePointer ret = new LegacyOperation_SafePointer(NORSANEXToolKitPINVOKE.ContactManager_copyToComputerAsCSV__SWIG_1(swigCPtr, Int64_Vector.getCPtr(items), destinationPath), true);
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();

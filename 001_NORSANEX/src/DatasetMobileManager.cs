@@ -102,5 +102,25 @@ public class DatasetMobileManager : DatasetManager {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public bool shouldReloadData() {
+    return NORSANEXToolKitPINVOKE.DatasetMobileManager_shouldReloadData(swigCPtr);
+  }
+
+  public void shouldPerformFullBackup(bool fullBackup) {
+    NORSANEXToolKitPINVOKE.DatasetMobileManager_shouldPerformFullBackup(swigCPtr, fullBackup);
+  }
+
+  public bool shouldDisplayPartialBackupScreen() {
+    return NORSANEXToolKitPINVOKE.DatasetMobileManager_shouldDisplayPartialBackupScreen(swigCPtr);
+  }
+
+  public bool shouldDisplayBackupRefreshScreen() {
+    return NORSANEXToolKitPINVOKE.DatasetMobileManager_shouldDisplayBackupRefreshScreen(swigCPtr);
+  }
+
+  public bool shouldDisplayBackupRefreshScreenWhenUserClicksRefresh() {
+    return NORSANEXToolKitPINVOKE.DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh(swigCPtr);
+  }
+
 }
 }

@@ -3,7 +3,7 @@ namespace NORSANEX {
 using System;
 using System.Runtime.InteropServices;
 
-public class DatasetOperation : Operation {
+public class DatasetOperation : LegacyOperation {
   private HandleRef swigCPtr;
 
   internal DatasetOperation(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.DatasetOperation_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -36,7 +36,7 @@ public class DatasetOperation : Operation {
     NORSANEXToolKitPINVOKE.DatasetOperation_start(swigCPtr);
   }
 
-  public virtual void stop() {
+  public override void stop() {
     NORSANEXToolKitPINVOKE.DatasetOperation_stop(swigCPtr);
   }
 

@@ -383,6 +383,16 @@ public class DeviceManager : CoreObject {
   public readonly static int ErrorCodeCannotConnect = NORSANEXToolKitPINVOKE.DeviceManager_ErrorCodeCannotConnect_get();
   public readonly static int ErrorCodeCannotPair = NORSANEXToolKitPINVOKE.DeviceManager_ErrorCodeCannotPair_get();
   public readonly static int ErrorCodeCannotValidatePairing = NORSANEXToolKitPINVOKE.DeviceManager_ErrorCodeCannotValidatePairing_get();
+
+  #region CPP inline members
+
+  /// <summary>
+  /// The devices the manager knows, each as its specific wrapper (iOSDevice, iPodDevice).
+  /// </summary>
+  public System.Collections.Generic.ICollection<Device> Devices { get { return devices().ToDictionary().Values; } }
+
+  #endregion
+
 }
 
 }

@@ -344,6 +344,22 @@ public class DialogBoxData : CoreObject {
     StyleCritical
   }
 
+  public bool preferNotifications() {
+    return NORSANEXToolKitPINVOKE.DialogBoxData_preferNotifications__SWIG_0(swigCPtr);
+  }
+
+  public void preferNotifications(bool value) {
+    NORSANEXToolKitPINVOKE.DialogBoxData_preferNotifications__SWIG_1(swigCPtr, value);
+  }
+
+  public bool canBeAutomaticallyDismissed() {
+    return NORSANEXToolKitPINVOKE.DialogBoxData_canBeAutomaticallyDismissed(swigCPtr);
+  }
+
+  public void wait(bool value) {
+    NORSANEXToolKitPINVOKE.DialogBoxData_wait(swigCPtr, value);
+  }
+
 }
 
 }

@@ -44,7 +44,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private long? _DbID;
 		public long DbID {
 			get {
@@ -57,7 +56,6 @@ namespace NORSANEX
 				_DbID = value;
 			}
 		}
-
 
 		private MessageGroup _Group;
 		public MessageGroup Group {
@@ -89,7 +87,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private Kind? _MessageKind;
 		public Kind MessageKind {
 			get {
@@ -103,7 +100,6 @@ namespace NORSANEX
 				_MessageKind = value;
 			}
 		}
-
 
 		private bool? _Received;
 		public bool Received {
@@ -145,7 +141,6 @@ namespace NORSANEX
 			} 
 		}
 
-
 		private long? _SortID;
 		public long SortID {
 			get {
@@ -158,7 +153,6 @@ namespace NORSANEX
 				_SortID = value;
 			}
 		}
-
 
 		private long? _Timestamp;
 		public long Timestamp {
@@ -176,7 +170,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private List<MessagePiece> _Pieces;
 		public List<MessagePiece> Pieces {
 			get {
@@ -193,7 +186,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private string _FullTextIndex;
 		public string FullTextIndex {
 			get {
@@ -206,8 +198,6 @@ namespace NORSANEX
 				_FullTextIndex = value;
 			}
 		}
-
-
 
 		private string _GroupImageNamed;
 		public string GroupImageNamed {
@@ -231,8 +221,6 @@ namespace NORSANEX
 			}
 		}
 
-
-
 		private long? _GroupLatestMessageTimestamp;
 		public long GroupLatestMessageTimestamp {
 			get {
@@ -247,8 +235,6 @@ namespace NORSANEX
 				_GroupLatestMessageTimestamp = value;
 			}
 		}
-
-
 
         /// <summary>
         /// The base class receives the upcast pointer while this class keeps the derived pointer
@@ -426,7 +412,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private uint? _PartID;
 		public uint PartID {
 			get {
@@ -439,7 +424,6 @@ namespace NORSANEX
 				_PartID = value;
 			}
 		}
-
 
 		private Kind? _MessagePieceKind;
 		public Kind MessagePieceKind {
@@ -472,7 +456,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private string _Text;
 		public string Text {
 			get {
@@ -485,7 +468,6 @@ namespace NORSANEX
 				_Text = value;
 			}
 		}
-
 
 		private string _FilePath;
 		public string FilePath {
@@ -500,7 +482,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private string _ThumbnailPath;
 		public string ThumbnailPath {
 			get {
@@ -514,7 +495,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private bool? _ThumbnailNeedsFilp;
 		public bool ThumbnailNeedsFilp {
 			get {
@@ -527,7 +507,6 @@ namespace NORSANEX
 				_ThumbnailNeedsFilp = value;
 			}
 		}
-
 
 		public bool KindIsText {
 			get {
@@ -545,13 +524,11 @@ namespace NORSANEX
 			}
 		}
 
-
 		public bool KindIsVCard {
 			get {
 				return MessagePieceKind == Kind.KindVCard;
 			}
 		}
-
 
 		public bool KindIsVLocation { 
 			get {
@@ -559,15 +536,11 @@ namespace NORSANEX
 			}
 		}
 
-
 		public bool KindIsUnknown {
 			get {
 				return MessagePieceKind == Kind.KindUnknown;
 			}
 		}
-
-
-
 
         internal MessagePiece(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.MessagePiece_SWIGUpcast(cPtr), cMemoryOwn) {
                 swigCPtr = new HandleRef(this, cPtr);
@@ -664,7 +637,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private string _Key;
 		public string Key {
 			get {
@@ -677,7 +649,6 @@ namespace NORSANEX
 				_Key = value;
 			}
 		}
-
 
 		private string _Name;
 		public string Name {
@@ -692,7 +663,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private long? _LatestMessageTimestamp;
 		public long LatestMessageTimestamp {
 			get {
@@ -706,7 +676,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private System.DateTime _LatestMessageDate;
 		public System.DateTime LatestMessageDate { 
 			get {
@@ -718,7 +687,6 @@ namespace NORSANEX
 				return _LatestMessageDate;
 			} 
 		}
-
 
 		private List<Contact> _Contacts;
 		public List<Contact> Contacts {
@@ -736,7 +704,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private List<Message> _Messages;
 		public List<Message> Messages {
 			get {
@@ -750,8 +717,6 @@ namespace NORSANEX
 				return _Messages;
 			}
 		}
-
-
 
         internal MessageGroup(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.MessageGroup_SWIGUpcast(cPtr), cMemoryOwn) {
                 swigCPtr = new HandleRef(this, cPtr);
@@ -828,7 +793,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private static string _HTMLLayout;
 		public static string HTMLLayout {
 			get {
@@ -841,10 +805,8 @@ namespace NORSANEX
 			}
 		}
 
-
 		public INoteDocument () : this (IntPtr.Zero, true) {
 		}
-
 
 		/// <summary>
 		/// Uid, Title, IsProtected, the timestamps and FullTextIndex are not cached and call native
@@ -868,8 +830,6 @@ namespace NORSANEX
 			}
 		}
 
-
-
 		private string _HtmlContent;
 		public string HtmlContent {
 			get {
@@ -880,7 +840,6 @@ namespace NORSANEX
 			}
 		}
 
-
 		private string _TextContent;
 		public string TextContent {
 			get {
@@ -890,7 +849,6 @@ namespace NORSANEX
 				return _TextContent;
 			}
 		}
-
 
 		public long CreationTimestamp {
 			get {
@@ -903,7 +861,6 @@ namespace NORSANEX
 				return HasSwigHandle () ? modificationDate () : 0;
 			}
 		}
-
 
 		private System.DateTime _CreationDate;
 		public System.DateTime CreationDate { 
@@ -936,8 +893,6 @@ namespace NORSANEX
 				return HasSwigHandle () ? fullTextIndex () ?? "" : "";
 			}
 		}
-
-
 
         internal INoteDocument(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.INoteDocument_SWIGUpcast(cPtr), cMemoryOwn) {
                 swigCPtr = new HandleRef(this, cPtr);
@@ -1008,5 +963,12 @@ namespace NORSANEX
 		public string accessibilityLabel() {
 		return NORSANEXToolKitPINVOKE.INoteDocument_accessibilityLabel(swigCPtr);
 		}
+
+		public bool hasAttachments() {
+			return NORSANEXToolKitPINVOKE.INoteDocument_hasAttachments(swigCPtr);
+		}
+
+		public bool HasAttachments { get { return HasSwigHandle() && hasAttachments(); } }
+
   	}
 }

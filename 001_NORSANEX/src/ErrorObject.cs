@@ -48,6 +48,18 @@ public class ErrorObject : Error_GenericObject {
   public ErrorObject() : this(NORSANEXToolKitPINVOKE.new_ErrorObject(), true) {
   }
 
+  #region CPP inline members
+
+  public string message() {
+    return get().message();
+  }
+
+  public bool failure() {
+    return get().failure();
+  }
+
+  #endregion
+
 }
 
 }

@@ -650,6 +650,14 @@ public class LegacyOperation : CoreObject {
     NORSANEXToolKitPINVOKE.LegacyOperation_resume(swigCPtr);
   }
 
+  public void runASync() {
+    NORSANEXToolKitPINVOKE.LegacyOperation_runASync(swigCPtr);
+  }
+
+  public bool endedWithoutProperStart() {
+    return NORSANEXToolKitPINVOKE.LegacyOperation_endedWithoutProperStart(swigCPtr);
+  }
+
   /// <summary>
   /// Each shorter overload below calls a separate native entry point, so the omitted arguments take
   /// the native side's defaults and not values chosen here. Only this overload and

@@ -208,6 +208,13 @@ public class MediaPlaylist : CoreObject, IDatasetObject, IAccessibleElement {
 	if (!HasSwigHandle()) return "n/a";  
     return fullTextIndex() ?? "";
   } }
+
+  public bool isAlreadyIniTunes() {
+    return NORSANEXToolKitPINVOKE.MediaPlaylist_isAlreadyIniTunes(swigCPtr);
+  }
+
+  public Boolean IsAlreadyIniTunes { get { if (this.HasSwigHandle() == false) { return false; } return isAlreadyIniTunes(); } }
+
 }
 
 }

@@ -220,7 +220,6 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
   /// </summary>
   public Int32 ColumnHeaderStatus     { get { return (this.IsAvailableOffline==true ? 1 : 0);     } }  public Int32 ColumnHeaderKindImage     { get { return this.KindImageNamed.GetHashCode();     } }  public Int32 ColumnHeaderiTunes     { get { return (this.IsAlreadyIniTunes==true ? 1 : 0);    } }
 
-
   /// <summary>
   /// The base class receives the pointer upcast to its own native type. This class keeps the
   /// original pointer for its own calls, and the two may differ in value.
@@ -738,6 +737,34 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
   public string accessibilityLabel() {
     return NORSANEXToolKitPINVOKE.MediaTrack_accessibilityLabel(swigCPtr);
   }
+
+  #region CPP inline members
+
+  public long UID { get { return HasSwigHandle() ? uid() : 0; } }
+  public string CachePath { get { return HasSwigHandle() ? (cachePath() ?? "") : ""; } }
+  public bool IsProtected { get { return HasSwigHandle() && isProtected(); } }
+
+  /// <summary>
+  /// A track can be played once its media is cached on this computer and is not protected.
+  /// </summary>
+  public bool IsPlayable { get { return CachePath.Length > 0 && !IsProtected; } }
+
+  /// <summary>
+  /// The player's state for this track: set while it loads and while it plays.
+  /// </summary>
+  public bool IsLoading { get; set; }
+  public bool IsPlaying { get; set; }
+
+  /// <summary>
+  /// Raised with the track whose artwork was loaded or refreshed.
+  /// </summary>
+  public static event Action<MediaTrack> OnArtworkUpdated;
+
+  public static void RaiseArtworkUpdated(MediaTrack track) {
+    OnArtworkUpdated?.Invoke(track);
+  }
+
+  #endregion
 
 }
 

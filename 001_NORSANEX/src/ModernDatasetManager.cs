@@ -115,6 +115,10 @@ public class ModernDatasetManager : CoreObject {
     return new UUID(NORSANEXToolKitPINVOKE.ModernDatasetManager_load(swigCPtr, LoadCallback.Dispatched(success, dispatcher, priority), LoadCallback.Dispatched(error, dispatcher, priority), LoadCallback.Dispatched(progress, dispatcher, priority), (int)preferredLoadType), true);
   }
 
+  public UUID load(LoadCallback.CSCallback success, LoadCallback.CSCallback error, LoadCallback.CSCallback progress, System.Windows.Threading.Dispatcher dispatcher, System.Windows.Threading.DispatcherPriority priority) {
+    return load(success, error, progress, PreferredLoadType.Automatic, dispatcher, priority);
+  }
+
   public UUID refresh(LoadCallback.CSCallback success, LoadCallback.CSCallback error, LoadCallback.CSCallback progress, PreferredLoadType preferredLoadType, System.Windows.Threading.Dispatcher dispatcher, System.Windows.Threading.DispatcherPriority priority) {
     return new UUID(NORSANEXToolKitPINVOKE.ModernDatasetManager_refresh(swigCPtr, LoadCallback.Dispatched(success, dispatcher, priority), LoadCallback.Dispatched(error, dispatcher, priority), LoadCallback.Dispatched(progress, dispatcher, priority), (int)preferredLoadType), true);
   }

@@ -496,6 +496,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_changeDefaultBackupLocationASync")]
   public static extern void BackupManager_changeDefaultBackupLocationASync(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_changeDefaultBackupLocationSync")]
+  public static extern void BackupManager_changeDefaultBackupLocationSync(HandleRef jarg1, string jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_getBackupLocationVolumeName")]
   public static extern string BackupManager_getBackupLocationVolumeName(HandleRef jarg1, string jarg2);
 
@@ -3223,6 +3226,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsCSV__SWIG_0")]
   public static extern IntPtr ContactManager_copyToComputerAsCSV__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsXLS")]
+  public static extern IntPtr ContactManager_copyToComputerAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsCSV__SWIG_1")]
   public static extern IntPtr ContactManager_copyToComputerAsCSV__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
@@ -3963,6 +3969,21 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_showHintForDataRefresh__SWIG_1")]
   public static extern void DatasetMobileManager_showHintForDataRefresh__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldReloadData")]
+  public static extern bool DatasetMobileManager_shouldReloadData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldPerformFullBackup")]
+  public static extern void DatasetMobileManager_shouldPerformFullBackup(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayPartialBackupScreen")]
+  public static extern bool DatasetMobileManager_shouldDisplayPartialBackupScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayBackupRefreshScreen")]
+  public static extern bool DatasetMobileManager_shouldDisplayBackupRefreshScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh")]
+  public static extern bool DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileOperation_SWIGUpcast")]
   public static extern IntPtr DatasetMobileOperation_SWIGUpcast(IntPtr jarg1);
@@ -4780,6 +4801,18 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_buttons")]
   public static extern IntPtr DialogBoxData_buttons(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_preferNotifications__SWIG_0")]
+  public static extern bool DialogBoxData_preferNotifications__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_preferNotifications__SWIG_1")]
+  public static extern void DialogBoxData_preferNotifications__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_canBeAutomaticallyDismissed")]
+  public static extern bool DialogBoxData_canBeAutomaticallyDismissed(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_wait")]
+  public static extern void DialogBoxData_wait(HandleRef jarg1, bool jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Message_SWIGUpcast")]
   public static extern IntPtr Message_SWIGUpcast(IntPtr jarg1);
 
@@ -4945,6 +4978,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_accessibilityLabel")]
   public static extern string INoteDocument_accessibilityLabel(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_hasAttachments")]
+  public static extern bool INoteDocument_hasAttachments(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error")]
   public static extern void delete_Error(HandleRef jarg1);
 
@@ -5043,6 +5079,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Error_GenericObject_copy")]
   public static extern IntPtr Error_GenericObject_copy(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error_OptionalOutParameter")]
+  public static extern void delete_Error_OptionalOutParameter(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Error_OptionalOutParameter")]
+  public static extern IntPtr new_Error_OptionalOutParameter();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error_PIMPL")]
   public static extern void delete_Error_PIMPL(HandleRef jarg1);
@@ -6994,6 +7036,12 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_resume")]
   public static extern void LegacyOperation_resume(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_runASync")]
+  public static extern void LegacyOperation_runASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_endedWithoutProperStart")]
+  public static extern bool LegacyOperation_endedWithoutProperStart(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_listenOperation__SWIG_0")]
   public static extern bool LegacyOperation_listenOperation__SWIG_0(HandleRef jarg1, HandleRef jarg2, ulong jarg3, bool jarg4, bool jarg5, bool jarg6, HandleRef jarg7);
 
@@ -8646,6 +8694,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaPlaylist")]
   public static extern void delete_MediaPlaylist(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaPlaylist_isAlreadyIniTunes")]
+  public static extern bool MediaPlaylist_isAlreadyIniTunes(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaPlaylist_Vector")]
   public static extern void delete_MediaPlaylist_Vector(HandleRef jarg1);
@@ -10501,6 +10552,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_setDatasetRemainingItems")]
   public static extern void NoteManager_setDatasetRemainingItems(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_exportAttachments")]
+  public static extern IntPtr NoteManager_exportAttachments(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Notification")]
   public static extern void delete_Notification(HandleRef jarg1);
 
@@ -12255,6 +12309,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_exportAsHTML")]
   public static extern IntPtr SafariHistoryManager_exportAsHTML(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_exportAsXLS")]
+  public static extern IntPtr SafariHistoryManager_exportAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_ObjectVector_SWIGUpcast")]
   public static extern IntPtr SafariHistory_ObjectVector_SWIGUpcast(IntPtr jarg1);
@@ -15954,6 +16011,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_ErrorCodeDownloadFailed_get")]
   public static extern int iOSAppDownloadManager_ErrorCodeDownloadFailed_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_getAppsFromPurchaseHistory")]
+  public static extern bool iOSAppDownloadManager_getAppsFromPurchaseHistory(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_message")]
+  public static extern string iOSAppDownloadManager_message(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppManager_SWIGUpcast")]
   public static extern IntPtr iOSAppManager_SWIGUpcast(IntPtr jarg1);

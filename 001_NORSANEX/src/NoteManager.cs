@@ -142,6 +142,10 @@ public class NoteManager : DatasetMobileManager {
     NORSANEXToolKitPINVOKE.NoteManager_setDatasetRemainingItems(swigCPtr);
   }
 
+  public Operation_AutoPointer exportAttachments(Int64_Vector items, string path) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.NoteManager_exportAttachments(swigCPtr, Int64_Vector.getCPtr(items), path), true);
+  }
+
 }
 
 }

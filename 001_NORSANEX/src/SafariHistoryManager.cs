@@ -70,6 +70,10 @@ public class SafariHistoryManager : ModernDatasetManager {
     return ret;
   }
 
+  public Operation_AutoPointer exportAsXLS(SafariHistory_ObjectVector items, string path) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.SafariHistoryManager_exportAsXLS(swigCPtr, SafariHistory_ObjectVector.getCPtr(items), path), true);
+  }
+
 }
 
 }

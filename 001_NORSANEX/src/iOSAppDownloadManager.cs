@@ -398,6 +398,14 @@ public class iOSAppDownloadManager : ModernDatasetManager {
     RedownloadProduct
   }
 
+  public bool getAppsFromPurchaseHistory() {
+    return NORSANEXToolKitPINVOKE.iOSAppDownloadManager_getAppsFromPurchaseHistory(swigCPtr);
+  }
+
+  public string message() {
+    return NORSANEXToolKitPINVOKE.iOSAppDownloadManager_message(swigCPtr);
+  }
+
 }
 
 }

@@ -55,7 +55,7 @@ namespace CydaTra
                 // Template variables are applied only when present.
                 var ss = NORSANEX.LocalizationManager.defaultManager().valueForKey(key.Replace("[", "").Replace("]", ""));
                 if (variables == null) return ss;
-                else return StringTemplate.Replace(ss, variables);
+                else return System.Linq.Enumerable.Aggregate(variables, ss, (s, v) => StringTemplate.replace(s, v.Key, v.Value));
             };
 
             DevKit.AppCenter.AppCenter.Shared.Setup(NORSANEX.Config.Instance.uuid(), "YOUR_APP_CENTER_APP_SECRET");

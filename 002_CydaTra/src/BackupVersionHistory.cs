@@ -126,7 +126,7 @@ namespace CydaTra
                 return;
             }
 
-            backup.exportToFolder(path, LegacyOperation.RunType.NonInteractive);
+            backup.exportToFolder(path, LegacyOperation.RunType.RunTypeASyncSilent);
         }
 
         public void ExportAsIMazingFile()
@@ -145,7 +145,7 @@ namespace CydaTra
                 return;
             }
 
-            backup.exportToFile(path, LegacyOperation.RunType.NonInteractive);
+            backup.exportToFile(path, LegacyOperation.RunType.RunTypeASyncSilent);
         }
 
         public void EditLabel()
@@ -326,9 +326,9 @@ namespace CydaTra
 
             // The live backup is listed first only when no archive is selected and a non-archived
             // current backup exists.
-            if ((manager.CurrentBackupArchive() == null) && (manager.CurrentBackupNotArchive() != null))
+            if ((manager.mainBackupArchive() == null) && (manager.mainBackupNotArchive() != null))
             {
-                var backupManager = new BackupHistoryItem(manager.mainBackup(), Device, manager)
+                var backupManager = new BackupHistoryItem(manager.mainBackupNotArchive(), Device, manager)
                 {
                     IsCurrentBackup = true,
                 };

@@ -431,7 +431,7 @@ namespace CydaTra
             {
                 // An operation that has already finished when returned will never notify us, so
                 // the list is reloaded right away and the operation is forgotten.
-                if (DeleteOperation.OperationStatus is LegacyOperation.Status.Success or LegacyOperation.Status.Failure)
+                if (DeleteOperation.OperationStatus is LegacyOperation.Status.StatusSuccess or LegacyOperation.Status.StatusFailed)
                 {
                     DeleteOperation = null;
                     Provider?.Reload();

@@ -99,7 +99,7 @@ namespace CydaTra {
 				} catch { }
 			}
 
-			if (operation.OperationStatus == LegacyOperation.Status.Success && operation.DestinationFilenames.Length != 0) {
+			if (operation.OperationStatus == LegacyOperation.Status.StatusSuccess && operation.DestinationFilenames.Length != 0) {
 				try {
 					if (File.Exists(operation.DestinationFilenames[0])) {
 						var attributes = FileAttributes.Normal;

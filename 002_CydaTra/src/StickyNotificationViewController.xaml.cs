@@ -31,7 +31,7 @@ namespace CydaTra
         /// </summary>
         public static bool ShowDialogBoxDataAsNotification(NORSANEX.DialogBoxData data, object sender, Action fallback)
         {
-            if (!data.preferNotifications() || data.checkBoxText().Length > 0 || data.kind() != DialogBoxData.Kind.information)
+            if (!data.preferNotifications() || data.checkBoxText().Length > 0 || data.kind() != DialogBoxData.Kind.KindMessage)
             {
                 return false;
             }

@@ -88,7 +88,7 @@ namespace CydaTra.QuickLook
             if (operation == null)
                 return;
 
-            if (name == LegacyOperation.NotificationOperationEnded && operation.OperationType == LegacyOperation.Type.Open)
+            if (name == LegacyOperation.NotificationOperationEnded && operation.OperationType == LegacyOperation.Type.TypeOpen)
             {
                 // A quick-look file is opened once and never watched.
                 if (operation == _QuickLookOperation)

@@ -23,52 +23,52 @@ namespace CydaTra.Datasets.Calls
         /// </summary>
         public LegacyOperation CopyItemsASyncToPath(List<Call> items, string path)
         {
-             return _CopyItemsToPath(items, path, LegacyOperation.RunType.ASync);
+             return _CopyItemsToPath(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation CopyItemsSyncToPath(List<Call> items, string path)
         {
-            return _CopyItemsToPath(items, path, LegacyOperation.RunType.Sync);
+            return _CopyItemsToPath(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation ExportItemsAsCSVASync(List<Call> items)
         {
-            return _ExportAsCSV(items, LegacyOperation.RunType.ASync);
+            return _ExportAsCSV(items, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation ExportItemsAsCSVSync(List<Call> items)
         {
-            return _ExportAsCSV(items, LegacyOperation.RunType.Sync);
+            return _ExportAsCSV(items, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation ExportItemsAsXLSASync(List<Call> items, string path)
         {
-            return _ExportAsXLS(items, path, LegacyOperation.RunType.ASync);
+            return _ExportAsXLS(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation ExportItemsAsXLSSync(List<Call> items, string path)
         {
-            return _ExportAsXLS(items, path, LegacyOperation.RunType.Sync);
+            return _ExportAsXLS(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation OpenASync(Call call)
         {
-            return _Open(call, LegacyOperation.RunType.ASync);
+            return _Open(call, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation OpenSync(Call call)
         {
-            return _Open(call, LegacyOperation.RunType.Sync);
+            return _Open(call, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation OpenMultipleASync(List<Call> calls)
         {
-            return _OpenMultiple(calls, LegacyOperation.RunType.ASync);
+            return _OpenMultiple(calls, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation OpenMultipleSync(List<Call> calls)
         {
-            return _OpenMultiple(calls, LegacyOperation.RunType.Sync);
+            return _OpenMultiple(calls, LegacyOperation.RunType.RunTypeSync);
         }
 
         /*******     Private      *******/

@@ -326,7 +326,7 @@ namespace CydaTra.Datasets.Calls
                     // The CSV text is built synchronously and is put on the clipboard only when
                     // the operation reports Success.
                     var operation = CallManager?.ExportItemsAsCSVSync(calls);
-                    if (operation?.OperationStatus == LegacyOperation.Status.Success)
+                    if (operation?.OperationStatus == LegacyOperation.Status.StatusSuccess)
                     {
                         DatasetCopyHelper.CopyTextToClipboard(this, operation.StringResult);
                     }

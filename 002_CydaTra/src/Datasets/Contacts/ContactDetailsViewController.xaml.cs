@@ -110,7 +110,7 @@ namespace CydaTra.Datasets.Contacts
                     ContactDetail contactDetail = new ContactDetail();
                     contactDetail.Label = CydaTra.L10N.Localize("BirthdayOnContact_Label");
                     contactDetail.dateInt = contact.birthday();
-                    contactDetail.ContactDetailKind = ContactDetail.Kind.Birthday;
+                    contactDetail.ContactDetailKind = ContactDetail.Kind.KindDate;
                     this._ContactDetailsCollection.Add(contactDetail);
                 }
                 // The notes list holds at most one entry, and only for a non-empty note.

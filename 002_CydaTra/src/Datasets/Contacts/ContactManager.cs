@@ -60,62 +60,62 @@ namespace CydaTra.Datasets.Contacts
         /// </summary>
         public LegacyOperation CopyItemsAsVCardASyncToPath(List<Contact> items, String path)
         {
-            return _CopyItemsAsVCardToPath(items, path, LegacyOperation.RunType.RunType_Async);
+            return _CopyItemsAsVCardToPath(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation CopyItemsAsVCardSyncToPath(List<Contact> items, String path)
         {
-            return _CopyItemsAsVCardToPath(items, path, LegacyOperation.RunType.RunType_Sync);
+            return _CopyItemsAsVCardToPath(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation CopyItemsAsCSVASyncToPath(List<Contact> items, String path)
         {
-            return _CopyItemsAsCSVToPath(items, path, LegacyOperation.RunType.RunType_Async);
+            return _CopyItemsAsCSVToPath(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation CopyItemsAsCSVSyncToPath(List<Contact> items, String path)
         {
-            return _CopyItemsAsCSVToPath(items, path, LegacyOperation.RunType.RunType_Sync);
+            return _CopyItemsAsCSVToPath(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation ExportItemsAsXLSASync(List<Contact> items, String path)
         {
-            return _ExportItemsAsXLS(items, path, LegacyOperation.RunType.RunType_Async);
+            return _ExportItemsAsXLS(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation ExportItemsAsXLSSync(List<Contact> items, String path)
         {
-            return _ExportItemsAsXLS(items, path, LegacyOperation.RunType.RunType_Sync);
+            return _ExportItemsAsXLS(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation ExportItemsAsVCardASync(List<Contact> items)
         {
-            return _ExportItemsAsVCard(items, LegacyOperation.RunType.RunType_Async);
+            return _ExportItemsAsVCard(items, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation ExportItemsAsVCardSync(List<Contact> items)
         {
-            return _ExportItemsAsVCard(items, LegacyOperation.RunType.RunType_Sync);
+            return _ExportItemsAsVCard(items, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation ExportItemsAsCSVASync(List<Contact> items)
         {
-            return _ExportItemsAsCSV(items, LegacyOperation.RunType.RunType_Async);
+            return _ExportItemsAsCSV(items, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation ExportItemsAsCSVSync(List<Contact> items)
         {
-            return _ExportItemsAsCSV(items, LegacyOperation.RunType.RunType_Sync);
+            return _ExportItemsAsCSV(items, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation CopyToContactDesktopAppASync(List<Contact> items, String path)
         {
-            return _CopyItemsToDesktopContactApp(items, path, LegacyOperation.RunType.RunType_Async);
+            return _CopyItemsToDesktopContactApp(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation CopyToContactDesktopAppSync(List<Contact> items, String path)
         {
-            return _CopyItemsToDesktopContactApp(items, path, LegacyOperation.RunType.RunType_Sync);
+            return _CopyItemsToDesktopContactApp(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         #endregion
@@ -124,22 +124,22 @@ namespace CydaTra.Datasets.Contacts
 
         public LegacyOperation OpenASync(Contact contact)
         {
-            return _Open(contact, LegacyOperation.RunType.RunType_Async);
+            return _Open(contact, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation OpenSync(Contact contact)
         {
-            return _Open(contact, LegacyOperation.RunType.RunType_Sync);
+            return _Open(contact, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation OpenMultipleASync(List<Contact> contacts)
         {
-            return _OpenMultiple(contacts, LegacyOperation.RunType.RunType_Async);
+            return _OpenMultiple(contacts, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation OpenMultipleSync(List<Contact> contacts)
         {
-            return _OpenMultiple(contacts, LegacyOperation.RunType.RunType_Sync);
+            return _OpenMultiple(contacts, LegacyOperation.RunType.RunTypeSync);
         }
 
         #endregion
@@ -148,32 +148,32 @@ namespace CydaTra.Datasets.Contacts
 
         public LegacyOperation CopyToDeviceSync(List<Contact> contacts)
         {
-            return _CopyToDevice(contacts, LegacyOperation.RunType.RunType_Sync);
+            return _CopyToDevice(contacts, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation CopyToDeviceASync(List<Contact> contacts)
         {
-            return _CopyToDevice(contacts, LegacyOperation.RunType.RunType_Async);
+            return _CopyToDevice(contacts, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation CopyToDeviceFromVCardDataSync(string data)
         {
-            return _CopyToDeviceFromVCardData(data, LegacyOperation.RunType.RunType_Sync);
+            return _CopyToDeviceFromVCardData(data, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation CopyToDeviceFromVCardDataASync(string data)
         {
-            return _CopyToDeviceFromVCardData(data, LegacyOperation.RunType.RunType_Async);
+            return _CopyToDeviceFromVCardData(data, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation DeleteFromDeviceSync(List<Contact> contacts)
         {
-            return _DeleteFromDevice(contacts, LegacyOperation.RunType.RunType_Sync);
+            return _DeleteFromDevice(contacts, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation DeleteFromDeviceASync(List<Contact> contacts)
         {
-            return _DeleteFromDevice(contacts, LegacyOperation.RunType.RunType_Async);
+            return _DeleteFromDevice(contacts, LegacyOperation.RunType.RunTypeASync);
         }
 
         #endregion

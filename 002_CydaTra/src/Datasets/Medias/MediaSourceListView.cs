@@ -37,45 +37,45 @@ namespace CydaTra.Datasets.Medias
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("Music(App)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.Song, IconName = "MediaKindSong"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindSong, IconName = "MediaKindSong"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("Movies(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.Movie, IconName = "MediaKindMovie"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindMovie, IconName = "MediaKindMovie"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("HomeVideos(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.HomeVideo, IconName = "MediaKindMovie"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindHomeVideo, IconName = "MediaKindMovie"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("TVShows(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.TVShow, IconName = "MediaKindTVShow"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindTVShow, IconName = "MediaKindTVShow"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("MusicVideos(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.MusicVideo, IconName = "MediaKindMusicVideo"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindMusicVideo, IconName = "MediaKindMusicVideo"});
                     
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("Podcasts(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.Podcast, IconName = "MediaKindPodcast"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindPodcast, IconName = "MediaKindPodcast"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("Audiobooks(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.AudioBook, IconName = "MediaKindAudioBook"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindAudioBook, IconName = "MediaKindAudioBook"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("iTunesU(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.iTunesU, IconName = "MediaKindiTunesU"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindiTunesU, IconName = "MediaKindiTunesU"});
 
                     // The second constructor flag is set only on this entry. Both Purchased and
                     // Apple Music use Kind.Unknown, so the flags are what tell them apart.
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("Purchased(iTunes)_Label")
                                                                              ,true
-                                                                             ,false) {MediaKind = MediaTrack.Kind.Unknown, IconName = "TrackStatusPurchase"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindUnknown, IconName = "TrackStatusPurchase"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("AppleMusic(iTunes)_Label")
                                                                              ,false
-                                                                             ,true) {MediaKind = MediaTrack.Kind.Unknown, IconName = "TrackStatusAppleMusic"});
+                                                                             ,true) {MediaKind = MediaTrack.Kind.KindUnknown, IconName = "TrackStatusAppleMusic"});
 
                     // Adding the section back puts it after the library section, which
                     // RestoreSelection relies on when it takes Children[0] as the library.
@@ -86,19 +86,19 @@ namespace CydaTra.Datasets.Medias
                     // Any type other than Music, including Unknown, gets the four video kinds.
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("Movies(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.Movie, IconName = "MediaKindMovie"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindMovie, IconName = "MediaKindMovie"});
 
                      _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("HomeVideos(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.HomeVideo, IconName = "MediaKindMovie"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindHomeVideo, IconName = "MediaKindMovie"});
                     
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("TVShows(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.TVShow, IconName = "MediaKindTVShow"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindTVShow, IconName = "MediaKindTVShow"});
 
                     _LibrarySectionItem.AddChild(new MediaSourceListViewItem(L10N.Localize("MusicVideos(iTunes)_Label")
                                                                              ,false
-                                                                             ,false) {MediaKind = MediaTrack.Kind.MusicVideo, IconName = "MediaKindMusicVideo"});
+                                                                             ,false) {MediaKind = MediaTrack.Kind.KindMusicVideo, IconName = "MediaKindMusicVideo"});
                 }
 
                 // The backing field is assigned only after the tree is rebuilt, so ListType still
@@ -134,7 +134,7 @@ namespace CydaTra.Datasets.Medias
 
                 if (value != null) {
                     foreach (MediaPlaylist playlist in value) {
-                        _PlaylistSectionItem.AddChild(new MediaSourceListViewItem(playlist.Name, false, false) { MediaKind = MediaTrack.Kind.Song, IconName = "MediaKindPlaylist" , RepresentedPlaylist = playlist});
+                        _PlaylistSectionItem.AddChild(new MediaSourceListViewItem(playlist.Name, false, false) { MediaKind = MediaTrack.Kind.KindSong, IconName = "MediaKindPlaylist" , RepresentedPlaylist = playlist});
 
                     }
                 }

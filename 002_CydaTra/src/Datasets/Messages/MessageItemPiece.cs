@@ -40,7 +40,7 @@ namespace CydaTra.Datasets.Messages
         public long MessageSortID { get { return OwnerMessageItem.Message.SortID; } }
         public NORSANEX.MessagePiece.Kind MessagePieceKind { get { return MessagePiece.MessagePieceKind; } }
         public string Text { get { return MessagePiece.Text; } }
-        public bool IsTextMessagePiece { get { return MessagePiece.MessagePieceKind == NORSANEX.MessagePiece.Kind.sms; } }
+        public bool IsTextMessagePiece { get { return MessagePiece.MessagePieceKind == NORSANEX.MessagePiece.Kind.KindText; } }
 
         public string DateText
         {
@@ -72,13 +72,13 @@ namespace CydaTra.Datasets.Messages
                 
                 // A thumbnail path is used only for pictures that have a non-empty one. A picture
                 // without one falls through to the missing image name.
-                if (messagePieceKind == NORSANEX.MessagePiece.Kind.picture && MessagePiece.ThumbnailPath != null && MessagePiece.ThumbnailPath.Length > 0)
+                if (messagePieceKind == NORSANEX.MessagePiece.Kind.KindImage && MessagePiece.ThumbnailPath != null && MessagePiece.ThumbnailPath.Length > 0)
                     return MessagePiece.ThumbnailPath;
-                else if (messagePieceKind == NORSANEX.MessagePiece.Kind.video)
+                else if (messagePieceKind == NORSANEX.MessagePiece.Kind.KindVideo)
                     return "VideoAttachment";
-                else if (messagePieceKind == NORSANEX.MessagePiece.Kind.audio)
+                else if (messagePieceKind == NORSANEX.MessagePiece.Kind.KindAudio)
                     return "ClippingSoundIcon";
-                else if (messagePieceKind == NORSANEX.MessagePiece.Kind.vCard)
+                else if (messagePieceKind == NORSANEX.MessagePiece.Kind.KindVCard)
                     return "VCardIcon";
                 else if (messagePieceKind == NORSANEX.MessagePiece.Kind.url)
                     return "GenericURLIcon";

@@ -111,7 +111,7 @@ namespace CydaTra.Datasets.Messages {
         }
         public double ImageWidth {
             get {
-                if (PieceKind == MessagePiece.Kind.Image) {
+                if (PieceKind == MessagePiece.Kind.KindImage) {
                     // The image is loaded and sized once, on the first read of either ImageWidth
                     // or ImageHeight. A later change of ImageNamed is not picked up. A null or
                     // empty name leaves the size at 0x0.
@@ -130,7 +130,7 @@ namespace CydaTra.Datasets.Messages {
 
         public double ImageHeight {
             get {
-                if (PieceKind == MessagePiece.Kind.Image) {
+                if (PieceKind == MessagePiece.Kind.KindImage) {
                     if (_CustomImage == null && ImageNamed != null && ImageNamed.Length > 0) {
                         _CustomImage = Helpers.Image.ImageNamed(ImageNamed, 0);
                         _SetCustomImageSizeForImage(_CustomImage);

@@ -9,7 +9,7 @@ namespace CydaTra.Datasets.Notes
 	{					
 		public LegacyOperation CopyItemsASyncToPath(List<INoteDocument> items, string path)
 		{
-			return _CopyItemsToPath(items, path, LegacyOperation.RunType.Async);
+			return _CopyItemsToPath(items, path, LegacyOperation.RunType.RunTypeASync);
 		}
 		
 		public Operation ExportAttachments(List<INoteDocument> items, string path) 
@@ -19,37 +19,37 @@ namespace CydaTra.Datasets.Notes
 		
 		public LegacyOperation CopyItemsSyncToPath(List<INoteDocument> items, string path)
 		{
-			return _CopyItemsToPath(items, path, LegacyOperation.RunType.Sync);
+			return _CopyItemsToPath(items, path, LegacyOperation.RunType.RunTypeSync);
 		}
 		
 		public LegacyOperation OpenASync(INoteDocument note)
 		{
-			return _Open(note, LegacyOperation.RunType.Async);
+			return _Open(note, LegacyOperation.RunType.RunTypeASync);
 		}
 		
 		public LegacyOperation OpenSync(INoteDocument note)
 		{
-			return _Open(note, LegacyOperation.RunType.Sync);
+			return _Open(note, LegacyOperation.RunType.RunTypeSync);
 		}
 		
 		public LegacyOperation OpenMultipleASync(List<INoteDocument> notes)
 		{
-			return _OpenMultiple(notes, LegacyOperation.RunType.Async);
+			return _OpenMultiple(notes, LegacyOperation.RunType.RunTypeASync);
 		}
 		
 		public LegacyOperation OpenMultipleSync(List<INoteDocument> notes)
 		{
-			return _OpenMultiple(notes, LegacyOperation.RunType.Sync);
+			return _OpenMultiple(notes, LegacyOperation.RunType.RunTypeSync);
 		}
 		
 		public LegacyOperation ExportAsTextASync(List<INoteDocument> notes)
 		{
-			return _ExportAsText(notes, LegacyOperation.RunType.Async);
+			return _ExportAsText(notes, LegacyOperation.RunType.RunTypeASync);
 		}
 		
 		public LegacyOperation ExportAsTextSync(List<INoteDocument> notes)
 		{
-			return _ExportAsText(notes, LegacyOperation.RunType.Sync);
+			return _ExportAsText(notes, LegacyOperation.RunType.RunTypeSync);
 		}
 		
 		/// <summary>

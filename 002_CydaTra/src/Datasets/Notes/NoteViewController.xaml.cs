@@ -542,7 +542,7 @@ namespace CydaTra.Datasets.Notes
                     LegacyOperation operation = NoteManager?.ExportAsTextSync(items);
 
                     // The clipboard is filled only when the synchronous export reports Completed.
-                    if (operation != null && operation.OperationStatus == LegacyOperation.Status.Completed)
+                    if (operation != null && operation.OperationStatus == LegacyOperation.Status.StatusSuccess)
                     {
                         CydaTra.Datasets.BaseClasses.DatasetCopyHelper.CopyTextToClipboard(this, operation.StringResult);
                     }

@@ -13,18 +13,18 @@ namespace CydaTra.Datasets.Storage
     public class StorageManager : DatasetManager
     {
         // NORSANEX disavow this wrapper for now as keeping this thread to long may interfere.
-        public NORSANEX.LegacyOperation OpenStorageItemASync(StorageItem storageItem) { return _OpenStorageItem(storageItem, LegacyOperation.RunType.THREADED); }
-        public NORSANEX.LegacyOperation SaveLocalModificationASync(StorageItem item, StorageItem targetItem) { return _SaveLocalModification(item, targetItem, LegacyOperation.RunType.THREADED); }
+        public NORSANEX.LegacyOperation OpenStorageItemASync(StorageItem storageItem) { return _OpenStorageItem(storageItem, LegacyOperation.RunType.RunTypeASync); }
+        public NORSANEX.LegacyOperation SaveLocalModificationASync(StorageItem item, StorageItem targetItem) { return _SaveLocalModification(item, targetItem, LegacyOperation.RunType.RunTypeASync); }
 
-        public NORSANEX.LegacyOperation CreateDirectoryWithDestinationStorageItemASync(StorageItem destinationStorageItem) { return _CreateDirectoryWithDestinationStorageItem(destinationStorageItem, LegacyOperation.RunType.THREADED); }
+        public NORSANEX.LegacyOperation CreateDirectoryWithDestinationStorageItemASync(StorageItem destinationStorageItem) { return _CreateDirectoryWithDestinationStorageItem(destinationStorageItem, LegacyOperation.RunType.RunTypeASync); }
 
-        public NORSANEX.LegacyOperation CopyStorageItemsASync(List<StorageItem> storageItems, StorageItem destinationStorageItem) { return _CopyStorageItems(storageItems, destinationStorageItem, LegacyOperation.RunType.THREADED); }
+        public NORSANEX.LegacyOperation CopyStorageItemsASync(List<StorageItem> storageItems, StorageItem destinationStorageItem) { return _CopyStorageItems(storageItems, destinationStorageItem, LegacyOperation.RunType.RunTypeASync); }
 
-        public NORSANEX.LegacyOperation MoveStorageItemsASync(List<StorageItem> storageItems, StorageItem destinationStorageItem) { return _MoveStorageItems(storageItems, destinationStorageItem, LegacyOperation.RunType.THREADED); }
+        public NORSANEX.LegacyOperation MoveStorageItemsASync(List<StorageItem> storageItems, StorageItem destinationStorageItem) { return _MoveStorageItems(storageItems, destinationStorageItem, LegacyOperation.RunType.RunTypeASync); }
 
-        public NORSANEX.LegacyOperation RenameStorageItemASync(StorageItem storageItem, string newName) { return _RenameStorageItem(storageItem, newName, LegacyOperation.RunType.THREADED); }
+        public NORSANEX.LegacyOperation RenameStorageItemASync(StorageItem storageItem, string newName) { return _RenameStorageItem(storageItem, newName, LegacyOperation.RunType.RunTypeASync); }
 
-        public NORSANEX.LegacyOperation RemoveStorageItemsASync(List<StorageItem> storageItems) { return _RemoveStorageItems(storageItems, LegacyOperation.RunType.THREADED); }
+        public NORSANEX.LegacyOperation RemoveStorageItemsASync(List<StorageItem> storageItems) { return _RemoveStorageItems(storageItems, LegacyOperation.RunType.RunTypeASync); }
 
         /// <summary>
         /// Returns null when the underlying manager cannot be converted to the iOS type, whether
@@ -48,7 +48,7 @@ namespace CydaTra.Datasets.Storage
                 NORSANEXStorageItems.addObject(item.NORSANEXStorageItem);
             }
 
-            return iPhoneStorageManager.installApp(NORSANEXStorageItems, LegacyOperation.RunType.THREADED).unsafePointer();
+            return iPhoneStorageManager.installApp(NORSANEXStorageItems, LegacyOperation.RunType.RunTypeASync).unsafePointer();
         }
 
 
@@ -70,7 +70,7 @@ namespace CydaTra.Datasets.Storage
                 NORSANEXStorageItems.addObject(item.NORSANEXStorageItem);
             }
 
-            return iPhoneStorageManager.uninstallApp(NORSANEXStorageItems, LegacyOperation.RunType.THREADED).unsafePointer();
+            return iPhoneStorageManager.uninstallApp(NORSANEXStorageItems, LegacyOperation.RunType.RunTypeASync).unsafePointer();
         }
 
         public NORSANEX.LegacyOperation ExtractApp(List<StorageItem> items, StorageItem destination) {
@@ -89,7 +89,7 @@ namespace CydaTra.Datasets.Storage
             foreach (var item in items) {
                 NORSANEXStorageItems.addObject(item.NORSANEXStorageItem);
             }
-            return iPhoneStorageManager.extractApp(NORSANEXStorageItems, destination.NORSANEXStorageItem, LegacyOperation.RunType.THREADED).unsafePointer();
+            return iPhoneStorageManager.extractApp(NORSANEXStorageItems, destination.NORSANEXStorageItem, LegacyOperation.RunType.RunTypeASync).unsafePointer();
         }
 
 

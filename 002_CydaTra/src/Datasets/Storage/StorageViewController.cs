@@ -2510,7 +2510,7 @@ namespace CydaTra.Datasets.Storage
                     continue;
                 }
 
-                if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.Ended)
+                if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.StatusSuccess)
                 {
                     if (pendingStorageOperation.OperationType == StorageOperation.Type.DragIn)
                     {
@@ -2584,7 +2584,7 @@ namespace CydaTra.Datasets.Storage
                         }
                     }
                 }
-                else if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.Failed)
+                else if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.StatusFailed)
                 {
                     if (pendingStorageOperation.OperationType == StorageOperation.Type.Rename)
                     {

@@ -30,39 +30,39 @@ namespace CydaTra.Datasets.VoiceMails
         ///////////////// 
         public LegacyOperation CopyItemsASyncToPath(List<VoiceMail> items, string path)
         {
-            return _CopyItemsToPath(items, path, LegacyOperation.RunType.ASync);
+            return _CopyItemsToPath(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation CopyItemsSyncToPath(List<VoiceMail> items, string path)
         {
-            return _CopyItemsToPath(items, path, LegacyOperation.RunType.Sync);
+            return _CopyItemsToPath(items, path, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation CopyItemsAsCSVASyncToPath(List<VoiceMail> items, string path)
         {
-            return _ExportItemsToCSV(items, path, LegacyOperation.RunType.ASync);
+            return _ExportItemsToCSV(items, path, LegacyOperation.RunType.RunTypeASync);
         }
 
         // Public Open Functions
         /////////////////
         public LegacyOperation OpenASync(VoiceMail voiceMail)
         {
-            return _Open(voiceMail, LegacyOperation.RunType.ASync);
+            return _Open(voiceMail, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation OpenSync(VoiceMail voiceMail)
         {
-            return _Open(voiceMail, LegacyOperation.RunType.Sync);
+            return _Open(voiceMail, LegacyOperation.RunType.RunTypeSync);
         }
 
         public LegacyOperation OpenMultipleASync(List<VoiceMail> voiceMails)
         {
-            return _OpenMultiple(voiceMails, LegacyOperation.RunType.ASync);
+            return _OpenMultiple(voiceMails, LegacyOperation.RunType.RunTypeASync);
         }
 
         public LegacyOperation OpenMultipleSync(List<VoiceMail> voiceMails)
         {
-            return _OpenMultiple(voiceMails, LegacyOperation.RunType.Sync);
+            return _OpenMultiple(voiceMails, LegacyOperation.RunType.RunTypeSync);
         }
 
         // Private methods

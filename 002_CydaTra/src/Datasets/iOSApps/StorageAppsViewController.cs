@@ -245,7 +245,7 @@ namespace CydaTra.Datasets.iOSApps
             Dispatcher.Invoke(() =>
             {
                 // On failure the entry is still removed; history and the tree are left unchanged.
-                if (operation.OperationStatus == LegacyOperation.Status.Succeeded)
+                if (operation.OperationStatus == LegacyOperation.Status.StatusSuccess)
                 {
                     if (appNode != null)
                     {

@@ -286,7 +286,7 @@ namespace CydaTra.Shared.Operations
 			Paused = op.paused();
 			Stopped = op.stopped();
 			// Only InProgress counts as running; paused or not started operations do not.
-			Running = op.status() == NORSANEX.LegacyOperation.Status.InProgress;
+			Running = op.status() == NORSANEX.LegacyOperation.Status.StatusRunning;
 			DestinationPath = op.destinationPath().Length > 0 ? op.destinationPath() : null;
 			DestinationFileType = op.destinationFileType().Length > 0 ? op.destinationFileType() : null;
 			TotalItems = op.totalItems();
@@ -296,7 +296,7 @@ namespace CydaTra.Shared.Operations
 			WizardImageName = Operation.wizardImage().Length == 0 ? null : op.wizardImage();
 
 			// Success and Failure both show a full bar.
-			if (op.status() == NORSANEX.LegacyOperation.Status.Success || op.status() == NORSANEX.LegacyOperation.Status.Failure) {
+			if (op.status() == NORSANEX.LegacyOperation.Status.StatusSuccess || op.status() == NORSANEX.LegacyOperation.Status.StatusFailed) {
 				Progress = 1.0;
 			} else if (op.progressBarCurrentValue() == 0 || op.progressBarMaxValue() == 0) {
 				Progress = 0.0;
@@ -306,7 +306,7 @@ namespace CydaTra.Shared.Operations
 			MessageHasTowLines = !Running ? Message.Contains("\n") : false;
 			// An operation that has not started shows an indeterminate bar whatever bar kind it
 			// reports.
-			Indeterminate = op.progressBarKind() == NORSANEX.LegacyOperation.ProgressBarKind.Indeterminate || op.status() == NORSANEX.LegacyOperation.Status.NotStarted;
+			Indeterminate = op.progressBarKind() == NORSANEX.LegacyOperation.ProgressBarKind.ProgressBarKindIndeterminate || op.status() == NORSANEX.LegacyOperation.Status.StatusWaiting;
 			var arr = op.destinationFilenames();
 			// Unlike the core item, filenames are taken at any status, and HasFiles is reset to
 			// false when the list is empty.

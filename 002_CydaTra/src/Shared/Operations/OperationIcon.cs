@@ -65,9 +65,9 @@ namespace CydaTra.Shared.Operations
 		{
 			if (operation.stopped()) {
 				return UISymbols.Attention_Color.Image.Value;
-			} else if (operation.status() == LegacyOperation.Status.Success) {
+			} else if (operation.status() == LegacyOperation.Status.StatusSuccess) {
 				return UISymbols.Checkmark_Color.Image.Value;
-			} else if (operation.status() == LegacyOperation.Status.Failure) {
+			} else if (operation.status() == LegacyOperation.Status.StatusFailed) {
 				return UISymbols.Remove_Color.Image.Value;
 			}
 			return null;
@@ -92,9 +92,9 @@ namespace CydaTra.Shared.Operations
 		{
 			if (operation.stopped()) {
 				return ColorStyle.HTMLDeepOrange;
-			} else if (operation.status() == LegacyOperation.Status.Success) {
+			} else if (operation.status() == LegacyOperation.Status.StatusSuccess) {
 				return ColorStyle.System_Green;
-			} else if (operation.status() == LegacyOperation.Status.Failure) {
+			} else if (operation.status() == LegacyOperation.Status.StatusFailed) {
 				return ColorStyle.System_Red;
 			}
 			return ColorStyle.HTMLColor;

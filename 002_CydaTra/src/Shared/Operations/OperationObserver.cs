@@ -266,7 +266,7 @@ namespace CydaTra.Shared.Operations
                 return;
 
             // User-type legacy operations are never shown or counted.
-            if (operation.OperationType == LegacyOperation.Type.User)
+            if (operation.OperationType == LegacyOperation.Type.TypeInternal)
                 return;
 
             if (notification.Name == LegacyOperation.NotificationOperationShowWizard)

@@ -56,7 +56,7 @@ namespace CydaTra.Wizards.ManageApps {
 				var item = new iOSAppDisplayItem(app, dontLoadIcon: false) { IsDownloaded = false };
 				LegacyOperation op = _manager.getDownloadOperation(new iOSApp_SafePointer(app), ref bOverridesOngoingDownload).unsafePointer();
 				if ( op != null ) {
-					if ( op.status () == LegacyOperation.Status.Started || op.status () == LegacyOperation.Status.Waiting ) {
+					if ( op.status () == LegacyOperation.Status.StatusRunning || op.status () == LegacyOperation.Status.StatusWaiting ) {
 						item.DownloadDidStart(op);
 					}
 				}

@@ -257,7 +257,7 @@ namespace CydaTra.Wizards.ManageApps
                 _downloadOperations.RemoveAt(operationIndex);
                 
                 // re-gather details
-                if (op.status() == LegacyOperation.Status.SUCCESS && op.Stopped == false)
+                if (op.status() == LegacyOperation.Status.StatusSuccess && op.Stopped == false)
                 {
                     var latestApp = item.iOSApp != null ? _manager?.getAppLatestVersionFromLibrary(item.iOSApp.bundleID()).unsafePointer() : null;
                     if (latestApp != null)
@@ -525,7 +525,7 @@ namespace CydaTra.Wizards.ManageApps
                         // app was returned rather than a new one.
                         var downloadOperation = _manager?.getDownloadOperation(new NORSANEX.iOSApp_SafePointer(app), ref isNew).unsafePointer();
                         
-                        if (downloadOperation != null && (downloadOperation.status() == LegacyOperation.Status.ONGOING || downloadOperation.status() == LegacyOperation.Status.PENDING))
+                        if (downloadOperation != null && (downloadOperation.status() == LegacyOperation.Status.StatusRunning || downloadOperation.status() == LegacyOperation.Status.StatusWaiting))
                         {
                             item.DownloadDidStart(downloadOperation);
                             _downloadOperations.Add(downloadOperation);
@@ -1019,7 +1019,7 @@ namespace CydaTra.Wizards.ManageApps
             {
                 // A null operation means no download started, so that item stays as it was and is
                 // not tracked.
-                var operation = _manager?.downloadAppToLibrary(new NORSANEX.iOSApp_SafePointer(item.iOSApp), enforceFallback: true).unsafePointer();
+                var operation = _manager?.downloadAppToLibrary(new NORSANEX.iOSApp_SafePointer(item.iOSApp), keepPreviousVersions: true).unsafePointer();
                 if (operation != null)
                 {
                     _downloadOperations.Add(operation);

@@ -103,7 +103,7 @@ namespace CydaTra.Wizards.ManageApps {
 			this.ShowProgress = false;
 			// Counts as downloaded only if the operation finished OK and was not stopped; with no
 			// operation this is false. Must run before DownloadOperation is cleared.
-			this.IsDownloaded = (DownloadOperation?.status() == LegacyOperation.Status.OK) && !DownloadOperation.stopped();
+			this.IsDownloaded = (DownloadOperation?.status() == LegacyOperation.Status.StatusSuccess) && !DownloadOperation.stopped();
 			this.DownloadOperation = null;
 			this.UpdateVersionLabel();
 			this.UpdateActionIcon();

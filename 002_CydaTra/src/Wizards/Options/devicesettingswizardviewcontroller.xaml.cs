@@ -394,7 +394,7 @@ namespace CydaTra.Wizards.Options
 		private List<iOSApp> _LoadApps()
 		{
 			var recs = new List<iOSApp>();
-			var dict = this._device.appManager()?.getAppsSync(iOSAppManager.RequestAppType.iOSApps_All, false, true).ToDictionary();
+			var dict = this._device.appManager()?.getAppsSync(iOSAppManager.RequestAppType.RequestAppTypeAll, false, true).ToDictionary();
 			if (dict != null)
 			{
 				foreach (var app in dict.Values)

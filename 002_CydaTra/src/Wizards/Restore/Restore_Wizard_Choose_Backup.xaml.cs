@@ -233,7 +233,7 @@ namespace CydaTra.Wizards.Restore
             // versions so it can still be chosen.
             if (mainbackup == null || !mainbackup.isValid())
             {
-                NORSANEX.VersionedBackupInfo mainBackupVersion = _versioningManager.mainBackup();
+                NORSANEX.VersionedBackupInfo mainBackupVersion = _versioningManager.mainBackupNotArchive();
                 if (mainBackupVersion != null && mainBackupVersion.isValid())
                 {
                     versions.Add(mainBackupVersion);

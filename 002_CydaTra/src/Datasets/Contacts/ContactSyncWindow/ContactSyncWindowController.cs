@@ -127,7 +127,7 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 
 		private void _HandleOperationInProgressNotification(Notification notification, LegacyOperation operation)
 		{
-			ProgressBarIsIndeterminate = operation.OperationProgressBarKind == LegacyOperation.ProgressBarKind.Indeterminate;
+			ProgressBarIsIndeterminate = operation.OperationProgressBarKind == LegacyOperation.ProgressBarKind.ProgressBarKindIndeterminate;
 			ProgressBarMinValue = 0;
 			ProgressBarValue = operation.ProgressBarCurrentValue;
 			ProgressBarMaxValue = operation.ProgressBarMaxValue;
@@ -142,7 +142,7 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 			// Only a copy that ended without being stopped closes the window and runs
 			// SyncEndAction; a stopped or otherwise finished copy restores the buttons and hides
 			// the progress overlay so the user can retry.
-			if (operation.OperationStatus == LegacyOperation.Status.Ended && !operation.Stopped)
+			if (operation.OperationStatus == LegacyOperation.Status.StatusSuccess && !operation.Stopped)
 			{
 				if (App.Current?.MainWindowController == null) return;
 

@@ -115,17 +115,17 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
         {
             // Assumes every item is a MediaTrack; any other item type would throw here instead of
             // being filtered out.
-            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.COPIED;
+            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.CopyStatusCopied;
         }
 
         private bool _PredicateFilterDuplicate(object item)
         {
-            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.DUPLICATE;
+            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.CopyStatusDuplicate;
         }
 
         private bool _PredicateFilterError(object item)
         {
-            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.ERROR;
+            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.CopyStatusError;
         }
         #endregion
     }

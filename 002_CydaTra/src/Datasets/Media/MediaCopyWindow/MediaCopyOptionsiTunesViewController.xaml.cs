@@ -95,35 +95,35 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                         // Only tracks already in the library are counted here. Each one counts
                         // only if its kind matches a category enabled in Type, so it lines up with
                         // the collections added to number above.
-                        if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusic) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.Song))
+                        if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusic) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindSong))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusicVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.MusicVideo))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusicVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMusicVideo))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMovies) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.Movie))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMovies) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMovie))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryHomeVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.HomeVideo))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryHomeVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindHomeVideo))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryTVShows) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.TVShow))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryTVShows) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindTVShow))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryPodcasts) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.Podcast))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryPodcasts) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindPodcast))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryiTunesU) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.iTunesU))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryiTunesU) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindiTunesU))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryAudioBooks) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.AudioBook))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryAudioBooks) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindAudioBook))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }

@@ -238,35 +238,35 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                         // Each kind is checked on its own with HasFlag and not with else-if. A
                         // track that carries several kind flags is added to every matching list,
                         // so the same track can appear in more than one category.
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Song))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindSong))
                         {
                             _Options.Songs.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.MusicVideo))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMusicVideo))
                         {
                             _Options.MusicVideos.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Movie))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMovie))
                         {
                             _Options.Movies.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.HomeVideo))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindHomeVideo))
                         {
                             _Options.HomeVideos.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.TVShow))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindTVShow))
                         {
                             _Options.TVShows.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.iTunesU))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindiTunesU))
                         {
                             _Options.ITunesU.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Podcast))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindPodcast))
                         {
                             _Options.Podcasts.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Audiobook))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindAudioBook))
                         {
                             _Options.AudioBooks.Add(track);
                         }

@@ -677,7 +677,7 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                 }
 
                 // An Unknown kind shows a marquee bar instead of a value.
-                if ( operation.OperationProgressBarKind == Operation.ProgressBarKind.Unknown ) {
+                if ( operation.OperationProgressBarKind == LegacyOperation.ProgressBarKind.ProgressBarKindIndeterminate ) {
                     ProgressBarIsIndeterminate = true;
                 } else {
                     ProgressBarIsIndeterminate = false;
