@@ -36,6 +36,10 @@ public class Backup : CoreObject {
     return NORSANEXToolKitPINVOKE.Backup_uid(swigCPtr);
   }
 
+  public Device_SafePointer device() {
+    return new Device_SafePointer(NORSANEXToolKitPINVOKE.Backup_device(swigCPtr), true);
+  }
+
   public string displayName() {
     return NORSANEXToolKitPINVOKE.Backup_displayName(swigCPtr);
   }

@@ -758,6 +758,20 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
   /// <summary>
   /// Raised with the track whose artwork was loaded or refreshed.
   /// </summary>
+  public string DisplayArtist { get { return HasSwigHandle() ? (displayArtist() ?? "") : ""; } }
+  public bool IsCompilation { get { return HasSwigHandle() && isCompilation(); } }
+
+  /// <summary>
+  /// The artwork file, or null when the track has none.
+  /// </summary>
+  public string ArtworkDisplayPath { get { string path = HasSwigHandle() ? artworkPath() : null; return string.IsNullOrEmpty(path) ? null : path; } }
+
+  /// <summary>
+  /// A track can be copied off the device when it is stored on it, is no Apple Music track and
+  /// is not protected.
+  /// </summary>
+  public bool IsTransferable { get { return IsAvailableOffline && !IsAppleMusic && !IsProtected; } }
+
   public static event Action<MediaTrack> OnArtworkUpdated;
 
   public static void RaiseArtworkUpdated(MediaTrack track) {

@@ -226,6 +226,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_uid")]
   public static extern string Backup_uid(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_device")]
+  public static extern IntPtr Backup_device(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_displayName")]
   public static extern string Backup_displayName(HandleRef jarg1);
 
@@ -10417,6 +10420,18 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherVideo")]
   public static extern bool NewPhoto_isOtherVideo(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_cacheMediaPath")]
+  public static extern string NewPhoto_cacheMediaPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_percentageCompleted")]
+  public static extern double NewPhoto_percentageCompleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_infoData")]
+  public static extern IntPtr NewPhoto_infoData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_additionalAssetsVector")]
+  public static extern IntPtr NewPhoto_additionalAssetsVector(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_SWIGUpcast")]
   public static extern IntPtr NewPhotoManager_SWIGUpcast(IntPtr jarg1);
 
@@ -11764,6 +11779,27 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_title")]
   public static extern string PhotoSidebarItem_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_iconName")]
+  public static extern string PhotoSidebarItem_iconName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_acceptImport")]
+  public static extern bool PhotoSidebarItem_acceptImport(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_canBeDeleted")]
+  public static extern bool PhotoSidebarItem_canBeDeleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_isBurstSidebar")]
+  public static extern bool PhotoSidebarItem_isBurstSidebar(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_isCamerarollSidebar")]
+  public static extern bool PhotoSidebarItem_isCamerarollSidebar(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_matchPredicate")]
+  public static extern bool PhotoSidebarItem_matchPredicate(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_subItemsVector")]
+  public static extern IntPtr PhotoSidebarItem_subItemsVector(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Photo_ObjectVector")]
   public static extern void delete_Photo_ObjectVector(HandleRef jarg1);
 
@@ -12073,6 +12109,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_title")]
   public static extern string SafariBookmark_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_asBookmarkString")]
+  public static extern string SafariBookmark_asBookmarkString(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_url")]
   public static extern string SafariBookmark_url(HandleRef jarg1);
 
@@ -12279,6 +12318,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_title")]
   public static extern string SafariHistory_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_asString")]
+  public static extern string SafariHistory_asString(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_url")]
   public static extern string SafariHistory_url(HandleRef jarg1);
@@ -12795,6 +12837,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
   public static extern string SessionBase_uniqueName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_messages")]
+  public static extern IntPtr SessionBase_messages(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_countableItems")]
   public static extern ulong SessionBase_countableItems(HandleRef jarg1);
@@ -15591,6 +15636,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isVppDeviceBasedLicensingEnabled")]
   public static extern bool iOSApp_isVppDeviceBasedLicensingEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isAvailableOnSpringboard")]
+  public static extern bool iOSApp_isAvailableOnSpringboard(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isInstalledOnDevice__SWIG_0")]
   public static extern bool iOSApp_isInstalledOnDevice__SWIG_0(HandleRef jarg1);

@@ -180,6 +180,29 @@ public class NewPhoto : CoreObject {
 
   #endregion
 
+  public string cacheMediaPath() {
+    return NORSANEXToolKitPINVOKE.NewPhoto_cacheMediaPath(swigCPtr);
+  }
+
+  public double percentageCompleted() {
+    return NORSANEXToolKitPINVOKE.NewPhoto_percentageCompleted(swigCPtr);
+  }
+
+  public String_String_Pair_Vector infoData() {
+    return new String_String_Pair_Vector(NORSANEXToolKitPINVOKE.NewPhoto_infoData(swigCPtr), true);
+  }
+
+  public CoreObject_Vector additionalAssetsVector() {
+    return new CoreObject_Vector(NORSANEXToolKitPINVOKE.NewPhoto_additionalAssetsVector(swigCPtr), true);
+  }
+
+  public System.Collections.Generic.List<NewPhoto> additionalAssets() {
+    var assets = new System.Collections.Generic.List<NewPhoto>();
+    foreach (CoreObject o in additionalAssetsVector())
+      assets.Add(o.convertToType<NewPhoto>());
+    return assets;
+  }
+
 }
 
 }

@@ -46,6 +46,41 @@ public class PhotoSidebarItem : CoreObject {
 
   #endregion
 
+  public string iconName() {
+    return NORSANEXToolKitPINVOKE.PhotoSidebarItem_iconName(swigCPtr);
+  }
+
+  public bool acceptImport() {
+    return NORSANEXToolKitPINVOKE.PhotoSidebarItem_acceptImport(swigCPtr);
+  }
+
+  public bool canBeDeleted() {
+    return NORSANEXToolKitPINVOKE.PhotoSidebarItem_canBeDeleted(swigCPtr);
+  }
+
+  public bool isBurstSidebar() {
+    return NORSANEXToolKitPINVOKE.PhotoSidebarItem_isBurstSidebar(swigCPtr);
+  }
+
+  public bool isCamerarollSidebar() {
+    return NORSANEXToolKitPINVOKE.PhotoSidebarItem_isCamerarollSidebar(swigCPtr);
+  }
+
+  public bool matchPredicate(NewPhoto photo) {
+    return NORSANEXToolKitPINVOKE.PhotoSidebarItem_matchPredicate(swigCPtr, NewPhoto.getCPtr(photo));
+  }
+
+  public CoreObject_Vector subItemsVector() {
+    return new CoreObject_Vector(NORSANEXToolKitPINVOKE.PhotoSidebarItem_subItemsVector(swigCPtr), true);
+  }
+
+  public System.Collections.Generic.List<PhotoSidebarItem> subItems() {
+    var items = new System.Collections.Generic.List<PhotoSidebarItem>();
+    foreach (CoreObject o in subItemsVector())
+      items.Add(o.convertToType<PhotoSidebarItem>());
+    return items;
+  }
+
 }
 
 }

@@ -50,6 +50,10 @@ public class SafariBookmark : CoreObject {
     return NORSANEXToolKitPINVOKE.SafariBookmark_title(swigCPtr);
   }
 
+  public string asBookmarkString() {
+    return NORSANEXToolKitPINVOKE.SafariBookmark_asBookmarkString(swigCPtr);
+  }
+
   public string url() {
     return NORSANEXToolKitPINVOKE.SafariBookmark_url(swigCPtr);
   }

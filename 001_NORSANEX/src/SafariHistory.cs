@@ -36,6 +36,10 @@ public class SafariHistory : CoreObject {
     return NORSANEXToolKitPINVOKE.SafariHistory_title(swigCPtr);
   }
 
+  public string asString() {
+    return NORSANEXToolKitPINVOKE.SafariHistory_asString(swigCPtr);
+  }
+
   public string url() {
     return NORSANEXToolKitPINVOKE.SafariHistory_url(swigCPtr);
   }

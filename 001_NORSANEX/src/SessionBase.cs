@@ -39,6 +39,10 @@ public class SessionBase : CoreObject {
     return NORSANEXToolKitPINVOKE.SessionBase_uniqueName(swigCPtr);
   }
 
+  public MessageBase_ObjectVector messages() {
+    return new MessageBase_ObjectVector(NORSANEXToolKitPINVOKE.SessionBase_messages(swigCPtr), true);
+  }
+
   public ulong countableItems() {
     return NORSANEXToolKitPINVOKE.SessionBase_countableItems(swigCPtr);
   }

@@ -278,6 +278,10 @@ namespace NORSANEX {
         public bool isVppDeviceBasedLicensingEnabled() {
             return NORSANEXToolKitPINVOKE.iOSApp_isVppDeviceBasedLicensingEnabled(swigCPtr);
         }
+
+        public bool isAvailableOnSpringboard() {
+            return NORSANEXToolKitPINVOKE.iOSApp_isAvailableOnSpringboard(swigCPtr);
+        }
         
         public bool isInstalledOnDevice() {
             return NORSANEXToolKitPINVOKE.iOSApp_isInstalledOnDevice__SWIG_0(swigCPtr);

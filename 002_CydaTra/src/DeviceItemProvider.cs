@@ -200,9 +200,9 @@ namespace CydaTra
                 try
                 {
                     var list = DeviceCollection.Where(o => o.Device.udid() == udid).ToList();
-                    var bonjourMatch = list.FirstOrDefault(o => o.Device.kind() == NORSANEX.Device.Kind.typeBonjourWiFiDevice);
+                    var bonjourMatch = list.FirstOrDefault(o => o.Device.kind() == NORSANEX.Device.Kind.BonjourWiFiDevice);
                     if (bonjourMatch != null) { return bonjourMatch; }
-                    var usbMatch = list.FirstOrDefault(o => o.Device.kind() == NORSANEX.Device.Kind.typeUSBDevice);
+                    var usbMatch = list.FirstOrDefault(o => o.Device.kind() == NORSANEX.Device.Kind.USBDevice);
                     if (usbMatch != null) { return usbMatch; }
                     return list.FirstOrDefault();
                 }

@@ -193,7 +193,7 @@ namespace CydaTra.Helpers {
                     if (screenPath != null && screenPath.Length > 0 && File.Exists(screenPath)) {
                         try {
                             using (System.Drawing.Image screen = System.Drawing.Image.FromFile(screenPath)) {
-                                bool grayscale = device.kind() == Device.Kind.ActiveBackup && !live;
+                                bool grayscale = device.kind() == Device.Kind.Full && !live;
                                 System.Drawing.Image clearImage = _ClearImageForDevice(device);
                                 ImageSource src = _CombineImages((clearImage != null ? clearImage : image), screen, device.screenRect(), grayscale: grayscale, transparentModel: clearImage != null);
                                 if (clearImage != null) clearImage.Dispose();
@@ -221,11 +221,11 @@ namespace CydaTra.Helpers {
         }
 
         public static ImageSource AccessoryImageForDeviceKind(Device.Kind kind, Device.ReachabilityStatus reachabilityStatus) {
-            if (kind == Device.Kind.ActiveBackup) {
+            if (kind == Device.Kind.Full) {
                 return Image.ImageNamed("SidebarDeviceStatusBackupIcon", 0);
-            } else if (kind == Device.Kind.BlueprintDevice) {
+            } else if (kind == Device.Kind.Blueprint) {
                 return Image.ImageNamed("SidebarDeviceStatusBlueprintIcon", 0);
-            } else if (kind == Device.Kind.MobileBackup) {
+            } else if (kind == Device.Kind.Encrypted) {
                 return Image.ImageNamed("SidebarDeviceStatusBackupIcon", 0);
             } else if (reachabilityStatus == Device.ReachabilityStatus.Locked) {
                 return null;

@@ -412,7 +412,7 @@ namespace CydaTra.MainWindow
 		{
 			if(DeviceID==null)
 			 return;
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
 			{
 				device?.changeSelectedArchiveLabel();
 				return;
@@ -514,7 +514,7 @@ namespace CydaTra.MainWindow
 		{
 			if (DeviceID == null)
 				return;
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
 			{
 				device?.lockSelectedArchive();
 			}
@@ -527,7 +527,7 @@ namespace CydaTra.MainWindow
 		{
 			if (DeviceID == null)
 				return;
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
 			{
 				device?.unlockSelectedArchive();
 			}
@@ -721,7 +721,7 @@ namespace CydaTra.MainWindow
 				return;
 			// For an archive device, only the selected archive is deleted, and the method stops
 			// there.
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
 			{
 				device?.deleteSelectedArchive();
 				return;

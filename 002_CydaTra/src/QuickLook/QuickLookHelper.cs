@@ -189,7 +189,7 @@ namespace CydaTra.QuickLook
                 return;
 
             // Only local items are watched for edits.
-            if (item.FSType != StorageItem.FSType.Local)
+            if (item.FSType != StorageItem.FSType.FSTypeLocal)
                 monitorChanges = false;
 
             var storageManager = Datasets.Storage.StorageManager.StorageManagerForRootItem(item.Root);

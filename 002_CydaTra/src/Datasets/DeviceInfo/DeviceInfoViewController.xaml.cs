@@ -217,7 +217,7 @@ namespace CydaTra.Datasets.DeviceInfo
 		{
 			Wizards.Clear();
 
-            if (Device.kind() == Device.Kind.IOS)
+            if (Device.type() == Device.Type.iOS)
             {
                 // iOS device features
                 if ((Device.featureSet() & (uint)Device.FeatureSet.Backup) != 0)

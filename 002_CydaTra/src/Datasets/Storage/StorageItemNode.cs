@@ -241,9 +241,9 @@ namespace CydaTra.Datasets.Storage
 				// Protected, camera and photos folders keep the order given by the storage item.
 				// Other folders sort by a culture-sensitive comparison of LocalizedName, and a
 				// null name compares as equal.
-				if (StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.FS_PROTECTED &&
-					StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.FS_CAMERA &&
-					StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.FS_PHOTOS)
+				if (StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.SpecialFolderStorage &&
+					StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.SpecialFolderDCIM &&
+					StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.SpecialFolderPhotoDataSync)
 					childrenNodes.CustomSort = new SortDescriptor<StorageItemNode>("NodeSorter", (node1, node2, descriptor) => { return node1?.LocalizedName?.CompareTo(node2.LocalizedName) ?? 0; });
 				Subdirectories = childrenNodes;
 			}
@@ -265,27 +265,27 @@ namespace CydaTra.Datasets.Storage
 				{
 					// Special folders return early. If no icon matches, _IconNamed stays null, so
 					// the lookup and the log repeat on every read.
-					if (StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.NOT_SPECIAL)
+					if (StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.SpecialFolderNo)
 					{
-						if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_ROOT)
+						if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderRoot)
 							_IconNamed = "BrowserRootIcon";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_MEDIA)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderMedia)
 							_IconNamed = "BrowserMediaIcon";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_APPS)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderApps)
 							_IconNamed = "BrowserAppsIcon";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.APP_DOCUMENTS)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderFileApp)
 							_IconNamed = "com.apple.DocumentsApp";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_DOCUMENTS)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderFiles)
 							_IconNamed = "BrowserDocumentsIcon";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_CAMERA)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderDCIM)
 							_IconNamed = "com.apple.camera";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_PHOTOS)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderPhotoDataSync)
 							_IconNamed = "com.apple.mobileslideshow";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_PICTURES)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderPhotoStream)
 							_IconNamed = "BrowserPicturesIcon";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.FS_PROTECTED)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderStorage)
 							_IconNamed = "SidebarStorageIcon";
-						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.APP_ROOT)
+						else if (StorageItem.SpecialFolder == NORSANEX.StorageItem.SpecialFolder.SpecialFolderApp)
 							_IconNamed = StorageItem.IconPath;
 						if (_IconNamed == null)
 							NORSANEX.Debug.Log("Could not find the icon for the special folder type: " + StorageItem.SpecialFolder.ToString());
@@ -342,7 +342,7 @@ namespace CydaTra.Datasets.Storage
 				{
 					// An app container root (application partition, bundle ID, empty path) shows
 					// its size even though other directories show none.
-					if (StorageItem.FSPartition == NORSANEX.StorageItem.FSPartition.APPLICATION && StorageItem.AppBundleID.Length > 0 && StorageItem.Path.Length == 0)
+					if (StorageItem.FSPartition == NORSANEX.StorageItem.FSPartition.FSPartitionMobileApp && StorageItem.AppBundleID.Length > 0 && StorageItem.Path.Length == 0)
 						_DisplayedSize = NORSANEX.NORSANEXToolKit.bytesToHumanReadable(StorageItem.Size);
 					else if (IsDirectory)
 						_DisplayedSize = "";

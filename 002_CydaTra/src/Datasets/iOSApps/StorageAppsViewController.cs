@@ -331,7 +331,7 @@ namespace CydaTra.Datasets.iOSApps
             };
 
             // Manage Apps is offered only on iPhone and goes first in the toolbar.
-            if (Device.kind() == Device.Kind.iPhone)
+            if (Device.productType().Contains("iPhone"))
             {
                 buttons.Insert(0, new DatasetToolbarButton(L10N.Localize("ManageApps_UserAction"), UISymbols.DatasetApps_Stroke_Template, ApplicationCommands.Shared.ShowManageAppsWizard));
             }

@@ -515,7 +515,7 @@ namespace CydaTra.Wizards.ManageApps
                 {
                     var item = new iOSAppDisplayItem(app, true);
                     
-                    if (app.kind() == NORSANEX.iOSApp.Kind.APP_STORE_APP)
+                    if (app.kind() == NORSANEX.iOSApp.Kind.KindLibrary)
                     {
                         // Check whether it's downloading
                         var isNew = true;

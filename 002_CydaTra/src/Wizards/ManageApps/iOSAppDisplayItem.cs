@@ -60,9 +60,9 @@ namespace CydaTra.Wizards.ManageApps {
 			this.Version = app.bundleShortVersionString();
 			// Apps use their total disk usage; other kinds use the stored size once downloaded,
 			// else the download size.
-			if ( iOSApp.kind() == iOSApp.Kind.App ) {
+			if ( iOSApp.kind() == iOSApp.Kind.KindDevice ) {
 				this.DisplaySize = app.totalDiskUsage();
-				if ( Subtitle.Length == 0 && iOSApp.type() == iOSApp.Type.HardwareAccessory ) {
+				if ( Subtitle.Length == 0 && iOSApp.type() == iOSApp.Type.TypeSystem ) {
 					// Fallback in case we don't send vendorId...
 					this.Subtitle = "Apple Inc.";
 				}
@@ -127,7 +127,7 @@ namespace CydaTra.Wizards.ManageApps {
 			this.VersionLabelBrush = new SolidColorBrush(System.Windows.Media.Colors.DodgerBlue);
 			// Apps always show their version; other kinds show it only once downloaded or
 			// downloading, else a "download available" label.
-			if ( this.iOSApp?.kind() == iOSApp.Kind.App ) {
+			if ( this.iOSApp?.kind() == iOSApp.Kind.KindDevice ) {
 				this.VersionLabel = this.Version;
 			}
 			else if ( this.IsDownloaded || this.IsDownloading ) {
@@ -139,7 +139,7 @@ namespace CydaTra.Wizards.ManageApps {
 		}
 		
 		protected void UpdateInstalledIcon () {
-			if ( this.iOSApp?.kind() == iOSApp.Kind.App ) {
+			if ( this.iOSApp?.kind() == iOSApp.Kind.KindDevice ) {
 				return;
 			}
 			// Green only when this version is both in the library and installed on the device.
@@ -148,7 +148,7 @@ namespace CydaTra.Wizards.ManageApps {
 		}
 		
 		protected void UpdateActionIcon () {
-			if ( this.iOSApp?.kind() == iOSApp.Kind.App ) {
+			if ( this.iOSApp?.kind() == iOSApp.Kind.KindDevice ) {
 				return;
 			}
 			this.ActionIcon = this.IsDownloaded ? "DeleteTemplate" : "CloudDownloadTemplate";
