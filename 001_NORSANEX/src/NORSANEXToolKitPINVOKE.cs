@@ -226,6 +226,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_uid")]
   public static extern string Backup_uid(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_device")]
+  public static extern IntPtr Backup_device(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_displayName")]
   public static extern string Backup_displayName(HandleRef jarg1);
 
@@ -495,6 +498,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_changeDefaultBackupLocationASync")]
   public static extern void BackupManager_changeDefaultBackupLocationASync(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_changeDefaultBackupLocationSync")]
+  public static extern void BackupManager_changeDefaultBackupLocationSync(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_getBackupLocationVolumeName")]
   public static extern string BackupManager_getBackupLocationVolumeName(HandleRef jarg1, string jarg2);
@@ -3223,6 +3229,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsCSV__SWIG_0")]
   public static extern IntPtr ContactManager_copyToComputerAsCSV__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsXLS")]
+  public static extern IntPtr ContactManager_copyToComputerAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsCSV__SWIG_1")]
   public static extern IntPtr ContactManager_copyToComputerAsCSV__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
@@ -3963,6 +3972,21 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_showHintForDataRefresh__SWIG_1")]
   public static extern void DatasetMobileManager_showHintForDataRefresh__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldReloadData")]
+  public static extern bool DatasetMobileManager_shouldReloadData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldPerformFullBackup")]
+  public static extern void DatasetMobileManager_shouldPerformFullBackup(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayPartialBackupScreen")]
+  public static extern bool DatasetMobileManager_shouldDisplayPartialBackupScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayBackupRefreshScreen")]
+  public static extern bool DatasetMobileManager_shouldDisplayBackupRefreshScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh")]
+  public static extern bool DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileOperation_SWIGUpcast")]
   public static extern IntPtr DatasetMobileOperation_SWIGUpcast(IntPtr jarg1);
@@ -4780,6 +4804,18 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_buttons")]
   public static extern IntPtr DialogBoxData_buttons(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_preferNotifications__SWIG_0")]
+  public static extern bool DialogBoxData_preferNotifications__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_preferNotifications__SWIG_1")]
+  public static extern void DialogBoxData_preferNotifications__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_canBeAutomaticallyDismissed")]
+  public static extern bool DialogBoxData_canBeAutomaticallyDismissed(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_wait")]
+  public static extern void DialogBoxData_wait(HandleRef jarg1, bool jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Message_SWIGUpcast")]
   public static extern IntPtr Message_SWIGUpcast(IntPtr jarg1);
 
@@ -4945,6 +4981,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_accessibilityLabel")]
   public static extern string INoteDocument_accessibilityLabel(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_hasAttachments")]
+  public static extern bool INoteDocument_hasAttachments(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error")]
   public static extern void delete_Error(HandleRef jarg1);
 
@@ -5043,6 +5082,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Error_GenericObject_copy")]
   public static extern IntPtr Error_GenericObject_copy(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error_OptionalOutParameter")]
+  public static extern void delete_Error_OptionalOutParameter(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Error_OptionalOutParameter")]
+  public static extern IntPtr new_Error_OptionalOutParameter();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error_PIMPL")]
   public static extern void delete_Error_PIMPL(HandleRef jarg1);
@@ -6988,6 +7033,12 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_resume")]
   public static extern void LegacyOperation_resume(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_runASync")]
+  public static extern void LegacyOperation_runASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_endedWithoutProperStart")]
+  public static extern bool LegacyOperation_endedWithoutProperStart(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_listenOperation__SWIG_0")]
   public static extern bool LegacyOperation_listenOperation__SWIG_0(HandleRef jarg1, HandleRef jarg2, ulong jarg3, bool jarg4, bool jarg5, bool jarg6, HandleRef jarg7);
 
@@ -8640,6 +8691,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaPlaylist")]
   public static extern void delete_MediaPlaylist(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaPlaylist_isAlreadyIniTunes")]
+  public static extern bool MediaPlaylist_isAlreadyIniTunes(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaPlaylist_Vector")]
   public static extern void delete_MediaPlaylist_Vector(HandleRef jarg1);
@@ -10360,6 +10414,18 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherVideo")]
   public static extern bool NewPhoto_isOtherVideo(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_cacheMediaPath")]
+  public static extern string NewPhoto_cacheMediaPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_percentageCompleted")]
+  public static extern double NewPhoto_percentageCompleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_infoData")]
+  public static extern IntPtr NewPhoto_infoData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_additionalAssetsVector")]
+  public static extern IntPtr NewPhoto_additionalAssetsVector(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_SWIGUpcast")]
   public static extern IntPtr NewPhotoManager_SWIGUpcast(IntPtr jarg1);
 
@@ -10494,6 +10560,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_setDatasetRemainingItems")]
   public static extern void NoteManager_setDatasetRemainingItems(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_exportAttachments")]
+  public static extern IntPtr NoteManager_exportAttachments(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Notification")]
   public static extern void delete_Notification(HandleRef jarg1);
@@ -11704,6 +11773,27 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_title")]
   public static extern string PhotoSidebarItem_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_iconName")]
+  public static extern string PhotoSidebarItem_iconName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_acceptImport")]
+  public static extern bool PhotoSidebarItem_acceptImport(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_canBeDeleted")]
+  public static extern bool PhotoSidebarItem_canBeDeleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_isBurstSidebar")]
+  public static extern bool PhotoSidebarItem_isBurstSidebar(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_isCamerarollSidebar")]
+  public static extern bool PhotoSidebarItem_isCamerarollSidebar(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_matchPredicate")]
+  public static extern bool PhotoSidebarItem_matchPredicate(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_subItemsVector")]
+  public static extern IntPtr PhotoSidebarItem_subItemsVector(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Photo_ObjectVector")]
   public static extern void delete_Photo_ObjectVector(HandleRef jarg1);
 
@@ -12013,6 +12103,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_title")]
   public static extern string SafariBookmark_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_asBookmarkString")]
+  public static extern string SafariBookmark_asBookmarkString(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_url")]
   public static extern string SafariBookmark_url(HandleRef jarg1);
 
@@ -12220,6 +12313,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_title")]
   public static extern string SafariHistory_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_asString")]
+  public static extern string SafariHistory_asString(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_url")]
   public static extern string SafariHistory_url(HandleRef jarg1);
 
@@ -12249,6 +12345,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_exportAsHTML")]
   public static extern IntPtr SafariHistoryManager_exportAsHTML(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_exportAsXLS")]
+  public static extern IntPtr SafariHistoryManager_exportAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_ObjectVector_SWIGUpcast")]
   public static extern IntPtr SafariHistory_ObjectVector_SWIGUpcast(IntPtr jarg1);
@@ -12732,6 +12831,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
   public static extern string SessionBase_uniqueName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_messages")]
+  public static extern IntPtr SessionBase_messages(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_countableItems")]
   public static extern ulong SessionBase_countableItems(HandleRef jarg1);
@@ -15529,6 +15631,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isVppDeviceBasedLicensingEnabled")]
   public static extern bool iOSApp_isVppDeviceBasedLicensingEnabled(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isAvailableOnSpringboard")]
+  public static extern bool iOSApp_isAvailableOnSpringboard(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isInstalledOnDevice__SWIG_0")]
   public static extern bool iOSApp_isInstalledOnDevice__SWIG_0(HandleRef jarg1);
 
@@ -15948,6 +16053,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_ErrorCodeDownloadFailed_get")]
   public static extern int iOSAppDownloadManager_ErrorCodeDownloadFailed_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_getAppsFromPurchaseHistory")]
+  public static extern bool iOSAppDownloadManager_getAppsFromPurchaseHistory(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_message")]
+  public static extern string iOSAppDownloadManager_message(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppManager_SWIGUpcast")]
   public static extern IntPtr iOSAppManager_SWIGUpcast(IntPtr jarg1);

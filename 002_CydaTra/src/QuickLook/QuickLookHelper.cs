@@ -88,7 +88,7 @@ namespace CydaTra.QuickLook
             if (operation == null)
                 return;
 
-            if (name == LegacyOperation.NotificationOperationEnded && operation.OperationType == LegacyOperation.Type.Open)
+            if (name == LegacyOperation.NotificationOperationEnded && operation.OperationType == LegacyOperation.Type.TypeOpen)
             {
                 // A quick-look file is opened once and never watched.
                 if (operation == _QuickLookOperation)
@@ -189,7 +189,7 @@ namespace CydaTra.QuickLook
                 return;
 
             // Only local items are watched for edits.
-            if (item.FSType != StorageItem.FSType.Local)
+            if (item.FSType != StorageItem.FSType.FSTypeLocal)
                 monitorChanges = false;
 
             var storageManager = Datasets.Storage.StorageManager.StorageManagerForRootItem(item.Root);
