@@ -163,6 +163,24 @@ namespace CydaTra.Datasets.Medias
 		}
 
 
+		/// <summary>
+		/// The track table goes into the TracksListViewContainer of the subclass' view on the first
+		/// load, with the saved column layout; the lists that may be sorted get their default order.
+		/// </summary>
+		void OnLoad(object sender, RoutedEventArgs e)
+		{
+			Loaded -= OnLoad;
+
+			if (AllowSorting)
+			{
+				AddSortDescriptions();
+			}
+
+			TracksListViewController = new MediaListViewController(this);
+			(FindName("TracksListViewContainer") as System.Windows.Controls.Panel)?.Children.Add(TracksListViewController);
+			LoadTracksListViewColumnsSettings();
+		}
+
 		// TableView columns settings
 
 		private void SaveTracksListViewColumnsSettings()

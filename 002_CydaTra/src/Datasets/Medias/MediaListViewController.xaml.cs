@@ -68,6 +68,7 @@ namespace CydaTra.Datasets.Medias
         {
             InitializeComponent();
             Owner = owner;
+            AddColumns();
             Loaded += OnLoad;
             Properties.Settings.Default.PropertyChanged += SettingsChanged;
         }
@@ -77,6 +78,119 @@ namespace CydaTra.Datasets.Medias
             Dispose(false);
         }
         #endregion
+
+        /// <summary>
+        /// One column a definition of the owner's column settings, after the player status column,
+        /// in their display order; each width follows its definition.
+        /// </summary>
+        void AddColumns()
+        {
+            var tracksGridView = TracksListView.View as GridView;
+            var set = Owner?.ColumnsSettings;
+            if (tracksGridView == null || set == null) return;
+
+            // The player status column is the one the view declares.
+            var playerStatusColumn = tracksGridView.Columns[0];
+            var definitions = set.Cast<KeyValuePair<string, MediaColumnDefinition>>().OrderBy(o => o.Value.DisplayIndex).ToList();
+            foreach (var pair in definitions)
+            {
+                GridViewColumn column;
+                if (pair.Key == (string)PlayerStatusColumnHeader.Tag)
+                {
+                    column = playerStatusColumn;
+                }
+                else
+                {
+                    var header = new GridViewColumnHeader { Tag = pair.Key, Content = pair.Value.Localized };
+                    header.SizeChanged += GridViewColumnHeader_SizeChanged;
+                    column = new GridViewColumn { Header = header, DisplayMemberBinding = TrackBinding(pair.Key) };
+                    tracksGridView.Columns.Add(column);
+                }
+                System.Windows.Data.BindingOperations.SetBinding(column, GridViewColumn.WidthProperty,
+                    new System.Windows.Data.Binding(nameof(MediaColumnDefinition.Width)) { Source = pair.Value, Mode = System.Windows.Data.BindingMode.TwoWay });
+            }
+        }
+
+        /// <summary>
+        /// The track property a column shows; the status columns show a mark when set.
+        /// </summary>
+        static System.Windows.Data.Binding TrackBinding(string columnName)
+        {
+            switch (columnName)
+            {
+                case "Time": return new System.Windows.Data.Binding("DurationText");
+                case "Format": return new System.Windows.Data.Binding("FileType");
+                case "DateAdded": return new System.Windows.Data.Binding("TimeAdded");
+                case "Comments": return new System.Windows.Data.Binding("Comment");
+                case "BPM": return new System.Windows.Data.Binding("Bpm");
+                case "IsAlreadyIniTunes":
+                case "IsProtected":
+                case "IsAvailableOffline":
+                    return new System.Windows.Data.Binding(columnName) { Converter = new FlagMark() };
+                case "PurchasedOrAppleMusic": return new System.Windows.Data.Binding("IsPurchase") { Converter = new FlagMark() };
+                default: return new System.Windows.Data.Binding(columnName);
+            }
+        }
+
+        class FlagMark : System.Windows.Data.IValueConverter
+        {
+            public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => value is true ? "\u25CF" : "";
+            public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => throw new NotSupportedException();
+        }
+
+        /// <summary>
+        /// Once in the window: the hook that follows its resizing, the column and scroll listeners
+        /// and the drag out of the table.
+        /// </summary>
+        void OnLoad(object sender, RoutedEventArgs e)
+        {
+            Loaded -= OnLoad;
+
+            HwndSource = PresentationSource.FromVisual(this) as System.Windows.Interop.HwndSource;
+            Hook = WindowProc;
+            HwndSource?.AddHook(Hook);
+
+            if (TracksListView.View is GridView tracksGridView)
+            {
+                tracksGridView.Columns.CollectionChanged += TracksGridViewColumns_CollectionChanged;
+            }
+
+            TracksScrollViewer = TracksListView.GetFirstChildOfType<ScrollViewer>();
+            TracksScrollViewer?.ApplyTemplate();
+            if (TracksScrollViewer?.Template?.FindName("PART_VerticalScrollBar", TracksScrollViewer) is System.Windows.Controls.Primitives.ScrollBar verticalScrollBar)
+            {
+                verticalScrollBar.ValueChanged += VerticalScrollBar_ValueChanged;
+            }
+
+            TracksListView.StartDragAction = DragOutActionHandler(TracksListView);
+            PurchasedOrAppleMusicToolTip = Localize(Owner?.Labels["purchasedOrAppleMusic"] ?? "");
+            ShowAlbumLabel = Localize(Owner?.Labels["showAlbum"] ?? "");
+            AsyncUpdateTrackViewVisibleItems();
+        }
+
+        /// <summary>
+        /// While the artworks are being extracted, the rows in view read theirs again so the ones
+        /// already extracted show.
+        /// </summary>
+        void UpdateTrackViewVisibleItems()
+        {
+            var scrollViewer = TracksScrollViewer;
+            var manager = Owner?.MediaManager;
+            if (scrollViewer == null || manager == null) return;
+
+            var viewport = new Rect(0, 0, scrollViewer.ViewportWidth, scrollViewer.ActualHeight);
+            foreach (var item in TracksListView.Items)
+            {
+                if (!(item is NORSANEX.MediaTrack track)) continue;
+                if (!(TracksListView.ItemContainerGenerator.ContainerFromItem(item) is ListViewItem row) || !row.IsVisible) continue;
+
+                var bounds = row.TransformToAncestor(scrollViewer).TransformBounds(new Rect(row.RenderSize));
+                if (bounds.IntersectsWith(viewport))
+                {
+                    manager.RefreshArtwork(track.Uid);
+                }
+            }
+        }
 
         #region Disposable
         void IDisposable.Dispose()
@@ -224,7 +338,7 @@ namespace CydaTra.Datasets.Medias
             var playTrackMenuItems = menu.Items.CompactMap<MenuItem>();
             foreach (var item in playTrackMenuItems)
             {
-                if (item.Command == Shared.ContextMenuMediaPlay)
+                if (item.Command == Shared.Dispatcher[Shared.ContextMenuMediaPlay.Name])
                 {
                     // The current track in the playing view offers Pause or Resume depending on
                     // player state; any other track offers Play.

@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System;
 using System.Linq;
+using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;
+using CydaTra.Datasets.Medias.MediaExport;
 using NORSANEX;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using Helper = NORSANEX.Helpers.Helper;
 using L10N = NORSANEX.Helpers.L10N;
 
@@ -256,6 +259,193 @@ namespace CydaTra.Datasets.Medias
 
             SetUpdateNotificationName(NORSANEX.MediaManager.NotificationMediaUpdate);
         }
+
+        #region Media screens
+
+        /// <summary>
+        /// The manager shared by the media screens of one device; the dispatcher is the one of
+        /// the screen that created it.
+        /// </summary>
+        public MediaManager(NORSANEX.MediaManager mediaManager, Dispatcher dispatcher) : this(mediaManager)
+        {
+            Dispatcher = dispatcher;
+        }
+
+        public Dispatcher Dispatcher { get; }
+
+        public Device Device => _NORSANEXMediaManager.device()?.unsafePointer();
+
+        public Operation CreatePlaylist() => CreatePlaylistASync();
+
+        public Operation RenamePlaylist(MediaPlaylist playlist, string name) => RenamePlaylistASync(playlist, name);
+
+        public Operation DeletePlaylists(List<MediaPlaylist> playlists, bool confirmDelete) => DeletePlaylistASync(playlists, confirmDelete);
+
+        public Operation DeleteTracks(List<MediaTrack> tracks) => DeleteTracksFromDeviceASync(tracks);
+
+        public Operation RemoveFromPlaylist(MediaPlaylist playlist, List<MediaTrack> tracks) => RemoveTracksFromPlaylistASync(tracks, playlist);
+
+        /// <summary>
+        /// Tracks already on the device join the playlist without being copied again.
+        /// </summary>
+        public Operation AddTracksToPlaylist(MediaPlaylist playlist, List<MediaTrack> tracks) => AddTracksToPlaylistASync(tracks, playlist, false);
+
+        /// <summary>
+        /// Files of the computer are copied to the device and added to the playlist; the native
+        /// call appends them, whatever the drop position.
+        /// </summary>
+        public Operation AddTracksToPlaylist(MediaPlaylist playlist, List<string> paths, bool copyToDevice = true, int dropIndex = -1)
+        {
+            return AddTracksToPlaylistASync(MediaTracksFromFiles(paths), playlist, copyToDevice);
+        }
+
+        /// <summary>
+        /// Files copied from a podcasts screen go to the device's podcasts.
+        /// </summary>
+        public Operation CopyPathsToDevice(List<string> paths, bool databaseIndex = false)
+        {
+            if (!databaseIndex)
+            {
+                return CopyPathsToDeviceASync(paths);
+            }
+
+            List<MediaTrack> tracks = MediaTracksFromFiles(paths);
+            foreach (MediaTrack track in tracks)
+            {
+                track.kind(MediaTrack.Kind.KindPodcast);
+            }
+            return CopyTracksToDeviceASync(tracks);
+        }
+
+        public LegacyOperation Open(List<MediaTrack> tracks)
+        {
+            if (tracks == null || tracks.Count == 0)
+            {
+                return null;
+            }
+
+            Int64_Vector uids = new Int64_Vector();
+            foreach (MediaTrack track in tracks) uids.Add(track.Uid);
+
+            return _NORSANEXMediaManager.open(uids).unsafePointer();
+        }
+
+        public void CopyToComputer(IEnumerable<MediaTrack> tracks, string path, bool createFolderArtist, bool createFolderAlbum)
+        {
+            CopyItemsASyncToPath(tracks.ToList(), path, createFolderArtist, createFolderAlbum)?.runASync();
+        }
+
+        /// <summary>
+        /// The copy to iTunes of the media screens; the tracks go through iTunes' own import, so
+        /// the media type only says which library the options were read for.
+        /// </summary>
+        public MediaOperationCopyToComputer LegacyCopyToiTunes(List<MediaTrack> tracks, bool createPlaylists, MediaLibraryHelper.MediaType mediaType)
+        {
+            return CopyItemsASyncToiTunes(tracks, createPlaylists);
+        }
+
+        public void CheckIfTracksAndPlaylistsAlreadyExistIniTunes()
+        {
+            checkIfTracksAlreadyExistIniTunes();
+            lock (_lock)
+            {
+                foreach (MediaPlaylist playlist in Playlists)
+                {
+                    playlist.IsAlreadyIniTunes = _iTunesPlaylistNames.Contains(playlist.Name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Notes a playlist that now stands in iTunes under this name.
+        /// </summary>
+        public void AddPlaylist(string name)
+        {
+            lock (_lock)
+            {
+                _iTunesPlaylistNames.Add(name);
+                foreach (MediaPlaylist playlist in Playlists.Where(o => o.Name == name))
+                {
+                    playlist.IsAlreadyIniTunes = true;
+                }
+            }
+        }
+
+        private readonly HashSet<string> _iTunesPlaylistNames = new HashSet<string>();
+
+        /// <summary>
+        /// The track order of the playlist becomes the given one: the tracks left out are removed,
+        /// the others added.
+        /// </summary>
+        public Operation UpdatePlaylist(MediaPlaylist playlist, List<MediaTrack> tracks)
+        {
+            return _NORSANEXMediaManager.updatePlaylist(playlist, _TracksVector(tracks)).unsafePointer();
+        }
+
+        /// <summary>
+        /// Starts loading the tracks to play into the cache; each one ends with a
+        /// MediaGetTrackReady or MediaGetTrackFailed notification.
+        /// </summary>
+        public void GetTracks(List<MediaTrack> tracks)
+        {
+            foreach (MediaTrack track in tracks.Where(o => o.CachePath == ""))
+            {
+                _NORSANEXMediaManager.loadToPlay(track.Uid).unsafePointer()?.runASync();
+            }
+        }
+
+        /// <summary>
+        /// The track, once the player cache holds it, with the path of its cached file.
+        /// </summary>
+        public MediaTrack UpdateCachePath(long trackUid)
+        {
+            MediaTrack track;
+            lock (_lock)
+            {
+                track = Tracks.FirstOrDefault(o => o.Uid == trackUid);
+            }
+            if (track == null)
+            {
+                return null;
+            }
+
+            foreach (MediaTrack cachedTrack in _NORSANEXMediaManager.playerTracksInCache)
+            {
+                if (cachedTrack.Uid == trackUid)
+                {
+                    track.CachePath = cachedTrack.Path;
+                    break;
+                }
+            }
+            return track;
+        }
+
+        public bool IsProcessingArtworks => _NORSANEXMediaManager.isProcessingArtworks();
+
+        public void ExtractArtworksAsync()
+        {
+            _NORSANEXMediaManager.extractArtworksAsync();
+        }
+
+        public void RefreshArtwork(long trackUid)
+        {
+            MediaTrack track;
+            lock (_lock)
+            {
+                track = Tracks.FirstOrDefault(o => o.Uid == trackUid);
+            }
+            track?.RefreshArtwork();
+        }
+
+        private static MediaTrack_ObjectVector _TracksVector(List<MediaTrack> tracks)
+        {
+            MediaTrack_ObjectVector vector = new MediaTrack_ObjectVector();
+            foreach (MediaTrack track in tracks)
+                vector.addObject(track);
+            return vector;
+        }
+
+        #endregion
 
         public string iTunesMediaFolder()
         {

@@ -168,7 +168,7 @@ namespace CydaTra.Datasets.Medias
             // Init unhooks itself so the manager delegate is added only once, even if Initialized
             // fires again.
             Initialized -= Init;
-            (this.Manager as MediaManager)?.AddDelegate(this);
+            (this.Manager as MediaManager)?.addDelegate(this);
         }
 
         void MediaViewController_Loaded(object sender, RoutedEventArgs e)

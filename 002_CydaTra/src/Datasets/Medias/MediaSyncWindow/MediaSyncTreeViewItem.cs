@@ -1,4 +1,3 @@
-using IMazing.HelpClasses;
 using System;
 using System.Collections.Generic;
 using System.Linq;
