@@ -32,8 +32,16 @@ public class Backup : CoreObject {
     }
   }
 
+  public string uid() {
+    return NORSANEXToolKitPINVOKE.Backup_uid(swigCPtr);
+  }
+
   public string displayName() {
     return NORSANEXToolKitPINVOKE.Backup_displayName(swigCPtr);
+  }
+
+  public void refreshInfo() {
+    NORSANEXToolKitPINVOKE.Backup_refreshInfo(swigCPtr);
   }
 
   public string deviceName() {
@@ -86,6 +94,10 @@ public class Backup : CoreObject {
 
   public bool shouldExists() {
     return NORSANEXToolKitPINVOKE.Backup_shouldExists(swigCPtr);
+  }
+
+  public bool exists() {
+    return NORSANEXToolKitPINVOKE.Backup_exists(swigCPtr);
   }
 
   public int cydaTraBackupVersion() {

@@ -42,7 +42,6 @@ public class MessageBase : CoreObject {
     ImageWithCaption,
     Video,
     VideoWithCaption,
-    Audio,
     Sticker,
     AnimatedImage,
     Url,
@@ -160,6 +159,13 @@ public class MessageBase : CoreObject {
   }
 
   #endregion
+
+  public SessionBase session() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.MessageBase_session(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new SessionBase(cPtr, false);
+  }
+
+  public SessionBase Session { get { return HasSwigHandle() ? session() : null; } }
 
 }
 
