@@ -1,5 +1,5 @@
 using NORSANEX;
-using IMazing.ApplicationCommands;
+using static CydaTra.ApplicationCommands;
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;

@@ -3,7 +3,6 @@ using CydaTra;
 using CydaTra.Datasets;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.Helpers;
-using IMazing.Models;
 using System;
 using System.Collections.Specialized;
 using System.IO;

@@ -1,5 +1,4 @@
 using NORSANEX;
-using NORSANEXObjc;
 using Functional;
 using CydaTra;
 using CydaTra.Datasets;

@@ -1,7 +1,5 @@
 using CydaTra;
 using CydaTra.Datasets.BaseClasses;
-using IMazing.Features.MediaSync;
-using IMazing.SQLiteDatabases;
 using System.Windows;
 using System.Windows.Controls;
 

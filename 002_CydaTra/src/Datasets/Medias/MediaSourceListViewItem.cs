@@ -6,7 +6,6 @@ using System.Windows.Data;
 using CydaTra;
 using NORSANEX;
 using NORSANEX.Data.Generic;
-using NORSANEX.ViewModels.Tools;
 
 namespace CydaTra.Datasets.Medias
 {

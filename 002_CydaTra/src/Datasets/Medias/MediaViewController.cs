@@ -9,7 +9,6 @@ namespace CydaTra.Datasets.Medias
     using CydaTra.Datasets.Medias;
     using CydaTra.Datasets.Medias.MediaExport;
     using CydaTra.Helpers;
-    using CydaTra.Metadata;
     using CydaTra.QuickLook;
     using CydaTra.UICustom.DialogBox;
     using L10N = L10N;

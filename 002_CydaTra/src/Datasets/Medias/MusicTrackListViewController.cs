@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NORSANEX;
-using CydaTra.Utilities;
 
 namespace CydaTra.Datasets.Medias
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using NORSANEX;
-using CydaTra.Utilities;
 using ViewKit;
 
 namespace CydaTra.Datasets.Medias

@@ -17,7 +17,6 @@ using Helpers = NORSANEX.Helpers;
 using Controls = NORSANEX.CSharp.Windows.Controls;
 using Threading = NORSANEX.Threading;
 
-using IMazing.Common;
 using CydaTra.Helpers;
 
 namespace CydaTra.Datasets.Storage;

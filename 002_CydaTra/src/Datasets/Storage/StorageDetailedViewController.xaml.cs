@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 using NORSANEX.CSharp.Windows.Controls;
@@ -57,4 +59,6 @@ public partial class StorageDetailedViewController : StorageContentViewControlle
 
 		Loaded -= _StorageDetailedViewController_Loaded;
 	}
+
+	public override List<StorageItemNode> GetSelectedNodes() => _DetailedListView.SelectedItems.OfType<StorageItemNode>().ToList();
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Data;
 
 using NORSANEX;
@@ -57,4 +59,6 @@ public partial class StorageIconsViewController : StorageContentViewController
 		if (StorageContentChildren is not null)
 			StorageContentChildren.CustomSort = _ListBoxSorter;
 	}
+
+	public override List<StorageItemNode> GetSelectedNodes() => _ListBox.SelectedItems.OfType<StorageItemNode>().ToList();
 }

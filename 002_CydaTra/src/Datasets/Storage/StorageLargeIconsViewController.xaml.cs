@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 using NORSANEX;
 using StorageItem = NORSANEX.StorageItem;
@@ -49,4 +51,6 @@ public partial class StorageLargeIconsViewController : StorageContentViewControl
 		if (StorageContentChildren is not null)
 			StorageContentChildren.CustomSort = _ListBoxSorter;
 	}
+
+	public override List<StorageItemNode> GetSelectedNodes() => _ListBox.SelectedItems.OfType<StorageItemNode>().ToList();
 }

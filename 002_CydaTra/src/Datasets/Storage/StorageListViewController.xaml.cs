@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 
 using NORSANEX.CSharp.Windows.Controls;
@@ -52,4 +54,6 @@ public partial class StorageListViewController : StorageContentViewController
 
 		Initialized -= _StorageListViewController_Initialized;
 	}
+
+	public override List<StorageItemNode> GetSelectedNodes() => _ListView.SelectedItems.OfType<StorageItemNode>().ToList();
 }

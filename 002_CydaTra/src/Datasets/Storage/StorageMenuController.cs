@@ -4,7 +4,7 @@ using System.Windows.Controls;
 
 using NORSANEX;
 
-using IMazing.ApplicationCommands;
+using static CydaTra.ApplicationCommands;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.Properties;
 using static CydaTra.L10N;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NORSANEX;
 using Debug = NORSANEX.Debug;
 
-using IMazing.Common;
 
 namespace CydaTra.Datasets.Storage;
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 using NORSANEX;
 using StorageItem = NORSANEX.StorageItem;
@@ -47,4 +49,6 @@ public partial class StorageTilesViewController : StorageContentViewController
 		// through this override.
 		ContentListBox = _ListBox;
 	}
+
+	public override List<StorageItemNode> GetSelectedNodes() => _ListBox.SelectedItems.OfType<StorageItemNode>().ToList();
 }

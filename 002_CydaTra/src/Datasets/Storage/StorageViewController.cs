@@ -10,7 +10,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;
-using ApplicationCommands = IMazing.ApplicationCommands;
+using ApplicationCommands = CydaTra.ApplicationCommands;
 using DataFormats = System.Windows.DataFormats;
 using Dragging = CydaTra.Datasets.BaseClasses.Dragging;
 

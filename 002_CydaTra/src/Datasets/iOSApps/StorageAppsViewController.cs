@@ -7,7 +7,7 @@ using CydaTra.Wizards.ManageApps;
 using NORSANEX.Notifications;
 using System.Windows;
 using System.Windows.Controls;
-using IMazing.Documents;
+using CydaTra.Documents;
 using ViewKit;
 
 namespace CydaTra.Datasets.iOSApps
@@ -127,7 +127,7 @@ namespace CydaTra.Datasets.iOSApps
                     // installs have no node to drop from history.
                     _PendingAppsOperationAppNodes.Add(null);
                 }
-            }, "", "|*.ipa;*.zip;*" + IMazingAppDocument.FileExtension + "|IPA|*.ipa|Zip|*.zip|iMazing App|*" + IMazingAppDocument.FileExtension);
+            }, "", "|*.ipa;*.zip;*" + AppDocument.FileExtension + "|IPA|*.ipa|Zip|*.zip|iMazing App|*" + AppDocument.FileExtension);
         }
 
         public void UninstallApp(System.Windows.Input.ExecutedRoutedEventArgs e)

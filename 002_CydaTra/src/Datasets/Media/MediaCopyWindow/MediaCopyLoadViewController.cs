@@ -1,4 +1,3 @@
-using CydaTra.UICustom.MessageBox;
 using System.Windows;
 using System.Windows.Controls;
 

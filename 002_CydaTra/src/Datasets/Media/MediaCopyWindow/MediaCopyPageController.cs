@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using NORSANEX;
-using IMazing.Devices;
 using CydaTra.Datasets.Medias;
 using System.Threading;
 using System.ComponentModel;
