@@ -9,7 +9,6 @@ namespace CydaTra.Datasets.Medias
     using CydaTra.Datasets.Medias;
     using CydaTra.Datasets.Medias.MediaExport;
     using CydaTra.Helpers;
-    using CydaTra.Metadata;
     using CydaTra.QuickLook;
     using CydaTra.UICustom.DialogBox;
     using L10N = L10N;
@@ -168,7 +167,7 @@ namespace CydaTra.Datasets.Medias
             // Init unhooks itself so the manager delegate is added only once, even if Initialized
             // fires again.
             Initialized -= Init;
-            (this.Manager as MediaManager)?.AddDelegate(this);
+            (this.Manager as MediaManager)?.addDelegate(this);
         }
 
         void MediaViewController_Loaded(object sender, RoutedEventArgs e)
