@@ -103,24 +103,24 @@ public class Device : CoreObject {
     PhotosBit = 1 << 0,
     CameraRollBit = 1 << 1,
     MusicBit = 1 << 2,
-    MoviesBit = 1 << 3,
-    PodcastsBit = 1 << 4,
-    RingtonesBit = 1 << 5,
-    BooksBit = 1 << 6,
+    PodcastsBit = 1 << 3,
+    RingtonesBit = 1 << 4,
+    BooksBit = 1 << 5,
+    MoviesBit = 1 << 6,
     MessagesBit = 1 << 7,
     WhatsAppBit = 1 << 8,
     WhatsAppBusinessBit = 1 << 9,
     PhoneBit = 1 << 10,
     NotesBit = 1 << 11,
-    VoiceMemosBit = 1 << 12,
-    ContactsBit = 1 << 13,
-    CalendarBit = 1 << 14,
-    SafariBit = 1 << 15,
-    AppsBit = 1 << 16,
+    CalendarBit = 1 << 12,
+    SafariBit = 1 << 13,
+    ContactsBit = 1 << 14,
+    ProfilesBit = 1 << 15,
+    FileAppProBit = 1 << 16,
     StorageBit = 1 << 17,
     FileAppBit = 1 << 18,
-    FileAppProBit = 1 << 19,
-    ProfilesBit = 1 << 20
+    AppsBit = 1 << 21,
+    VoiceMemosBit = 1 << 23
   }
 
   [Flags]
@@ -397,6 +397,10 @@ public class Device : CoreObject {
   }
 
   #endregion
+
+  public Operation_AutoPointer reinstallOS(string imagePath, bool erase) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.Device_reinstallOS(swigCPtr, imagePath, erase), true);
+  }
 
 }
 

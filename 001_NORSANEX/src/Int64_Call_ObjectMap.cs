@@ -1,7 +1,8 @@
-namespace NORSANEX {
-
 using System;
 using System.Runtime.InteropServices;
+
+namespace NORSANEX
+{
 
 public class Int64_Call_ObjectMap : Int64_Call_Map_ObjectDictionary {
   private HandleRef swigCPtr;
@@ -20,13 +21,11 @@ public class Int64_Call_ObjectMap : Int64_Call_Map_ObjectDictionary {
 
   public override void Dispose() {
     lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          NORSANEXToolKitPINVOKE.delete_Int64_Call_ObjectMap(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        NORSANEXToolKitPINVOKE.delete_Int64_Call_ObjectMap(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
       base.Dispose();
     }

@@ -223,8 +223,14 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Backup")]
   public static extern void delete_Backup(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_uid")]
+  public static extern string Backup_uid(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_displayName")]
   public static extern string Backup_displayName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_refreshInfo")]
+  public static extern void Backup_refreshInfo(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_deviceName")]
   public static extern string Backup_deviceName(HandleRef jarg1);
@@ -264,6 +270,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_shouldExists")]
   public static extern bool Backup_shouldExists(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_exists")]
+  public static extern bool Backup_exists(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_cydaTraBackupVersion")]
   public static extern int Backup_cydaTraBackupVersion(HandleRef jarg1);
@@ -1783,21 +1792,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFType_IsValid")]
   public static extern bool CFType_IsValid(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_SWIGUpcast")]
-  public static extern IntPtr CPPDatasetManager_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPDatasetManager")]
-  public static extern void delete_CPPDatasetManager(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyStatus_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyStatus_get();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyMessage_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyMessage_get();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyProgressPercent_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyProgressPercent_get();
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_SWIGUpcast")]
   public static extern IntPtr CPPMediaPlaylist_SWIGUpcast(IntPtr jarg1);
 
@@ -2598,6 +2592,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_defaultLibraryPath")]
   public static extern string Config_defaultLibraryPath();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_osVersion__SWIG_0")]
+  public static extern string Config_osVersion__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_osVersion__SWIG_1")]
+  public static extern void Config_osVersion__SWIG_1(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appID__SWIG_0")]
   public static extern string Config_appID__SWIG_0(HandleRef jarg1);
@@ -4195,6 +4195,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_DeviceFromNORSANEXObject")]
   public static extern IntPtr Device_DeviceFromNORSANEXObject(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_reinstallOS")]
+  public static extern IntPtr Device_reinstallOS(HandleRef jarg1, string jarg2, bool jarg3);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_SWIGUpcast")]
   public static extern IntPtr DeviceAction_SWIGUpcast(IntPtr jarg1);
 
@@ -5584,6 +5587,48 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValueOr")]
   public static extern string InfoValue_stringValueOr(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_Map")]
+  public static extern void delete_Int64_Call_Map(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map__SWIG_0")]
+  public static extern IntPtr new_Int64_Call_Map__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map__SWIG_1")]
+  public static extern IntPtr new_Int64_Call_Map__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_size")]
+  public static extern uint Int64_Call_Map_size(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_empty")]
+  public static extern bool Int64_Call_Map_empty(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_Clear")]
+  public static extern void Int64_Call_Map_Clear(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_getitem")]
+  public static extern IntPtr Int64_Call_Map_getitem(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_setitem")]
+  public static extern void Int64_Call_Map_setitem(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ContainsKey")]
+  public static extern bool Int64_Call_Map_ContainsKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_Add")]
+  public static extern void Int64_Call_Map_Add(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_Remove")]
+  public static extern bool Int64_Call_Map_Remove(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_create_iterator_begin")]
+  public static extern IntPtr Int64_Call_Map_create_iterator_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_get_next_key")]
+  public static extern long Int64_Call_Map_get_next_key(HandleRef jarg1, IntPtr jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_destroy_iterator")]
+  public static extern void Int64_Call_Map_destroy_iterator(HandleRef jarg1, IntPtr jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_Map_ObjectDictionary")]
   public static extern void delete_Int64_Call_Map_ObjectDictionary(HandleRef jarg1);
 
@@ -5592,6 +5637,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_1")]
   public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_2")]
+  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_2(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_begin")]
   public static extern IntPtr Int64_Call_Map_ObjectDictionary_begin(HandleRef jarg1);
@@ -6475,6 +6523,48 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_PhotoAlbum_ObjectMap")]
   public static extern IntPtr new_Int64_PhotoAlbum_ObjectMap();
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_Map")]
+  public static extern void delete_Int64_VoiceMail_Map(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map__SWIG_0")]
+  public static extern IntPtr new_Int64_VoiceMail_Map__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map__SWIG_1")]
+  public static extern IntPtr new_Int64_VoiceMail_Map__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_size")]
+  public static extern uint Int64_VoiceMail_Map_size(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_empty")]
+  public static extern bool Int64_VoiceMail_Map_empty(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_Clear")]
+  public static extern void Int64_VoiceMail_Map_Clear(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_getitem")]
+  public static extern IntPtr Int64_VoiceMail_Map_getitem(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_setitem")]
+  public static extern void Int64_VoiceMail_Map_setitem(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ContainsKey")]
+  public static extern bool Int64_VoiceMail_Map_ContainsKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_Add")]
+  public static extern void Int64_VoiceMail_Map_Add(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_Remove")]
+  public static extern bool Int64_VoiceMail_Map_Remove(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_create_iterator_begin")]
+  public static extern IntPtr Int64_VoiceMail_Map_create_iterator_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_get_next_key")]
+  public static extern long Int64_VoiceMail_Map_get_next_key(HandleRef jarg1, IntPtr jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_destroy_iterator")]
+  public static extern void Int64_VoiceMail_Map_destroy_iterator(HandleRef jarg1, IntPtr jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_Map_ObjectDictionary")]
   public static extern void delete_Int64_VoiceMail_Map_ObjectDictionary(HandleRef jarg1);
 
@@ -6483,6 +6573,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1")]
   public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2")]
+  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_begin")]
   public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_begin(HandleRef jarg1);
@@ -9280,6 +9373,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isKindExportableAttachment")]
   public static extern bool MessageBase_isKindExportableAttachment(HandleRef jarg1, bool jarg2, bool jarg3);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
+  public static extern IntPtr MessageBase_session(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase_ObjectVector")]
   public static extern void delete_MessageBase_ObjectVector(HandleRef jarg1);
 
@@ -9627,6 +9723,27 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_oldestMessageDate")]
   public static extern long MessagingDatasetManager_oldestMessageDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationOpenAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationOpenAttachment(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportTo")]
+  public static extern IntPtr MessagingDatasetManager_operationExportTo(HandleRef jarg1, int jarg2, HandleRef jarg3, string jarg4, uint jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportSessionsTo")]
+  public static extern IntPtr MessagingDatasetManager_operationExportSessionsTo(HandleRef jarg1, int jarg2, HandleRef jarg3, long jarg4, long jarg5, string jarg6, string jarg7, uint jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationExportAttachment(HandleRef jarg1, HandleRef jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportSessionsAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationExportSessionsAttachment(HandleRef jarg1, HandleRef jarg2, long jarg3, long jarg4, string jarg5, string jarg6, bool jarg7, bool jarg8);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_OperationExportSessionsToPDF")]
+  public static extern IntPtr MessagingDatasetManager_OperationExportSessionsToPDF(HandleRef jarg1, HandleRef jarg2, long jarg3, long jarg4, string jarg5, int jarg6, int jarg7, int jarg8, int jarg9, int jarg10, int jarg11, int jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, bool jarg21, bool jarg22, string jarg23, bool jarg24);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_OperationExportToPDF")]
+  public static extern IntPtr MessagingDatasetManager_OperationExportToPDF(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4, int jarg5, int jarg6, int jarg7, int jarg8, int jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, string jarg18, bool jarg19);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MimeType")]
   public static extern void delete_MimeType(HandleRef jarg1);
@@ -10240,6 +10357,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isProRes")]
   public static extern bool NewPhoto_isProRes(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_burstUid")]
+  public static extern string NewPhoto_burstUid(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherPhoto")]
   public static extern bool NewPhoto_isOtherPhoto(HandleRef jarg1);
 
@@ -10593,6 +10713,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_destinationPath")]
   public static extern string Operation_destinationPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_runSync")]
+  public static extern void Operation_runSync(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Operation_AutoPointer")]
   public static extern void delete_Operation_AutoPointer(HandleRef jarg1);
@@ -11683,6 +11806,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_profiles__SWIG_1")]
   public static extern IntPtr ProfileLibraryManager_profiles__SWIG_1(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_newConfigurationProfile__SWIG_0")]
+  public static extern IntPtr ProfileLibraryManager_newConfigurationProfile__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_newConfigurationProfile__SWIG_1")]
+  public static extern IntPtr ProfileLibraryManager_newConfigurationProfile__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_importProfiles")]
+  public static extern void ProfileLibraryManager_importProfiles(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_exportProfiles")]
+  public static extern void ProfileLibraryManager_exportProfiles(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_removeProfiles")]
+  public static extern void ProfileLibraryManager_removeProfiles(HandleRef jarg1, HandleRef jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_SWIGUpcast")]
   public static extern IntPtr ProfileManager_SWIGUpcast(IntPtr jarg1);
 
@@ -11700,6 +11838,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_disableSingleAppMode")]
   public static extern IntPtr ProfileManager_disableSingleAppMode(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_enableSingleAppMode")]
+  public static extern IntPtr ProfileManager_enableSingleAppMode(HandleRef jarg1, string jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6, bool jarg7, bool jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, bool jarg21);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_ObjectVector")]
   public static extern void delete_Profile_ObjectVector(HandleRef jarg1);
@@ -11751,6 +11892,30 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_ObjectVector_resize")]
   public static extern void Profile_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_SafePointer")]
+  public static extern void delete_Profile_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_0")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_1")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_2")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer___ref__")]
+  public static extern IntPtr Profile_SafePointer___ref__(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_unsafePointer")]
+  public static extern IntPtr Profile_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_isNull")]
+  public static extern bool Profile_SafePointer_isNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_isNotNull")]
+  public static extern bool Profile_SafePointer_isNotNull(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_SWIGUpcast")]
   public static extern IntPtr Progress_SWIGUpcast(IntPtr jarg1);
@@ -12291,6 +12456,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ScreenData")]
   public static extern void delete_ScreenData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_NotificationUserInteraction_get")]
+  public static extern string ScreenData_NotificationUserInteraction_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_NotificationInfoKeyScreenData_get")]
+  public static extern string ScreenData_NotificationInfoKeyScreenData_get();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ScreenData")]
   public static extern IntPtr new_ScreenData();
@@ -16689,6 +16860,27 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_updateOSASync")]
   public static extern void iOSDevice_updateOSASync(HandleRef jarg1, string jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_applyBlueprint")]
+  public static extern IntPtr iOSDevice_applyBlueprint(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_appDownloadManager")]
+  public static extern IntPtr iOSDevice_appDownloadManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_detectSpyware")]
+  public static extern IntPtr iOSDevice_detectSpyware(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_erase")]
+  public static extern IntPtr iOSDevice_erase(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exportAllData")]
+  public static extern IntPtr iOSDevice_exportAllData(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setupDone")]
+  public static extern bool iOSDevice_setupDone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_startObservingEssentialDeviceInfoASync")]
+  public static extern void iOSDevice_startObservingEssentialDeviceInfoASync(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDevice_AutoPointer")]
   public static extern void delete_iOSDevice_AutoPointer(HandleRef jarg1);
