@@ -10,6 +10,14 @@ public class Backup_SafePointer : IDisposable {
   public static implicit operator Backup(Backup_SafePointer o) {
       return o.unsafePointer();
   }
+
+  /// <summary>
+  /// Lets a Backup be passed where the toolkit takes a Backup_SafePointer, as the native pointer type
+  /// converts from a plain pointer.
+  /// </summary>
+  public static implicit operator Backup_SafePointer(Backup o) {
+      return new Backup_SafePointer(o);
+  }
   
   internal Backup_SafePointer(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;

@@ -18,6 +18,14 @@ public class Device_SafePointer : IDisposable {
   public static implicit operator Device(Device_SafePointer o) {
       return o.unsafePointer();
   }
+
+  /// <summary>
+  /// Lets a Device be passed where the toolkit takes a Device_SafePointer, as the native pointer type
+  /// converts from a plain pointer.
+  /// </summary>
+  public static implicit operator Device_SafePointer(Device o) {
+      return new Device_SafePointer(o);
+  }
   
   internal Device_SafePointer(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;

@@ -15,6 +15,14 @@ public class iOSDevice_SafePointer : IDisposable {
       // here.
       return o.unsafePointer();
   }
+
+  /// <summary>
+  /// Lets a iOSDevice be passed where the toolkit takes a iOSDevice_SafePointer, as the native pointer type
+  /// converts from a plain pointer.
+  /// </summary>
+  public static implicit operator iOSDevice_SafePointer(iOSDevice o) {
+      return new iOSDevice_SafePointer(o);
+  }
   
   internal iOSDevice_SafePointer(IntPtr cPtr, bool cMemoryOwn) {
     swigCMemOwn = cMemoryOwn;

@@ -60,7 +60,7 @@ namespace CydaTra
         /// </summary>
         public void Reset()
         {
-            var backup = Device.getSelectedBackup() as Backup;
+            var backup = Device.getSelectedBackup()?.unsafePointer();
             // A missing backup, or one that is not a Backup, counts as full, so the full-backup
             // texts are used.
             var backupIsPartial = backup != null && backup.isPartialBackup();
