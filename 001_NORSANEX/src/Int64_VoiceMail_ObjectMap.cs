@@ -1,7 +1,8 @@
-namespace NORSANEX {
-
 using System;
 using System.Runtime.InteropServices;
+
+namespace NORSANEX
+{
 
 public class Int64_VoiceMail_ObjectMap : Int64_VoiceMail_Map_ObjectDictionary {
   private HandleRef swigCPtr;
@@ -20,13 +21,11 @@ public class Int64_VoiceMail_ObjectMap : Int64_VoiceMail_Map_ObjectDictionary {
 
   public override void Dispose() {
     lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          NORSANEXToolKitPINVOKE.delete_Int64_VoiceMail_ObjectMap(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        NORSANEXToolKitPINVOKE.delete_Int64_VoiceMail_ObjectMap(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
       base.Dispose();
     }
