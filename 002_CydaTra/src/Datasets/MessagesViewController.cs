@@ -17,6 +17,7 @@ using CydaTra;
 using CydaTra.UICustom.DateRangePicker;
 using ViewKit;
 using NORSANEX;
+using DateTime = System.DateTime;
 using Functional;
 using BetterDP;
 using CydaTra.Datasets.BaseClasses;

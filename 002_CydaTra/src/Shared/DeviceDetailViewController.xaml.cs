@@ -10,6 +10,7 @@ using System.Windows.Media;
 using System.ComponentModel;
 using System.Windows.Markup;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.UICustom.Popover;
 using ValueTransformers;
 using ViewKit;

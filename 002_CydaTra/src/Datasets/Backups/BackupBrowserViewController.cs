@@ -9,6 +9,7 @@ using System.Linq;
 using System.IO;
 
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Data;
 using NORSANEX.Data.Generic;
 using NORSANEX.Debugging;

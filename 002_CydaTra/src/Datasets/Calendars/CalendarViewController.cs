@@ -9,6 +9,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using ApplicationCommands = CydaTra.ApplicationCommands;
 using NORSANEX;
+using DateTime = System.DateTime;
 using Functional;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.BaseClasses.Dragging;

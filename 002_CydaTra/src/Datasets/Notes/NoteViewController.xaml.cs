@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Data;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.CSharp.Windows.Controls;
 using NORSANEX.Helpers;
 using NORSANEX.CSharp;

@@ -2,6 +2,7 @@ using BetterDP;
 using System;
 using System.ComponentModel;
 using NORSANEX;
+using DateTime = System.DateTime;
 using System.Collections.Generic;
 using System.Windows.Data;
 using ViewKit;

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Helpers;
 using Functional;
 using CydaTra.Datasets.BaseClasses;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEXNotifications = NORSANEX.Notifications;
 using System;
 using System.Windows;

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using BetterDP;
 using NORSANEX;
+using DateTime = System.DateTime;
 using Functional;
 using ViewKit.Text;
 

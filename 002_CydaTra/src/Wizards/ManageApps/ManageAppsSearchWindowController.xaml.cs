@@ -8,6 +8,7 @@ using System.Windows.Threading;
 using CydaTra.Helpers;
 using BetterDP;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Helpers;
 using NORSANEX.Notifications;
 using Functional;

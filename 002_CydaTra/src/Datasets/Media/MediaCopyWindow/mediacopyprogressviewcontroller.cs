@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using iTunesLib;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Notifications;
 using NORSANEX.Helpers;
 using NORSANEX.Interop;

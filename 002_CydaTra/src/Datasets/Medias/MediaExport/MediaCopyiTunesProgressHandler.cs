@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Threading;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Notifications;
 using CydaTra.UICustom.DialogBox;
 using Application = System.Windows.Application;
