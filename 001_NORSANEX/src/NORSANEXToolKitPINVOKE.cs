@@ -5683,9 +5683,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_1")]
   public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_2")]
-  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_2(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_begin")]
   public static extern IntPtr Int64_Call_Map_ObjectDictionary_begin(HandleRef jarg1);
 
@@ -6618,9 +6615,6 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1")]
   public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2")]
-  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_begin")]
   public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_begin(HandleRef jarg1);
