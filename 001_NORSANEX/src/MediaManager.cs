@@ -601,6 +601,18 @@ public class MediaManager : DatasetMobileManager {
     return ret;
   }
 
+  public Operation_AutoPointer updatePlaylist(MediaPlaylist playlist, MediaTrack_ObjectVector tracks) {
+    return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.MediaManager_updatePlaylist(swigCPtr, MediaPlaylist.getCPtr(playlist), MediaTrack_ObjectVector.getCPtr(tracks)), true);
+  }
+
+  public bool isProcessingArtworks() {
+    return NORSANEXToolKitPINVOKE.MediaManager_isProcessingArtworks(swigCPtr);
+  }
+
+  public void extractArtworksAsync() {
+    NORSANEXToolKitPINVOKE.MediaManager_extractArtworksAsync(swigCPtr);
+  }
+
   public void checkIfTracksAlreadyExistIniTunes() {
     NORSANEXToolKitPINVOKE.MediaManager_checkIfTracksAlreadyExistIniTunes(swigCPtr);
   }

@@ -593,6 +593,10 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
+  public void refreshArtwork() {
+    NORSANEXToolKitPINVOKE.MediaTrack_refreshArtwork(swigCPtr);
+  }
+
   public string artworkPath() {
     return NORSANEXToolKitPINVOKE.MediaTrack_artworkPath__SWIG_0(swigCPtr);
   }
@@ -774,8 +778,14 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
 
   public static event Action<MediaTrack> OnArtworkUpdated;
 
-  public static void RaiseArtworkUpdated(MediaTrack track) {
-    OnArtworkUpdated?.Invoke(track);
+  /// <summary>
+  /// Reads the track's artwork again from the native side and tells the listeners.
+  /// </summary>
+  public void RefreshArtwork() {
+    if (!HasSwigHandle())
+      return;
+    refreshArtwork();
+    OnArtworkUpdated?.Invoke(this);
   }
 
   #endregion

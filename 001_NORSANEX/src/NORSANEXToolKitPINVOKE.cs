@@ -8374,6 +8374,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_extractArtworkForLocalFile")]
   public static extern string MediaManager_extractArtworkForLocalFile(string jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_updatePlaylist")]
+  public static extern IntPtr MediaManager_updatePlaylist(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_isProcessingArtworks")]
+  public static extern bool MediaManager_isProcessingArtworks(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_extractArtworksAsync")]
+  public static extern void MediaManager_extractArtworksAsync(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_checkIfTracksAlreadyExistIniTunes")]
   public static extern void MediaManager_checkIfTracksAlreadyExistIniTunes(HandleRef jarg1);
 
@@ -9123,6 +9132,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaTrack_cachePath__SWIG_1")]
   public static extern void MediaTrack_cachePath__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaTrack_refreshArtwork")]
+  public static extern void MediaTrack_refreshArtwork(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaTrack_artworkPath__SWIG_0")]
   public static extern string MediaTrack_artworkPath__SWIG_0(HandleRef jarg1);
