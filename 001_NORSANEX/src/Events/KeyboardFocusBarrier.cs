@@ -250,7 +250,7 @@ namespace NORSANEX.Events
         {
             if ((targetElement == null) || !targetElement.Focusable)
             {
-                if (this.FallbackPolicy != KeyboardFocusBarrierFallbackPolicy.None)
+                if (this.FallbackPolicy != KeyboardFocusBarrierFallbackPolicy.AllowChange)
                 {
                     // Take the last element (keep same element that have focus)
                     if (this.FallbackPolicy == KeyboardFocusBarrierFallbackPolicy.LastFocusedElement)

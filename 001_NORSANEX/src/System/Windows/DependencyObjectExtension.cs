@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Media;
+
+/// <summary>
+/// Extension methods for classes in the System.Windows namespace.
+/// </summary>
+namespace System.Windows
+{
+    /// <summary>
+    /// Static extension methods for searching the visual tree below an element.
+    /// </summary>
+    public static class DependencyObjectExtension
+    {
+        /// <summary>
+        /// Returns the first visual descendant of type T that matches predicate (any T without
+        /// one), searched depth first in child order, or null. The element itself is not tested.
+        /// </summary>
+        public static T GetVisualChildOfType<T>(this DependencyObject source, Func<T, bool> predicate = null) where T : DependencyObject
+        {
+            if (source == null)
+                return null;
+
+            int count = VisualTreeHelper.GetChildrenCount(source);
+            for (int i = 0; i < count; i++)
+            {
+                var child = VisualTreeHelper.GetChild(source, i);
+                var typedChild = child as T;
+                if (typedChild != null && (predicate == null || predicate(typedChild)))
+                    return typedChild;
+
+                var found = child.GetVisualChildOfType(predicate);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+    }
+}
