@@ -106,9 +106,9 @@ namespace NORSANEX
                 }
                 if (ext.Length > 0)
                 {
-                    return FS.ImageSourceForFileExtension(ext, FS.ShellIconSize.Jumbo, 128);
+                    return Helpers.FS.ImageSourceForFileExtension(ext, Helpers.FS.ShellIconSize.Jumbo, 128);
                 }
-                return FS.ImageSourceForFileExtension(".pdf", FS.ShellIconSize.Jumbo, 128);
+                return Helpers.FS.ImageSourceForFileExtension(".pdf", Helpers.FS.ShellIconSize.Jumbo, 128);
         }
        }
 

@@ -11,7 +11,7 @@ namespace NORSANEX.Helpers
     /// </summary>
     public abstract class TypeSelectListener
     {
-        private DateTime _LastTyping;
+        private System.DateTime _LastTyping;
 
         public bool Enabled { get; set; }
 
@@ -45,7 +45,7 @@ namespace NORSANEX.Helpers
             if (target != null && target != this)
                 return target.TypeText(text);
 
-            var now = DateTime.Now;
+            var now = System.DateTime.Now;
             if ((now - _LastTyping).TotalMilliseconds > Delay)
                 TypedText = "";
 

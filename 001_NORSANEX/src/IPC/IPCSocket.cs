@@ -42,7 +42,7 @@ namespace NORSANEX.IPC
                 type = type.GetElementType();
             }
 
-            return type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime)
+            return type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(System.DateTime)
                 || (type.Assembly == typeof(IPCSocket).Assembly && type.Namespace == typeof(IPCSocket).Namespace);
         }
 

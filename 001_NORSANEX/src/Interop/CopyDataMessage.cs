@@ -4,75 +4,57 @@ using System.Runtime.InteropServices;
 namespace NORSANEX.Interop
 {
     /// <summary>
-    /// A named text message sent to another process's window with WM_COPYDATA: dwData holds the
-    /// DataMessageID value of the name, lpData the name and the content as UTF-16, split by a null
-    /// character.
+    /// A data message sent to another window with WM_COPYDATA: dwData holds the id, and the data is
+    /// the name and the content as one UTF-16 text, separated by a line feed.
     /// </summary>
     public class CopyDataMessage
     {
-        private const int WM_COPYDATA = 0x004A;
-
-        [StructLayout(LayoutKind.Sequential)]
-        private struct COPYDATASTRUCT
-        {
-            public IntPtr dwData;
-            public int cbData;
-            public IntPtr lpData;
-        }
-
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, ref COPYDATASTRUCT lParam);
-
-        public uint Id { get; private set; }
+        public int Id { get; private set; }
 
         public string Name { get; private set; }
 
-        public object Content { get; private set; }
-
-        private CopyDataMessage(uint id, string name, object content)
-        {
-            Id = id;
-            Name = name;
-            Content = content;
-        }
+        public string Content { get; private set; }
 
         /// <summary>
-        /// Reads the COPYDATASTRUCT that lParam points to. Null when it holds no name and content
-        /// pair, such as a message from another sender.
+        /// Reads the message a WM_COPYDATA's lParam points to; null when it is not one.
         /// </summary>
         public static CopyDataMessage DataMessageFromCopyDataStruct(IntPtr lParam)
         {
-            if (lParam == IntPtr.Zero)
-                return null;
-            var cds = (COPYDATASTRUCT)Marshal.PtrToStructure(lParam, typeof(COPYDATASTRUCT));
-            if (cds.lpData == IntPtr.Zero || cds.cbData < 2)
-                return null;
-            string data = Marshal.PtrToStringUni(cds.lpData, cds.cbData / 2);
-            int separator = data.IndexOf('\0');
-            if (separator <= 0)
-                return null;
-            return new CopyDataMessage((uint)cds.dwData.ToInt64(), data.Substring(0, separator), data.Substring(separator + 1));
+            try
+            {
+                var copyData = (User32.COPYDATASTRUCT)Marshal.PtrToStructure(lParam, typeof(User32.COPYDATASTRUCT));
+                if (copyData.lpData == IntPtr.Zero || copyData.cbData < 2)
+                    return null;
+
+                string text = Marshal.PtrToStringUni(copyData.lpData, copyData.cbData / 2).TrimEnd('\0');
+                int separator = text.IndexOf('\n');
+                if (separator < 0)
+                    return null;
+
+                return new CopyDataMessage { Id = (int)copyData.dwData, Name = text.Substring(0, separator), Content = text.Substring(separator + 1) };
+            }
+            catch (Exception e)
+            {
+                Debug.Log("[" + e.GetType().Name + "] while reading a data message\nMessage: " + e.Message);
+            }
+            return null;
         }
 
         /// <summary>
-        /// Sends content under the id's name and waits until the target window has handled it.
-        /// False when id is null or there is no window.
+        /// Sends the message to the window and returns once it has been handled.
         /// </summary>
-        public static bool SendMessage(IntPtr hWnd, DataMessageID id, string content)
+        public static void SendMessage(IntPtr window, DataMessageID id, string content)
         {
-            if (id == null || hWnd == IntPtr.Zero)
-                return false;
-            string data = id.Name + "\0" + (content ?? "");
-            IntPtr buffer = Marshal.StringToHGlobalUni(data);
+            string text = id.Name + "\n" + (content ?? "");
+            IntPtr data = Marshal.StringToHGlobalUni(text);
             try
             {
-                var cds = new COPYDATASTRUCT { dwData = (IntPtr)id.Value, cbData = data.Length * 2, lpData = buffer };
-                SendMessage(hWnd, WM_COPYDATA, IntPtr.Zero, ref cds);
-                return true;
+                var copyData = new User32.COPYDATASTRUCT { dwData = (IntPtr)id.Value, cbData = (text.Length + 1) * 2, lpData = data };
+                User32.SendMessage(window, User32.WM_COPYDATA, IntPtr.Zero, ref copyData);
             }
             finally
             {
-                Marshal.FreeHGlobal(buffer);
+                Marshal.FreeHGlobal(data);
             }
         }
     }

@@ -1,43 +1,44 @@
-using System.Runtime.InteropServices;
+using System;
 
 namespace NORSANEX.Interop
 {
     /// <summary>
-    /// The id of a data message sent with WM_COPYDATA: the window message Windows registers for
-    /// the message's name, so every process of the program gets the same value for the same name.
+    /// The id a WM_COPYDATA data message of a given name carries: a window message number
+    /// registered for the name, so every process agrees on it.
     /// </summary>
     public class DataMessageID
     {
-        [DllImport("user32.dll", CharSet = CharSet.Unicode, SetLastError = true)]
-        private static extern uint RegisterWindowMessage(string message);
+        /// <summary>
+        /// The names of the data messages the program exchanges.
+        /// </summary>
+        static readonly string[] _Names = { "DropLocation", "PasteLocation", "Activation", "OpenFile" };
 
         public string Name { get; private set; }
 
-        public uint Value { get; private set; }
+        public int Value { get; private set; }
 
-        private DataMessageID(string name, uint value)
+        DataMessageID(string name, int value)
         {
             Name = name;
             Value = value;
         }
 
         /// <summary>
-        /// Null for an empty name or when Windows cannot register it.
+        /// Null for a name that is not a data message, or when no id could be registered.
         /// </summary>
         public static DataMessageID GetDataMessageID(string name)
         {
-            if (string.IsNullOrEmpty(name))
+            if (Array.IndexOf(_Names, name) < 0)
                 return null;
-            uint value = RegisterWindowMessage("NORSANEX.DataMessage." + name);
-            return value == 0 ? null : new DataMessageID(name, value);
+
+            uint value = User32.RegisterWindowMessage("NORSANEX.DataMessage." + name);
+            return value == 0 ? null : new DataMessageID(name, (int)value);
         }
 
-        /// <summary>
-        /// True only when value is the id registered for name.
-        /// </summary>
-        public static bool IsValidDataMessageID(uint value, string name)
+        public static bool IsValidDataMessageID(int id, string name)
         {
-            return GetDataMessageID(name)?.Value == value;
+            var dataMessageID = GetDataMessageID(name);
+            return dataMessageID != null && dataMessageID.Value == id;
         }
     }
 }

@@ -1,0 +1,74 @@
+// Stand-in for the Windows Portable Devices API (a host this build does not reach): a device opens
+// no session with the real service; its contents are the folder tree it was given.
+using System;
+
+namespace NORSANEX.WPD
+{
+    /// <summary>
+    /// A portable device, reached between Connect and Disconnect.
+    /// </summary>
+    public class PortableDevice
+    {
+        private PortableDeviceFolder _Contents;
+
+        public string DeviceId { get; private set; }
+
+        public string SerialNumber { get; private set; }
+
+        public bool IsConnected { get; private set; }
+
+        public PortableDevice(string deviceId, string serialNumber, PortableDeviceFolder contents)
+        {
+            DeviceId = deviceId;
+            SerialNumber = serialNumber;
+            _Contents = contents ?? new PortableDeviceFolder("DEVICE", deviceId);
+        }
+
+        public void Connect()
+        {
+            IsConnected = true;
+        }
+
+        public void Disconnect()
+        {
+            IsConnected = false;
+        }
+
+        /// <summary>
+        /// The root folder of the device.
+        /// </summary>
+        public PortableDeviceFolder GetContents()
+        {
+            _CheckConnected();
+            return _Contents;
+        }
+
+        /// <summary>
+        /// Deletes the file from the device; a file it does not hold is left alone.
+        /// </summary>
+        public void DeleteFile(PortableDeviceFile file)
+        {
+            _CheckConnected();
+            _Delete(_Contents, file);
+        }
+
+        private static bool _Delete(PortableDeviceFolder folder, PortableDeviceFile file)
+        {
+            if (folder.Files.Remove(file))
+                return true;
+
+            foreach (var child in folder.Files)
+            {
+                if (child is PortableDeviceFolder subfolder && _Delete(subfolder, file))
+                    return true;
+            }
+            return false;
+        }
+
+        private void _CheckConnected()
+        {
+            if (!IsConnected)
+                throw new InvalidOperationException("The portable device " + DeviceId + " is not connected...");
+        }
+    }
+}
