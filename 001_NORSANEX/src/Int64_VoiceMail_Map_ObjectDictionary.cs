@@ -1,8 +1,7 @@
+namespace NORSANEX {
+
 using System;
 using System.Runtime.InteropServices;
-
-namespace NORSANEX
-{
 
 public class Int64_VoiceMail_Map_ObjectDictionary : ObjectDictionaryBase<long, VoiceMail>, IDisposable {
   private HandleRef swigCPtr;
@@ -23,11 +22,13 @@ public class Int64_VoiceMail_Map_ObjectDictionary : ObjectDictionaryBase<long, V
 
   public virtual void Dispose() {
     lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
-        swigCMemOwn = false;
-        NORSANEXToolKitPINVOKE.delete_Int64_VoiceMail_Map_ObjectDictionary(swigCPtr);
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          NORSANEXToolKitPINVOKE.delete_Int64_VoiceMail_Map_ObjectDictionary(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
-      swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
     }
   }
@@ -35,11 +36,7 @@ public class Int64_VoiceMail_Map_ObjectDictionary : ObjectDictionaryBase<long, V
   public Int64_VoiceMail_Map_ObjectDictionary() : this(NORSANEXToolKitPINVOKE.new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_0(), true) {
   }
 
-  public Int64_VoiceMail_Map_ObjectDictionary(Int64_VoiceMail_Map d) : this(NORSANEXToolKitPINVOKE.new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1(Int64_VoiceMail_Map.getCPtr(d)), true) {
-    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
-  }
-
-  public Int64_VoiceMail_Map_ObjectDictionary(Int64_VoiceMail_Map_ObjectDictionary d) : this(NORSANEXToolKitPINVOKE.new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2(Int64_VoiceMail_Map_ObjectDictionary.getCPtr(d)), true) {
+  public Int64_VoiceMail_Map_ObjectDictionary(Int64_VoiceMail_Map_ObjectDictionary d) : this(NORSANEXToolKitPINVOKE.new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1(Int64_VoiceMail_Map_ObjectDictionary.getCPtr(d)), true) {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -68,16 +65,19 @@ public class Int64_VoiceMail_Map_ObjectDictionary : ObjectDictionaryBase<long, V
   }
 
   public ulong count() {
-    return NORSANEXToolKitPINVOKE.Int64_VoiceMail_Map_ObjectDictionary_count(swigCPtr);
+    ulong ret = NORSANEXToolKitPINVOKE.Int64_VoiceMail_Map_ObjectDictionary_count(swigCPtr);
+    return ret;
   }
 
   public bool keyExists(long key) {
-    return NORSANEXToolKitPINVOKE.Int64_VoiceMail_Map_ObjectDictionary_keyExists(swigCPtr, key);
+    bool ret = NORSANEXToolKitPINVOKE.Int64_VoiceMail_Map_ObjectDictionary_keyExists(swigCPtr, key);
+    return ret;
   }
 
   public VoiceMail objectForKey(long key) {
     IntPtr cPtr = NORSANEXToolKitPINVOKE.Int64_VoiceMail_Map_ObjectDictionary_objectForKey(swigCPtr, key);
-    return (cPtr == IntPtr.Zero) ? null : new VoiceMail(cPtr, false);
+    VoiceMail ret = (cPtr == IntPtr.Zero) ? null : new VoiceMail(cPtr, false);
+    return ret;
   }
 
   public void setObjectForKey(VoiceMail arg0, long key) {

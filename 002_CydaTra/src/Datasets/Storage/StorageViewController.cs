@@ -10,7 +10,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;
-using ApplicationCommands = IMazing.ApplicationCommands;
+using ApplicationCommands = CydaTra.ApplicationCommands;
 using DataFormats = System.Windows.DataFormats;
 using Dragging = CydaTra.Datasets.BaseClasses.Dragging;
 
@@ -2510,7 +2510,7 @@ namespace CydaTra.Datasets.Storage
                     continue;
                 }
 
-                if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.Ended)
+                if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.StatusSuccess)
                 {
                     if (pendingStorageOperation.OperationType == StorageOperation.Type.DragIn)
                     {
@@ -2584,7 +2584,7 @@ namespace CydaTra.Datasets.Storage
                         }
                     }
                 }
-                else if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.Failed)
+                else if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.StatusFailed)
                 {
                     if (pendingStorageOperation.OperationType == StorageOperation.Type.Rename)
                     {

@@ -7,7 +7,7 @@ using CydaTra.Wizards.ManageApps;
 using NORSANEX.Notifications;
 using System.Windows;
 using System.Windows.Controls;
-using IMazing.Documents;
+using CydaTra.Documents;
 using ViewKit;
 
 namespace CydaTra.Datasets.iOSApps
@@ -127,7 +127,7 @@ namespace CydaTra.Datasets.iOSApps
                     // installs have no node to drop from history.
                     _PendingAppsOperationAppNodes.Add(null);
                 }
-            }, "", "|*.ipa;*.zip;*" + IMazingAppDocument.FileExtension + "|IPA|*.ipa|Zip|*.zip|iMazing App|*" + IMazingAppDocument.FileExtension);
+            }, "", "|*.ipa;*.zip;*" + AppDocument.FileExtension + "|IPA|*.ipa|Zip|*.zip|iMazing App|*" + AppDocument.FileExtension);
         }
 
         public void UninstallApp(System.Windows.Input.ExecutedRoutedEventArgs e)
@@ -245,7 +245,7 @@ namespace CydaTra.Datasets.iOSApps
             Dispatcher.Invoke(() =>
             {
                 // On failure the entry is still removed; history and the tree are left unchanged.
-                if (operation.OperationStatus == LegacyOperation.Status.Succeeded)
+                if (operation.OperationStatus == LegacyOperation.Status.StatusSuccess)
                 {
                     if (appNode != null)
                     {
@@ -331,7 +331,7 @@ namespace CydaTra.Datasets.iOSApps
             };
 
             // Manage Apps is offered only on iPhone and goes first in the toolbar.
-            if (Device.kind() == Device.Kind.iPhone)
+            if (Device.productType().Contains("iPhone"))
             {
                 buttons.Insert(0, new DatasetToolbarButton(L10N.Localize("ManageApps_UserAction"), UISymbols.DatasetApps_Stroke_Template, ApplicationCommands.Shared.ShowManageAppsWizard));
             }
