@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

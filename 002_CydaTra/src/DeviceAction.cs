@@ -8,7 +8,6 @@ using ImageSource = System.Windows.Media.ImageSource;
 using MenuItem = ViewKit.MenuItem;
 using ContextMenu = ViewKit.ContextMenu;
 using ControlEnum = System.Windows.Controls;
-using System.Collections.ObjectModel;
 using System.Windows;
 
 namespace CydaTra

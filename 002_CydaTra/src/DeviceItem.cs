@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Media.Effects;
 using System.Drawing;
 using System.ComponentModel;
-using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Xml.XPath;
 using System.Windows.Media.Animation;

@@ -46,9 +46,9 @@ namespace CydaTra {
 						if ((attributes & FileAttributes.Directory) == FileAttributes.Directory) {
 							// Folders are given 16 and files 128 as the third argument, with the
 							// same shell icon size.
-							imageSource = Helpers.FS.ImageSourceForPath(operation.destinationFiles()[0], Helpers.FS.ShellIconSize.BigIcon, 16);
+							imageSource = NORSANEX.Helpers.FS.ImageSourceForPath(operation.destinationFiles()[0], NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 16);
 						} else {
-							imageSource = Helpers.FS.ImageSourceForPath(operation.destinationFiles()[0], Helpers.FS.ShellIconSize.BigIcon, 128);
+							imageSource = NORSANEX.Helpers.FS.ImageSourceForPath(operation.destinationFiles()[0], NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 128);
 						}
 					} else {
 						try {
@@ -59,7 +59,7 @@ namespace CydaTra {
 								ext = "." + ext;
 							}
 
-							imageSource = Helpers.FS.ImageSourceForFileExtension(ext, Helpers.FS.ShellIconSize.BigIcon, 128);
+							imageSource = NORSANEX.Helpers.FS.ImageSourceForFileExtension(ext, NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 128);
 						} catch { }
 					}
 				} catch { }
@@ -77,7 +77,7 @@ namespace CydaTra {
 					ext = "." + ext;
 				}
 
-				imageSource = Helpers.FS.ImageSourceForFileExtension(ext, Helpers.FS.ShellIconSize.BigIcon, 128);
+				imageSource = NORSANEX.Helpers.FS.ImageSourceForFileExtension(ext, NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 128);
 				if (imageSource != null) {
 					return imageSource;
 				}
@@ -108,9 +108,9 @@ namespace CydaTra {
 							attributes = File.GetAttributes(operation.DestinationFilenames[0]);
 						} catch { }
 						if ((attributes & FileAttributes.Directory) == FileAttributes.Directory) {
-							imageSource = Helpers.FS.ImageSourceForPath(operation.DestinationFilenames[0], Helpers.FS.ShellIconSize.BigIcon, 16);
+							imageSource = NORSANEX.Helpers.FS.ImageSourceForPath(operation.DestinationFilenames[0], NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 16);
 						} else {
-							imageSource = Helpers.FS.ImageSourceForPath(operation.DestinationFilenames[0], Helpers.FS.ShellIconSize.BigIcon, 128);
+							imageSource = NORSANEX.Helpers.FS.ImageSourceForPath(operation.DestinationFilenames[0], NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 128);
 						}
 					} else {
 						try {
@@ -119,7 +119,7 @@ namespace CydaTra {
 								ext = "." + ext;
 							}
 
-							imageSource = Helpers.FS.ImageSourceForFileExtension(ext, Helpers.FS.ShellIconSize.BigIcon, 128);
+							imageSource = NORSANEX.Helpers.FS.ImageSourceForFileExtension(ext, NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 128);
 						} catch { }
 					}
 				} catch { }
@@ -137,7 +137,7 @@ namespace CydaTra {
 					ext = "." + ext;
 				}
 
-				imageSource = Helpers.FS.ImageSourceForFileExtension(ext, Helpers.FS.ShellIconSize.BigIcon, 128);
+				imageSource = NORSANEX.Helpers.FS.ImageSourceForFileExtension(ext, NORSANEX.Helpers.FS.ShellIconSize.BigIcon, 128);
 				if (imageSource != null) {
 					return imageSource;
 				}

@@ -3,7 +3,6 @@ using NORSANEX;
 using Functional;
 using ViewKit;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Data;

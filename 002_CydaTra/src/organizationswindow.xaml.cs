@@ -13,7 +13,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
 using System.Windows.Shell;
-using System.Collections.ObjectModel;
 using System.Threading;
 using ViewKit;
 using DragEventArgs = System.Windows.DragEventArgs;

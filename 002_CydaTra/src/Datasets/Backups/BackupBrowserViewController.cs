@@ -14,6 +14,7 @@ using NORSANEX.Data.Generic;
 using NORSANEX.Debugging;
 using NORSANEX.Helpers;
 using NORSANEX.CSharp.Windows.Controls;
+using ListBox = System.Windows.Controls.ListBox;
 
 using CydaTra;
 using IMazing.Data;

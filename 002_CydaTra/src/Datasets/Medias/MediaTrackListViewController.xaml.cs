@@ -14,7 +14,6 @@ using NORSANEX;
 using BetterDP;
 using static CydaTra.ApplicationCommands.Shared;
 using static CydaTra.ApplicationCommands.File;
-using System.Collections.ObjectModel;
 using Functional;
 
 namespace CydaTra.Datasets.Medias

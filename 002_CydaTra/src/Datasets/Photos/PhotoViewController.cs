@@ -13,6 +13,7 @@ using CydaTra.Helpers;
 using System.Windows.Input;
 using Image = ViewKit.Image;
 using ListView = System.Windows.Controls.ListView;
+using ListBox = System.Windows.Controls.ListBox;
 using NORSANEX.Helpers;
 using NORSANEX.WPD;
 using Functional;

@@ -175,7 +175,7 @@ namespace CydaTra.Wizards.ManageApps
             // If the shell icon cannot be loaded, the 16 px bundled folder image is used.
             try
             {
-                TargetFolderImage = Helpers.FS.ImageSourceForDirectory(TargetPath, Helpers.FS.ShellIconSize.normal);
+                TargetFolderImage = NORSANEX.Helpers.FS.ImageSourceForDirectory(TargetPath, NORSANEX.Helpers.FS.ShellIconSize.normal);
             }
             catch
             {
