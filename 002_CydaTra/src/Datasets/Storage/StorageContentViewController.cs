@@ -12,10 +12,8 @@ using Debug = NORSANEX.Debug;
 using CSharp = NORSANEX.CSharp;
 using Data = NORSANEX.Data;
 using Generic = NORSANEX.Data.Generic;
-using FiltrationMode = NORSANEX.Data.FiltrationMode;
 using Helpers = NORSANEX.Helpers;
 using Controls = NORSANEX.CSharp.Windows.Controls;
-using Threading = NORSANEX.Threading;
 
 using CydaTra.Helpers;
 
