@@ -6,7 +6,6 @@ using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.Medias.MediaExport;
 using NORSANEX;
 using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
-using Helper = NORSANEX.Helpers.Helper;
 using L10N = NORSANEX.Helpers.L10N;
 
 namespace CydaTra.Datasets.Medias

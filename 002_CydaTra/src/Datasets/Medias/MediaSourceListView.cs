@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using NORSANEX;
 using NORSANEX.Data.Generic;
-using Helper = NORSANEX.Helpers.Helper;
 using L10N = NORSANEX.Helpers.L10N;
 
 
