@@ -273,7 +273,7 @@ namespace CydaTra.Sidebar
         {
             // DataSource is null until the first rebuild, and the notification is ignored until
             // then.
-            if (notification.name() != Device.NotificationDeviceInfosRefresh || DataSource == null)
+            if (notification.Name != Device.NotificationDeviceInfosRefresh || DataSource == null)
                 return;
 
             this.Dispatcher.BeginInvoke(new Action(() =>
@@ -290,14 +290,14 @@ namespace CydaTra.Sidebar
 
         public void HandleDeviceManagerNotification(Notification notification)
         {
-            string name = notification.name();
+            string name = notification.Name;
 
             // Notifications without a device entry are dropped before dispatch, including
             // connection failures.
-            if (!notification.infos().ContainsKey(DeviceManager.NotificationInfoKeyDevice))
+            if (!notification.Infos.ContainsKey(DeviceManager.NotificationInfoKeyDevice))
                 return;
 
-            BasicObject deviceObject = notification.infos()[DeviceManager.NotificationInfoKeyDevice];
+            BasicObject deviceObject = notification.Infos[DeviceManager.NotificationInfoKeyDevice];
             Device device = null;
             // A missing device object still dispatches with a null device. An object that cannot
             // be converted stops handling here.
