@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using NORSANEX;
+using Notifications = NORSANEX.Notifications;
 using CydaTra.UICustom.DialogBox;
 
 namespace CydaTra.UserInteraction

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
 using NORSANEX;
+using Notifications = NORSANEX.Notifications;
 using Functional;
 using CydaTra.Helpers;
 
