@@ -56,19 +56,25 @@ namespace CydaTra.Tests
         {
             string pipeName = "CydaTraTests." + Guid.NewGuid().ToString("N");
             var worker = StartWorker(pipeName, new List<IPCError>());
-            var client = new Client(pipeName);
-            var states = new List<IPCRequestStateStatus>();
-            IPCError error = null;
+            try
+            {
+                var client = new Client(pipeName);
+                var states = new List<IPCRequestStateStatus>();
+                IPCError error = null;
 
-            var state = client.Request(IPCRequest.CreatePostRequest("Echo", "hello", ref error), s => states.Add(s.State));
+                var state = client.Request(IPCRequest.CreatePostRequest("Echo", "hello", ref error), s => states.Add(s.State));
 
-            Assert.True(state.Ended);
-            Assert.Null(state.Error);
-            Assert.Equal(IPCResponseStatus.ACK, state.Response.Status);
-            Assert.Equal("hello!", state.Response.Data);
-            Assert.Same(state.Response, Assert.Single(client.Responses));
-            Assert.Equal("Connecting RequestSent RequestAccepted RequestAccepted", string.Join(" ", states));
-            worker.Stop();
+                Assert.True(state.Ended);
+                Assert.Null(state.Error);
+                Assert.Equal(IPCResponseStatus.ACK, state.Response.Status);
+                Assert.Equal("hello!", state.Response.Data);
+                Assert.Same(state.Response, Assert.Single(client.Responses));
+                Assert.Equal("Connecting RequestSent RequestAccepted RequestAccepted", string.Join(" ", states));
+            }
+            finally
+            {
+                worker.Stop();
+            }
         }
 
         [Fact]
@@ -77,46 +83,54 @@ namespace CydaTra.Tests
             string pipeName = "CydaTraTests." + Guid.NewGuid().ToString("N");
             var serverErrors = new List<IPCError>();
             var worker = StartWorker(pipeName, serverErrors);
-            var client = new Client(pipeName);
-            IPCError error = null;
-
-            var unknown = client.Request(IPCRequest.CreateGetRequest("Nothing", ref error), null);
-            Assert.Equal(IPCRequestStateStatus.ErrorResponse, unknown.State);
-            Assert.Equal(IPCErrorCode.RequestUnknown, unknown.Error.Code);
-
-            var thrown = client.Request(IPCRequest.CreateGetRequest("Throw", ref error), null);
-            Assert.Equal(IPCErrorCode.IPCServerConnectionErrorInternal, thrown.Error.Code);
-
-            using (var raw = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut))
+            try
             {
-                var bytes = new System.IO.MemoryStream();
-                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(bytes, new System.Collections.Hashtable());
-                raw.Connect(1000);
-                raw.Write(BitConverter.GetBytes((int)bytes.Length), 0, 4);
-                raw.Write(bytes.ToArray(), 0, (int)bytes.Length);
-                var refused = IPCSocket.CreateIPCSockect(raw, ref error).ReadResponse(ref error);
-                Assert.Equal(IPCResponseStatus.ERR, refused.Status);
+                var client = new Client(pipeName);
+                IPCError error = null;
+
+                var unknown = client.Request(IPCRequest.CreateGetRequest("Nothing", ref error), null);
+                Assert.Equal(IPCRequestStateStatus.ErrorResponse, unknown.State);
+                Assert.Equal(IPCErrorCode.RequestUnknown, unknown.Error.Code);
+
+                var thrown = client.Request(IPCRequest.CreateGetRequest("Throw", ref error), null);
+                Assert.Equal(IPCErrorCode.IPCServerConnectionErrorInternal, thrown.Error.Code);
+
+                using (var raw = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut))
+                {
+                    var bytes = new System.IO.MemoryStream();
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(bytes, new System.Collections.Hashtable());
+                    raw.Connect(1000);
+                    raw.Write(BitConverter.GetBytes((int)bytes.Length), 0, 4);
+                    raw.Write(bytes.ToArray(), 0, (int)bytes.Length);
+                    var refused = IPCSocket.CreateIPCSockect(raw, ref error).ReadResponse(ref error);
+                    Assert.Equal(IPCResponseStatus.ERR, refused.Status);
+                }
+                Assert.Equal("hello!", client.Request(IPCRequest.CreatePostRequest("Echo", "hello", ref error), null).Response.Data);
+                lock (serverErrors)
+                {
+                    Assert.Equal(IPCErrorCode.IPCServerProtocolErrorException, serverErrors[0].PreviousError.Code);
+                    Assert.Equal(IPCErrorCode.IPCServerConnectionErrorReadRequest, serverErrors[1].PreviousError.Code);
+                }
+
+                Assert.Null(client.Request(IPCRequest.CreateGetRequest("", ref error), null));
+                Assert.Equal(IPCErrorCode.IPCRequestErrorIncomplete, client.Errors[0].Code);
+                Assert.Equal(3, client.Responses.Count);
+                Assert.Null(IPCRequest.CreatePostRequest("Echo", new object(), ref error));
+
+                // A worker still busy with the last client stops only after it; Mono's pipes would then
+                // let the next client connect to a pipe nobody serves, so the test waits for it first.
+                System.Threading.SpinWait.SpinUntil(() => !worker.IsClientConnected, 2000);
+                worker.Stop();
+                var closed = client.Request(IPCRequest.CreateGetRequest("Echo", ref error), null);
+                Assert.Equal(IPCRequestStateStatus.ConnectionFailed, closed.State);
+                Assert.Equal(IPCErrorCode.IPCClientConnectionErrorConnect, closed.Error.Code);
+                Assert.Same(closed.Error, client.Errors[1]);
             }
-            Assert.Equal("hello!", client.Request(IPCRequest.CreatePostRequest("Echo", "hello", ref error), null).Response.Data);
-            lock (serverErrors)
+            finally
             {
-                Assert.Equal(IPCErrorCode.IPCServerProtocolErrorException, serverErrors[0].PreviousError.Code);
-                Assert.Equal(IPCErrorCode.IPCServerConnectionErrorReadRequest, serverErrors[1].PreviousError.Code);
+                if (worker.IsRunning)
+                    worker.Stop();
             }
-
-            Assert.Null(client.Request(IPCRequest.CreateGetRequest("", ref error), null));
-            Assert.Equal(IPCErrorCode.IPCRequestErrorIncomplete, client.Errors[0].Code);
-            Assert.Equal(3, client.Responses.Count);
-            Assert.Null(IPCRequest.CreatePostRequest("Echo", new object(), ref error));
-
-            // A worker still busy with the last client stops only after it; Mono's pipes would then
-            // let the next client connect to a pipe nobody serves, so the test waits for it first.
-            System.Threading.SpinWait.SpinUntil(() => !worker.IsClientConnected, 2000);
-            worker.Stop();
-            var closed = client.Request(IPCRequest.CreateGetRequest("Echo", ref error), null);
-            Assert.Equal(IPCRequestStateStatus.ConnectionFailed, closed.State);
-            Assert.Equal(IPCErrorCode.IPCClientConnectionErrorConnect, closed.Error.Code);
-            Assert.Same(closed.Error, client.Errors[1]);
         }
     }
 }
