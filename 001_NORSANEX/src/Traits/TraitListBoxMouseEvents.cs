@@ -82,8 +82,10 @@ namespace NORSANEX.Traits
                     return;
                 }
 
-                // Presses inside the text box being edited, and on the scroll bars, stay theirs.
-                if (VisualAncestor.Find<TextBoxBase>(originalSource) != null || VisualAncestor.Find<ScrollBar>(originalSource) != null)
+                // Presses inside the text box being edited, on the scroll bars and on buttons (column
+                // headers included) stay theirs.
+                if (VisualAncestor.Find<TextBoxBase>(originalSource) != null || VisualAncestor.Find<ScrollBar>(originalSource) != null
+                    || VisualAncestor.Find<ButtonBase>(originalSource) != null)
                     return;
 
                 this._MouseDownPosition = e.GetPosition(this._ListBox);
