@@ -1,7 +1,8 @@
-namespace NORSANEX {
-
 using System;
 using System.Runtime.InteropServices;
+
+namespace NORSANEX
+{
 
 public class Int64_Call_Map_ObjectDictionary : ObjectDictionaryBase<long, Call>, IDisposable {
   private HandleRef swigCPtr;
@@ -22,13 +23,11 @@ public class Int64_Call_Map_ObjectDictionary : ObjectDictionaryBase<long, Call>,
 
   public virtual void Dispose() {
     lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero) {
-        if (swigCMemOwn) {
-          swigCMemOwn = false;
-          NORSANEXToolKitPINVOKE.delete_Int64_Call_Map_ObjectDictionary(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        NORSANEXToolKitPINVOKE.delete_Int64_Call_Map_ObjectDictionary(swigCPtr);
       }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
       GC.SuppressFinalize(this);
     }
   }
@@ -36,7 +35,11 @@ public class Int64_Call_Map_ObjectDictionary : ObjectDictionaryBase<long, Call>,
   public Int64_Call_Map_ObjectDictionary() : this(NORSANEXToolKitPINVOKE.new_Int64_Call_Map_ObjectDictionary__SWIG_0(), true) {
   }
 
-  public Int64_Call_Map_ObjectDictionary(Int64_Call_Map_ObjectDictionary d) : this(NORSANEXToolKitPINVOKE.new_Int64_Call_Map_ObjectDictionary__SWIG_1(Int64_Call_Map_ObjectDictionary.getCPtr(d)), true) {
+  public Int64_Call_Map_ObjectDictionary(Int64_Call_Map d) : this(NORSANEXToolKitPINVOKE.new_Int64_Call_Map_ObjectDictionary__SWIG_1(Int64_Call_Map.getCPtr(d)), true) {
+    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public Int64_Call_Map_ObjectDictionary(Int64_Call_Map_ObjectDictionary d) : this(NORSANEXToolKitPINVOKE.new_Int64_Call_Map_ObjectDictionary__SWIG_2(Int64_Call_Map_ObjectDictionary.getCPtr(d)), true) {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -65,19 +68,16 @@ public class Int64_Call_Map_ObjectDictionary : ObjectDictionaryBase<long, Call>,
   }
 
   public ulong count() {
-    ulong ret = NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_count(swigCPtr);
-    return ret;
+    return NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_count(swigCPtr);
   }
 
   public bool keyExists(long key) {
-    bool ret = NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_keyExists(swigCPtr, key);
-    return ret;
+    return NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_keyExists(swigCPtr, key);
   }
 
   public Call objectForKey(long key) {
     IntPtr cPtr = NORSANEXToolKitPINVOKE.Int64_Call_Map_ObjectDictionary_objectForKey(swigCPtr, key);
-    Call ret = (cPtr == IntPtr.Zero) ? null : new Call(cPtr, false);
-    return ret;
+    return (cPtr == IntPtr.Zero) ? null : new Call(cPtr, false);
   }
 
   public void setObjectForKey(Call arg0, long key) {
