@@ -164,7 +164,10 @@ namespace CydaTra.Helpers
                 // non-ASCII character into percent escapes.
                 ASCIIEncoding encoding = new ASCIIEncoding();
 
-                request = WebRequest.Create(ReportURL) as HttpWebRequest;
+                // The crashReportURL setting, when set, sends the report elsewhere (to this machine
+                // for a test run).
+                string url = Properties.Settings.Default.crashReportURL;
+                request = WebRequest.Create(string.IsNullOrEmpty(url) ? ReportURL : url) as HttpWebRequest;
                 if (request == null)
                 {
                     return;

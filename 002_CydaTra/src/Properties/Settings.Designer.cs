@@ -1045,6 +1045,18 @@ namespace CydaTra.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string crashReportURL {
+            get {
+                return ((string)(this["crashReportURL"]));
+            }
+            set {
+                this["crashReportURL"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string mediaCopyFolderPath {
             get {
                 return ((string)(this["mediaCopyFolderPath"]));

@@ -201,6 +201,8 @@ namespace CydaTra.Shared
 				iTunes.SetEnvironmentPath();
 				Current.DispatcherUnhandledException += (o, e) => UnhandledException(e.Exception, "iMazing Error - Current Dispatcher Unhandled Exception");
 				AppDomain.CurrentDomain.UnhandledException += (o, e) => UnhandledException(e.ExceptionObject as Exception, "iMazing Error - Current Domain Unhandled Exception");
+				Current.DispatcherUnhandledException += CrashReporter.Instance.HandleDispatcherException;
+				AppDomain.CurrentDomain.UnhandledException += CrashReporter.Instance.HandleException;
 				if(iTunes.Instance.CanUseCoreFoundation()) NORSANEX.NativeException.setExceptionDelegate(Application.ExceptionDelegate);
 				// A false result means this process has already done its job (forwarded to a
 				// running copy, or only cleared the cache), so it exits before settings are
@@ -242,6 +244,8 @@ namespace CydaTra.Shared
 			{
 				LoginItem = new Application.StartupItem();
 				DoStartup();
+				// The exception saved by the last run is offered for sending once.
+				if(CrashReporter.Instance.HasCrashReport()) new CrashReportWindow.CrashReportWindow().Show();
 			}
 		}
 
