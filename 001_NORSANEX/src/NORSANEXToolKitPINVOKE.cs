@@ -223,8 +223,17 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Backup")]
   public static extern void delete_Backup(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_uid")]
+  public static extern string Backup_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_device")]
+  public static extern IntPtr Backup_device(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_displayName")]
   public static extern string Backup_displayName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_refreshInfo")]
+  public static extern void Backup_refreshInfo(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_deviceName")]
   public static extern string Backup_deviceName(HandleRef jarg1);
@@ -264,6 +273,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_shouldExists")]
   public static extern bool Backup_shouldExists(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_exists")]
+  public static extern bool Backup_exists(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_cydaTraBackupVersion")]
   public static extern int Backup_cydaTraBackupVersion(HandleRef jarg1);
@@ -486,6 +498,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_changeDefaultBackupLocationASync")]
   public static extern void BackupManager_changeDefaultBackupLocationASync(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_changeDefaultBackupLocationSync")]
+  public static extern void BackupManager_changeDefaultBackupLocationSync(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BackupManager_getBackupLocationVolumeName")]
   public static extern string BackupManager_getBackupLocationVolumeName(HandleRef jarg1, string jarg2);
@@ -1783,21 +1798,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFType_IsValid")]
   public static extern bool CFType_IsValid(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_SWIGUpcast")]
-  public static extern IntPtr CPPDatasetManager_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPDatasetManager")]
-  public static extern void delete_CPPDatasetManager(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyStatus_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyStatus_get();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyMessage_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyMessage_get();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPDatasetManager_NotificationInfoKeyProgressPercent_get")]
-  public static extern string CPPDatasetManager_NotificationInfoKeyProgressPercent_get();
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_SWIGUpcast")]
   public static extern IntPtr CPPMediaPlaylist_SWIGUpcast(IntPtr jarg1);
 
@@ -2476,6 +2476,57 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_open__SWIG_1")]
   public static extern IntPtr CallManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Call_ObjectVector")]
+  public static extern void delete_Call_ObjectVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_NotFound_get")]
+  public static extern ulong Call_ObjectVector_NotFound_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Call_ObjectVector__SWIG_0")]
+  public static extern IntPtr new_Call_ObjectVector__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Call_ObjectVector__SWIG_1")]
+  public static extern IntPtr new_Call_ObjectVector__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_count")]
+  public static extern ulong Call_ObjectVector_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_containsObject")]
+  public static extern bool Call_ObjectVector_containsObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_indexOfObject")]
+  public static extern ulong Call_ObjectVector_indexOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_indexesOfObject")]
+  public static extern IntPtr Call_ObjectVector_indexesOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_objectAtIndex")]
+  public static extern IntPtr Call_ObjectVector_objectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_firstObject")]
+  public static extern IntPtr Call_ObjectVector_firstObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_lastObject")]
+  public static extern IntPtr Call_ObjectVector_lastObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_addObject")]
+  public static extern void Call_ObjectVector_addObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_removeObjectAtIndex")]
+  public static extern void Call_ObjectVector_removeObjectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_insertObjectAtIndex")]
+  public static extern void Call_ObjectVector_insertObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_replaceObjectAtIndex")]
+  public static extern void Call_ObjectVector_replaceObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_removeAllObjects")]
+  public static extern void Call_ObjectVector_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_ObjectVector_resize")]
+  public static extern void Call_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Caller_SWIGUpcast")]
   public static extern IntPtr Caller_SWIGUpcast(IntPtr jarg1);
 
@@ -2547,6 +2598,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_defaultLibraryPath")]
   public static extern string Config_defaultLibraryPath();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_osVersion__SWIG_0")]
+  public static extern string Config_osVersion__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_osVersion__SWIG_1")]
+  public static extern void Config_osVersion__SWIG_1(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Config_appID__SWIG_0")]
   public static extern string Config_appID__SWIG_0(HandleRef jarg1);
@@ -3171,6 +3228,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsCSV__SWIG_0")]
   public static extern IntPtr ContactManager_copyToComputerAsCSV__SWIG_0(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsXLS")]
+  public static extern IntPtr ContactManager_copyToComputerAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3, int jarg4);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactManager_copyToComputerAsCSV__SWIG_1")]
   public static extern IntPtr ContactManager_copyToComputerAsCSV__SWIG_1(HandleRef jarg1, HandleRef jarg2, string jarg3);
@@ -3913,6 +3973,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_showHintForDataRefresh__SWIG_1")]
   public static extern void DatasetMobileManager_showHintForDataRefresh__SWIG_1(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldReloadData")]
+  public static extern bool DatasetMobileManager_shouldReloadData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldPerformFullBackup")]
+  public static extern void DatasetMobileManager_shouldPerformFullBackup(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayPartialBackupScreen")]
+  public static extern bool DatasetMobileManager_shouldDisplayPartialBackupScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayBackupRefreshScreen")]
+  public static extern bool DatasetMobileManager_shouldDisplayBackupRefreshScreen(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh")]
+  public static extern bool DatasetMobileManager_shouldDisplayBackupRefreshScreenWhenUserClicksRefresh(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DatasetMobileOperation_SWIGUpcast")]
   public static extern IntPtr DatasetMobileOperation_SWIGUpcast(IntPtr jarg1);
 
@@ -4143,6 +4218,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_DeviceFromNORSANEXObject")]
   public static extern IntPtr Device_DeviceFromNORSANEXObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Device_reinstallOS")]
+  public static extern IntPtr Device_reinstallOS(HandleRef jarg1, string jarg2, bool jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DeviceAction_SWIGUpcast")]
   public static extern IntPtr DeviceAction_SWIGUpcast(IntPtr jarg1);
@@ -4726,6 +4804,18 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_buttons")]
   public static extern IntPtr DialogBoxData_buttons(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_preferNotifications__SWIG_0")]
+  public static extern bool DialogBoxData_preferNotifications__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_preferNotifications__SWIG_1")]
+  public static extern void DialogBoxData_preferNotifications__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_canBeAutomaticallyDismissed")]
+  public static extern bool DialogBoxData_canBeAutomaticallyDismissed(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_DialogBoxData_wait")]
+  public static extern void DialogBoxData_wait(HandleRef jarg1, bool jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Message_SWIGUpcast")]
   public static extern IntPtr Message_SWIGUpcast(IntPtr jarg1);
 
@@ -4891,6 +4981,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_accessibilityLabel")]
   public static extern string INoteDocument_accessibilityLabel(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_hasAttachments")]
+  public static extern bool INoteDocument_hasAttachments(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error")]
   public static extern void delete_Error(HandleRef jarg1);
 
@@ -4989,6 +5082,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Error_GenericObject_copy")]
   public static extern IntPtr Error_GenericObject_copy(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error_OptionalOutParameter")]
+  public static extern void delete_Error_OptionalOutParameter(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Error_OptionalOutParameter")]
+  public static extern IntPtr new_Error_OptionalOutParameter();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error_PIMPL")]
   public static extern void delete_Error_PIMPL(HandleRef jarg1);
@@ -5532,6 +5631,111 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValueOr")]
   public static extern string InfoValue_stringValueOr(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_Map")]
+  public static extern void delete_Int64_Call_Map(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map__SWIG_0")]
+  public static extern IntPtr new_Int64_Call_Map__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map__SWIG_1")]
+  public static extern IntPtr new_Int64_Call_Map__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_size")]
+  public static extern uint Int64_Call_Map_size(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_empty")]
+  public static extern bool Int64_Call_Map_empty(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_Clear")]
+  public static extern void Int64_Call_Map_Clear(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_getitem")]
+  public static extern IntPtr Int64_Call_Map_getitem(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_setitem")]
+  public static extern void Int64_Call_Map_setitem(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ContainsKey")]
+  public static extern bool Int64_Call_Map_ContainsKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_Add")]
+  public static extern void Int64_Call_Map_Add(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_Remove")]
+  public static extern bool Int64_Call_Map_Remove(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_create_iterator_begin")]
+  public static extern IntPtr Int64_Call_Map_create_iterator_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_get_next_key")]
+  public static extern long Int64_Call_Map_get_next_key(HandleRef jarg1, IntPtr jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_destroy_iterator")]
+  public static extern void Int64_Call_Map_destroy_iterator(HandleRef jarg1, IntPtr jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_Map_ObjectDictionary")]
+  public static extern void delete_Int64_Call_Map_ObjectDictionary(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_0")]
+  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_1")]
+  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_Map_ObjectDictionary__SWIG_2")]
+  public static extern IntPtr new_Int64_Call_Map_ObjectDictionary__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_begin")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_end")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_end(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_cbegin")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_cbegin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_cend")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_cend(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_allKeys")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_allKeys(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_allValues")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_allValues(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_count")]
+  public static extern ulong Int64_Call_Map_ObjectDictionary_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_keyExists")]
+  public static extern bool Int64_Call_Map_ObjectDictionary_keyExists(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_objectForKey")]
+  public static extern IntPtr Int64_Call_Map_ObjectDictionary_objectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_0")]
+  public static extern void Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_0(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_1")]
+  public static extern void Int64_Call_Map_ObjectDictionary_setObjectForKey__SWIG_1(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_removeObjectForKey")]
+  public static extern void Int64_Call_Map_ObjectDictionary_removeObjectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_removeObjectsForKeys")]
+  public static extern void Int64_Call_Map_ObjectDictionary_removeObjectsForKeys(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_Map_ObjectDictionary_removeAllObjects")]
+  public static extern void Int64_Call_Map_ObjectDictionary_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_Call_ObjectMap_SWIGUpcast")]
+  public static extern IntPtr Int64_Call_ObjectMap_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_Call_ObjectMap")]
+  public static extern void delete_Int64_Call_ObjectMap(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_Call_ObjectMap")]
+  public static extern IntPtr new_Int64_Call_ObjectMap();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_ContactGroup_Map")]
   public static extern void delete_Int64_ContactGroup_Map(HandleRef jarg1);
@@ -6364,6 +6568,111 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_PhotoAlbum_ObjectMap")]
   public static extern IntPtr new_Int64_PhotoAlbum_ObjectMap();
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_Map")]
+  public static extern void delete_Int64_VoiceMail_Map(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map__SWIG_0")]
+  public static extern IntPtr new_Int64_VoiceMail_Map__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map__SWIG_1")]
+  public static extern IntPtr new_Int64_VoiceMail_Map__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_size")]
+  public static extern uint Int64_VoiceMail_Map_size(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_empty")]
+  public static extern bool Int64_VoiceMail_Map_empty(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_Clear")]
+  public static extern void Int64_VoiceMail_Map_Clear(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_getitem")]
+  public static extern IntPtr Int64_VoiceMail_Map_getitem(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_setitem")]
+  public static extern void Int64_VoiceMail_Map_setitem(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ContainsKey")]
+  public static extern bool Int64_VoiceMail_Map_ContainsKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_Add")]
+  public static extern void Int64_VoiceMail_Map_Add(HandleRef jarg1, long jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_Remove")]
+  public static extern bool Int64_VoiceMail_Map_Remove(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_create_iterator_begin")]
+  public static extern IntPtr Int64_VoiceMail_Map_create_iterator_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_get_next_key")]
+  public static extern long Int64_VoiceMail_Map_get_next_key(HandleRef jarg1, IntPtr jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_destroy_iterator")]
+  public static extern void Int64_VoiceMail_Map_destroy_iterator(HandleRef jarg1, IntPtr jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_Map_ObjectDictionary")]
+  public static extern void delete_Int64_VoiceMail_Map_ObjectDictionary(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_0")]
+  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1")]
+  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2")]
+  public static extern IntPtr new_Int64_VoiceMail_Map_ObjectDictionary__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_begin")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_begin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_end")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_end(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_cbegin")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_cbegin(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_cend")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_cend(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_allKeys")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_allKeys(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_allValues")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_allValues(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_count")]
+  public static extern ulong Int64_VoiceMail_Map_ObjectDictionary_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_keyExists")]
+  public static extern bool Int64_VoiceMail_Map_ObjectDictionary_keyExists(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_objectForKey")]
+  public static extern IntPtr Int64_VoiceMail_Map_ObjectDictionary_objectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_0")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_0(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_1")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_setObjectForKey__SWIG_1(HandleRef jarg1, HandleRef jarg2, long jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_removeObjectForKey")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_removeObjectForKey(HandleRef jarg1, long jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_removeObjectsForKeys")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_removeObjectsForKeys(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_Map_ObjectDictionary_removeAllObjects")]
+  public static extern void Int64_VoiceMail_Map_ObjectDictionary_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Int64_VoiceMail_ObjectMap_SWIGUpcast")]
+  public static extern IntPtr Int64_VoiceMail_ObjectMap_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMail_ObjectMap")]
+  public static extern void delete_Int64_VoiceMail_ObjectMap(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Int64_VoiceMail_ObjectMap")]
+  public static extern IntPtr new_Int64_VoiceMail_ObjectMap();
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Int64_VoiceMemo_Map")]
   public static extern void delete_Int64_VoiceMemo_Map(HandleRef jarg1);
 
@@ -6729,6 +7038,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_resume")]
   public static extern void LegacyOperation_resume(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_runASync")]
+  public static extern void LegacyOperation_runASync(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_endedWithoutProperStart")]
+  public static extern bool LegacyOperation_endedWithoutProperStart(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperation_listenOperation__SWIG_0")]
   public static extern bool LegacyOperation_listenOperation__SWIG_0(HandleRef jarg1, HandleRef jarg2, ulong jarg3, bool jarg4, bool jarg5, bool jarg6, HandleRef jarg7);
@@ -8065,6 +8380,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_extractArtworkForLocalFile")]
   public static extern string MediaManager_extractArtworkForLocalFile(string jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_updatePlaylist")]
+  public static extern IntPtr MediaManager_updatePlaylist(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_isProcessingArtworks")]
+  public static extern bool MediaManager_isProcessingArtworks(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_extractArtworksAsync")]
+  public static extern void MediaManager_extractArtworksAsync(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_checkIfTracksAlreadyExistIniTunes")]
   public static extern void MediaManager_checkIfTracksAlreadyExistIniTunes(HandleRef jarg1);
 
@@ -8382,6 +8706,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaPlaylist")]
   public static extern void delete_MediaPlaylist(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaPlaylist_isAlreadyIniTunes")]
+  public static extern bool MediaPlaylist_isAlreadyIniTunes(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MediaPlaylist_Vector")]
   public static extern void delete_MediaPlaylist_Vector(HandleRef jarg1);
@@ -8812,6 +9139,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaTrack_cachePath__SWIG_1")]
   public static extern void MediaTrack_cachePath__SWIG_1(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaTrack_refreshArtwork")]
+  public static extern void MediaTrack_refreshArtwork(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaTrack_artworkPath__SWIG_0")]
   public static extern string MediaTrack_artworkPath__SWIG_0(HandleRef jarg1);
 
@@ -9108,6 +9438,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isKindExportableAttachment")]
   public static extern bool MessageBase_isKindExportableAttachment(HandleRef jarg1, bool jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
+  public static extern IntPtr MessageBase_session(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase_ObjectVector")]
   public static extern void delete_MessageBase_ObjectVector(HandleRef jarg1);
@@ -9456,6 +9789,27 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_oldestMessageDate")]
   public static extern long MessagingDatasetManager_oldestMessageDate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationOpenAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationOpenAttachment(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportTo")]
+  public static extern IntPtr MessagingDatasetManager_operationExportTo(HandleRef jarg1, int jarg2, HandleRef jarg3, string jarg4, uint jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportSessionsTo")]
+  public static extern IntPtr MessagingDatasetManager_operationExportSessionsTo(HandleRef jarg1, int jarg2, HandleRef jarg3, long jarg4, long jarg5, string jarg6, string jarg7, uint jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationExportAttachment(HandleRef jarg1, HandleRef jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_operationExportSessionsAttachment")]
+  public static extern IntPtr MessagingDatasetManager_operationExportSessionsAttachment(HandleRef jarg1, HandleRef jarg2, long jarg3, long jarg4, string jarg5, string jarg6, bool jarg7, bool jarg8);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_OperationExportSessionsToPDF")]
+  public static extern IntPtr MessagingDatasetManager_OperationExportSessionsToPDF(HandleRef jarg1, HandleRef jarg2, long jarg3, long jarg4, string jarg5, int jarg6, int jarg7, int jarg8, int jarg9, int jarg10, int jarg11, int jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, bool jarg21, bool jarg22, string jarg23, bool jarg24);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagingDatasetManager_OperationExportToPDF")]
+  public static extern IntPtr MessagingDatasetManager_OperationExportToPDF(HandleRef jarg1, HandleRef jarg2, int jarg3, int jarg4, int jarg5, int jarg6, int jarg7, int jarg8, int jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, string jarg18, bool jarg19);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MimeType")]
   public static extern void delete_MimeType(HandleRef jarg1);
@@ -10069,11 +10423,26 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isProRes")]
   public static extern bool NewPhoto_isProRes(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_burstUid")]
+  public static extern string NewPhoto_burstUid(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherPhoto")]
   public static extern bool NewPhoto_isOtherPhoto(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_isOtherVideo")]
   public static extern bool NewPhoto_isOtherVideo(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_cacheMediaPath")]
+  public static extern string NewPhoto_cacheMediaPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_percentageCompleted")]
+  public static extern double NewPhoto_percentageCompleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_infoData")]
+  public static extern IntPtr NewPhoto_infoData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhoto_additionalAssetsVector")]
+  public static extern IntPtr NewPhoto_additionalAssetsVector(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NewPhotoManager_SWIGUpcast")]
   public static extern IntPtr NewPhotoManager_SWIGUpcast(IntPtr jarg1);
@@ -10209,6 +10578,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_setDatasetRemainingItems")]
   public static extern void NoteManager_setDatasetRemainingItems(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_exportAttachments")]
+  public static extern IntPtr NoteManager_exportAttachments(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Notification")]
   public static extern void delete_Notification(HandleRef jarg1);
@@ -10422,6 +10794,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_destinationPath")]
   public static extern string Operation_destinationPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Operation_runSync")]
+  public static extern void Operation_runSync(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Operation_AutoPointer")]
   public static extern void delete_Operation_AutoPointer(HandleRef jarg1);
@@ -11416,6 +11791,27 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_title")]
   public static extern string PhotoSidebarItem_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_iconName")]
+  public static extern string PhotoSidebarItem_iconName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_acceptImport")]
+  public static extern bool PhotoSidebarItem_acceptImport(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_canBeDeleted")]
+  public static extern bool PhotoSidebarItem_canBeDeleted(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_isBurstSidebar")]
+  public static extern bool PhotoSidebarItem_isBurstSidebar(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_isCamerarollSidebar")]
+  public static extern bool PhotoSidebarItem_isCamerarollSidebar(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_matchPredicate")]
+  public static extern bool PhotoSidebarItem_matchPredicate(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_PhotoSidebarItem_subItemsVector")]
+  public static extern IntPtr PhotoSidebarItem_subItemsVector(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Photo_ObjectVector")]
   public static extern void delete_Photo_ObjectVector(HandleRef jarg1);
 
@@ -11512,6 +11908,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_profiles__SWIG_1")]
   public static extern IntPtr ProfileLibraryManager_profiles__SWIG_1(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_newConfigurationProfile__SWIG_0")]
+  public static extern IntPtr ProfileLibraryManager_newConfigurationProfile__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_newConfigurationProfile__SWIG_1")]
+  public static extern IntPtr ProfileLibraryManager_newConfigurationProfile__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_importProfiles")]
+  public static extern void ProfileLibraryManager_importProfiles(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_exportProfiles")]
+  public static extern void ProfileLibraryManager_exportProfiles(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileLibraryManager_removeProfiles")]
+  public static extern void ProfileLibraryManager_removeProfiles(HandleRef jarg1, HandleRef jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_SWIGUpcast")]
   public static extern IntPtr ProfileManager_SWIGUpcast(IntPtr jarg1);
 
@@ -11529,6 +11940,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_disableSingleAppMode")]
   public static extern IntPtr ProfileManager_disableSingleAppMode(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ProfileManager_enableSingleAppMode")]
+  public static extern IntPtr ProfileManager_enableSingleAppMode(HandleRef jarg1, string jarg2, string jarg3, bool jarg4, bool jarg5, bool jarg6, bool jarg7, bool jarg8, bool jarg9, bool jarg10, bool jarg11, bool jarg12, bool jarg13, bool jarg14, bool jarg15, bool jarg16, bool jarg17, bool jarg18, bool jarg19, bool jarg20, bool jarg21);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_ObjectVector")]
   public static extern void delete_Profile_ObjectVector(HandleRef jarg1);
@@ -11580,6 +11994,30 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_ObjectVector_resize")]
   public static extern void Profile_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Profile_SafePointer")]
+  public static extern void delete_Profile_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_0")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_1")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Profile_SafePointer__SWIG_2")]
+  public static extern IntPtr new_Profile_SafePointer__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer___ref__")]
+  public static extern IntPtr Profile_SafePointer___ref__(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_unsafePointer")]
+  public static extern IntPtr Profile_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_isNull")]
+  public static extern bool Profile_SafePointer_isNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Profile_SafePointer_isNotNull")]
+  public static extern bool Profile_SafePointer_isNotNull(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Progress_SWIGUpcast")]
   public static extern IntPtr Progress_SWIGUpcast(IntPtr jarg1);
@@ -11682,6 +12120,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_title")]
   public static extern string SafariBookmark_title(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_asBookmarkString")]
+  public static extern string SafariBookmark_asBookmarkString(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_url")]
   public static extern string SafariBookmark_url(HandleRef jarg1);
@@ -11890,6 +12331,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_title")]
   public static extern string SafariHistory_title(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_asString")]
+  public static extern string SafariHistory_asString(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_url")]
   public static extern string SafariHistory_url(HandleRef jarg1);
 
@@ -11919,6 +12363,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_exportAsHTML")]
   public static extern IntPtr SafariHistoryManager_exportAsHTML(HandleRef jarg1, HandleRef jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistoryManager_exportAsXLS")]
+  public static extern IntPtr SafariHistoryManager_exportAsXLS(HandleRef jarg1, HandleRef jarg2, string jarg3);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariHistory_ObjectVector_SWIGUpcast")]
   public static extern IntPtr SafariHistory_ObjectVector_SWIGUpcast(IntPtr jarg1);
@@ -12120,6 +12567,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ScreenData")]
   public static extern void delete_ScreenData(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_NotificationUserInteraction_get")]
+  public static extern string ScreenData_NotificationUserInteraction_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ScreenData_NotificationInfoKeyScreenData_get")]
+  public static extern string ScreenData_NotificationInfoKeyScreenData_get();
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_ScreenData")]
   public static extern IntPtr new_ScreenData();
@@ -12396,6 +12849,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
   public static extern string SessionBase_uniqueName(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_messages")]
+  public static extern IntPtr SessionBase_messages(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_countableItems")]
   public static extern ulong SessionBase_countableItems(HandleRef jarg1);
@@ -14878,6 +15334,57 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_open__SWIG_1")]
   public static extern IntPtr VoiceMailManager_open__SWIG_1(HandleRef jarg1, HandleRef jarg2, int jarg3);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_VoiceMail_ObjectVector")]
+  public static extern void delete_VoiceMail_ObjectVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_NotFound_get")]
+  public static extern ulong VoiceMail_ObjectVector_NotFound_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_VoiceMail_ObjectVector__SWIG_0")]
+  public static extern IntPtr new_VoiceMail_ObjectVector__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_VoiceMail_ObjectVector__SWIG_1")]
+  public static extern IntPtr new_VoiceMail_ObjectVector__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_count")]
+  public static extern ulong VoiceMail_ObjectVector_count(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_containsObject")]
+  public static extern bool VoiceMail_ObjectVector_containsObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_indexOfObject")]
+  public static extern ulong VoiceMail_ObjectVector_indexOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_indexesOfObject")]
+  public static extern IntPtr VoiceMail_ObjectVector_indexesOfObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_objectAtIndex")]
+  public static extern IntPtr VoiceMail_ObjectVector_objectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_firstObject")]
+  public static extern IntPtr VoiceMail_ObjectVector_firstObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_lastObject")]
+  public static extern IntPtr VoiceMail_ObjectVector_lastObject(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_addObject")]
+  public static extern void VoiceMail_ObjectVector_addObject(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_removeObjectAtIndex")]
+  public static extern void VoiceMail_ObjectVector_removeObjectAtIndex(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_insertObjectAtIndex")]
+  public static extern void VoiceMail_ObjectVector_insertObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_replaceObjectAtIndex")]
+  public static extern void VoiceMail_ObjectVector_replaceObjectAtIndex(HandleRef jarg1, HandleRef jarg2, ulong jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_removeAllObjects")]
+  public static extern void VoiceMail_ObjectVector_removeAllObjects(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_ObjectVector_resize")]
+  public static extern void VoiceMail_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMemo_SWIGUpcast")]
   public static extern IntPtr VoiceMemo_SWIGUpcast(IntPtr jarg1);
 
@@ -15141,6 +15648,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isVppDeviceBasedLicensingEnabled")]
   public static extern bool iOSApp_isVppDeviceBasedLicensingEnabled(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isAvailableOnSpringboard")]
+  public static extern bool iOSApp_isAvailableOnSpringboard(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSApp_isInstalledOnDevice__SWIG_0")]
   public static extern bool iOSApp_isInstalledOnDevice__SWIG_0(HandleRef jarg1);
@@ -15561,6 +16071,12 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_ErrorCodeDownloadFailed_get")]
   public static extern int iOSAppDownloadManager_ErrorCodeDownloadFailed_get();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_getAppsFromPurchaseHistory")]
+  public static extern bool iOSAppDownloadManager_getAppsFromPurchaseHistory(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppDownloadManager_message")]
+  public static extern string iOSAppDownloadManager_message(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSAppManager_SWIGUpcast")]
   public static extern IntPtr iOSAppManager_SWIGUpcast(IntPtr jarg1);
@@ -16467,6 +16983,27 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_updateOSASync")]
   public static extern void iOSDevice_updateOSASync(HandleRef jarg1, string jarg2, bool jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_applyBlueprint")]
+  public static extern IntPtr iOSDevice_applyBlueprint(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_appDownloadManager")]
+  public static extern IntPtr iOSDevice_appDownloadManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_detectSpyware")]
+  public static extern IntPtr iOSDevice_detectSpyware(HandleRef jarg1, string jarg2, string jarg3, bool jarg4);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_erase")]
+  public static extern IntPtr iOSDevice_erase(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_exportAllData")]
+  public static extern IntPtr iOSDevice_exportAllData(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_setupDone")]
+  public static extern bool iOSDevice_setupDone(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_startObservingEssentialDeviceInfoASync")]
+  public static extern void iOSDevice_startObservingEssentialDeviceInfoASync(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_iOSDevice_AutoPointer")]
   public static extern void delete_iOSDevice_AutoPointer(HandleRef jarg1);

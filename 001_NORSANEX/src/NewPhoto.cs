@@ -107,6 +107,10 @@ public class NewPhoto : CoreObject {
     return NORSANEXToolKitPINVOKE.NewPhoto_isProRes(swigCPtr);
   }
 
+  public string burstUid() {
+    return NORSANEXToolKitPINVOKE.NewPhoto_burstUid(swigCPtr);
+  }
+
   public bool isOtherPhoto() {
     return NORSANEXToolKitPINVOKE.NewPhoto_isOtherPhoto(swigCPtr);
   }
@@ -165,6 +169,9 @@ public class NewPhoto : CoreObject {
   private Nullable<bool> _IsProRes;
   public bool IsProRes { get { if (!_IsProRes.HasValue) { _IsProRes = HasSwigHandle() == false ? default(bool) : this.isProRes(); } return _IsProRes.Value; } }
 
+  private string _BurstUid;
+  public string BurstUid { get { if (_BurstUid == null) { _BurstUid = HasSwigHandle() == false ? "" : (this.burstUid() ?? ""); } return _BurstUid; } }
+
   private Nullable<bool> _IsOtherPhoto;
   public bool IsOtherPhoto { get { if (!_IsOtherPhoto.HasValue) { _IsOtherPhoto = HasSwigHandle() == false ? default(bool) : this.isOtherPhoto(); } return _IsOtherPhoto.Value; } }
 
@@ -172,6 +179,29 @@ public class NewPhoto : CoreObject {
   public bool IsOtherVideo { get { if (!_IsOtherVideo.HasValue) { _IsOtherVideo = HasSwigHandle() == false ? default(bool) : this.isOtherVideo(); } return _IsOtherVideo.Value; } }
 
   #endregion
+
+  public string cacheMediaPath() {
+    return NORSANEXToolKitPINVOKE.NewPhoto_cacheMediaPath(swigCPtr);
+  }
+
+  public double percentageCompleted() {
+    return NORSANEXToolKitPINVOKE.NewPhoto_percentageCompleted(swigCPtr);
+  }
+
+  public String_String_Pair_Vector infoData() {
+    return new String_String_Pair_Vector(NORSANEXToolKitPINVOKE.NewPhoto_infoData(swigCPtr), true);
+  }
+
+  public CoreObject_Vector additionalAssetsVector() {
+    return new CoreObject_Vector(NORSANEXToolKitPINVOKE.NewPhoto_additionalAssetsVector(swigCPtr), true);
+  }
+
+  public System.Collections.Generic.List<NewPhoto> additionalAssets() {
+    var assets = new System.Collections.Generic.List<NewPhoto>();
+    foreach (CoreObject o in additionalAssetsVector())
+      assets.Add(o.convertToType<NewPhoto>());
+    return assets;
+  }
 
 }
 

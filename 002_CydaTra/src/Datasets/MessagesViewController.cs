@@ -17,6 +17,7 @@ using CydaTra;
 using CydaTra.UICustom.DateRangePicker;
 using ViewKit;
 using NORSANEX;
+using DateTime = System.DateTime;
 using Functional;
 using BetterDP;
 using CydaTra.Datasets.BaseClasses;
@@ -858,11 +859,11 @@ namespace CydaTra.Datasets
 
             foreach (D displayItem in selectedItems.CompactMap<D>())
             {
-                if (displayItem.Item.MessageKind == MessageBase.Kind.MessageKindLink)
+                if (displayItem.Item.MessageKind == MessageBase.Kind.Url)
                 {
                     NORSANEX.Helpers.URL.OpenInBrowser(displayItem.Item.Url);
                 }
-                else if (displayItem.Item.MessageKind == MessageBase.Kind.MessageKindLiveLocation)
+                else if (displayItem.Item.MessageKind == MessageBase.Kind.LiveLocation)
                 {
                     string latitude = displayItem.Item.MediaMapLatitude.ToString();
                     string longitude = displayItem.Item.MediaMapLongitude.ToString();
@@ -932,7 +933,7 @@ namespace CydaTra.Datasets
             {
                 LicensingHelper.VerifyLicenseAndShowTrialScreen(Device, "Messages", counter, this.Dispatcher, (status) =>
                 {
-                    if (status == LicensingHelper.LicenseStatus.Authorized)
+                    if (status == LicensingHelper.LicenseStatus.Valid)
                     {
                         DatasetCopyHelper.CopyTextToClipboard(null, value);
                     }
@@ -1121,7 +1122,7 @@ namespace CydaTra.Datasets
 
             foreach (D item in items.CompactMap<D>())
             {
-                if (item.Item.MessageKind != MessageBase.Kind.MessageKindUnknown)
+                if (item.Item.MessageKind != MessageBase.Kind.Unknown)
                 {
                     counter++;
                 }
@@ -1155,7 +1156,7 @@ namespace CydaTra.Datasets
         {
             foreach (D item in items.CompactMap<D>())
             {
-                if (!item.Item.IsKindExportableAttachment(true, true) && item.Item.MessageKind != MessageBase.Kind.MessageKindUnknown)
+                if (!item.Item.IsKindExportableAttachment(true, true) && item.Item.MessageKind != MessageBase.Kind.Unknown)
                 {
                     return true;
                 }

@@ -9,11 +9,13 @@ using System.Linq;
 using System.IO;
 
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Data;
 using NORSANEX.Data.Generic;
 using NORSANEX.Debugging;
 using NORSANEX.Helpers;
 using NORSANEX.CSharp.Windows.Controls;
+using ListBox = System.Windows.Controls.ListBox;
 
 using CydaTra;
 using IMazing.Data;

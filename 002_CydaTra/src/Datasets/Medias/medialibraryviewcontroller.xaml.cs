@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using System.Collections.ObjectModel;
 using BetterDP;
 using NORSANEX;
 using NORSANEX.UICustom;
@@ -860,7 +859,7 @@ namespace CydaTra.Datasets.Medias
             validateDropEventArgs.AllowDrop = false;
 
             // Only devices of type Ipod accept drops here.
-            if (Manager?.Device?.type() != NORSANEX.Device.Type.Ipod) return;
+            if (Manager?.Device?.type() != NORSANEX.Device.Type.iPod) return;
             if (SelectedSidebarItems().Count > 1)
             {
                 //Can't drop with multiple items selected

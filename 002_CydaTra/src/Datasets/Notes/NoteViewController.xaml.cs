@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Data;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.CSharp.Windows.Controls;
 using NORSANEX.Helpers;
 using NORSANEX.CSharp;
@@ -542,7 +543,7 @@ namespace CydaTra.Datasets.Notes
                     LegacyOperation operation = NoteManager?.ExportAsTextSync(items);
 
                     // The clipboard is filled only when the synchronous export reports Completed.
-                    if (operation != null && operation.OperationStatus == LegacyOperation.Status.Completed)
+                    if (operation != null && operation.OperationStatus == LegacyOperation.Status.StatusSuccess)
                     {
                         CydaTra.Datasets.BaseClasses.DatasetCopyHelper.CopyTextToClipboard(this, operation.StringResult);
                     }
@@ -630,7 +631,7 @@ namespace CydaTra.Datasets.Notes
         /// InitializeComponent. NoteManager stays null when the device has no note manager, which
         /// is why most members use ?. on it.
         /// </summary>
-        public NoteViewController(Device device) : base(NORSANEX.iOSDataset.iOSDatasetForDataset(NORSANEX.iOSDataset.Dataset.Note), device)
+        public NoteViewController(Device device) : base(NORSANEX.iOSDataset.iOSDatasetForDataset(NORSANEX.iOSDataset.Dataset.Notes), device)
         {
             if (!DesignerProperties.GetIsInDesignMode(this))
             {

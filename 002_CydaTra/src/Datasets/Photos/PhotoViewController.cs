@@ -2,6 +2,7 @@ using BetterDP;
 using System;
 using System.ComponentModel;
 using NORSANEX;
+using DateTime = System.DateTime;
 using System.Collections.Generic;
 using System.Windows.Data;
 using ViewKit;
@@ -13,6 +14,7 @@ using CydaTra.Helpers;
 using System.Windows.Input;
 using Image = ViewKit.Image;
 using ListView = System.Windows.Controls.ListView;
+using ListBox = System.Windows.Controls.ListBox;
 using NORSANEX.Helpers;
 using NORSANEX.WPD;
 using Functional;
@@ -1109,7 +1111,7 @@ namespace CydaTra.Datasets.Photos
 						{
 							var displayItem = new PhotoDisplayItem(item);
 							PhotoDisplayItems.Add(displayItem);
-							_DisplayItemsByIDs[item.IMazingUID] = displayItem;
+							_DisplayItemsByIDs[item.CydaTraUID] = displayItem;
 						}
 					});
 
@@ -1559,12 +1561,12 @@ namespace CydaTra.Datasets.Photos
 
 		public void UpdateHighPriorityThumbnails(List<PhotoDisplayItem> displayItems)
 		{
-			Manager?.UpdateHighPriorityThumbnails(displayItems);
+			Manager?.UpdateHighPriorityThumbnails(displayItems.Select(o => o.Item).ToList());
 		}
 
 		public void UpdateBurstsAssetsThumbnails(List<PhotoDisplayItem> displayItems)
 		{
-			Manager?.UpdateBurstsAssetsThumbnails(displayItems);
+			Manager?.UpdateBurstsAssetsThumbnails(displayItems.Select(o => o.Item).ToList());
 		}
 
 		/// <summary>

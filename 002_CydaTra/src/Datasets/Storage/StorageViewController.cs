@@ -10,7 +10,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;
-using ApplicationCommands = IMazing.ApplicationCommands;
+using ApplicationCommands = CydaTra.ApplicationCommands;
 using DataFormats = System.Windows.DataFormats;
 using Dragging = CydaTra.Datasets.BaseClasses.Dragging;
 
@@ -2013,7 +2013,7 @@ namespace CydaTra.Datasets.Storage
             {
                 // Show hud only for whole storage update (such as refresh button press)
                 LoadViewController.CanStop = false;
-                var message = notification.Infos[global::NORSANEX.CPPDatasetManager.NotificationInfoKeyMessage] as global::NORSANEX.StringObject;
+                var message = notification.Infos[global::NORSANEX.DatasetManager.NotificationInfoKeyMessage] as global::NORSANEX.StringObject;
                 LoadViewController.Message = message != null ? (string)message : "";
                 ShowProgressIndicatorHudViewUsingDismissDelegate(null);
             }
@@ -2510,7 +2510,7 @@ namespace CydaTra.Datasets.Storage
                     continue;
                 }
 
-                if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.Ended)
+                if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.StatusSuccess)
                 {
                     if (pendingStorageOperation.OperationType == StorageOperation.Type.DragIn)
                     {
@@ -2584,7 +2584,7 @@ namespace CydaTra.Datasets.Storage
                         }
                     }
                 }
-                else if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.Failed)
+                else if (operation.OperationStatus == global::NORSANEX.LegacyOperation.Status.StatusFailed)
                 {
                     if (pendingStorageOperation.OperationType == StorageOperation.Type.Rename)
                     {
@@ -2811,7 +2811,7 @@ namespace CydaTra.Datasets.Storage
         {
             string copyToDeviceARChiveDescription = L10N.Localize("CopyToDevice_UserAction");
 
-            if (Device.type() == global::NORSANEX.Device.Type.iOSBackup)
+            if (Device.type() == global::NORSANEX.Device.Type.Backup)
             {
                 copyToDeviceARChiveDescription = L10N.Localize("CopyToBackup_UserAction");
             }

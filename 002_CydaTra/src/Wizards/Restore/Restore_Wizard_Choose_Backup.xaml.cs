@@ -2,7 +2,6 @@ namespace CydaTra.Wizards.Restore
 {
     using System;
     using System.Collections.Generic;
-    using System.Collections.ObjectModel;
     using System.ComponentModel;
     using System.Linq;
     using System.Windows;
@@ -233,7 +232,7 @@ namespace CydaTra.Wizards.Restore
             // versions so it can still be chosen.
             if (mainbackup == null || !mainbackup.isValid())
             {
-                NORSANEX.VersionedBackupInfo mainBackupVersion = _versioningManager.mainBackup();
+                NORSANEX.VersionedBackupInfo mainBackupVersion = _versioningManager.mainBackupNotArchive();
                 if (mainBackupVersion != null && mainBackupVersion.isValid())
                 {
                     versions.Add(mainBackupVersion);

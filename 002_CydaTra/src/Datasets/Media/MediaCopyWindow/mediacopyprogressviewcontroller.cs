@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using iTunesLib;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Notifications;
 using NORSANEX.Helpers;
 using NORSANEX.Interop;
@@ -677,7 +678,7 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                 }
 
                 // An Unknown kind shows a marquee bar instead of a value.
-                if ( operation.OperationProgressBarKind == Operation.ProgressBarKind.Unknown ) {
+                if ( operation.OperationProgressBarKind == LegacyOperation.ProgressBarKind.ProgressBarKindIndeterminate ) {
                     ProgressBarIsIndeterminate = true;
                 } else {
                     ProgressBarIsIndeterminate = false;
