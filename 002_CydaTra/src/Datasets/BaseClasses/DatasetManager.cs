@@ -33,6 +33,24 @@ namespace CydaTra.Datasets.BaseClasses
 
         public IDatasetManagerDelegate DatasetManagerDelegate { get; set; }
         public UpdateStatus CurrentUpdateStatus { get; protected set; }
+        /// <summary>
+        /// The animation the load view plays while this manager updates; none unless a manager
+        /// names one.
+        /// </summary>
+        public string WizardImage { get; protected set; } = "";
+
+        protected DatasetManager()
+        {
+        }
+
+        /// <summary>
+        /// A manager that updates through the given updater and listens for its end notification.
+        /// </summary>
+        protected DatasetManager(DatasetUpdater datasetUpdater, string updateNotificationName)
+        {
+            InitWithDatasetUpdater(datasetUpdater);
+            SetUpdateNotificationName(updateNotificationName);
+        }
 
         /// <summary>
         /// This must be called before any update, refresh or abort, because those methods

@@ -416,6 +416,30 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
         HideProgressIndicatorHudView();
     }
 
+    /// <summary>
+    /// Leaves the overlay in its error state, with a refresh that clears the error and reloads;
+    /// a screen not on view also shows the error in a dialog box.
+    /// </summary>
+    public virtual void DatasetManagerUpdateDidFailWithError(DatasetManager datasetManager, ErrorObject error, Notification notification)
+    {
+        LoadViewController.Visibility = Visibility.Visible;
+        LoadViewController.Error = true;
+        LoadViewController.Animating = false;
+        LoadViewController.Title = L10N.Localize("UnableToLoadData_Info");
+        LoadViewController.Message = error.message();
+        LoadViewController.OnRefresh = () =>
+        {
+            LoadViewController.Error = false;
+            LoadViewController.Animating = true;
+            RefreshContentData(null);
+        };
+
+        if (!IsVisible)
+        {
+            DialogBoxWindow.ShowDialogBoxError(L10N.Localize("UnableToLoadData_Info"), error.message(), "", App.Current?.MainWindowController);
+        }
+    }
+
     // -----------------
     #endregion
 

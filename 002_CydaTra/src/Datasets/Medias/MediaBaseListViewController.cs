@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
 using BetterDP;
-using System.Collections.ObjectModel;
 using ViewKit;
 using CydaTra.UICustom.DialogBox;
 using CydaTra.Datasets.BaseClasses.Dragging;

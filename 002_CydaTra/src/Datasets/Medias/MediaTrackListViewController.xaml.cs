@@ -12,9 +12,6 @@ using ViewKit;
 
 using NORSANEX;
 using BetterDP;
-using static CydaTra.ApplicationCommands.Shared;
-using static CydaTra.ApplicationCommands.File;
-using System.Collections.ObjectModel;
 using Functional;
 
 namespace CydaTra.Datasets.Medias
@@ -372,7 +369,7 @@ namespace CydaTra.Datasets.Medias
             ViewKit.MenuItem menuItem = new ViewKit.MenuItem()
             {
                 Header = Properties.Settings.Default.mediaBrowserShowColumnBrowser ? L10N.Localize("HideColumnBrowser_Label") : L10N.Localize("ShowColumnBrowser_Label"),
-                Command = ApplicationCommands.Shared.Dispatcher[ToggleMediaColumnBrowserVisibility.Name],
+                Command = ApplicationCommands.Shared.Dispatcher[ApplicationCommands.Shared.ToggleMediaColumnBrowserVisibility.Name],
                 IsCheckable = false,
             };
 

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using System.Collections.ObjectModel;
 using BetterDP;
 using NORSANEX;
 using NORSANEX.UICustom;

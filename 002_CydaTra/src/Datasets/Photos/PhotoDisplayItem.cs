@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using NORSANEX;
+using DateTime = System.DateTime;
 
 namespace CydaTra.Datasets.Photos
 {

@@ -1,5 +1,6 @@
 using NORSANEX;
 using CydaTra.Datasets.Storage;
+using StorageManager = CydaTra.Datasets.Storage.StorageManager;
 
 namespace CydaTra.Datasets.Photos
 {

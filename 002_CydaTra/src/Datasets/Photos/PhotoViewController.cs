@@ -13,6 +13,8 @@ using CydaTra.Helpers;
 using System.Windows.Input;
 using Image = ViewKit.Image;
 using ListView = System.Windows.Controls.ListView;
+using ListBox = System.Windows.Controls.ListBox;
+using DateTime = System.DateTime;
 using NORSANEX.Helpers;
 using NORSANEX.WPD;
 using Functional;
@@ -1214,6 +1216,14 @@ namespace CydaTra.Datasets.Photos
 		#endregion
 
 		#region Manual Search
+
+		/// <summary>
+		/// A photo is found by its file name; the search itself goes through the display items.
+		/// </summary>
+		public override string[] SearchableValuesForItem(NewPhoto o)
+		{
+			return new[] { o.OriginalFilename };
+		}
 
 		/// <summary>
 		/// Refilters against the selected sidebar item, the trimmed lower-case search text and the

@@ -3,6 +3,7 @@ using NORSANEX;
 using NORSANEXNotifications = NORSANEX.Notifications;
 using System;
 using System.Windows;
+using DateTime = System.DateTime;
 
 namespace CydaTra.Datasets.Storage
 {

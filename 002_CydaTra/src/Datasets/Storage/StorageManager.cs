@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using NORSANEXNotifications = NORSANEX.Notifications;
 using NORSANEX;
+using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using System.Linq;
 
 namespace CydaTra.Datasets.Storage

@@ -55,7 +55,7 @@ namespace CydaTra.Datasets.Storage
                         // (DatasetManagerUpdateDidStart / DatasetManagerUpdateDidEnd).
                         // WillBeDisplayedByMainWindowController sets it again, because another
                         // controller for the same device may have taken it over.
-                        manager.Delegate = this;
+                        manager.DatasetManagerDelegate = this;
 
                         var managerRootItem = manager.RootItem;
 
@@ -1979,7 +1979,7 @@ namespace CydaTra.Datasets.Storage
 
             if (StorageManager != null)
             {
-                StorageManager.Delegate = this;
+                StorageManager.DatasetManagerDelegate = this;
             }
         }
 
@@ -1987,7 +1987,7 @@ namespace CydaTra.Datasets.Storage
         /// Shows the HUD only when the whole storage updates; updates of items outside the tree are
         /// ignored.
         /// </summary>
-        public override void DatasetManagerUpdateDidStart(global::NORSANEX.DatasetManager datasetManager,
+        public override void DatasetManagerUpdateDidStart(DatasetManager datasetManager,
             global::NORSANEX.Notification notification)
         {
             if (LoadViewController.Error)
@@ -2023,7 +2023,7 @@ namespace CydaTra.Datasets.Storage
         /// Refreshes the display; at the end of a full-storage update it also expands and selects
         /// the root item and hides the HUD.
         /// </summary>
-        public override void DatasetManagerUpdateDidEnd(global::NORSANEX.DatasetManager datasetManager,
+        public override void DatasetManagerUpdateDidEnd(DatasetManager datasetManager,
             global::NORSANEX.Notification notification)
         {
             UpdateDisplay();
