@@ -69,5 +69,25 @@ public partial class AssetsListView : NORSANEX.CSharp.Windows.Controls.ListView
         };
     }
 
+    /// <summary>
+    /// The detail view this list of assets stands in, found once among its ancestors.
+    /// </summary>
+    public PhotoDetailView DetailView
+    {
+        get
+        {
+            if (_CachedDetailView == null)
+            {
+                DependencyObject parent = this;
+                while (parent != null && !(parent is PhotoDetailView))
+                {
+                    parent = System.Windows.Media.VisualTreeHelper.GetParent(parent);
+                }
+                _CachedDetailView = parent as PhotoDetailView;
+            }
+            return _CachedDetailView;
+        }
+    }
+
     private PhotoDetailView _CachedDetailView;
 }

@@ -126,6 +126,11 @@ namespace CydaTra.Datasets.Photos
         private VirtualizedCarousel _Carousel;
 
         /// <summary>
+        /// The carousel panel of the list, once the list has laid it out.
+        /// </summary>
+        public VirtualizedCarousel Carousel => _Carousel ??= CarouselListview.GetFirstChildOfType<VirtualizedCarousel>();
+
+        /// <summary>
         /// Any mouse-up on the ListView is reported, with no index; handlers read the selection
         /// through the other events.
         /// </summary>

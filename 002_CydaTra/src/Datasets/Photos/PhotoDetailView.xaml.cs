@@ -449,6 +449,20 @@ namespace CydaTra.Datasets.Photos {
       Settings.Default.Save();
     }
     
+    /// <summary>
+    /// A press on the shown item may start dragging it out; the drag begins once the mouse has
+    /// moved far enough.
+    /// </summary>
+    private void _DetailViewMainItemView_PreviewMouseDown(object sender, MouseButtonEventArgs e) {
+      if (e.ChangedButton != MouseButton.Left) {
+        return;
+      }
+
+      _Dragging = true;
+      _DragStarted = false;
+      _MouseDownPosition = e.GetPosition(this);
+    }
+
     private void _DetailViewMainItemView_PreviewMouseMove(object sender, MouseEventArgs e) {
       if (!_Dragging) {
         return;
@@ -991,5 +1005,10 @@ namespace CydaTra.Datasets.Photos {
 
 
     private NORSANEX.UICustom.PhotoViewer _CachedPhotoViewer;
+
+    /// <summary>
+    /// The viewer panel of the detail list, once the list has laid it out.
+    /// </summary>
+    public NORSANEX.UICustom.PhotoViewer PhotoViewer => _CachedPhotoViewer ??= DetailViewListview.GetFirstChildOfType<NORSANEX.UICustom.PhotoViewer>();
   }
 }

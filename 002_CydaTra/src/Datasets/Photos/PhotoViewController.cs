@@ -908,6 +908,8 @@ namespace CydaTra.Datasets.Photos
 				}
 			}
 
+			Loaded += _PhotoViewController_Loaded;
+
 			_PhotosMomentsListView.ItemTemplateSelector = new IconListViewTemplateSelector();
 			_PhotosIconsListView.ItemTemplateSelector = new IconListViewTemplateSelector();
 
@@ -1921,6 +1923,97 @@ namespace CydaTra.Datasets.Photos
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Once the lists are laid out: the detail view joins the page, the lists report their
+		/// changes and scrolling, drag their selection out and open it on a double click, and the
+		/// status text follows the selection.
+		/// </summary>
+		void _PhotoViewController_Loaded(object sender, RoutedEventArgs e)
+		{
+			Loaded -= _PhotoViewController_Loaded;
+
+			if (_DetailView != null && !_PhotosDetailControl.Children.Contains(_DetailView))
+			{
+				_PhotosDetailControl.Children.Add(_DetailView);
+			}
+
+			_MomentsScrollViewer = _PhotosMomentsListView.GetFirstChildOfType<ScrollViewer>();
+			_IconsScrollViewer = _PhotosIconsListView.GetFirstChildOfType<ScrollViewer>();
+			_TableScrollViewer = _PhotosListView.GetFirstChildOfType<ScrollViewer>();
+
+			((System.Collections.Specialized.INotifyCollectionChanged)_PhotosMomentsListView.Items).CollectionChanged += _PhotosMomentsListView_CollectionChanged;
+			((System.Collections.Specialized.INotifyCollectionChanged)_PhotosIconsListView.Items).CollectionChanged += _PhotosIconsListView_CollectionChanged;
+			((System.Collections.Specialized.INotifyCollectionChanged)_PhotosListView.Items).CollectionChanged += _PhotosListView_CollectionChanged;
+
+			_MomentsScrollViewer?.AddHandler(ScrollViewer.ScrollChangedEvent, new ScrollChangedEventHandler((o, a) => _AsyncUpdateIconViewVisibleItems(_PhotosMomentsListView, _MomentsScrollViewer)));
+			_IconsScrollViewer?.AddHandler(ScrollViewer.ScrollChangedEvent, new ScrollChangedEventHandler((o, a) => _AsyncUpdateIconViewVisibleItems(_PhotosIconsListView, _IconsScrollViewer)));
+			_TableScrollViewer?.AddHandler(ScrollViewer.ScrollChangedEvent, new ScrollChangedEventHandler((o, a) => _AsyncUpdateListViewVisibleItems()));
+
+			foreach (var listView in new NORSANEX.CSharp.Windows.Controls.ListView[] { _PhotosMomentsListView, _PhotosIconsListView, _PhotosListView })
+			{
+				listView.StartDragAction = _DragOutActionHandler(listView);
+				listView.DoubleClickAction = _DoubleClickActionHandler(listView);
+			}
+
+			_PhotoSidebar.AddHandler(MultiSelectionTreeView.ValidateDropEvent, new MultiSelectionTreeView.ValidateDropEventHandler(_PhotoSidebar_ValidateDrop));
+
+			_UpdateStatusTextTimer = new DispatcherTimer(DispatcherPriority.Background)
+			{
+				Interval = TimeSpan.FromMilliseconds(500)
+			};
+			_UpdateStatusTextTimer.Tick += _OnUpdateStatusTextTimer;
+		}
+
+		/// <summary>
+		/// The album title of the tree item becomes editable in place.
+		/// </summary>
+		void _EnterTreeViewTitleEditMode(TreeViewItem treeViewItem)
+		{
+			treeViewItem.GetFirstChildOfType<SidebarEditableTreeViewTitle>()?.EnterEditMode();
+		}
+
+		/// <summary>
+		/// The display items whose rows are within the scroll viewer's view.
+		/// </summary>
+		List<PhotoDisplayItem> _VisibleDisplayItems(ListView listView, ScrollViewer scrollViewer)
+		{
+			var visibleItems = new List<PhotoDisplayItem>();
+			var viewport = new Rect(0, 0, scrollViewer.ActualWidth, scrollViewer.ActualHeight);
+
+			foreach (var item in listView.Items)
+			{
+				if (!(item is PhotoDisplayItem displayItem)) { continue; }
+				if (!(listView.ItemContainerGenerator.ContainerFromItem(item) is FrameworkElement container) || !container.IsVisible) { continue; }
+
+				var bounds = container.TransformToAncestor(scrollViewer).TransformBounds(new Rect(container.RenderSize));
+				if (bounds.IntersectsWith(viewport))
+				{
+					visibleItems.Add(displayItem);
+				}
+			}
+
+			return visibleItems;
+		}
+
+		/// <summary>
+		/// The thumbnails still missing among the icons in view are made first.
+		/// </summary>
+		void _UpdateIconViewVisibleItems(ListView listView, ScrollViewer scrollViewer)
+		{
+			var missingThumbnails = _VisibleDisplayItems(listView, scrollViewer).Where(o => o.CacheThumbnailPath == null).ToList();
+			if (missingThumbnails.Count > 0)
+			{
+				UpdateHighPriorityThumbnails(missingThumbnails);
+			}
+		}
+
+		void _UpdateListViewVisibleItems()
+		{
+			if (_TableScrollViewer == null) { return; }
+
+			_UpdateIconViewVisibleItems(_PhotosListView, _TableScrollViewer);
+		}
 
 		#region Drag Support
 
