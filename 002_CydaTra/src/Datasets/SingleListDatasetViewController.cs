@@ -43,6 +43,33 @@ namespace CydaTra.Datasets
 		#region UI Event Handlers
 
 		/// <summary>
+		/// On the first load the list of the subclass' view becomes ListView: it shows the items
+		/// through CollectionView, accepts dropped files when the manager can copy to the device,
+		/// and its events reach the handlers below.
+		/// </summary>
+		private void _SingleListDatasetViewController_Loaded(object sender, RoutedEventArgs e)
+		{
+			base.Loaded -= _SingleListDatasetViewController_Loaded;
+
+			ListView = this.GetFirstChildOfType<ListView>();
+			if (ListView == null)
+			{
+				return;
+			}
+
+			ListView.ItemsSource = CollectionView;
+			ListView.AllowDrop = ManagerCopyToDeviceAction != null;
+			ListView.SelectionChanged += ListView_SelectionChanged;
+			ListView.MouseDoubleClick += ListView_MouseDoubleClick;
+			ListView.PreviewMouseLeftButtonDown += (o, a) => OnPreviewMouseLeftButtonDown(o, a);
+			ListView.PreviewMouseLeftButtonUp += ListView_PreviewMouseLeftButtonUp;
+			ListView.MouseMove += ListView_MouseMove;
+			ListView.DragEnter += ListView_DragEnter;
+			ListView.DragOver += ListView_DragOver;
+			ListView.Drop += ListView_Drop;
+		}
+
+		/// <summary>
 		/// Shared by DragEnter and DragOver so both report Copy and mark the event handled.
 		/// </summary>
 		protected void HandleDragOver(DragEventArgs dragEventArgs)

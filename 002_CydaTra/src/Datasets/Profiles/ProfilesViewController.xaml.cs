@@ -3,6 +3,7 @@ using NORSANEX.Notifications;
 using ViewKit;
 using CydaTra.Datasets.BaseClasses;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -77,6 +78,17 @@ namespace CydaTra.Datasets.Profiles {
     /// <summary>
     /// No searchable text is provided, so search over profiles matches nothing through this method.
     /// </summary>
+    /// <summary>
+    /// Picks profiles of the computer's profile library and installs them on the device.
+    /// </summary>
+    protected void InstallFromLibrary(ExecutedRoutedEventArgs e) {
+      if (ManagerCopyToDeviceAction is null) return;
+      var window = new ProfileLibraryWindow(false, profiles => {
+        if (ManagerCopyToDeviceAction?.Invoke(profiles.Select(o => o.path()).ToList()) is Operation operation) operation.runASync();
+      }) { Owner = App.Current?.MainWindow };
+      window.ShowDialog();
+    }
+
     public override string[] SearchableValuesForItem(Profile o) => [];
 
     public override string HelpURL() => "https://help.example/guides/how-to-manage-configuration-profiles?utm_medium=app";
