@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -217,7 +216,7 @@ namespace CydaTra.Datasets.DeviceInfo
 		{
 			Wizards.Clear();
 
-            if (Device.kind() == Device.Kind.IOS)
+            if (Device.type() == Device.Type.iOS)
             {
                 // iOS device features
                 if ((Device.featureSet() & (uint)Device.FeatureSet.Backup) != 0)

@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using System.Windows.Data;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.CSharp.Windows.Controls;
 using NORSANEX.Helpers;
 using NORSANEX.CSharp;
@@ -542,7 +543,7 @@ namespace CydaTra.Datasets.Notes
                     LegacyOperation operation = NoteManager?.ExportAsTextSync(items);
 
                     // The clipboard is filled only when the synchronous export reports Completed.
-                    if (operation != null && operation.OperationStatus == LegacyOperation.Status.Completed)
+                    if (operation != null && operation.OperationStatus == LegacyOperation.Status.StatusSuccess)
                     {
                         CydaTra.Datasets.BaseClasses.DatasetCopyHelper.CopyTextToClipboard(this, operation.StringResult);
                     }

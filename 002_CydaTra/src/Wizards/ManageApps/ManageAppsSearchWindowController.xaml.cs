@@ -8,6 +8,7 @@ using System.Windows.Threading;
 using CydaTra.Helpers;
 using BetterDP;
 using NORSANEX;
+using DateTime = System.DateTime;
 using NORSANEX.Helpers;
 using NORSANEX.Notifications;
 using Functional;
@@ -55,7 +56,7 @@ namespace CydaTra.Wizards.ManageApps {
 				var item = new iOSAppDisplayItem(app, dontLoadIcon: false) { IsDownloaded = false };
 				LegacyOperation op = _manager.getDownloadOperation(new iOSApp_SafePointer(app), ref bOverridesOngoingDownload).unsafePointer();
 				if ( op != null ) {
-					if ( op.status () == LegacyOperation.Status.Started || op.status () == LegacyOperation.Status.Waiting ) {
+					if ( op.status () == LegacyOperation.Status.StatusRunning || op.status () == LegacyOperation.Status.StatusWaiting ) {
 						item.DownloadDidStart(op);
 					}
 				}
