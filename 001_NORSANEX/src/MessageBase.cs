@@ -114,6 +114,26 @@ public class MessageBase : CoreObject {
     return NORSANEXToolKitPINVOKE.MessageBase_isKindExportableAttachment(swigCPtr, includeImages, includeVideos);
   }
 
+  public bool isFromMe() {
+    return NORSANEXToolKitPINVOKE.MessageBase_isFromMe(swigCPtr);
+  }
+
+  public bool isHidden() {
+    return NORSANEXToolKitPINVOKE.MessageBase_isHidden(swigCPtr);
+  }
+
+  public string asText() {
+    return NORSANEXToolKitPINVOKE.MessageBase_asText(swigCPtr);
+  }
+
+  public String_String_Pair_Vector textWithEmojisAsVector() {
+    return new String_String_Pair_Vector(NORSANEXToolKitPINVOKE.MessageBase_textWithEmojisAsVector(swigCPtr), true);
+  }
+
+  public String_String_Pair_Vector replyToTextWithEmojisAsVector() {
+    return new String_String_Pair_Vector(NORSANEXToolKitPINVOKE.MessageBase_replyToTextWithEmojisAsVector(swigCPtr), true);
+  }
+
   #region CPP inline members
 
   private Nullable<Kind> _MessageKind;
@@ -154,7 +174,19 @@ public class MessageBase : CoreObject {
 
   public System.DateTime MessageDate { get { return DateTime.SystemDateTimeFromUnixTimestamp(HasSwigHandle() ? date() : 0); } }
 
-  public bool IsKindExportableAttachment(bool includeImages, bool includeVideos) {
+  private Nullable<bool> _IsFromMe;
+  public bool IsFromMe { get { if (!_IsFromMe.HasValue) { _IsFromMe = HasSwigHandle() == false ? default(bool) : this.isFromMe(); } return _IsFromMe.Value; } }
+
+  private Nullable<bool> _IsHidden;
+  public bool IsHidden { get { if (!_IsHidden.HasValue) { _IsHidden = HasSwigHandle() == false ? default(bool) : this.isHidden(); } return _IsHidden.Value; } }
+
+  private String_String_Pair_Vector _TextWithEmojisAsVector;
+  public String_String_Pair_Vector TextWithEmojisAsVector { get { if (_TextWithEmojisAsVector == null && HasSwigHandle()) { _TextWithEmojisAsVector = this.textWithEmojisAsVector(); } return _TextWithEmojisAsVector; } }
+
+  private String_String_Pair_Vector _ReplyToTextWithEmojisAsVector;
+  public String_String_Pair_Vector ReplyToTextWithEmojisAsVector { get { if (_ReplyToTextWithEmojisAsVector == null && HasSwigHandle()) { _ReplyToTextWithEmojisAsVector = this.replyToTextWithEmojisAsVector(); } return _ReplyToTextWithEmojisAsVector; } }
+
+  public bool IsKindExportableAttachment(bool includeImages = true, bool includeVideos = true) {
     return HasSwigHandle() && isKindExportableAttachment(includeImages, includeVideos);
   }
 

@@ -9442,6 +9442,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
   public static extern IntPtr MessageBase_session(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isFromMe")]
+  public static extern bool MessageBase_isFromMe(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isHidden")]
+  public static extern bool MessageBase_isHidden(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_asText")]
+  public static extern string MessageBase_asText(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_textWithEmojisAsVector")]
+  public static extern IntPtr MessageBase_textWithEmojisAsVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_replyToTextWithEmojisAsVector")]
+  public static extern IntPtr MessageBase_replyToTextWithEmojisAsVector(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase_ObjectVector")]
   public static extern void delete_MessageBase_ObjectVector(HandleRef jarg1);
 

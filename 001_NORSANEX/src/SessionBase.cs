@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 public class SessionBase : CoreObject {
   private HandleRef swigCPtr;
 
-  internal SessionBase(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.SessionBase_SWIGUpcast(cPtr), cMemoryOwn) {
+  protected internal SessionBase(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.SessionBase_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -75,6 +75,11 @@ public class SessionBase : CoreObject {
 
   private string _FullTextSearchIndex;
   public string FullTextSearchIndex { get { if (_FullTextSearchIndex == null) { _FullTextSearchIndex = HasSwigHandle() == false ? "" : (this.fullTextSearchIndex() ?? ""); } return _FullTextSearchIndex; } }
+
+  /// <summary>
+  /// Whether the messages shown for this session carry their sender's contact details (set by the view).
+  /// </summary>
+  public bool IsShowingContactDetails { get; set; }
 
   #endregion
 
