@@ -5,7 +5,6 @@ using System.Windows.Threading;
 using ViewKit;
 using BetterDP;
 using NORSANEX;
-using NORSANEX.PasswordTransformers;
 
 namespace CydaTra
 {
