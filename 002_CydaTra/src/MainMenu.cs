@@ -50,7 +50,7 @@ namespace CydaTra
         }
         private void OnLoad(object sender, RoutedEventArgs e)
         {
-            MainWindowController = Window.GetWindow(this) as MainWindowController;
+            MainWindowController = System.Windows.Window.GetWindow(this) as MainWindowController;
         }
 
         private void AppRegisteredChanged(bool activated)

@@ -360,6 +360,43 @@ namespace CydaTra
             catch { }
         }
 
+        /// <summary>
+        /// Up and Down move through the focused list box and keep the selected row in view; the first
+        /// key on a list without selection selects its first (Up) or last (Down) row.
+        /// </summary>
+        void OnPreviewKeyDown(object sender, KeyEventArgs e)
+        {
+            if ((e.Key == Key.Up) || (e.Key == Key.Down))
+            {
+                ListBox listBox;
+                if (Keyboard.FocusedElement is ListBoxItem)
+                {
+                    ListBoxItem item = (Keyboard.FocusedElement as ListBoxItem);
+                    listBox = NORSANEX.CSharp.Windows.Helpers.VisualAncestor.Find<ListBox>(item);
+                    listBox?.ScrollIntoView(item.Content);
+                }
+                else if ((listBox = Keyboard.FocusedElement as ListBox) != null)
+                {
+                    if (listBox.Items.Count < 1)
+                        return;
+                    if (listBox.SelectedItem == null)
+                    {
+                        if (e.Key == Key.Up)
+                            listBox.SelectedItem = listBox.Items[0];
+                        else if (e.Key == Key.Down)
+                            listBox.SelectedItem = listBox.Items[listBox.Items.Count - 1];
+                    }
+                    if (listBox.SelectedItem != null)
+                    {
+                        listBox.ScrollIntoView(listBox.SelectedItem);
+                        ListBoxItem lbi = listBox.ItemContainerGenerator.ContainerFromItem(listBox.SelectedItem) as ListBoxItem;
+                        if (lbi != null)
+                            e.Handled = lbi.Focus();
+                    }
+                }
+            }
+        }
+
         private void WillShowAlertBox(object sender, EventArgs e)
         {
         }
@@ -1079,17 +1116,17 @@ namespace CydaTra
             ShowPreferencesWindow();
         }
 
-        public void OpenMini (ExecutedRoutedEventArgs e)
+        public void OpenMini (ExecutedRoutedEventArgs e = null)
         {
             Helpers.IPC.SendMessageToiMazingMini("ShowPopover", "1", true);
         }
 
-        public void OpeniMazingProfileEditor (ExecutedRoutedEventArgs e)
+        public void OpeniMazingProfileEditor (ExecutedRoutedEventArgs e = null)
         {
             Profile.OpenProfileEditor(null);
         }
 
-        public void OpeniMazingHEICConverter(ExecutedRoutedEventArgs e)
+        public void OpeniMazingHEICConverter(ExecutedRoutedEventArgs e = null)
         {
             try
             {
