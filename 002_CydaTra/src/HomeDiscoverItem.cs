@@ -32,8 +32,8 @@ namespace CydaTra
         /// <summary>
         /// The short constructors default Enabled to true.
         /// </summary>
-        public HomeDiscoverItem(string title, string text, System.Drawing.Icon icon, Action<DeviceItem> action)
-        : this(title, text, icon, true, action) { }
+        public HomeDiscoverItem(string title, string label, System.Drawing.Icon icon, Action<DeviceItem> actionHandler)
+        : this(title, label, icon, true, actionHandler) { }
         public HomeDiscoverItem(string title, string text, System.Drawing.Icon icon, bool enabled, Action<DeviceItem> action)
         {
             this.Title = title;
