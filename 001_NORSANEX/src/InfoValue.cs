@@ -36,7 +36,10 @@ public class InfoValue : IDisposable {
     }
   }
 
-  public InfoValue(string value) : this(NORSANEXToolKitPINVOKE.new_InfoValue(value), true) {
+  public InfoValue(string value) : this(NORSANEXToolKitPINVOKE.new_InfoValue__SWIG_0(value), true) {
+  }
+
+  public InfoValue(bool value) : this(NORSANEXToolKitPINVOKE.new_InfoValue__SWIG_1(value), true) {
   }
 
   public string stringValue() {

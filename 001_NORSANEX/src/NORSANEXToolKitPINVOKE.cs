@@ -5605,8 +5605,11 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_InfoValue")]
   public static extern void delete_InfoValue(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue")]
-  public static extern IntPtr new_InfoValue(string jarg1);
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue__SWIG_0")]
+  public static extern IntPtr new_InfoValue__SWIG_0(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue__SWIG_1")]
+  public static extern IntPtr new_InfoValue__SWIG_1(bool jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValue")]
   public static extern string InfoValue_stringValue(HandleRef jarg1);
@@ -10856,22 +10859,22 @@ partial class NORSANEXToolKitPINVOKE {
   public static extern void delete_OperationCallbacks(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onStart")]
-  public static extern void OperationCallbacks_onStart(OperationCallbacks.OperationCallbackDelegate jarg1);
+  public static extern void OperationCallbacks_onStart(OperationCallbackDelegate jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onProgress")]
-  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onFinish")]
-  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onCancel")]
-  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onPause")]
-  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onResume")]
-  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_removeOnProgress")]
   public static extern void OperationCallbacks_removeOnProgress(HandleRef jarg1, HandleRef jarg2);

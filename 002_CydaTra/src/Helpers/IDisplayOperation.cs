@@ -3,16 +3,18 @@ using CydaTra.Datasets;
 
 namespace CydaTra.Helpers
 {
-	/// <summary>
-	/// A view that shows a running operation through DisplayOperation: its load view gives the
-	/// operation's progress, its toolbar is hidden meanwhile, and its content is refreshed once the
-	/// operation has finished.
-	/// </summary>
-	public interface IDisplayOperation
-	{
-		DatasetLoadViewController LoadViewController { get; }
-		bool ToolbarHidden { get; set; }
-		void StopAndClearStatusText();
-		void RefreshContentData(ExecutedRoutedEventArgs e);
-	}
+    /// <summary>
+    /// A view controller that shows a running operation in its load view, as DisplayOperation
+    /// drives it.
+    /// </summary>
+    public interface IDisplayOperation
+    {
+        DatasetLoadViewController LoadViewController { get; }
+
+        bool ToolbarHidden { get; set; }
+
+        void StopAndClearStatusText();
+
+        void RefreshContentData(ExecutedRoutedEventArgs e);
+    }
 }
