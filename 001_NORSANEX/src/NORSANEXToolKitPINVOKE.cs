@@ -12154,6 +12154,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_subItems")]
   public static extern IntPtr SafariBookmark_subItems(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_asReadingListString")]
+  public static extern string SafariBookmark_asReadingListString(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_fullTextSearchIndex")]
+  public static extern string SafariBookmark_fullTextSearchIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_isCompletedFromCache")]
+  public static extern bool SafariBookmark_isCompletedFromCache(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_SWIGUpcast")]
   public static extern IntPtr SafariBookmarkManager_SWIGUpcast(IntPtr jarg1);
 

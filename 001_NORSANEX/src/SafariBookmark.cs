@@ -74,6 +74,18 @@ public class SafariBookmark : CoreObject {
     return new SafariBookmark_ObjectVector(NORSANEXToolKitPINVOKE.SafariBookmark_subItems(swigCPtr), true);
   }
 
+  public string asReadingListString() {
+    return NORSANEXToolKitPINVOKE.SafariBookmark_asReadingListString(swigCPtr);
+  }
+
+  public string fullTextSearchIndex() {
+    return NORSANEXToolKitPINVOKE.SafariBookmark_fullTextSearchIndex(swigCPtr);
+  }
+
+  public bool isCompletedFromCache() {
+    return NORSANEXToolKitPINVOKE.SafariBookmark_isCompletedFromCache(swigCPtr);
+  }
+
   #region CPP inline members
 
   private Nullable<BookmarkType> _Type;
@@ -86,6 +98,16 @@ public class SafariBookmark : CoreObject {
   public string Url { get { if (_Url == null) { _Url = HasSwigHandle() == false ? "" : (this.url() ?? ""); } return _Url; } set { _Url = value; } }
 
   public SafariBookmark_ObjectVector SubItems { get { return subItems(); } }
+
+  /// <summary>
+  /// A bookmark, as opposed to a folder, the proxy of a list or the reading list itself.
+  /// </summary>
+  public bool IsLeaf { get { return Type == BookmarkType.BOOKMARK; } }
+
+  private string _FullTextSearchIndex;
+  public string FullTextSearchIndex { get { if (_FullTextSearchIndex == null) { _FullTextSearchIndex = HasSwigHandle() == false ? "" : (this.fullTextSearchIndex() ?? ""); } return _FullTextSearchIndex; } }
+
+  public bool IsCompletedFromCache { get { return HasSwigHandle() && isCompletedFromCache(); } }
 
   #endregion
 

@@ -1,5 +1,4 @@
 using NORSANEX;
-using IMazing.Attachments;
 using System.Diagnostics.CodeAnalysis;
 
 namespace CydaTra.Datasets

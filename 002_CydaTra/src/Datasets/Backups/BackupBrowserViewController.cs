@@ -18,19 +18,17 @@ using NORSANEX.CSharp.Windows.Controls;
 using ListBox = System.Windows.Controls.ListBox;
 
 using CydaTra;
-using IMazing.Data;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.Datasets.BaseClasses.ToolbarView;
-using CydaTra.Datasets.DataSets.Backups;
-using IMazing.Documents;
 using CydaTra.Helpers;
 using CydaTra.MainWindow;
 using CydaTra.UICustom.DialogBox;
 
 namespace CydaTra.Datasets.Backups
 {
-    public partial class BackupBrowserViewController : DeviceViewController
+    public partial class BackupBrowserViewController : BaseClasses.DeviceViewController
     {
         #region Properties
 

@@ -4,6 +4,7 @@ using System.Windows;
 using NORSANEX;
 using Functional;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using ViewKit;
 
 namespace CydaTra.Datasets.Calls

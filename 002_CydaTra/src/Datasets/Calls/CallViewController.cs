@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.Helpers;
 using NORSANEX.Data;

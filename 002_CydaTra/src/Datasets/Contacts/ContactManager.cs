@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORSANEX;
+using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra.Datasets.Contacts
 {
@@ -32,8 +34,8 @@ namespace CydaTra.Datasets.Contacts
         {
             // Assigns only when the status differs, so repeated start notifications leave the
             // status as it is.
-            if (CurrentUpdateStatus != UpdateStatus.status_updating)
-                CurrentUpdateStatus = UpdateStatus.status_updating;
+            if (CurrentUpdateStatus != UpdateStatus.Updating)
+                CurrentUpdateStatus = UpdateStatus.Updating;
         }
 
 

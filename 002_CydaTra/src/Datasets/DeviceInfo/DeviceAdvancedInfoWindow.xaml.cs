@@ -5,12 +5,10 @@ using System.Windows;
 using System.Windows.Controls;
 
 
-using IMazing.Utils;
 using CydaTra.Datasets.DeviceInfo;
 
 using NORSANEX;
 
-using PrivaZa.iMazing.Resources.CA;
 
 namespace CydaTra.Datasets.DeviceInfo
 {

@@ -4,9 +4,7 @@ using System.Windows.Controls;
 using NORSANEX;
 
 using CydaTra.Datasets.BaseClasses;
-using IMazing.Windows;
 
-using PrivaZa.iMazing.Resources.CA;
 
 
 namespace CydaTra.Datasets.DeviceInfo

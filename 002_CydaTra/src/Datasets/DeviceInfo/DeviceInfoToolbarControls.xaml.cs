@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using CydaTra.Datasets.BaseClasses;
-using IMazing.Windows.Toolbar;
 
 using NORSANEX;
 

@@ -7,7 +7,6 @@ using System.Windows.Data;
 
 using NORSANEX.Helpers;
 using NORSANEX;
-using NORSANEX.Storage;
 using NORSANEX.UICustom.Popover;
 
 using CydaTra.MainWindow;

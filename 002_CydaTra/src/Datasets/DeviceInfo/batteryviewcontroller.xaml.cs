@@ -8,7 +8,6 @@ using System.Windows.Media.Animation;
 using NORSANEX.Notifications;
 using NORSANEX;
 using CydaTra.Helpers;
-using IMazing.ViewModel.Common;
 
 namespace CydaTra.Datasets.DeviceInfo
 {

@@ -1,11 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
-using CydaTra.Datasets.Messages.DataModels;
-using CydaTra.Datasets.Messages.BusinessLogic;
-using IMazing.Lib.Settings;
 using CydaTra.Datasets.BaseClasses;
-using IMazing.Lib.Logging;
-using IMazing.Lib.Localization;
 
 namespace CydaTra.Datasets.Messages
 {

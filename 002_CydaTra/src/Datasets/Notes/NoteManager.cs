@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using NORSANEX;
-using CydaTraDatasetManager = NORSANEX.DatasetManager;
+using CydaTraDatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra.Datasets.Notes
 {	

@@ -26,6 +26,7 @@ using PdfSharp.Pdf;
 
 using System.Windows.Threading;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using CydaTra.UICustom.DialogBox;
 using CydaTra.Helpers;
 

@@ -1,4 +1,5 @@
 using NORSANEX;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using System.Collections.Generic;
 using System.Linq;
 

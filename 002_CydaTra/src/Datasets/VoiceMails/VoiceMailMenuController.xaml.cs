@@ -1,5 +1,4 @@
 using CydaTra.Datasets.BaseClasses;
-using NORSANEXInterop;
 
 namespace CydaTra.Datasets.VoiceMails
 {

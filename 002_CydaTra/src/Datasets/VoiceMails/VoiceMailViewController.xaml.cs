@@ -10,25 +10,16 @@ using NORSANEX.Data;
 using NORSANEX.Data.Generic;
 using NORSANEX.Helpers;
 using NORSANEX.Notifications;
-using NORSANEX.CSharp.NativeInterop;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using CydaTra.Datasets.BaseClasses.Dragging;
-using CydaTra.Datasets.MainWindow;
-using CydaTra.Datasets.MainWindow.Resources;
-using CydaTra.Datasets.Simulator;
-using CydaTra.Datasets.Startup.Configuration;
 using CydaTra.Helpers;
-using CydaTra.Plist;
 using CydaTra.QuickLook;
-using CydaTra.QuickLook.PanelViewControllers;
-using CydaTra.Resources.ConnectedDevice;
 using Microsoft.Win32;
 using ViewKit;
-using OpenPath = CydaTra.Datasets.BaseClasses.DatasetCopyHelper.OpenPath;
 using System.ComponentModel;
 using System.Linq;
 using CydaTra;
-using CydaTra.CustomControls;
 
 namespace CydaTra.Datasets.VoiceMails
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using NORSANEX;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra.Datasets.VoiceMemos
 {

@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Controls;
 using NORSANEX;
-using CydaTra.ApplicationCommands;
+using static CydaTra.ApplicationCommands;
 using ViewKit;
 
 namespace CydaTra.Datasets.VoiceMemos
 {
-    public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, VoiceMemoManager>
+    public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, NORSANEX.VoiceMemoManager>
     {
 
         /// <summary>

@@ -1,5 +1,3 @@
-using NORSANEXInterop.Interop.MediaViews;
-using NORSANEXToolKitNET.Tools.ListView;
 using NORSANEX;
 using System.Windows;
 using System.Windows.Controls;

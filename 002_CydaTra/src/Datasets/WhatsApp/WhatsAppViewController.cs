@@ -13,7 +13,7 @@ using PdfSharp.Drawing.BarCodes;
 using System.Windows;
 using System.ComponentModel;
 using System.Runtime.Serialization.Formatters;
-using CydaTra.ApplicationCommands;
+using static CydaTra.ApplicationCommands;
 
 namespace CydaTra.Datasets.WhatsApp
 {

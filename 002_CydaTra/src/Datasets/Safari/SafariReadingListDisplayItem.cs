@@ -1,0 +1,57 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using NORSANEX;
+
+namespace CydaTra.Datasets.Safari
+{
+    /// <summary>
+    /// An entry of the reading list. The site name, description and preview image start as the
+    /// backup has them; Update puts in the ones loaded from the cache or the web.
+    /// </summary>
+    public class SafariReadingListDisplayItem : INotifyPropertyChanged
+    {
+        public SafariReadingListDisplayItem(SafariBookmark item)
+        {
+            Item = item;
+            Update(item);
+        }
+
+        public SafariBookmark Item { get; }
+
+        public string Url => Item.Url;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        void _Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            field = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        private string _Title;
+        public string Title { get => _Title; set => _Set(ref _Title, value); }
+
+        private string _SiteName;
+        public string SiteName { get => _SiteName; set => _Set(ref _SiteName, value); }
+
+        private string _SiteDescription;
+        public string SiteDescription { get => _SiteDescription; set => _Set(ref _SiteDescription, value); }
+
+        private string _ImagePath;
+        public string ImagePath { get => _ImagePath; set => _Set(ref _ImagePath, value); }
+
+        /// <summary>
+        /// Takes the details loaded for the entry's address; an empty title keeps the current one.
+        /// </summary>
+        public void Update(SafariBookmark data)
+        {
+            if (!string.IsNullOrEmpty(data.title()) || Title == null)
+            {
+                Title = data.title() ?? "";
+            }
+            SiteName = data.siteName() ?? "";
+            SiteDescription = data.siteDescription() ?? "";
+            ImagePath = data.imagePath() ?? "";
+        }
+    }
+}
