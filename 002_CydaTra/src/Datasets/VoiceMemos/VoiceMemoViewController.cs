@@ -2,11 +2,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Controls;
 using NORSANEX;
-using static CydaTra.ApplicationCommands;
 using ViewKit;
 
 namespace CydaTra.Datasets.VoiceMemos
 {
+    using Shared = CydaTra.ApplicationCommands.Shared;
+
     public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, NORSANEX.VoiceMemoManager>
     {
 

@@ -13,10 +13,11 @@ using PdfSharp.Drawing.BarCodes;
 using System.Windows;
 using System.ComponentModel;
 using System.Runtime.Serialization.Formatters;
-using static CydaTra.ApplicationCommands;
 
 namespace CydaTra.Datasets.WhatsApp
 {
+    using Shared = CydaTra.ApplicationCommands.Shared;
+
     public partial class WhatsAppViewController : MessagesViewController<WhatsAppMessageDisplayItem, WhatsAppSession, WhatsAppBaseManager>
     {
 
