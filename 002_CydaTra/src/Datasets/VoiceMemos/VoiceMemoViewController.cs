@@ -2,12 +2,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Controls;
 using NORSANEX;
-using CydaTra.ApplicationCommands;
 using ViewKit;
 
 namespace CydaTra.Datasets.VoiceMemos
 {
-    public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, VoiceMemoManager>
+    using Shared = CydaTra.ApplicationCommands.Shared;
+
+    public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, NORSANEX.VoiceMemoManager>
     {
 
         /// <summary>
