@@ -1,7 +1,6 @@
 using BetterDP;
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -16,9 +15,6 @@ namespace CydaTra
 
     using NORSANEX;
     using NORSANEX.Notifications;
-    using NORSANEX.ObjCSDKController.AbstractTypes;
-    using NORSANEX.ObjCSDKController.CommonTypes.Containers;
-    using NORSANEX.ObjCSDKController.CommonTypes.ContainerTypes.Standard;
 
     /// <summary>
     /// One row in a device's backup history. It mirrors a VersionedBackupInfo as bindable

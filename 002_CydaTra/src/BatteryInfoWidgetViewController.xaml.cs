@@ -1,6 +1,5 @@
 using BetterDP;
 using NORSANEX;
-using NORSANEX.RCW;
 using CydaTra.Helpers;
 using CydaTra.UICustom.DialogBox;
 using System;

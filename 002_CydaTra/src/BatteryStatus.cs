@@ -6,7 +6,6 @@ using ViewKit;
 namespace CydaTra
 {
     using NORSANEX;
-    using System.Collections.ObjectModel;
 
     /// <summary>
     /// Bindable battery state for the selected device. Every unavailable case goes through Reset,

@@ -1,6 +1,5 @@
 using System;
 using BetterDP;
-using NORSANEX.RCW;
 using ViewKit;
 
 namespace CydaTra {

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using BetterDP;
 using NORSANEX;
-using FunctionalSharp;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.MainWindow;
 using ViewKit;

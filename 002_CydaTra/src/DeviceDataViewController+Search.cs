@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using NORSANEX;
-using FunctionalSharp;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.MainWindow;
 using ViewKit;

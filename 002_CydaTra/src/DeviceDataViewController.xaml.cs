@@ -1,5 +1,4 @@
 using ColorSetKit;
-using FunctionalSharp;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

@@ -9,6 +9,8 @@ using System.Windows.Threading;
 
 using BetterDP;
 using CydaTra.Datasets;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
+using IDatasetManagerDelegate = CydaTra.Datasets.BaseClasses.IDatasetManagerDelegate;
 using CydaTra.UICustom.DialogBox;
 
 using NORSANEX;

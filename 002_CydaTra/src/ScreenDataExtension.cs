@@ -1,5 +1,4 @@
 using NORSANEX;
-using NORSANEXInterop;
 
 namespace CydaTra 
 {
