@@ -9,9 +9,11 @@ using System.Windows.Threading;
 
 using BetterDP;
 using CydaTra.Datasets;
+using CydaTra.Datasets.BaseClasses;
 using CydaTra.UICustom.DialogBox;
 
 using NORSANEX;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra
 {

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Input;
 using BetterDP;
 using ViewKit;
+using Page = System.Windows.Controls.Page;
 
 namespace CydaTra.MainWindow
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using CydaTra.Datasets.Media;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using static CydaTra.L10N;

@@ -12,6 +12,7 @@ namespace CydaTra.Datasets.Medias
     using CydaTra.QuickLook;
     using CydaTra.UICustom.DialogBox;
     using L10N = L10N;
+    using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;

@@ -4,7 +4,6 @@ using DateTime = System.DateTime;
 using NORSANEXNotifications = NORSANEX.Notifications;
 using System;
 using System.Windows;
-using DateTime = System.DateTime;
 
 namespace CydaTra.Datasets.Storage
 {
