@@ -126,6 +126,10 @@ public class MessageBase : CoreObject {
     return NORSANEXToolKitPINVOKE.MessageBase_asText(swigCPtr);
   }
 
+  public string fullTextSearchIndex() {
+    return NORSANEXToolKitPINVOKE.MessageBase_fullTextSearchIndex(swigCPtr);
+  }
+
   public String_String_Pair_Vector textWithEmojisAsVector() {
     return new String_String_Pair_Vector(NORSANEXToolKitPINVOKE.MessageBase_textWithEmojisAsVector(swigCPtr), true);
   }
@@ -173,6 +177,9 @@ public class MessageBase : CoreObject {
   public double MediaMapLongitude { get { if (!_MediaMapLongitude.HasValue) { _MediaMapLongitude = HasSwigHandle() == false ? default(double) : this.mediaMapLongitude(); } return _MediaMapLongitude.Value; } }
 
   public System.DateTime MessageDate { get { return DateTime.SystemDateTimeFromUnixTimestamp(HasSwigHandle() ? date() : 0); } }
+
+  private string _FullTextSearchIndex;
+  public string FullTextSearchIndex { get { if (_FullTextSearchIndex == null) { _FullTextSearchIndex = HasSwigHandle() == false ? "" : (this.fullTextSearchIndex() ?? ""); } return _FullTextSearchIndex; } }
 
   private Nullable<bool> _IsFromMe;
   public bool IsFromMe { get { if (!_IsFromMe.HasValue) { _IsFromMe = HasSwigHandle() == false ? default(bool) : this.isFromMe(); } return _IsFromMe.Value; } }

@@ -40,7 +40,8 @@ public class ModernDatasetManager : CoreObject {
     Loading,
     Loaded,
     LoadCancelled,
-    Stopped
+    Stopped,
+    Error
   }
 
   public enum LoadType {

@@ -9442,6 +9442,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
   public static extern IntPtr MessageBase_session(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_SWIGUpcast")]
+  public static extern IntPtr MessageMessage_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageMessage")]
+  public static extern void delete_MessageMessage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_service")]
+  public static extern int MessageMessage_service(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isFromMe")]
   public static extern bool MessageBase_isFromMe(HandleRef jarg1);
 
@@ -9450,6 +9459,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_asText")]
   public static extern string MessageBase_asText(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_fullTextSearchIndex")]
+  public static extern string MessageBase_fullTextSearchIndex(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_textWithEmojisAsVector")]
   public static extern IntPtr MessageBase_textWithEmojisAsVector(HandleRef jarg1);
@@ -10871,22 +10883,22 @@ partial class NORSANEXToolKitPINVOKE {
   public static extern void delete_OperationCallbacks(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onStart")]
-  public static extern void OperationCallbacks_onStart(OperationCallbacks.OperationCallbackDelegate jarg1);
+  public static extern void OperationCallbacks_onStart(OperationCallbackDelegate jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onProgress")]
-  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onFinish")]
-  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onCancel")]
-  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onPause")]
-  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onResume")]
-  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_removeOnProgress")]
   public static extern void OperationCallbacks_removeOnProgress(HandleRef jarg1, HandleRef jarg2);
@@ -12871,6 +12883,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase")]
   public static extern void delete_SessionBase(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_SWIGUpcast")]
+  public static extern IntPtr MessageSession_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageSession")]
+  public static extern void delete_MessageSession(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_service")]
+  public static extern int MessageSession_service(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
   public static extern string SessionBase_uniqueName(HandleRef jarg1);
 
@@ -12888,6 +12909,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_fullTextSearchIndex")]
   public static extern string SessionBase_fullTextSearchIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_lastMessageDate")]
+  public static extern long SessionBase_lastMessageDate(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase_ObjectVector")]
   public static extern void delete_SessionBase_ObjectVector(HandleRef jarg1);
@@ -16995,6 +17019,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppManager")]
   public static extern IntPtr iOSDevice_whatsAppManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_messagesManager")]
+  public static extern IntPtr iOSDevice_messagesManager(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppSMBManager")]
   public static extern IntPtr iOSDevice_whatsAppSMBManager(HandleRef jarg1);

@@ -10,6 +10,12 @@ public class Operation : CoreObject {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
+  /// <summary>
+  /// The operation an OperationCallbackDelegate is called with; the native side keeps owning it.
+  /// </summary>
+  public Operation(IntPtr cPtr) : this(cPtr, false) {
+  }
+
   internal static HandleRef getCPtr(Operation obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }

@@ -36,7 +36,6 @@ public class OperationCallbacks : IDisposable {
     }
   }
 
-  public delegate void OperationCallbackDelegate(IntPtr operation);
 
   public static void onStart(OperationCallbackDelegate callback) {
     NORSANEXToolKitPINVOKE.OperationCallbacks_onStart(callback);

@@ -59,6 +59,10 @@ public class SessionBase : CoreObject {
     return NORSANEXToolKitPINVOKE.SessionBase_fullTextSearchIndex(swigCPtr);
   }
 
+  public long lastMessageDate() {
+    return NORSANEXToolKitPINVOKE.SessionBase_lastMessageDate(swigCPtr);
+  }
+
   #region CPP inline members
 
   private string _UniqueName;
@@ -75,6 +79,8 @@ public class SessionBase : CoreObject {
 
   private string _FullTextSearchIndex;
   public string FullTextSearchIndex { get { if (_FullTextSearchIndex == null) { _FullTextSearchIndex = HasSwigHandle() == false ? "" : (this.fullTextSearchIndex() ?? ""); } return _FullTextSearchIndex; } }
+
+  public System.DateTime LastMessageDate { get { return DateTime.SystemDateTimeFromUnixTimestamp(HasSwigHandle() ? lastMessageDate() : 0); } }
 
   /// <summary>
   /// Whether the messages shown for this session carry their sender's contact details (set by the view).

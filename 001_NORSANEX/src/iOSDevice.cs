@@ -576,6 +576,11 @@ public class iOSDevice : Device {
     return (cPtr == IntPtr.Zero) ? null : new WhatsAppBaseManager(cPtr, false);
   }
 
+  public MessagingDatasetManager messagesManager() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.iOSDevice_messagesManager(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new MessagingDatasetManager(cPtr, false);
+  }
+
   public Operation_AutoPointer backup(uint datasets, string password, bool skipDeviceCheck, VersionedBackupInfo.VersionedBackupReason reason, bool updateLastBackupDate) {
     return new Operation_AutoPointer(NORSANEXToolKitPINVOKE.iOSDevice_backup__SWIG_0(swigCPtr, datasets, password, skipDeviceCheck, (int)reason, updateLastBackupDate), true);
   }

@@ -106,7 +106,7 @@ namespace CydaTra {
             } else if (scheme == LocationScheme.AudioBooksDataSet) {
                 return new Datasets.Medias.AudioBooksViewController(device);
             } else if (scheme == LocationScheme.MessagesDataSet) {
-                return new Datasets.Message.MessageViewController(device);
+                return new Datasets.Messages.MessageViewController(device);
             } else if (scheme == LocationScheme.WhatsAppDataSet) {
                 return new Datasets.WhatsApp.WhatsAppViewController(device);
             } else if (scheme == LocationScheme.WhatsAppSMBDataSet) {

@@ -5,7 +5,7 @@ using ViewKit;
 using ColorSetKit;
 using System.Windows.Controls;
 using System.Windows.Media;
-using CydaTra.Datasets.Message;
+using CydaTra.Datasets.Messages;
 
 namespace CydaTra
 {

@@ -779,7 +779,7 @@ namespace CydaTra.Datasets
         public override bool ValidateCommand(RoutedCommand command)
         {
             // Every command is disabled while there is no manager or while loading has failed.
-            if (Manager == null || Manager.loadState() == DStatus.DStatusError)
+            if (Manager == null || Manager.loadState() == ModernDatasetManager.LoadState.Error)
             {
                 return false;
             }
@@ -919,7 +919,7 @@ namespace CydaTra.Datasets
                 {
                     foreach (var session in sessionMessagesSelectedItems.CompactMap<SessionBase>())
                     {
-                        foreach(var message in session.messages())
+                        foreach(MessageBase message in session.messages())
                         {
                             value += message.asText();
                             counter++;
@@ -1727,6 +1727,67 @@ namespace CydaTra.Datasets
         #endregion
 
         #region events
+
+        /// <summary>
+        /// The subclass's markup names the two lists, the date range picker, the chat filter and the
+        /// label shown instead of the messages. They are picked up here once the markup is loaded,
+        /// given their items, and their events are routed to the handlers below. Loaded is raised
+        /// each time the page is shown again, so this runs only the first time.
+        /// </summary>
+        private void _MessagesViewController_Loaded(object sender, RoutedEventArgs e)
+        {
+            if (SessionsListView != null)
+            {
+                return;
+            }
+
+            SessionsListView = FindName("SessionsListView") as ListView;
+            MessagesListView = FindName("MessagesListView") as ListView;
+            _dateRangePicker = FindName("_messagesDateRangePicker") as DateRangePicker;
+            _filtersTextBox = FindName("_sessionsFilter") as TextBox;
+            _sessionSelectionCounter = FindName("_SelectedChatSessionsLabel") as ViewKit.Label;
+
+            if (SessionsListView != null)
+            {
+                SessionsListView.ItemsSource = CollectionView;
+                SessionsListView.SelectionChanged += _SessionsListView_SelectionChanged;
+                SessionsListView.MouseDown += _SessionsListView_MouseDown;
+                SessionsListView.PreviewMouseLeftButtonUp += _SessionsListView_PreviewMouseLeftButtonUp;
+                SessionsListView.PreviewMouseLeftButtonDown += _SessionsListView_PreviewMouseLeftButtonDown;
+                SessionsListView.PreviewMouseMove += _SessionsListView_PreviewMouseMove;
+            }
+
+            if (MessagesListView != null)
+            {
+                MessagesListView.ItemsSource = MessagesCollectionView;
+                MessagesListView.SelectionChanged += _MessagesListView_SelectionChanged;
+                MessagesListView.MouseDoubleClick += _MessagesListView_MouseDoubleClick;
+                MessagesListView.MouseDown += _MessagesListView_MouseDown;
+                MessagesListView.PreviewMouseLeftButtonUp += _ListView_PreviewMouseLeftButtonUp;
+                MessagesListView.PreviewMouseLeftButtonDown += _ListView_PreviewMouseLeftButtonDown;
+                MessagesListView.PreviewMouseMove += _ListView_PreviewMouseMove;
+                _scrollViewer = _GetDescendantByType(MessagesListView, typeof(ScrollViewer)) as ScrollViewer;
+            }
+
+            // The messages and the label that counts the selected chats share one place; only one
+            // of them shows, as ShowMessagesListView says.
+            DependencyPropertyDescriptor.FromName(nameof(ShowMessagesListView), typeof(MessagesViewController<D, S, M>), typeof(MessagesViewController<D, S, M>))?
+                .AddValueChanged(this, (o, a) => _UpdateMessagesListViewVisibility());
+            _UpdateMessagesListViewVisibility();
+        }
+
+        private void _UpdateMessagesListViewVisibility()
+        {
+            if (MessagesListView != null)
+            {
+                MessagesListView.Visibility = ShowMessagesListView ? Visibility.Visible : Visibility.Hidden;
+            }
+            if (_sessionSelectionCounter != null)
+            {
+                _sessionSelectionCounter.Visibility = ShowMessagesListView ? Visibility.Hidden : Visibility.Visible;
+            }
+        }
+
         private void _MessagesListView_SelectionChanged(object o, SelectionChangedEventArgs a)
         {
             OnMessagesSelectionChanged(o, a);

@@ -6,8 +6,6 @@ using ViewKit;
 
 namespace CydaTra.Datasets.VoiceMemos
 {
-    using Shared = CydaTra.ApplicationCommands.Shared;
-
     public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, NORSANEX.VoiceMemoManager>
     {
 
@@ -38,7 +36,7 @@ namespace CydaTra.Datasets.VoiceMemos
         // ToolbarButtons
         override public List<DatasetToolbarButton> ToolbarButtons()
         {
-            return new List<DatasetToolbarButton>() { new DatasetToolbarButton(L10N.Localize("Export_UserAction"), UISymbols.Export_Stroke_Template, Shared.CopyToComputer) }; ;
+            return new List<DatasetToolbarButton>() { new DatasetToolbarButton(L10N.Localize("Export_UserAction"), UISymbols.Export_Stroke_Template, ApplicationCommands.Shared.CopyToComputer) }; ;
         }
 
         // SearchableValuesForItem

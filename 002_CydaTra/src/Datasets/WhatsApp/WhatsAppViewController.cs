@@ -16,8 +16,6 @@ using System.Runtime.Serialization.Formatters;
 
 namespace CydaTra.Datasets.WhatsApp
 {
-    using Shared = CydaTra.ApplicationCommands.Shared;
-
     public partial class WhatsAppViewController : MessagesViewController<WhatsAppMessageDisplayItem, WhatsAppSession, WhatsAppBaseManager>
     {
 
@@ -380,12 +378,12 @@ namespace CydaTra.Datasets.WhatsApp
         override public List<DatasetToolbarButton> ToolbarButtons()
         {
             return new List<DatasetToolbarButton>() { new DatasetToolbarButton(L10N.Localize("Export_UserAction"), UISymbols.Export_Stroke_Template, new List<DatasetToolbarButton> {
-                new DatasetToolbarButton(L10N.Localize("ExportToPDF_UserAction"), Shared.ExportAsPDF),
-                new DatasetToolbarButton(L10N.Localize("ExportToXLS_UserAction"), Shared.ExportAsXLS),
-                new DatasetToolbarButton(L10N.Localize("ExportToCSV_UserAction"), Shared.ExportAsCSV),
-                new DatasetToolbarButton(L10N.Localize("ExportToText_UserAction"), Shared.ExportAsTXT),
-                new DatasetToolbarButton(L10N.Localize("ExportAttachments_UserAction"), Shared.CopyToComputer),
-    }), new DatasetToolbarButton(L10N.Localize("Print_UserAction"), UISymbols.Print_Template, Shared.Print)};
+                new DatasetToolbarButton(L10N.Localize("ExportToPDF_UserAction"), ApplicationCommands.Shared.ExportAsPDF),
+                new DatasetToolbarButton(L10N.Localize("ExportToXLS_UserAction"), ApplicationCommands.Shared.ExportAsXLS),
+                new DatasetToolbarButton(L10N.Localize("ExportToCSV_UserAction"), ApplicationCommands.Shared.ExportAsCSV),
+                new DatasetToolbarButton(L10N.Localize("ExportToText_UserAction"), ApplicationCommands.Shared.ExportAsTXT),
+                new DatasetToolbarButton(L10N.Localize("ExportAttachments_UserAction"), ApplicationCommands.Shared.CopyToComputer),
+    }), new DatasetToolbarButton(L10N.Localize("Print_UserAction"), UISymbols.Print_Template, ApplicationCommands.Shared.Print)};
         }
     }
 
