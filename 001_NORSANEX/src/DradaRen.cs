@@ -612,7 +612,8 @@ namespace NORSANEX
 			KindAudio = 3,
 			KindVCard = 4,
 			KindVLocation = 5,
-			KindText = 6
+			KindText = 6,
+			url = 7
 		}
 
   	}
