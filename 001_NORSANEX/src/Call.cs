@@ -3,7 +3,7 @@ namespace NORSANEX {
 using System;
 using System.Runtime.InteropServices;
 
-public class Call : CoreObject {
+public class Call : CoreObject, IDatasetObject {
   private HandleRef swigCPtr;
 
   internal Call(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.Call_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -55,6 +55,14 @@ public class Call : CoreObject {
     return NORSANEXToolKitPINVOKE.Call_duration(swigCPtr);
   }
 
+  public string address() {
+    return NORSANEXToolKitPINVOKE.Call_address(swigCPtr);
+  }
+
+  public string fullTextIndex() {
+    return NORSANEXToolKitPINVOKE.Call_fullTextIndex(swigCPtr);
+  }
+
   #region CPP inline members
 
   private Nullable<long> _Uid;
@@ -63,6 +71,13 @@ public class Call : CoreObject {
   public string CallerName { get { if (_CallerName == null) { _CallerName = HasSwigHandle() == false ? "" : (callerName() ?? ""); } return _CallerName; } set { _CallerName = value; } }
   private string _CallerImageNamed;
   public string CallerImageNamed { get { if (_CallerImageNamed == null) { _CallerImageNamed = HasSwigHandle() == false ? "" : (callerImageNamed() ?? ""); } return _CallerImageNamed; } set { _CallerImageNamed = value; } }
+  public long Timestamp { get { return HasSwigHandle() ? date() : 0; } }
+  public System.DateTime Date { get { return DateTime.SystemDateTimeFromUnixTimestamp(Timestamp); } }
+  public long Duration { get { return HasSwigHandle() ? duration() : 0; } }
+  private string _Address;
+  public string Address { get { if (_Address == null) { _Address = HasSwigHandle() == false ? "" : (address() ?? ""); } return _Address; } }
+  private string _FullTextIndex;
+  public string FullTextIndex { get { if (_FullTextIndex == null) { _FullTextIndex = HasSwigHandle() == false ? CallerName : (fullTextIndex() ?? ""); } return _FullTextIndex; } }
 
   #endregion
 

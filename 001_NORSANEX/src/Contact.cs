@@ -3,7 +3,7 @@ namespace NORSANEX {
 using System;
 using System.Runtime.InteropServices;
 
-public class Contact : CoreObject {
+public class Contact : CoreObject, IDatasetObject {
   private HandleRef swigCPtr;
 
   internal Contact(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.Contact_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -113,6 +113,10 @@ public class Contact : CoreObject {
     return NORSANEXToolKitPINVOKE.Contact_note(swigCPtr);
   }
 
+  public string fullTextIndex() {
+    return NORSANEXToolKitPINVOKE.Contact_fullTextIndex(swigCPtr);
+  }
+
   public long birthday() {
     return NORSANEXToolKitPINVOKE.Contact_birthday(swigCPtr);
   }
@@ -186,6 +190,8 @@ public class Contact : CoreObject {
   /// </summary>
   public string ContactKindImageNamed { get { return ContactKind == Kind.Company ? "ContactCompanyIcon" : "ContactUserIcon"; } }
   public string ContactImageNamed { get { return ImagePath.Length > 0 ? ImagePath : ContactKindImageNamed; } }
+  private string _FullTextIndex;
+  public string FullTextIndex { get { if (_FullTextIndex == null) { _FullTextIndex = HasSwigHandle() == false ? "" : (this.fullTextIndex() ?? ""); } return _FullTextIndex; } }
   public string AccessibilityLabel { get { return ContactKind == Kind.Company ? Organization : string.Join(" ", new[] { FirstName, LastName }).Trim(); } }
 
   #endregion

@@ -2446,6 +2446,12 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_duration")]
   public static extern long Call_duration(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_address")]
+  public static extern string Call_address(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_fullTextIndex")]
+  public static extern string Call_fullTextIndex(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_SWIGUpcast")]
   public static extern IntPtr CallManager_SWIGUpcast(IntPtr jarg1);
 
@@ -2917,6 +2923,30 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_contactsFromVCardFile")]
   public static extern IntPtr Contact_contactsFromVCardFile(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Contact_SafePointer")]
+  public static extern void delete_Contact_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_unsafePointer")]
+  public static extern IntPtr Contact_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_isNotNull")]
+  public static extern bool Contact_SafePointer_isNotNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_SWIGUpcast")]
+  public static extern IntPtr ContactAPI_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ContactAPI")]
+  public static extern void delete_ContactAPI(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getInstance")]
+  public static extern IntPtr ContactAPI_getInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getContacts")]
+  public static extern IntPtr ContactAPI_getContacts(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_ContactFromIContactFile")]
+  public static extern IntPtr ContactAPI_ContactFromIContactFile(HandleRef jarg1, string jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_uid")]
   public static extern long Contact_uid(HandleRef jarg1);
 
@@ -2970,6 +3000,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_note")]
   public static extern string Contact_note(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_fullTextIndex")]
+  public static extern string Contact_fullTextIndex(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_birthday")]
   public static extern long Contact_birthday(HandleRef jarg1);
@@ -10573,6 +10606,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_getNotesASync")]
   public static extern void NoteManager_getNotesASync(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_checkTrialModeMaxItemsExceeded")]
+  public static extern ulong NoteManager_checkTrialModeMaxItemsExceeded(HandleRef jarg1, ulong jarg2, bool jarg3, string jarg4);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_getNotesSync__SWIG_0")]
   public static extern IntPtr NoteManager_getNotesSync__SWIG_0(HandleRef jarg1, HandleRef jarg2);
 
@@ -15354,6 +15390,15 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_duration")]
   public static extern long VoiceMail_duration(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_address")]
+  public static extern string VoiceMail_address(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_fullTextIndex")]
+  public static extern string VoiceMail_fullTextIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_transcriptText")]
+  public static extern string VoiceMail_transcriptText(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_SWIGUpcast")]
   public static extern IntPtr VoiceMailManager_SWIGUpcast(IntPtr jarg1);

@@ -70,6 +70,13 @@ public class NoteManager : DatasetMobileManager {
   }
 
   /// <summary>
+  /// The trial count of the notes of one device: the number of the selected items allowed.
+  /// </summary>
+  public ulong checkTrialModeMaxItemsExceeded(ulong selectedItems, bool decreaseCounter, string deviceUDID) {
+    return NORSANEXToolKitPINVOKE.NoteManager_checkTrialModeMaxItemsExceeded(swigCPtr, selectedItems, decreaseCounter, deviceUDID);
+  }
+
+  /// <summary>
   /// The error argument is an optional out parameter; the overload without it calls a separate
   /// native entry point.
   /// </summary>

@@ -3,7 +3,7 @@ namespace NORSANEX {
 using System;
 using System.Runtime.InteropServices;
 
-public class VoiceMail : CoreObject {
+public class VoiceMail : CoreObject, IDatasetObject {
   private HandleRef swigCPtr;
 
   internal VoiceMail(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.VoiceMail_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -55,6 +55,18 @@ public class VoiceMail : CoreObject {
     return NORSANEXToolKitPINVOKE.VoiceMail_duration(swigCPtr);
   }
 
+  public string address() {
+    return NORSANEXToolKitPINVOKE.VoiceMail_address(swigCPtr);
+  }
+
+  public string fullTextIndex() {
+    return NORSANEXToolKitPINVOKE.VoiceMail_fullTextIndex(swigCPtr);
+  }
+
+  public string transcriptText() {
+    return NORSANEXToolKitPINVOKE.VoiceMail_transcriptText(swigCPtr);
+  }
+
   #region CPP inline members
 
   private Nullable<long> _Uid;
@@ -63,6 +75,15 @@ public class VoiceMail : CoreObject {
   public string CallerName { get { if (_CallerName == null) { _CallerName = HasSwigHandle() == false ? "" : (callerName() ?? ""); } return _CallerName; } set { _CallerName = value; } }
   private string _CallerImageNamed;
   public string CallerImageNamed { get { if (_CallerImageNamed == null) { _CallerImageNamed = HasSwigHandle() == false ? "" : (callerImageNamed() ?? ""); } return _CallerImageNamed; } set { _CallerImageNamed = value; } }
+  public long Timestamp { get { return HasSwigHandle() ? date() : 0; } }
+  public System.DateTime Date { get { return DateTime.SystemDateTimeFromUnixTimestamp(Timestamp); } }
+  public long Duration { get { return HasSwigHandle() ? duration() : 0; } }
+  private string _Address;
+  public string Address { get { if (_Address == null) { _Address = HasSwigHandle() == false ? "" : (address() ?? ""); } return _Address; } }
+  private string _FullTextIndex;
+  public string FullTextIndex { get { if (_FullTextIndex == null) { _FullTextIndex = HasSwigHandle() == false ? CallerName : (fullTextIndex() ?? ""); } return _FullTextIndex; } }
+  private string _TranscriptText;
+  public string TranscriptText { get { if (_TranscriptText == null) { _TranscriptText = HasSwigHandle() == false ? "" : (transcriptText() ?? ""); } return _TranscriptText; } }
 
   #endregion
 

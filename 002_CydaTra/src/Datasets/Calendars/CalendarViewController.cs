@@ -50,7 +50,7 @@ namespace CydaTra.Datasets.Calendars
         {
             InitializeComponent();
 
-            SortBy(nameof(NORSANEX.Calendar.Name));
+            SortBy(nameof(NORSANEX.Calendar.Name), ListSortDirection.Ascending);
             HasSearchFeature = true;
             HasRefreshFeature = true;
             ShowEmptyScreen = true;

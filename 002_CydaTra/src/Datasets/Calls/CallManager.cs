@@ -18,6 +18,15 @@ namespace CydaTra.Datasets.Calls
         public NORSANEX.CallManager NORSANEXCallManager { get; private set; }
         public List<Call> Calls { get; private set; }
 
+        public CallManager(NORSANEX.CallManager callManager)
+        {
+            NORSANEXCallManager = callManager;
+            Calls = new List<Call>();
+            // Calls is filled by UpdateRequestDidEnd once the manager posts its update.
+            InitWithDatasetUpdater(new DatasetUpdater(callManager, callManager.getCallsASync));
+            SetUpdateNotificationName(NORSANEX.CallManager.NotificationCallsUpdate);
+        }
+
         /// <summary>
         /// The ASync and Sync pairs differ only in the RunType passed down; each pair shares one
         /// private helper.

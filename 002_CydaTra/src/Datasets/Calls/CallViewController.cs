@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
@@ -56,7 +57,7 @@ namespace CydaTra.Datasets.Calls
                 NORSANEX.CallManager callManager = Device.callManager();
                 if (callManager != null)
                 {
-                    CallManager = new CallManager(callManager) { Delegate = this};
+                    CallManager = new CallManager(callManager) { DatasetManagerDelegate = this};
                 }
 
                 _CallersDataFilter = new DataFilter<Call>(_SearchDataFilter, o => { return o.CallerName; });
@@ -196,7 +197,7 @@ namespace CydaTra.Datasets.Calls
             base.RefreshData(e);
             ScreenData = null;
             DatasetCopyHelper.ClearClipboardCopyInfo();
-            CallManager?.RefreshContentData();
+            CallManager?.RefreshContentData(e);
         }
 
         public override void Open(ExecutedRoutedEventArgs sender)
@@ -223,7 +224,7 @@ namespace CydaTra.Datasets.Calls
                 // into display order first.
                 operation = CallManager?.OpenMultipleASync(_SortedCallsFromSelection(_CallsListView.SelectedItems.ToList<Call>()));
             }
-            QuickLook.QuickLookHelper.Instance.ShowQuickLookPannelForOpenOperation(operation);
+            CydaTra.QuickLook.QuickLookHelper.Instance.ShowQuickLookPannelForOpenOperation(operation);
         }
 
         public override void CopyToComputer(ExecutedRoutedEventArgs sender)

@@ -17,6 +17,17 @@ namespace CydaTra.Datasets.Contacts
         public NORSANEX.ContactManager NORSANEXContactManager { get; private set; }
         public List<ContactStore> Stores { get; private set; }
 
+        public ContactManager(NORSANEX.ContactManager contactManager)
+        {
+            NORSANEXContactManager = contactManager;
+            Stores = new List<ContactStore>();
+            InitWithDatasetUpdater(new DatasetUpdater(contactManager, contactManager.getContactsASync));
+            // The computer's own contacts load apart, and their end is posted under their own
+            // name; both updates refresh Stores.
+            _LocalDatasetUpdater = new DatasetUpdater(contactManager, contactManager.getLocalContactsASync);
+            SetUpdateNotificationNames(new string[] { NORSANEX.ContactManager.NotificationContactsUpdate, NORSANEX.ContactManager.NotificationLocalContactsUpdate });
+        }
+
         #region Update
 
         public override void UpdateRequestDidEnd(Notification notification)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using NORSANEX;
+using CydaTra.Datasets.BaseClasses;
 using CydaTraDatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra.Datasets.Notes
@@ -144,6 +145,14 @@ namespace CydaTra.Datasets.Notes
 		/// </summary>
 		/// <value>The notes.</value>
 		public List<INoteDocument> Notes {get; private set; }
+
+		public NoteManager(NORSANEX.NoteManager noteManager)
+		{
+			NORSANEXNoteManager = noteManager;
+			Notes = new List<INoteDocument>();
+			InitWithDatasetUpdater(new DatasetUpdater(noteManager, noteManager.getNotesASync));
+			SetUpdateNotificationName(NORSANEX.NoteManager.NotificationNotesUpdate);
+		}
 
         /// <summary>
         ///  inherited : Observes the completion of a manager’s update request and updates its Notes.

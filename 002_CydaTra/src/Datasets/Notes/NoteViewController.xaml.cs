@@ -222,7 +222,7 @@ namespace CydaTra.Datasets.Notes
             }
 
             // This receives null when there was nothing to open or the manager is missing.
-            QuickLook.QuickLookHelper.Instance.ShowQuickLookPannelForOpenOperation(operation);
+            CydaTra.QuickLook.QuickLookHelper.Instance.ShowQuickLookPannelForOpenOperation(operation);
         }
 
 
@@ -525,7 +525,7 @@ namespace CydaTra.Datasets.Notes
             List<INoteDocument> items = this._NotesListView.SelectedItems.ToList<INoteDocument>();
             ShowCopyOpenPanel((filePath) =>
             {
-                LegacyOperation operation = NoteManager?.ExportAttachments(items, filePath);
+                Operation operation = NoteManager?.ExportAttachments(items, filePath);
                 // ExportAttachments only builds the operation; runASync starts it.
                 operation?.runASync();
             });
@@ -641,7 +641,7 @@ namespace CydaTra.Datasets.Notes
                 if (noteManager != null)
                     NoteManager = new NoteManager(noteManager)
                     {
-                        Delegate = this
+                        DatasetManagerDelegate = this
                     };
 
                 NoteTextContent = "";
@@ -698,20 +698,20 @@ namespace CydaTra.Datasets.Notes
             return (new List<DatasetToolbarButton>()
             {
                 new DatasetToolbarButton(
-                    text: L10N.Localize("Export_UserAction"),
-                    icon: ViewKit.UISymbols.Export_Stroke_Template,
+                    L10N.Localize("Export_UserAction"),
+                    ViewKit.UISymbols.Export_Stroke_Template,
 
-                    subButtons: new List<DatasetToolbarButton>()
+                    new List<DatasetToolbarButton>()
                     {
-                        new DatasetToolbarButton(text: L10N.Localize("ExportAttachments_UserAction"), command: ApplicationCommands.Shared.ExportAttachments),
+                        new DatasetToolbarButton(L10N.Localize("ExportAttachments_UserAction"), ApplicationCommands.Shared.ExportAttachments),
 
-                        new DatasetToolbarButton(text: L10N.Localize("ExportToPDF_UserAction"), command: ApplicationCommands.Shared.ExportAsPDF),
+                        new DatasetToolbarButton(L10N.Localize("ExportToPDF_UserAction"), ApplicationCommands.Shared.ExportAsPDF),
 
-                        new DatasetToolbarButton(text: L10N.Localize("ExportToText_UserAction"), command: ApplicationCommands.Shared.CopyToComputer),
+                        new DatasetToolbarButton(L10N.Localize("ExportToText_UserAction"), ApplicationCommands.Shared.CopyToComputer),
 
                     }
                 ),
-                new DatasetToolbarButton(text: L10N.Localize("Print_UserAction"), icon: ViewKit.UISymbols.Print_Template, command: ApplicationCommands.Shared.Print)
+                new DatasetToolbarButton(L10N.Localize("Print_UserAction"), ViewKit.UISymbols.Print_Template, ApplicationCommands.Shared.Print)
             });
         }
 
@@ -770,6 +770,7 @@ namespace CydaTra.Datasets.Notes
             {
                 PerformDoubleAction(null);
             };
+            this._NotesListView.ContextMenu = new NoteMenuController();
           
 
             DefaultFocusedElement = this._NotesListView;

@@ -311,7 +311,7 @@ namespace CydaTra.Datasets.Safari
 			var items = new List<SafariHistory>(ListView.SelectedItems.Cast<SafariHistory>());
 
 			DatasetCopyHelper.StartDrag(ListView,
-				new Dragging.DraggedIcon
+				new BaseClasses.Dragging.DraggedIcon
 				{
 					ImageNamed = DragIconName,
 					ItemsCount = (uint)items.Count

@@ -76,9 +76,9 @@ namespace CydaTra.Datasets.Safari
             return new List<DatasetToolbarButton>
             {
             new DatasetToolbarButton(
-                name: L10N.Localize("Export_UserAction"),
-                icon: ViewKit.UISymbols.Export_Stroke_Template,
-                subactions: new List<DatasetToolbarButton>{
+                L10N.Localize("Export_UserAction"),
+                ViewKit.UISymbols.Export_Stroke_Template,
+                new List<DatasetToolbarButton>{
                         new DatasetToolbarButton(
                             L10N.Localize("ExportToXLS_UserAction"),
                             ApplicationCommands.Shared.ExportAsXLS
@@ -115,7 +115,7 @@ namespace CydaTra.Datasets.Safari
                 {
                     if (item.Type == SafariBookmark.BookmarkType.READING_LIST)
                     {
-                        foreach (var subItem in item.SubItems)
+                        foreach (SafariBookmark subItem in item.SubItems)
                         {
                             list.Add(new SafariReadingListDisplayItem(subItem));
                         }

@@ -1,4 +1,5 @@
 using NORSANEX;
+using CydaTra.Datasets.BaseClasses;
 using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +15,14 @@ namespace CydaTra.Datasets.VoiceMails
         public NORSANEX.VoiceMailManager NORSANEXVoiceMailManager { get; private set; }
 
         public List<VoiceMail> VoiceMails { get; private set; }
+
+        public VoiceMailManager(NORSANEX.VoiceMailManager voiceMailManager)
+        {
+            NORSANEXVoiceMailManager = voiceMailManager;
+            VoiceMails = new List<VoiceMail>();
+            InitWithDatasetUpdater(new DatasetUpdater(voiceMailManager, voiceMailManager.getVoiceMailsASync));
+            SetUpdateNotificationName(NORSANEX.VoiceMailManager.NotificationVoiceMailsUpdate);
+        }
 
         public override void UpdateRequestDidEnd(Notification notification)
         {

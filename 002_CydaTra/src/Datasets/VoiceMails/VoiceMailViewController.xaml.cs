@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
@@ -56,7 +57,7 @@ namespace CydaTra.Datasets.VoiceMails
 				{
 					// The manager exists only when the device supplies one. Without it, the
 					// commands below see zero voicemails and stay disabled.
-					VoiceMailManager = new VoiceMailManager(voiceMailManager) { Delegate = this };
+					VoiceMailManager = new VoiceMailManager(voiceMailManager) { DatasetManagerDelegate = this };
 				}
 
 				// Setup the data filters.

@@ -246,7 +246,7 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 				}
 				else if (extension == ".vcf")
 				{
-					foreach (var c in Contact.contactsFromVCardFile(_Device.contactManager(), chosenFileName))
+					foreach (Contact c in Contact.contactsFromVCardFile(_Device.contactManager(), chosenFileName))
 					{
 						vContacts.addObject(c);
 					}
@@ -320,6 +320,18 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 		#endregion
 
 		#region List View
+		/// <summary>
+		/// A click on a row toggles it (or the rows up to it with Shift); clicks beside the rows do
+		/// nothing.
+		/// </summary>
+		private void ListView_MouseUp(object sender, MouseButtonEventArgs e)
+		{
+			if (System.Windows.Controls.ItemsControl.ContainerFromElement(ListView, e.OriginalSource as DependencyObject) is ListViewItem listViewItem)
+			{
+				OnMouseUpAt(ListView.ItemContainerGenerator.IndexFromContainer(listViewItem), listViewItem);
+			}
+		}
+
 		/// <summary>
 		/// With nothing checked and no Ctrl or Shift, a click just toggles the clicked row. Shift
 		/// with a gap of more than one row toggles every row between the last clicked row and this
