@@ -5638,8 +5638,11 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_InfoValue")]
   public static extern void delete_InfoValue(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue")]
-  public static extern IntPtr new_InfoValue(string jarg1);
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue__SWIG_0")]
+  public static extern IntPtr new_InfoValue__SWIG_0(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue__SWIG_1")]
+  public static extern IntPtr new_InfoValue__SWIG_1(bool jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValue")]
   public static extern string InfoValue_stringValue(HandleRef jarg1);

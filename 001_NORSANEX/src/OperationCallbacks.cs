@@ -36,7 +36,6 @@ public class OperationCallbacks : IDisposable {
     }
   }
 
-
   public static void onStart(OperationCallbackDelegate callback) {
     NORSANEXToolKitPINVOKE.OperationCallbacks_onStart(callback);
   }
