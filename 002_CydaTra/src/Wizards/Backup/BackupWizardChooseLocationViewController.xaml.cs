@@ -108,7 +108,7 @@ public partial class BackupWizardChooseLocationViewController : WizardWindowDele
 		new Task(delegate
 		{
 			device.changeBackupRootPath(selectedPath);
-			IPC.SendMessageTocydaTraMini("UpdateInfoForDeviceWithUDID", device.udid());
+			IPC.SendMessageToiMazingMini("UpdateInfoForDeviceWithUDID", device.udid());
 			Dispatcher.Invoke(delegate
 			{
 				_ChooseBackupLocationView.Delegate = null;

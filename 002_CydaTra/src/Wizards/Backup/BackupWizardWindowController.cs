@@ -52,7 +52,7 @@ public class BackupWizardWindowController : WizardWindowController
 	/// </summary>
 	public bool NeedsToRunAsWizard()
 	{
-		Backup backup = iOSDevice?.getBackup().unsafePointer();
+		NORSANEX.Backup backup = iOSDevice?.getBackup().unsafePointer();
 		if (iOSDevice != null && !iOSDevice.backedUpOnThisComputer())
 		{
 			return true;

@@ -22,7 +22,7 @@ namespace CydaTra.Wizards.ManageApps {
 			base.DidBecomeActive();
 			
 			// Starts on activation and sets Operation for the base class to track its progress.
-			this.Operation = this._manager.installAppsToDevice(new String_Vector(_sourcePaths), overrideExisting: true).unsafePointer();
+			this.Operation = this._manager.installAppsToDevice(new String_Vector(_sourcePaths), showDialogs: true).unsafePointer();
 		}
 	}
 

@@ -208,7 +208,7 @@ namespace CydaTra.Wizards.ManageApps {
 			var item = this.AppsListView.GetDataObject<iOSAppDisplayItem>((DependencyObject)sender);
 			// Overrides an ongoing download the user started. A null result leaves the item and
 			// DidAddApps unchanged.
-			var op = _manager.downloadAppToLibrary(new iOSApp_SafePointer(item.iOSApp), overrideOngoingUserInitiated: true).unsafePointer();
+			var op = _manager.downloadAppToLibrary(new iOSApp_SafePointer(item.iOSApp), keepPreviousVersions: true).unsafePointer();
 			if ( op != null ) {
 				item.DownloadDidStart(op);
 				this.DidAddApps = true;

@@ -64,7 +64,7 @@ namespace CydaTra.Wizards.ManageApps
 
         void LoadApps(iOSApp_ObjectVector apps)
         {
-            foreach (var item in apps)
+            foreach (iOSApp item in apps)
             {
                 var a = new iOSAppDisplayItem(item, false);
                 _appItems.Add(a);
@@ -224,7 +224,7 @@ namespace CydaTra.Wizards.ManageApps
         private void HelpButton_Click(object sender, RoutedEventArgs e)
         {
             e.Handled = true;
-            Helpers.URL.OpenInBrowser("https://cydatra.example/guides/how-to-manage-apps-without-itunes?utm_medium=app#updates");
+            NORSANEX.Helpers.URL.OpenInBrowser("https://cydatra.example/guides/how-to-manage-apps-without-itunes?utm_medium=app#updates");
         }
 
         /// <summary>

@@ -138,7 +138,7 @@ namespace CydaTra.Wizards.ManageApps
             // A timestamp of zero or less, or no device at all, is shown as "no backup".
             if (Wizard?.iOSDevice?.timeLastBackup() > 0)
             {
-                var date = Wizard?.iOSDevice?.timeLastBackup().FromUnixTimestamp();
+                var date = DateTimeExtension.FromUnixTimestamp(Wizard.iOSDevice.timeLastBackup(), DateTimeKind.Local);
                 dateStr = new DateTimeToString(DateTimeToString.DateFormatStyle.medium, DateTimeToString.TimeFormatStyle.medium).
                         Convert(date, typeof(string), null, null) as string;
             }
@@ -192,6 +192,16 @@ namespace CydaTra.Wizards.ManageApps
         /// <summary>
         /// Sets both buttons by hand so exactly one stays checked whichever one was clicked.
         /// </summary>
+        private void ChooseFolderClick(object sender, RoutedEventArgs e)
+        {
+            // A cancelled picker keeps the folder already chosen.
+            var path = DialogBoxWindow.ShowFolderBrowserDialog(TargetPath);
+            if (path == null || path.Length == 0)
+                return;
+            TargetPath = path;
+            UpdateFolderSelection();
+        }
+
         private void RadioButton_Click(System.Object sender, RoutedEventArgs e)
         {
             var value = sender == BackupAndExtractRadioButton;

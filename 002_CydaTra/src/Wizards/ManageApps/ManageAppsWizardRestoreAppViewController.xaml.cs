@@ -142,7 +142,7 @@ namespace CydaTra.Wizards.ManageApps
         {
             // A drop replaces the selection even if no file matches, which leaves the list empty
             // and turns Continue off.
-            var paths = e.GetFilePaths(".cydatraapp", ".ipa");
+            var paths = e.GetFilePaths(new[] { ".cydatraapp", ".ipa" });
             e.Handled = true;
             _sourcePaths = paths;
             UpdateFilenamesLabel();

@@ -982,7 +982,7 @@ namespace CydaTra.Wizards.ManageApps
         {
             Dictionary<String, iOSApp> dictionary = new Dictionary<string, iOSApp>();
 
-            foreach (var app in apps)
+            foreach (iOSApp app in apps)
             {
                 var key = app.bundleID() + app.bundleShortVersionString();
                 // Add throws if two returned apps share a bundle ID and short version.

@@ -11,6 +11,7 @@ namespace CydaTra.Wizards.Restore
     using NORSANEX;
     using BetterDP;
     using CydaTra.Helpers;
+    using DeviceIcon = CydaTra.DeviceIcon;
 
     public partial class RestoreWizardChooseBackupViewController: WizardWindowDelegate, IDisposable
     {

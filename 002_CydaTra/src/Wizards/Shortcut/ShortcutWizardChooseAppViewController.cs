@@ -186,7 +186,7 @@ namespace CydaTra.Wizards.Shortcut
 				if( !notification.Infos.ContainsKey( NORSANEX.DatasetManager.NotificationInfoKeyStatus ) ) return;
 				if( ( notification.Infos[ NORSANEX.DatasetManager.NotificationInfoKeyStatus ] as NORSANEX.NumberObject )?.int32Value() != 3 ) return;
 			}
-			foreach( var app in _AppManager.userApps().allValues() )
+			foreach( NORSANEX.iOSApp app in _AppManager.userApps().allValues() )
 			{
 				// Only apps with file sharing enabled are listed, since the shortcut points into
 				// their Documents folder.

@@ -256,6 +256,27 @@ namespace CydaTra.Wizards.Supervise
 
 		public ProfileLibraryWindow _ProfilesWindow { get; set; }
 
+		/// <summary>
+		/// The organization chosen in the window becomes the blueprint's through _OnChooseOrg.
+		/// </summary>
+		private void _ShowOrganizationsWindow()
+		{
+			_OrgWindow = new OrganizationsWindow { Owner = System.Windows.Window.GetWindow( this ) };
+			_OrgWindow.onChoose += _OnChooseOrg;
+			_OrgWindow.ShowDialog();
+		}
+
+		/// <summary>
+		/// Shows the Wi-Fi profiles of the library; the one picked becomes the blueprint's through
+		/// _OnChooseProfiles before the window returns.
+		/// </summary>
+		private void _ShowProfilesWindow()
+		{
+			_ProfilesWindow = new ProfileLibraryWindow( true, _OnChooseProfiles ) { Owner = System.Windows.Window.GetWindow( this ) };
+			_ProfilesWindow.ShowDialog();
+			_ProfilesWindow = null;
+		}
+
 		private void ChooseLockScreenButton_Click( Object sender, RoutedEventArgs e )
 		{
 			var path = DialogBoxWindow.ShowOpenDialogForSingleFile("", "", "Image file (jpg, png, heic)|*.png;*.jpeg;*.jpg;*.heic");
