@@ -2,12 +2,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Controls;
 using NORSANEX;
-using CydaTra.ApplicationCommands;
 using ViewKit;
 
 namespace CydaTra.Datasets.VoiceMemos
 {
-    public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, VoiceMemoManager>
+    public partial class VoiceMemoViewController : SingleListDatasetViewController<VoiceMemo, NORSANEX.VoiceMemoManager>
     {
 
         /// <summary>
@@ -37,7 +36,7 @@ namespace CydaTra.Datasets.VoiceMemos
         // ToolbarButtons
         override public List<DatasetToolbarButton> ToolbarButtons()
         {
-            return new List<DatasetToolbarButton>() { new DatasetToolbarButton(L10N.Localize("Export_UserAction"), UISymbols.Export_Stroke_Template, Shared.CopyToComputer) }; ;
+            return new List<DatasetToolbarButton>() { new DatasetToolbarButton(L10N.Localize("Export_UserAction"), UISymbols.Export_Stroke_Template, ApplicationCommands.Shared.CopyToComputer) }; ;
         }
 
         // SearchableValuesForItem
