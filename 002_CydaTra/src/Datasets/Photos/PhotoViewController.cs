@@ -916,6 +916,7 @@ namespace CydaTra.Datasets.Photos
 			// Init here so we can mutate them
 			PhotoDisplayItems = new ObservableCollection<PhotoDisplayItem>();
 			SidebarItems = new ObservableCollection<PhotoSidebarRootItem>();
+			_DisplayItemsByIDs = new Dictionary<long, PhotoDisplayItem>();
 		}
 
 		#endregion

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -1416,6 +1417,60 @@ namespace CydaTra.Datasets.Storage
         }
 
         /// <summary>
+        /// Edits the name of the selected item in place: in the list when one of its items is
+        /// selected, else in the tree.
+        /// </summary>
+        public override void Rename(ExecutedRoutedEventArgs e)
+        {
+            var listBox = StorageContentViewController?.ContentListBox;
+            if (listBox?.SelectedItem != null && listBox.ItemContainerGenerator.ContainerFromItem(listBox.SelectedItem) is ListBoxItem listBoxItem)
+            {
+                new global::NORSANEX.Helpers.ItemsControlEditing<ListBox, ListBoxItem>
+                {
+                    CanEditAction      = _StorageViewController_ListBox_CanEditAction,
+                    StartEditingAction = _StorageViewController_ListBox_StartEditingAction,
+                    EndEditingAction   = _StorageViewController_ListBox_EndEditingAction,
+                }.StartEditing(listBox, listBoxItem);
+                return;
+            }
+
+            if (_StorageTreeView.SelectedItem is StorageItemNode node && _StorageTreeView.TreeViewItemMatchingHeader(node) is TreeViewItem treeViewItem)
+            {
+                StorageTreeViewEditing?.StartEditing(_StorageTreeView, treeViewItem);
+            }
+        }
+
+        private TextBox _StorageViewController_ListBox_StartEditingAction(global::NORSANEX.Helpers.ItemEditingContext<ListBox, ListBoxItem> editingContext)
+        {
+            return _StorageViewController_StartEditing(editingContext, editingContext.Item);
+        }
+
+        private TextBox _StorageViewController_TreeView_StartEditingAction(global::NORSANEX.Helpers.ItemEditingContext<TreeView, TreeViewItem> editingContext)
+        {
+            return _StorageViewController_StartEditing(editingContext, editingContext.Item);
+        }
+
+        /// <summary>
+        /// The name cells of the item are its first label and its first text box; a tree item's
+        /// header comes before its sub-items, so they are the header's.
+        /// </summary>
+        private TextBox _StorageViewController_StartEditing(global::NORSANEX.Helpers.ItemEditingContext editingContext, FrameworkElement item)
+        {
+            var textBlock = item?.GetFirstChildOfType<TextBlock>();
+            var textBox   = item?.GetFirstChildOfType<TextBox>();
+
+            if (textBlock == null || textBox == null)
+            {
+                return null;
+            }
+
+            editingContext.TextBlock = textBlock;
+            textBox.Text = textBlock.Text;
+            _StorageViewController_InitiateEditing(editingContext, textBox);
+            return textBox;
+        }
+
+        /// <summary>
         /// Swaps the label for the text box, selects the name without its extension and turns off
         /// type-to-select so key presses go into the text box.
         /// </summary>
@@ -1653,6 +1708,25 @@ namespace CydaTra.Datasets.Storage
             }
         }
         
+        /// <summary>
+        /// A press may start a drag; a single click on the name of the selected item renames it
+        /// once the double-click time has passed without a second click.
+        /// </summary>
+        private void _StorageViewController_TreeView_PreviewMouseDown(object sender, MouseButtonEventArgs e)
+        {
+            if (e.ChangedButton != MouseButton.Left)
+            {
+                return;
+            }
+
+            _TreeViewMouseDownPoint = e.GetPosition(_StorageTreeView);
+
+            if (e.ClickCount == 1 && e.OriginalSource is TextBlock textBlock && textBlock.DataContext != null && textBlock.DataContext == _StorageTreeView.SelectedItem)
+            {
+                _TreeViewEditEventDelayer?.DelayEvent(textBlock, e);
+            }
+        }
+
         private void _StorageViewController_TreeView_MouseUp(object sender, MouseButtonEventArgs e)
         {
             _TreeViewMouseDownPoint = null;
@@ -2333,6 +2407,38 @@ namespace CydaTra.Datasets.Storage
             }
         }
 
+        /// <summary>
+        /// The header border of a tree item, which shows its selection.
+        /// </summary>
+        private static Border _TreeViewItemBorder(TreeViewItem item)
+        {
+            return item.Template?.FindName("Bd", item) as Border;
+        }
+
+        /// <summary>
+        /// The tree's labels and name boxes are kept within the tree's width, so that long names
+        /// are cut rather than widening the tree.
+        /// </summary>
+        private void _SourceListViewScrollViewer_SizeChanged(object sender, SizeChangedEventArgs e)
+        {
+            var scrollViewer = _StorageTreeView.GetFirstChildOfType<ScrollViewer>();
+            if (scrollViewer == null)
+            {
+                return;
+            }
+
+            foreach (var label in _TreeViewItemTextBlocks.Cast<FrameworkElement>().Concat(_TreeViewItemTextBoxes))
+            {
+                if (!label.IsVisible)
+                {
+                    continue;
+                }
+
+                var left = label.TranslatePoint(new Point(0, 0), scrollViewer).X;
+                label.MaxWidth = Math.Max(0, scrollViewer.ViewportWidth - left);
+            }
+        }
+
         //
         // Called when the label loading delayer times out
         //
@@ -2996,6 +3102,12 @@ namespace CydaTra.Datasets.Storage
             }
 
             RootItemNode?.StorageItem.PerformUpdateRequest();
+
+            // The tree's labels are fitted to its width when it is resized and, shortly after
+            // they load, when it is filled.
+            _LoadedDelayer = new global::NORSANEX.Events.EventDelayer(null, _TreeViewItemLabel_LoadedDelayEndListener, 100);
+            _StorageTreeView.SizeChanged += _SourceListViewScrollViewer_SizeChanged;
+
             Loaded -= _StorageViewController_OnLoaded;
         }
         
