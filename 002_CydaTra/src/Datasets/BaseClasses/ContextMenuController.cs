@@ -1,5 +1,4 @@
 using NORSANEX;
-using static CydaTra.ApplicationCommands;
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
@@ -7,6 +6,9 @@ using System.Windows.Input;
 
 namespace CydaTra.Datasets.BaseClasses
 {
+    // Inside the namespace, so that Shared names the shared commands rather than the CydaTra.Shared namespace.
+    using static CydaTra.ApplicationCommands;
+
   public class ContextMenuController : ViewKit.ContextMenu
   {
     public String Identifier { get; set; }

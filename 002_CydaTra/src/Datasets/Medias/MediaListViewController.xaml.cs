@@ -8,7 +8,6 @@ using System.Windows.Input;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using static CydaTra.L10N;
-using static CydaTra.ApplicationCommands;
 using BetterDP;
 using Functional;
 using DP = BetterDP.DP;
@@ -18,6 +17,9 @@ using GroupedHighlightViewBase = ViewKit.GroupedHighlightViewBase;
 
 namespace CydaTra.Datasets.Medias
 {
+    // Inside the namespace, so that Shared names the shared commands rather than the CydaTra.Shared namespace.
+    using static CydaTra.ApplicationCommands;
+
     /// <summary>
     /// Interaction logic for MediaListViewController.xaml
     /// </summary>

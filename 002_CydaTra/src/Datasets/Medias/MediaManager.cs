@@ -28,45 +28,45 @@ namespace CydaTra.Datasets.Medias
         
         private object _lock;
 
-        public MediaOperationCopyToComputer CopyItemsASyncToPath(List<MediaTrack> items, string path, bool createFolderArtist ,bool createFolderAlbum) { return _CopyItemsToPath(items, path, createFolderArtist, createFolderAlbum, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public MediaOperationCopyToComputer CopyItemsSyncToPath(List<MediaTrack> items, string path, bool createFolderArtist ,bool createFolderAlbum) { return _CopyItemsToPath(items, path, createFolderArtist, createFolderAlbum, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public MediaOperationCopyToComputer CopyItemsASyncToPath(List<MediaTrack> items, string path, bool createFolderArtist ,bool createFolderAlbum) { return _CopyItemsToPath(items, path, createFolderArtist, createFolderAlbum, LegacyOperation.RunType.RunTypeASync); }
+        public MediaOperationCopyToComputer CopyItemsSyncToPath(List<MediaTrack> items, string path, bool createFolderArtist ,bool createFolderAlbum) { return _CopyItemsToPath(items, path, createFolderArtist, createFolderAlbum, LegacyOperation.RunType.RunTypeSync); }
         
-        public MediaOperationCopyToComputer CopyItemsASyncToiTunes(List<MediaTrack> items, bool copyToiTunesImportPlaylists) { return _CopyItemsToiTunes(items, copyToiTunesImportPlaylists, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public MediaOperationCopyToComputer CopyItemsSyncToiTunes(List<MediaTrack> items, bool copyToiTunesImportPlaylists) { return _CopyItemsToiTunes(items, copyToiTunesImportPlaylists, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public MediaOperationCopyToComputer CopyItemsASyncToiTunes(List<MediaTrack> items, bool copyToiTunesImportPlaylists) { return _CopyItemsToiTunes(items, copyToiTunesImportPlaylists, LegacyOperation.RunType.RunTypeASync); }
+        public MediaOperationCopyToComputer CopyItemsSyncToiTunes(List<MediaTrack> items, bool copyToiTunesImportPlaylists) { return _CopyItemsToiTunes(items, copyToiTunesImportPlaylists, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation OpenASync(MediaTrack mediaTrack) { return _Open(mediaTrack, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation OpenSync(MediaTrack mediaTrack) { return _Open(mediaTrack, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
-        public Operation OpenMultipleASync(List<MediaTrack> mediaTracks) { return _OpenMultiple(mediaTracks, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation OpenMultipleSync(List<MediaTrack> mediaTracks) { return _OpenMultiple(mediaTracks, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation OpenASync(MediaTrack mediaTrack) { return _Open(mediaTrack, LegacyOperation.RunType.RunTypeASync); }
+        public Operation OpenSync(MediaTrack mediaTrack) { return _Open(mediaTrack, LegacyOperation.RunType.RunTypeSync); }
+        public Operation OpenMultipleASync(List<MediaTrack> mediaTracks) { return _OpenMultiple(mediaTracks, LegacyOperation.RunType.RunTypeASync); }
+        public Operation OpenMultipleSync(List<MediaTrack> mediaTracks) { return _OpenMultiple(mediaTracks, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation CopyPathsToDeviceASync(List<string> paths) { return _CopyPathsToDevice(paths, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation CopyPathsToDeviceSync(List<string> paths) { return _CopyPathsToDevice(paths, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation CopyPathsToDeviceASync(List<string> paths) { return _CopyPathsToDevice(paths, LegacyOperation.RunType.RunTypeASync); }
+        public Operation CopyPathsToDeviceSync(List<string> paths) { return _CopyPathsToDevice(paths, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation CopyTracksToDeviceASync(List<MediaTrack> tracks) { return _CopyTracksToDevice(tracks, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation CopyTracksToDeviceSync(List<MediaTrack> tracks) { return _CopyTracksToDevice(tracks, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation CopyTracksToDeviceASync(List<MediaTrack> tracks) { return _CopyTracksToDevice(tracks, LegacyOperation.RunType.RunTypeASync); }
+        public Operation CopyTracksToDeviceSync(List<MediaTrack> tracks) { return _CopyTracksToDevice(tracks, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation DeleteTracksFromDeviceASync(List<MediaTrack> tracks) { return _DeleteTracksFromDevice(tracks, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation DeleteTracksFromDeviceSync(List<MediaTrack> tracks) { return _DeleteTracksFromDevice(tracks, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation DeleteTracksFromDeviceASync(List<MediaTrack> tracks) { return _DeleteTracksFromDevice(tracks, LegacyOperation.RunType.RunTypeASync); }
+        public Operation DeleteTracksFromDeviceSync(List<MediaTrack> tracks) { return _DeleteTracksFromDevice(tracks, LegacyOperation.RunType.RunTypeSync); }
 
 
-        public Operation CreatePlaylistASync()							{ return _CreatePlaylist(Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation CreatePlaylistSync()							{ return _CreatePlaylist(Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
-        public Operation CreatePlaylistASync(string name)               { return _CreatePlaylist(name, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation CreatePlaylistSync(string name)                { return _CreatePlaylist(name, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation CreatePlaylistASync()							{ return _CreatePlaylist(LegacyOperation.RunType.RunTypeASync); }
+        public Operation CreatePlaylistSync()							{ return _CreatePlaylist(LegacyOperation.RunType.RunTypeSync); }
+        public Operation CreatePlaylistASync(string name)               { return _CreatePlaylist(name, LegacyOperation.RunType.RunTypeASync); }
+        public Operation CreatePlaylistSync(string name)                { return _CreatePlaylist(name, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation DeletePlaylistASync(List<MediaPlaylist> playlists, bool confirmDelete) { return _DeletePlaylist(playlists, confirmDelete, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation DeletePlaylistSync(List<MediaPlaylist> playlists, bool confirmDelete) { return _DeletePlaylist(playlists, confirmDelete, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation DeletePlaylistASync(List<MediaPlaylist> playlists, bool confirmDelete) { return _DeletePlaylist(playlists, confirmDelete, LegacyOperation.RunType.RunTypeASync); }
+        public Operation DeletePlaylistSync(List<MediaPlaylist> playlists, bool confirmDelete) { return _DeletePlaylist(playlists, confirmDelete, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation RenamePlaylistASync(MediaPlaylist playlist)    { return _RenamePlaylist(playlist, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation RenamePlaylistSync(MediaPlaylist playlist)     { return _RenamePlaylist(playlist, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
-        public Operation RenamePlaylistASync(MediaPlaylist playlist, string name)    { return _RenamePlaylist(playlist, name, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation RenamePlaylistSync(MediaPlaylist playlist, string name)     { return _RenamePlaylist(playlist, name, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation RenamePlaylistASync(MediaPlaylist playlist)    { return _RenamePlaylist(playlist, LegacyOperation.RunType.RunTypeASync); }
+        public Operation RenamePlaylistSync(MediaPlaylist playlist)     { return _RenamePlaylist(playlist, LegacyOperation.RunType.RunTypeSync); }
+        public Operation RenamePlaylistASync(MediaPlaylist playlist, string name)    { return _RenamePlaylist(playlist, name, LegacyOperation.RunType.RunTypeASync); }
+        public Operation RenamePlaylistSync(MediaPlaylist playlist, string name)     { return _RenamePlaylist(playlist, name, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation AddTracksToPlaylistASync(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice) { return _AddTracksToPlaylist(tracks, playlist, copyToDevice, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation AddTracksToPlaylistSync(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice) { return _AddTracksToPlaylist(tracks, playlist, copyToDevice, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation AddTracksToPlaylistASync(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice) { return _AddTracksToPlaylist(tracks, playlist, copyToDevice, LegacyOperation.RunType.RunTypeASync); }
+        public Operation AddTracksToPlaylistSync(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice) { return _AddTracksToPlaylist(tracks, playlist, copyToDevice, LegacyOperation.RunType.RunTypeSync); }
 
-        public Operation RemoveTracksFromPlaylistASync(List<MediaTrack> tracks, MediaPlaylist playlist) { return _RemoveTracksFromPlaylist(tracks, playlist, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY); }
-        public Operation RemoveTracksFromPlaylistSync(List<MediaTrack> tracks, MediaPlaylist playlist) { return _RemoveTracksFromPlaylist(tracks, playlist, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY); }
+        public Operation RemoveTracksFromPlaylistASync(List<MediaTrack> tracks, MediaPlaylist playlist) { return _RemoveTracksFromPlaylist(tracks, playlist, LegacyOperation.RunType.RunTypeASync); }
+        public Operation RemoveTracksFromPlaylistSync(List<MediaTrack> tracks, MediaPlaylist playlist) { return _RemoveTracksFromPlaylist(tracks, playlist, LegacyOperation.RunType.RunTypeSync); }
 
         /// <summary>
         /// Turns local file paths into track objects through the native manager. The result list
@@ -90,7 +90,7 @@ namespace CydaTra.Datasets.Medias
         }
 
         private MediaOperationCopyToComputer _CopyItemsToPath(List<MediaTrack> items, string path, bool createFolderArtist, 
-                                                        bool createFolderAlbum, Operation.RunType runType)
+                                                        bool createFolderAlbum, LegacyOperation.RunType runType)
         {
             Int64_Vector items_vector = new Int64_Vector();
 
@@ -113,7 +113,7 @@ namespace CydaTra.Datasets.Medias
                                                                                      runType);
         }
 
-        private MediaOperationCopyToComputer _CopyItemsToiTunes(List<MediaTrack> items,bool copyToiTunesImportPlaylists, Operation.RunType runType)
+        private MediaOperationCopyToComputer _CopyItemsToiTunes(List<MediaTrack> items,bool copyToiTunesImportPlaylists, LegacyOperation.RunType runType)
         {
             Int64_Vector items_vector = new Int64_Vector();
 
@@ -131,13 +131,13 @@ namespace CydaTra.Datasets.Medias
                                                                                    runType);
         }
 
-        private Operation _Open(MediaTrack mediaTrack, Operation.RunType runType)
+        private Operation _Open(MediaTrack mediaTrack, LegacyOperation.RunType runType)
         {
             // The returned Operation is the raw pointer from the native handle.
-            return _NORSANEXMediaManager.open(mediaTrack.Uid, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.open(mediaTrack.Uid, runType));
         }
 
-        private Operation _OpenMultiple(List<MediaTrack> mediaTracks, Operation.RunType runType)
+        private Operation _OpenMultiple(List<MediaTrack> mediaTracks, LegacyOperation.RunType runType)
         {
             Int64_Vector mediaTracks_vector = new Int64_Vector();
 
@@ -151,90 +151,90 @@ namespace CydaTra.Datasets.Medias
                 mediaTracks_vector.Add(mediaTrack.Uid);
             }
 
-            return _NORSANEXMediaManager.open(mediaTracks_vector, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.open(mediaTracks_vector, runType));
         }
 
         /// <summary>
         /// Unlike the copy-to-computer methods, the device, delete and playlist helpers do not
         /// check for an empty list and pass it straight to the native call. A null list throws.
         /// </summary>
-        private Operation _CopyPathsToDevice(List<string> paths, Operation.RunType runType)
+        private Operation _CopyPathsToDevice(List<string> paths, LegacyOperation.RunType runType)
         {
             String_Vector files_vector = new String_Vector();
 
             foreach (string file in paths) files_vector.Add(file);
 
-            return _NORSANEXMediaManager.copyToDevice(files_vector, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.copyToDevice(files_vector, runType));
         }
 
-        private Operation _CopyTracksToDevice(List<MediaTrack> tracks, Operation.RunType runType)
+        private Operation _CopyTracksToDevice(List<MediaTrack> tracks, LegacyOperation.RunType runType)
         {
             MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
 
             foreach (MediaTrack track in tracks)
                 tracks_vector_cpp.addObject(track);
 
-            return _NORSANEXMediaManager.copyToDevice(tracks_vector_cpp, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.copyToDevice(tracks_vector_cpp, runType));
         }
 
-        private Operation _DeleteTracksFromDevice(List<MediaTrack> tracks, Operation.RunType runType)
+        private Operation _DeleteTracksFromDevice(List<MediaTrack> tracks, LegacyOperation.RunType runType)
         {
             MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
 
             foreach (MediaTrack track in tracks)
                 tracks_vector_cpp.addObject(track);
 
-            return _NORSANEXMediaManager.deleteTracksFromDevice(tracks_vector_cpp, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.deleteTracksFromDevice(tracks_vector_cpp, runType));
         }
 
-        private Operation _CreatePlaylist(Operation.RunType runType)
+        private Operation _CreatePlaylist(LegacyOperation.RunType runType)
         {
-            return _NORSANEXMediaManager.createPlaylist(runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.createPlaylist(runType));
         }
 
-        private Operation _CreatePlaylist(string name, Operation.RunType runType)
+        private Operation _CreatePlaylist(string name, LegacyOperation.RunType runType)
         {
-            return _NORSANEXMediaManager.createPlaylist(name, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.createPlaylist(name, runType));
         }
 
-        private Operation _DeletePlaylist(List<MediaPlaylist> playlists, bool confirmDelete, Operation.RunType runType)
+        private Operation _DeletePlaylist(List<MediaPlaylist> playlists, bool confirmDelete, LegacyOperation.RunType runType)
         {
             MediaPlaylist_ObjectVector playlists_vector_cpp = new MediaPlaylist_ObjectVector();
 
             foreach (MediaPlaylist playlist in playlists)
                 playlists_vector_cpp.addObject(playlist);
 
-            return _NORSANEXMediaManager.deletePlaylist(playlists_vector_cpp, confirmDelete, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.deletePlaylist(playlists_vector_cpp, confirmDelete, runType));
         }
 
-        private Operation _RenamePlaylist(MediaPlaylist playlist, Operation.RunType runType)
+        private Operation _RenamePlaylist(MediaPlaylist playlist, LegacyOperation.RunType runType)
         {
-            return _NORSANEXMediaManager.renamePlaylist(playlist, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.renamePlaylist(playlist, runType));
         }
 
-        private Operation _RenamePlaylist(MediaPlaylist playlist, string name, Operation.RunType runType)
+        private Operation _RenamePlaylist(MediaPlaylist playlist, string name, LegacyOperation.RunType runType)
         {
-            return _NORSANEXMediaManager.renamePlaylist(playlist, name, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.renamePlaylist(playlist, name, runType));
         }
 
-        private Operation _AddTracksToPlaylist(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice, Operation.RunType runType)
-        {
-            MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
-
-            foreach (MediaTrack track in tracks)
-                tracks_vector_cpp.addObject(track);
-
-            return _NORSANEXMediaManager.addToPlaylist(playlist, tracks_vector_cpp, copyToDevice, runType).unsafePointer();
-        }
-
-        private Operation _RemoveTracksFromPlaylist(List<MediaTrack> tracks, MediaPlaylist playlist, Operation.RunType runType)
+        private Operation _AddTracksToPlaylist(List<MediaTrack> tracks, MediaPlaylist playlist, bool copyToDevice, LegacyOperation.RunType runType)
         {
             MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
 
             foreach (MediaTrack track in tracks)
                 tracks_vector_cpp.addObject(track);
 
-            return _NORSANEXMediaManager.removeFromPlaylist(playlist, tracks_vector_cpp, runType).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.addToPlaylist(playlist, tracks_vector_cpp, copyToDevice, runType));
+        }
+
+        private Operation _RemoveTracksFromPlaylist(List<MediaTrack> tracks, MediaPlaylist playlist, LegacyOperation.RunType runType)
+        {
+            MediaTrack_ObjectVector tracks_vector_cpp = new MediaTrack_ObjectVector();
+
+            foreach (MediaTrack track in tracks)
+                tracks_vector_cpp.addObject(track);
+
+            return _Bridge(_NORSANEXMediaManager.removeFromPlaylist(playlist, tracks_vector_cpp, runType));
         }
         
         public MediaManager(NORSANEX.MediaManager mediaManager)
@@ -343,34 +343,21 @@ namespace CydaTra.Datasets.Medias
             return CopyItemsASyncToiTunes(tracks, createPlaylists);
         }
 
+        /// <summary>
+        /// Marks the tracks and playlists that iTunes' library, as last read, already holds.
+        /// </summary>
         public void CheckIfTracksAndPlaylistsAlreadyExistIniTunes()
         {
             checkIfTracksAlreadyExistIniTunes();
-            lock (_lock)
-            {
-                foreach (MediaPlaylist playlist in Playlists)
-                {
-                    playlist.IsAlreadyIniTunes = _iTunesPlaylistNames.Contains(playlist.Name);
-                }
-            }
         }
 
         /// <summary>
-        /// Notes a playlist that now stands in iTunes under this name.
+        /// Notes a playlist that now stands in iTunes under this name, so that later copies see it.
         /// </summary>
         public void AddPlaylist(string name)
         {
-            lock (_lock)
-            {
-                _iTunesPlaylistNames.Add(name);
-                foreach (MediaPlaylist playlist in Playlists.Where(o => o.Name == name))
-                {
-                    playlist.IsAlreadyIniTunes = true;
-                }
-            }
+            _NORSANEXMediaManager.addiTunesPlaylist(name);
         }
-
-        private readonly HashSet<string> _iTunesPlaylistNames = new HashSet<string>();
 
         /// <summary>
         /// The track order of the playlist becomes the given one: the tracks left out are removed,
@@ -378,7 +365,7 @@ namespace CydaTra.Datasets.Medias
         /// </summary>
         public Operation UpdatePlaylist(MediaPlaylist playlist, List<MediaTrack> tracks)
         {
-            return _NORSANEXMediaManager.updatePlaylist(playlist, _TracksVector(tracks)).unsafePointer();
+            return _Bridge(_NORSANEXMediaManager.updatePlaylist(playlist, _TracksVector(tracks)));
         }
 
         /// <summary>
@@ -394,29 +381,14 @@ namespace CydaTra.Datasets.Medias
         }
 
         /// <summary>
-        /// The track, once the player cache holds it, with the path of its cached file.
+        /// The track the player cache now holds; its cache path reads the cached file.
         /// </summary>
         public MediaTrack UpdateCachePath(long trackUid)
         {
-            MediaTrack track;
             lock (_lock)
             {
-                track = Tracks.FirstOrDefault(o => o.Uid == trackUid);
+                return Tracks.FirstOrDefault(o => o.Uid == trackUid);
             }
-            if (track == null)
-            {
-                return null;
-            }
-
-            foreach (MediaTrack cachedTrack in _NORSANEXMediaManager.playerTracksInCache)
-            {
-                if (cachedTrack.Uid == trackUid)
-                {
-                    track.CachePath = cachedTrack.Path;
-                    break;
-                }
-            }
-            return track;
         }
 
         public bool IsProcessingArtworks => _NORSANEXMediaManager.isProcessingArtworks();
@@ -434,6 +406,15 @@ namespace CydaTra.Datasets.Medias
                 track = Tracks.FirstOrDefault(o => o.Uid == trackUid);
             }
             track?.RefreshArtwork();
+        }
+
+        /// <summary>
+        /// The native media manager runs its work as legacy operations; the media screens follow
+        /// them as operations, through the toolkit's bridge.
+        /// </summary>
+        private static Operation _Bridge(LegacyOperation_SafePointer operation)
+        {
+            return NORSANEXToolKit.LegacyOperationBridge(operation?.unsafePointer());
         }
 
         private static MediaTrack_ObjectVector _TracksVector(List<MediaTrack> tracks)

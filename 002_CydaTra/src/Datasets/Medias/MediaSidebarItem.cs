@@ -39,6 +39,20 @@ namespace CydaTra.Datasets.Medias {
 		public MediaSidebarItem(string title, Icon icon, bool canPlay, bool allowCreatePlaylistsOnExport, bool isTransferable, MediaBaseListViewController controller = null)
 			: this(title, icon, false, false, allowCreatePlaylistsOnExport, isTransferable, true, true, canPlay, new List<MediaSidebarItem>(), controller) { }
 
+		/// <summary>
+		/// An entry of the library or playlists section as the library views build them: with
+		/// sub-items it is a section, otherwise a list of tracks that can be played. The display
+		/// hints (default selection, expansion, separator, icons) are left to the view.
+		/// </summary>
+		public MediaSidebarItem(string title, Icon icon, bool canCreateChildren = false, bool canBeDefaultSelectedItem = false, bool isRoot = false, bool canBeRenamed = false, bool showExpanded = false, bool subItemsSeparator = false, bool hasOpenIcon = false, bool needsIconSpacing = false, List<MediaSidebarItem> subItems = null, MediaBaseListViewController controller = null)
+			: this(title, icon, subItems != null, canBeRenamed, canCreateChildren, true, subItems == null, isRoot, subItems == null, subItems ?? new List<MediaSidebarItem>(), controller) { }
+
+		/// <summary>
+		/// A playlist entry: renaming it renames the playlist.
+		/// </summary>
+		public MediaSidebarItem(string title, Icon icon, bool canPlay, bool isTransferable, bool isRenameable, bool isHighlighted, bool isRemoveable, bool isEditable, bool isRemoveableFromPlaylist, List<MediaSidebarItem> children, MediaBaseListViewController controller = null)
+			: this(title, icon, false, isRenameable, true, isTransferable, true, isHighlighted, canPlay, children, controller) { }
+
 		~MediaSidebarItem() {
 			Dispose(false);
 		}

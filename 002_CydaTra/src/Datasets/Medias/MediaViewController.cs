@@ -13,6 +13,7 @@ namespace CydaTra.Datasets.Medias
     using CydaTra.UICustom.DialogBox;
     using L10N = L10N;
     using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
+    using ApplicationCommands = CydaTra.ApplicationCommands;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;

@@ -461,6 +461,8 @@ namespace CydaTra.Datasets.Medias
             // created twice.
             Loaded -= OnLoad;
             Settings.Default.SettingChanging += SettingChanging;
+            MediaSidebar.AddHandler(MultiSelectionTreeView.ShouldSelectItemEvent, new MultiSelectionTreeView.ShouldSelectItemEventHandler(MediaSidebar_ShouldSelectItem));
+            MediaSidebar.AddHandler(MultiSelectionTreeView.ValidateDropEvent, new MultiSelectionTreeView.ValidateDropEventHandler(MediaSidebar_ValidateDrop));
             // Without a manager no player exists. ShowController then hands controllers a null
             // Player, and playback is unavailable.
             if (Manager != null) Player = new MediaPlayerViewController(Manager, PlayerStartedPlayingNewTrack);
@@ -703,6 +705,15 @@ namespace CydaTra.Datasets.Medias
             if (e.Key != Key.F2 || MediaSidebar.SelectedItems.Count != 1) return;
             if (!(e.OriginalSource is TreeViewItem treeViewItem)) return;
             EnterTreeViewTitleEditMode(treeViewItem);
+        }
+
+        /// <summary>
+        /// The title of the sidebar item becomes editable in place; a new title goes to
+        /// SidebarItemTitleChanged.
+        /// </summary>
+        public void EnterTreeViewTitleEditMode(TreeViewItem treeViewItem)
+        {
+            treeViewItem.GetFirstChildOfType<SidebarEditableTreeViewTitle>()?.EnterEditMode();
         }
 
         private void MediaSidebar_EditStarted(object sender, RoutedEventArgs e)

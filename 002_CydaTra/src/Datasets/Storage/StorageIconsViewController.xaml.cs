@@ -28,9 +28,9 @@ public partial class StorageIconsViewController : StorageContentViewController
 
 			if (StorageContentChildren is ListCollectionView myStorageContentChildren)
 			{
-				if (DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.RecentItems &&
-					DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.Music &&
-					DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.Videos)
+				if (DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.RecentItems &&
+					DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.Music &&
+					DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.Videos)
 					myStorageContentChildren.CustomSort = _ListBoxSorter;
 				else
 					myStorageContentChildren.CustomSort = null;

@@ -313,7 +313,7 @@ namespace CydaTra.Datasets.Storage
                 // Existing wrappers are reused when the udid matches, so their state and delegates
                 // carry over. Only children that are new to this item get a fresh wrapper with
                 // this item as Parent.
-                foreach (var i in NORSANEXStorageItem.children()) {
+                foreach (NORSANEX.StorageItem i in NORSANEXStorageItem.children()) {
                     var storageItem = ChildWithUDID(i.udid());
                     if (storageItem != null) {
                         newChildrenStorageItems.Add(storageItem);

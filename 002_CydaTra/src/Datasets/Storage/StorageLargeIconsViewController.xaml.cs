@@ -25,9 +25,9 @@ public partial class StorageLargeIconsViewController : StorageContentViewControl
 
 			if (StorageContentChildren is not null)
 			{
-				if (DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.RecentItems &&
-					DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.Music &&
-					DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.Videos)
+				if (DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.RecentItems &&
+					DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.Music &&
+					DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.Videos)
 					StorageContentChildren.CustomSort = _ListBoxSorter;
 				else
 					StorageContentChildren.CustomSort = null;

@@ -4,12 +4,14 @@ using System.Windows.Controls;
 
 using NORSANEX;
 
-using static CydaTra.ApplicationCommands;
 using CydaTra.Datasets.BaseClasses;
 using CydaTra.Properties;
 using static CydaTra.L10N;
 
 namespace CydaTra.Datasets.Storage {
+    // Inside the namespace, so that Shared names the shared commands rather than the CydaTra.Shared namespace.
+    using static CydaTra.ApplicationCommands;
+
     public partial class StorageMenuController : ContextMenuController {
         /// <summary>
         /// Upper bound on the length of a file or folder name placed in a menu header; longer names

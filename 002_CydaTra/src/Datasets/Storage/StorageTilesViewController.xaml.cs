@@ -24,9 +24,9 @@ public partial class StorageTilesViewController : StorageContentViewController
 
 			if (StorageContentChildren is not null)
 			{
-				if (DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.RecentItems &&
-					DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.Music &&
-					DisplayedFolder.StorageItem.SpecialFolder != StorageItem.SpecialFolder.Videos)
+				if (DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.RecentItems &&
+					DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.Music &&
+					DisplayedFolder.StorageItem.SpecialFolder != NORSANEX.StorageItem.SpecialFolder.Videos)
 					StorageContentChildren.CustomSort = _ListBoxSorter;
 				else
 					StorageContentChildren.CustomSort = null;

@@ -658,7 +658,7 @@ namespace CydaTra.Datasets.Storage
                     return;
                 }
 
-                QuickLook.QuickLookHelper.Instance.OpenStorageItem(selectedFilesNodes[0].StorageItem, true);
+                CydaTra.QuickLook.QuickLookHelper.Instance.OpenStorageItem(selectedFilesNodes[0].StorageItem, true);
             }
         }
 
@@ -1334,7 +1334,7 @@ namespace CydaTra.Datasets.Storage
             // Passing true makes these handlers run even for events already marked handled by the
             // tree items.
             _StorageTreeView.AddHandler(PreviewMouseDownEvent,     new MouseButtonEventHandler(_StorageViewController_TreeView_PreviewMouseDown), true);
-            _StorageTreeView.AddHandler(MouseDoubleClickEvent, new MouseButtonEventHandler(_StorageViewController_TreeView_DoubleClick), true);
+            _StorageTreeView.AddHandler(Control.MouseDoubleClickEvent, new MouseButtonEventHandler(_StorageViewController_TreeView_DoubleClick), true);
             _StorageTreeView.MouseMove += _StorageViewController_TreeView_MouseMove;
 			_StorageTreeView.MouseUp   += _StorageViewController_TreeView_MouseUp;
 

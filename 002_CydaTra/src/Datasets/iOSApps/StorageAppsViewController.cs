@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using NORSANEX;
 using CydaTra.Datasets.Storage;
+using StorageItem = CydaTra.Datasets.Storage.StorageItem;
 using CydaTra.Wizards;
 using CydaTra.Wizards.ManageApps;
 using NORSANEX.Notifications;
