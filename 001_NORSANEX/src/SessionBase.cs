@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 public class SessionBase : CoreObject {
   private HandleRef swigCPtr;
 
-  internal SessionBase(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.SessionBase_SWIGUpcast(cPtr), cMemoryOwn) {
+  protected internal SessionBase(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.SessionBase_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
@@ -59,6 +59,10 @@ public class SessionBase : CoreObject {
     return NORSANEXToolKitPINVOKE.SessionBase_fullTextSearchIndex(swigCPtr);
   }
 
+  public long lastMessageDate() {
+    return NORSANEXToolKitPINVOKE.SessionBase_lastMessageDate(swigCPtr);
+  }
+
   #region CPP inline members
 
   private string _UniqueName;
@@ -75,6 +79,13 @@ public class SessionBase : CoreObject {
 
   private string _FullTextSearchIndex;
   public string FullTextSearchIndex { get { if (_FullTextSearchIndex == null) { _FullTextSearchIndex = HasSwigHandle() == false ? "" : (this.fullTextSearchIndex() ?? ""); } return _FullTextSearchIndex; } }
+
+  public System.DateTime LastMessageDate { get { return DateTime.SystemDateTimeFromUnixTimestamp(HasSwigHandle() ? lastMessageDate() : 0); } }
+
+  /// <summary>
+  /// Whether the messages shown for this session carry their sender's contact details (set by the view).
+  /// </summary>
+  public bool IsShowingContactDetails { get; set; }
 
   #endregion
 

@@ -4,6 +4,7 @@ using System.Windows;
 using NORSANEX;
 using Functional;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using ViewKit;
 
 namespace CydaTra.Datasets.Calls
@@ -16,6 +17,15 @@ namespace CydaTra.Datasets.Calls
     {
         public NORSANEX.CallManager NORSANEXCallManager { get; private set; }
         public List<Call> Calls { get; private set; }
+
+        public CallManager(NORSANEX.CallManager callManager)
+        {
+            NORSANEXCallManager = callManager;
+            Calls = new List<Call>();
+            // Calls is filled by UpdateRequestDidEnd once the manager posts its update.
+            InitWithDatasetUpdater(new DatasetUpdater(callManager, callManager.getCallsASync));
+            SetUpdateNotificationName(NORSANEX.CallManager.NotificationCallsUpdate);
+        }
 
         /// <summary>
         /// The ASync and Sync pairs differ only in the RunType passed down; each pair shares one

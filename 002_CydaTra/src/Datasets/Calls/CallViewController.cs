@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.Helpers;
 using NORSANEX.Data;
@@ -55,7 +57,7 @@ namespace CydaTra.Datasets.Calls
                 NORSANEX.CallManager callManager = Device.callManager();
                 if (callManager != null)
                 {
-                    CallManager = new CallManager(callManager) { Delegate = this};
+                    CallManager = new CallManager(callManager) { DatasetManagerDelegate = this};
                 }
 
                 _CallersDataFilter = new DataFilter<Call>(_SearchDataFilter, o => { return o.CallerName; });
@@ -195,7 +197,7 @@ namespace CydaTra.Datasets.Calls
             base.RefreshData(e);
             ScreenData = null;
             DatasetCopyHelper.ClearClipboardCopyInfo();
-            CallManager?.RefreshContentData();
+            CallManager?.RefreshContentData(e);
         }
 
         public override void Open(ExecutedRoutedEventArgs sender)
@@ -222,7 +224,7 @@ namespace CydaTra.Datasets.Calls
                 // into display order first.
                 operation = CallManager?.OpenMultipleASync(_SortedCallsFromSelection(_CallsListView.SelectedItems.ToList<Call>()));
             }
-            QuickLook.QuickLookHelper.Instance.ShowQuickLookPannelForOpenOperation(operation);
+            CydaTra.QuickLook.QuickLookHelper.Instance.ShowQuickLookPannelForOpenOperation(operation);
         }
 
         public override void CopyToComputer(ExecutedRoutedEventArgs sender)

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORSANEX;
+using CydaTra.Datasets.BaseClasses;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra.Datasets.Contacts
 {
@@ -14,6 +16,17 @@ namespace CydaTra.Datasets.Contacts
     {
         public NORSANEX.ContactManager NORSANEXContactManager { get; private set; }
         public List<ContactStore> Stores { get; private set; }
+
+        public ContactManager(NORSANEX.ContactManager contactManager)
+        {
+            NORSANEXContactManager = contactManager;
+            Stores = new List<ContactStore>();
+            InitWithDatasetUpdater(new DatasetUpdater(contactManager, contactManager.getContactsASync));
+            // The computer's own contacts load apart, and their end is posted under their own
+            // name; both updates refresh Stores.
+            _LocalDatasetUpdater = new DatasetUpdater(contactManager, contactManager.getLocalContactsASync);
+            SetUpdateNotificationNames(new string[] { NORSANEX.ContactManager.NotificationContactsUpdate, NORSANEX.ContactManager.NotificationLocalContactsUpdate });
+        }
 
         #region Update
 
@@ -32,8 +45,8 @@ namespace CydaTra.Datasets.Contacts
         {
             // Assigns only when the status differs, so repeated start notifications leave the
             // status as it is.
-            if (CurrentUpdateStatus != UpdateStatus.status_updating)
-                CurrentUpdateStatus = UpdateStatus.status_updating;
+            if (CurrentUpdateStatus != UpdateStatus.Updating)
+                CurrentUpdateStatus = UpdateStatus.Updating;
         }
 
 
