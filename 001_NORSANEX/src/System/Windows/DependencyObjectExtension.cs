@@ -34,5 +34,13 @@ namespace System.Windows
             }
             return null;
         }
+
+        /// <summary>
+        /// The window that holds the element, or null while it is shown in none.
+        /// </summary>
+        public static System.Windows.Window Window(this DependencyObject source)
+        {
+            return source == null ? null : System.Windows.Window.GetWindow(source);
+        }
     }
 }

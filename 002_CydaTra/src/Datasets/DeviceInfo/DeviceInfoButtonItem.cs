@@ -19,5 +19,10 @@ namespace CydaTra.Datasets.DeviceInfo
         public ImageSource Icon { get; set; }
         public Action Action { get; set; }
         public ContextMenu Menu { get; set; }
+
+        /// <summary>
+        /// Text of the badge shown on the button (a pending update); null shows none.
+        /// </summary>
+        public string BadgeValue { get; set; }
     }
 }

@@ -102,7 +102,7 @@ namespace CydaTra.Datasets.DeviceInfo
             
             GenericSettingsWindowController genericSettingsWindowController = new GenericSettingsWindowController() {
                 iOSDevice = _Device,
-                Owner = App.IMazingWindowController,
+                Owner = App.Current?.MainWindowController,
                 WindowTitle = NORSANEX.Helpers.L10N.Localize ("ChooseBackupLocation_Title"),
                 WindowContent = chooseBackupLocationViewController
             };
@@ -121,7 +121,7 @@ namespace CydaTra.Datasets.DeviceInfo
             archiveSettingsViewController.iOSDevice = _Device;
 
             GenericSettingsWindowController genericSettingsWindowController = new GenericSettingsWindowController() {
-                Owner = App.IMazingWindowController,
+                Owner = App.Current?.MainWindowController,
                 WindowTitle = NORSANEX.Helpers.L10N.Localize ("BackupArchivalOptions_Title"),
                 WindowContent = archiveSettingsViewController
             };
