@@ -57,7 +57,8 @@ namespace CydaTra.Datasets
 				return;
 			}
 
-			ListView.ItemsSource = CollectionView;
+			// A view whose list shows its own rows binds them in its markup.
+			ListView.ItemsSource ??= CollectionView;
 			ListView.AllowDrop = ManagerCopyToDeviceAction != null;
 			ListView.SelectionChanged += ListView_SelectionChanged;
 			ListView.MouseDoubleClick += ListView_MouseDoubleClick;
