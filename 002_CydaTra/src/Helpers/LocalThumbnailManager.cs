@@ -118,7 +118,7 @@ namespace CydaTra.Helpers
                    isPhotoAsset = true;
                    canGenerate = true;
             }
-            else if ((item.FSType == StorageItem.FSType.Normal || item.FSType == StorageItem.FSType.HintFile) && FileType.Instance.FileConformsToType(item.RealPath, FileType.Type.Image))
+            else if (item.FSType == StorageItem.FSType.FSTypeLocal && FileType.Instance.FileConformsToType(item.RealPath, FileType.Type.Image))
             {
                 canGenerate = true;
             }
