@@ -218,7 +218,7 @@ namespace CydaTra
 				path = Path.Combine(path, "iMazing.Backups");
 			// Permission is checked on the final path, after the subfolder has been appended, and
 			// the check shows its own error dialog.
-			if (BackupManager.checkWritePermissionsAtPath(path, showDialogBoxError: true) == false)
+			if (BackupManager.checkWritePermissionsAtPath(path, true) == false)
 				return;
 			// Adding a path that is already listed only selects the existing entry, so the same
 			// path is never listed twice.

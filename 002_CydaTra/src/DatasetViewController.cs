@@ -14,6 +14,7 @@ using CydaTra.Datasets.Notes;
 using CydaTra.Datasets.Storage;
 using CydaTra.Datasets.VoiceMails;
 using Path = System.IO.Path;
+using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra
 {
@@ -164,6 +165,19 @@ namespace CydaTra
 
             // Set after the branch, so the check above sees false on the first appearance.
             HasBeenShown = true;
+        }
+
+        /// <summary>
+        /// Puts the choice screens over the content grid the first time the view loads; on later
+        /// loads they are already there.
+        /// </summary>
+        private void ViewDidLoad(object sender, EventArgs e)
+        {
+            foreach (var controller in new UserControl[] { DataAccessController, DataRefreshController, DeviceOrBackupViewController })
+            {
+                if (controller?.Parent == null)
+                    AddControllerView(controller);
+            }
         }
 
         private void SetControllerViewVisibility(UserControl controller, Visibility visibility)
@@ -383,11 +397,11 @@ namespace CydaTra
                 // NeverLoaded, which makes ViewWillAppear load the data.
                 switch (legacyManager.Manager.CurrentUpdateStatus)
                 {
-                    case DatasetManager.UpdateStatus.LoadingUpdateStatus:
+                    case DatasetManager.UpdateStatus.NeverDone:
                         return NORSANEX.ModernDatasetManager.LoadState.NeverLoaded;
-                    case DatasetManager.UpdateStatus.RefreshingUpdateStatus:
+                    case DatasetManager.UpdateStatus.Updating:
                         return NORSANEX.ModernDatasetManager.LoadState.Loading;
-                    case DatasetManager.UpdateStatus.TrueUpdateStatus:
+                    case DatasetManager.UpdateStatus.DataAvaiable:
                         return NORSANEX.ModernDatasetManager.LoadState.Loaded;
                 }
             }
@@ -443,8 +457,8 @@ namespace CydaTra
             var mediaViewController = this as MediaViewController;
             if (mediaViewController != null)
             {
-                var norsanexManager = mediaViewController.Manager as NORSANEX.MediaManager;
-                if (norsanexManager != null) return LegacyDatasetManagerInfo.Create(norsanexManager, norsanexManager);
+                var mediaManager = mediaViewController.Manager as Datasets.Medias.MediaManager;
+                if (mediaManager != null) return LegacyDatasetManagerInfo.Create(mediaManager, mediaManager.NORSANEXMediaManager);
             }
 
             var storageViewController = this as StorageViewController;

@@ -1,5 +1,6 @@
 using BetterDP;
 using Functional;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

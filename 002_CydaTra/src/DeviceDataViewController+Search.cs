@@ -41,8 +41,8 @@ namespace CydaTra {
                 if(ScreenController is ConnectScreenViewController screenController) {
                     // Both connect screen callbacks refresh the current content; Weak.Action keeps
                     // the screen from holding this controller alive.
-                    screenController.OnRefresh=Weak.Action(this, self => (ContentController as DatasetViewController)?.RefreshContentData());
-                    screenController.OnConnect=Weak.Action(this, self => (ContentController as DatasetViewController)?.RefreshContentData());
+                    screenController.OnRefresh=Weak.Action(this, self => (ContentController as DatasetViewController)?.RefreshContentData(null));
+                    screenController.OnConnect=Weak.Action(this, self => (ContentController as DatasetViewController)?.RefreshContentData(null));
                 }
             } else if(e.Property.Name=="ContentController") {
                 // Handlers move from the old content view to the new one so that only the shown

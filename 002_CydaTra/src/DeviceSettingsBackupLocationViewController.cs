@@ -154,7 +154,7 @@ namespace CydaTra
             new Task(() =>
             {
                 device.changeBackupRootPath(selectedPath);
-                IPC.SendMessageTocydaTraMini("UpdateInfoForDeviceWithUDID", device.udid(), false);
+                IPC.SendMessageToiMazingMini("UpdateInfoForDeviceWithUDID", device.udid(), false);
                 Dispatcher.Invoke(new Action(() =>
                 {
                     UpdateSaveDiscardButtons();

@@ -88,7 +88,7 @@ namespace CydaTra
             if (Item.Device is iOSDevice iosDevice)
             {
                 // A new editor on every Reset, discarding unsaved edits.
-                DeviceSettingsViewController = new(iosDevice, inWizard: false);
+                DeviceSettingsViewController = new(iosDevice, false);
                 ContentElement = DeviceSettingsViewController;
                 DeviceSettingsViewController.WillBecomeActive();
                 // OneWay: the page only mirrors the editor's dirty flag, which CanLeave reads; it

@@ -129,7 +129,7 @@ namespace CydaTra
 
         void Back(object sender, RoutedEventArgs e)
         {
-            var mainWindow = (Application.Current?.MainWindow as MainWindowController);
+            var mainWindow = (System.Windows.Application.Current?.MainWindow as MainWindowController);
             if (mainWindow == null) return;
             // A page with unsaved state can veto leaving; returning here keeps the device view
             // open.

@@ -132,7 +132,7 @@ namespace CydaTra
         private void _LoadAndShowOrgs(Organization_ObjectVector orgs, string selectedOrgID = null)
         {
             var items = new ObservableCollection<OrganizationItem>();
-            foreach (var org in Organization.getOrganizations())
+            foreach (Organization org in Organization.getOrganizations())
             {
                 items.Add(new OrganizationItem(org));
             }

@@ -169,7 +169,7 @@ namespace CydaTra
         /// Passes no image, an empty string and zero, so this item only carries its localized
         /// title.
         /// </summary>
-        public ShortcutWidgetMoreItem() : base(L10N.Localize("More_UserAction"), null, "", 0)
+        public ShortcutWidgetMoreItem() : base(L10N.Localize("More_UserAction"), (System.Windows.Media.ImageSource)null, "", 0)
         {
 
         }
