@@ -665,6 +665,31 @@ namespace CydaTra.Datasets
             CommandManager.InvalidateRequerySuggested();
         }
 
+        /// <summary>
+        /// A failed load keeps the load view up in place of the content, showing the error; when
+        /// this view is not on screen, a dialog reports it too. A null or successful error
+        /// changes nothing.
+        /// </summary>
+        public virtual void DisplayError(Error error)
+        {
+            if (error == null || error.success())
+            {
+                return;
+            }
+
+            Loading = true;
+
+            LoadViewController.Error = true;
+            LoadViewController.Animating = false;
+            LoadViewController.Title = L10N.Localize("UnableToLoadData_Info");
+            LoadViewController.Message = error.message();
+
+            if (!IsVisible)
+            {
+                DialogBoxWindow.ShowDialogBoxError(L10N.Localize("UnableToLoadData_Info"), error.message(), "", App.Current?.MainWindowController);
+            }
+        }
+
         protected abstract void UpdateStatusText();
 
 

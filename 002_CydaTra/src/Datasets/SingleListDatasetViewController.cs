@@ -244,7 +244,7 @@ namespace CydaTra.Datasets
 		public override bool ValidateCommand(RoutedCommand command)
 		{
 			// A failed load disables every command, including those the base would allow.
-			if (Manager != null && Manager.loadState() == LoadState.stLoadFinished_Failed)
+			if (Manager != null && Manager.loadState() == ModernDatasetManager.LoadState.Error)
 			{
 				return false;
 			}

@@ -39,7 +39,7 @@ namespace CydaTra.Datasets.Medias
 			var manager = Manager;
 			if (manager == null) return null;
 			Action<MediaBaseListViewController> OnShowController = (o) => ShowController(o);
-			var trackList = manager.Tracks.Filter(o => o.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_AudioBook);
+			var trackList = manager.Tracks.Filter(o => o.MediaTrackKind.HasFlag(MediaTrack.Kind.KindAudioBook));
 			var defaultView = new MediaSidebarItem("", MediaSymbols.Book, canCreateChildren: true, canBeDefaultSelectedItem: true, isRoot: true, controller: new AudioBooksTrackListViewController(ViewController, trackList, OnShowController, AudiobooksAllowedExtensions));
 			return new MediaSidebarItem(L10N.Localize("Library(Media)_Label"), null, canCreateChildren: true, canBeDefaultSelectedItem: false, canBeRenamed: false, showExpanded: true, subItemsSeparator: true, hasOpenIcon: false, needsIconSpacing: false,
 				subItems: new List<MediaSidebarItem>()

@@ -365,7 +365,7 @@ namespace CydaTra.Datasets.Medias
         /// </summary>
         public Operation UpdatePlaylist(MediaPlaylist playlist, List<MediaTrack> tracks)
         {
-            return _Bridge(_NORSANEXMediaManager.updatePlaylist(playlist, _TracksVector(tracks)));
+            return _NORSANEXMediaManager.updatePlaylist(playlist, _TracksVector(tracks))?.unsafePointer();
         }
 
         /// <summary>

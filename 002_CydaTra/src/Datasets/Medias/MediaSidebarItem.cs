@@ -50,8 +50,8 @@ namespace CydaTra.Datasets.Medias {
 		/// <summary>
 		/// A playlist entry: renaming it renames the playlist.
 		/// </summary>
-		public MediaSidebarItem(string title, Icon icon, bool canPlay, bool isTransferable, bool isRenameable, bool isHighlighted, bool isRemoveable, bool isEditable, bool isRemoveableFromPlaylist, List<MediaSidebarItem> children, MediaBaseListViewController controller = null)
-			: this(title, icon, false, isRenameable, true, isTransferable, true, isHighlighted, canPlay, children, controller) { }
+		public MediaSidebarItem(string title, Icon icon, bool canPlay, bool isTransferable, bool isRenameable, bool isHighlighted, bool isRemoveable, bool isEditable, bool isRemoveableFromPlaylist, IEnumerable<MediaSidebarItem> children, MediaBaseListViewController controller = null)
+			: this(title, icon, false, isRenameable, true, isTransferable, true, isHighlighted, canPlay, new List<MediaSidebarItem>(children ?? new MediaSidebarItem[0]), controller) { }
 
 		~MediaSidebarItem() {
 			Dispose(false);

@@ -51,7 +51,7 @@ namespace CydaTra.Datasets.Medias
 			var manager = Manager;
 			if (manager == null) return null;
 			Action<MediaBaseListViewController> OnShowController = (o) => ShowController(o);
-			var trackList = manager.Tracks.Filter(o => o.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Podcast);
+			var trackList = manager.Tracks.Filter(o => o.MediaTrackKind.HasFlag(MediaTrack.Kind.KindPodcast));
 			// The only child has an empty title; it is the root and the default selection.
 			var defaultView = new MediaSidebarItem("", MediaSymbols.Podcast, canCreateChildren: true, canBeDefaultSelectedItem: true, isRoot: true, controller: new PodcastsTrackListViewController(ViewController, trackList, OnShowController, PodcastsAllowedExtensions));
 			return new MediaSidebarItem(L10N.Localize("Library(Media)_Label"), null, canCreateChildren: true, canBeDefaultSelectedItem: false, canBeRenamed: false, showExpanded: true, subItemsSeparator: true, hasOpenIcon: false, needsIconSpacing: false,

@@ -41,7 +41,7 @@ namespace CydaTra.Datasets.Photos
 		public string MomentItem => CreatedDate.ToLongDateString();
 
 		public string OriginalFilename => Item.OriginalFilename;
-		public long BurstUid => Item.BurstUid;
+		public string BurstUid => Item.BurstUid;
 		public bool IsBurstSelected => Item.IsBurstKept;
 		public bool IsMainBurst => Item.IsMainBurst;
 		public bool IsProRes => Item.IsProRes;

@@ -108,14 +108,14 @@ namespace CydaTra.Datasets.Photos
             #region Init labels
 
             ShowingBurstsOnly = showingBurstsOnly;
-            SelectedItemsLabel = L10N.Localize( "SelectedItems(Export)_Info" ).replace( "count", items.Count.ToString() );
+            SelectedItemsLabel = StringTemplate.replace(L10N.Localize( "SelectedItems(Export)_Info" ), "count", items.Count.ToString());
 
             // In burst-only mode, only the bursts option is shown, and the per-kind counters stay
             // at zero.
             if( showingBurstsOnly )
             {
                 BurstsOption.Visibility            = Visibility.Visible;
-                BurstsOption.Label                 = L10N.Localize( "BurstsCount(Export)_Label" ).replace( "count", BurstsOption.Count.ToString() );
+                BurstsOption.Label                 = StringTemplate.replace(L10N.Localize( "BurstsCount(Export)_Label" ), "count", BurstsOption.Count.ToString());
                 PhotosOption.Visibility            = Visibility.Collapsed;
                 LivePhotosOption.Visibility        = Visibility.Collapsed;
                 PortraitsOption.Visibility         = Visibility.Collapsed;
@@ -149,44 +149,44 @@ namespace CydaTra.Datasets.Photos
                 _LivePhotosItems = items.FindAll( o => o.IsLivePhoto );
                 LivePhotosOption.Count = (ulong)_LivePhotosItems.Count;
                 LivePhotosOption.Visibility = LivePhotosOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                LivePhotosOption.Label = L10N.Localize( "LivePhotosCount(Export)_Label" ).replace( "count", LivePhotosOption.Count.ToString() );
+                LivePhotosOption.Label = StringTemplate.replace(L10N.Localize( "LivePhotosCount(Export)_Label" ), "count", LivePhotosOption.Count.ToString());
 
                 _PortraitsItems = items.FindAll( o => o.IsPortrait );
                 PortraitsOption.Count = (ulong)_PortraitsItems.Count;
                 PortraitsOption.Visibility = PortraitsOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                PortraitsOption.Label = L10N.Localize( "PortraitCount(Export)_Label" ).replace( "count", PortraitsOption.Count.ToString() );
+                PortraitsOption.Label = StringTemplate.replace(L10N.Localize( "PortraitCount(Export)_Label" ), "count", PortraitsOption.Count.ToString());
 
                 PanoramasOption.Count = (ulong)items.FindAll( o => o.IsPanorama ).Count;
                 PanoramasOption.Visibility = PanoramasOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                PanoramasOption.Label = L10N.Localize( "PanoramasCount(Export)_Label" ).replace( "count", PanoramasOption.Count.ToString() );
+                PanoramasOption.Label = StringTemplate.replace(L10N.Localize( "PanoramasCount(Export)_Label" ), "count", PanoramasOption.Count.ToString());
 
                 BurstsOption.Visibility = BurstsOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                BurstsOption.Label = L10N.Localize( "BurstsCount(Export)_Label" ).replace( "count", BurstsOption.Count.ToString() );
+                BurstsOption.Label = StringTemplate.replace(L10N.Localize( "BurstsCount(Export)_Label" ), "count", BurstsOption.Count.ToString());
 
                 ScreenshotsOption.Count = (ulong)items.FindAll( o => o.IsScreenshot ).Count;
                 ScreenshotsOption.Visibility = ScreenshotsOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                ScreenshotsOption.Label = L10N.Localize( "ScreenshotsCount(Export)_Label" ).replace( "count", ScreenshotsOption.Count.ToString() );
+                ScreenshotsOption.Label = StringTemplate.replace(L10N.Localize( "ScreenshotsCount(Export)_Label" ), "count", ScreenshotsOption.Count.ToString());
 
                 _RAWItems = items.FindAll( o => o.IsOriginalRAW );
                 RAWOption.Count = (ulong)_RAWItems.Count;
                 RAWOption.Visibility = RAWOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                RAWOption.Label = L10N.Localize( "RAWCount(Export)_Label" ).replace( "count", RAWOption.Count.ToString() );
+                RAWOption.Label = StringTemplate.replace(L10N.Localize( "RAWCount(Export)_Label" ), "count", RAWOption.Count.ToString());
 
                 VideoOption.Count = (ulong)items.FindAll( o => o.IsOtherVideo ).Count;
                 VideoOption.Visibility = VideoOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                VideoOption.Label = L10N.Localize( "VideosCount(Export)_Label" ).replace( "count", VideoOption.Count.ToString() );
+                VideoOption.Label = StringTemplate.replace(L10N.Localize( "VideosCount(Export)_Label" ), "count", VideoOption.Count.ToString());
 
                 TimeLapseOption.Count = (ulong)items.FindAll( o => o.IsTimeLaps ).Count;
                 TimeLapseOption.Visibility = TimeLapseOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                TimeLapseOption.Label = L10N.Localize( "Time-lapseCount(Export)_Label" ).replace( "count", TimeLapseOption.Count.ToString() );
+                TimeLapseOption.Label = StringTemplate.replace(L10N.Localize( "Time-lapseCount(Export)_Label" ), "count", TimeLapseOption.Count.ToString());
 
                 SloMosOption.Count = (ulong)items.FindAll( o => o.IsSloMo ).Count;
                 SloMosOption.Visibility = SloMosOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                SloMosOption.Label = L10N.Localize( "Slo-moCount(Export)_Label" ).replace( "count", SloMosOption.Count.ToString() );
+                SloMosOption.Label = StringTemplate.replace(L10N.Localize( "Slo-moCount(Export)_Label" ), "count", SloMosOption.Count.ToString());
 
                 ProResOption.Count = (ulong)items.FindAll(o => o.IsProRes).Count;
                 ProResOption.Visibility = ProResOption.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
-                ProResOption.Label = L10N.Localize("ProResCount(Export)_Label").replace("count", ProResOption.Count.ToString());
+                ProResOption.Label = StringTemplate.replace(L10N.Localize("ProResCount(Export)_Label"), "count", ProResOption.Count.ToString());
             }
 
             // These flags enable the photo and video format panels in the XAML.
@@ -409,7 +409,7 @@ namespace CydaTra.Datasets.Photos
             else
                 PhotosOption.Count = _OtherPhotosCount;
 
-            PhotosOption.Label = L10N.Localize( "PhotosCount(Export)_Label" ).replace( "count", PhotosOption.Count.ToString() );
+            PhotosOption.Label = StringTemplate.replace(L10N.Localize( "PhotosCount(Export)_Label" ), "count", PhotosOption.Count.ToString());
         }
 
         void _UpdateTotalCount()
@@ -424,7 +424,7 @@ namespace CydaTra.Datasets.Photos
                 !ExportUltraWideOption.HasValidCount() ||
                 !IncludeJPGFromRAWOption.HasValidCount() )
             {
-                TotalItemsLabel = L10N.Localize( "TotalItemsItems(Export)_Info" ).replace( "count", "..." );
+                TotalItemsLabel = StringTemplate.replace(L10N.Localize( "TotalItemsItems(Export)_Info" ), "count", "...");
                 EnableNextButton = true;
                 return;
             }
@@ -453,7 +453,7 @@ namespace CydaTra.Datasets.Photos
             includedItemsCount += ExportOriginalsOption.GetSelectedCount();
             includedItemsCount += ExportUltraWideOption.GetSelectedCount();
 
-            TotalItemsLabel = L10N.Localize( "TotalItemsItems(Export)_Info" ).replace( "count", includedItemsCount.ToString() );
+            TotalItemsLabel = StringTemplate.replace(L10N.Localize( "TotalItemsItems(Export)_Info" ), "count", includedItemsCount.ToString());
             // A total of zero disables Next.
             EnableNextButton = includedItemsCount != 0;
         }
@@ -518,13 +518,13 @@ namespace CydaTra.Datasets.Photos
         {
             // The cast truncates, so 94.7 is shown as 94%.
             var value = (uint)PhotoExportQualitySlider.Value;
-            PhotoExportQualityLabel = L10N.Localize( "PhotoExportQuality_Label" ).replace( "value", value+"%" );
+            PhotoExportQualityLabel = StringTemplate.replace(L10N.Localize( "PhotoExportQuality_Label" ), "value", value+"%");
         }
 
         void _VideoExportQualitySlider_ValueChanged( object sender, RoutedPropertyChangedEventArgs<double> e )
         {
             var value = (uint)VideoExportQualitySlider.Value;
-            VideoExportQualityLabel = L10N.Localize( "PhotoExportQuality_Label" ).replace( "value", value+"%" );
+            VideoExportQualityLabel = StringTemplate.replace(L10N.Localize( "PhotoExportQuality_Label" ), "value", value+"%");
         }
         
         void _ExportOriginalsOption_OperationFinished( object sender, RoutedEventArgs e )

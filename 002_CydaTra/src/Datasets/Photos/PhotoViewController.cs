@@ -1645,7 +1645,7 @@ namespace CydaTra.Datasets.Photos
 					var displayOperation = new DisplayOperation<PhotoViewController>(this, operation, true);
 					displayOperation.RunASync();
 				}
-			});
+			}, AllowedExtensions);
 		}
 
 		/// <summary>

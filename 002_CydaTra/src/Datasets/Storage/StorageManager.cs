@@ -395,6 +395,29 @@ namespace CydaTra.Datasets.Storage
         }
 
         /// <summary>
+        /// The manager of the iCloud Drive folder the iCloud for Windows client keeps in the user's
+        /// profile, built over the library's storage manager of that local folder and kept like the
+        /// others by its root URL; null when the library has no manager for it.
+        /// </summary>
+        public static StorageManager StorageManagerForiCloud()
+        {
+            string iCloudDrivePath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "iCloudDrive");
+            StorageItem rootItem = StorageItem.StorageItemWithStringURL(new Uri(iCloudDrivePath).AbsoluteUri);
+            string rootItemURL = rootItem.Url;
+
+            if (!_ManagerByRootURLs.ContainsKey(rootItemURL))
+            {
+                NORSANEX.StorageManager NORSANEXStorageManager = rootItem.NORSANEXStorageItem?.storageManager();
+                if (NORSANEXStorageManager == null) return null;
+
+                _ManagerByRootURLs[rootItemURL] = new StorageManager(NORSANEXStorageManager) {
+                    RootItem = rootItem
+                };
+            }
+            return _ManagerByRootURLs[rootItemURL];
+        }
+
+        /// <summary>
         /// Listens for the storage-level update notification through the base DatasetManager.
         /// </summary>
         private StorageManager(NORSANEX.StorageManager storageManager) : base(new DatasetUpdater(storageManager, null), NORSANEX.StorageManager.NotificationStorageUpdate)

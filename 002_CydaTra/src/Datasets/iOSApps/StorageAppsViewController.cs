@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using NORSANEX;
 using CydaTra.Datasets.Storage;
 using StorageItem = CydaTra.Datasets.Storage.StorageItem;
+using StorageManager = CydaTra.Datasets.Storage.StorageManager;
 using CydaTra.Wizards;
 using CydaTra.Wizards.ManageApps;
 using NORSANEX.Notifications;

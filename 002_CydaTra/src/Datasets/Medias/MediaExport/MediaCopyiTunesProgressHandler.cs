@@ -485,7 +485,7 @@ namespace CydaTra.Datasets.Medias.MediaExport
                 var unknown1 = new DateTime(1970, 1, 1);
                 var unknown2 = new DateTime(2001, 1, 1);
                 // Dates equal to either epoch are treated as unset and not written.
-                if (track.TimePlayed.HasValue && track.TimePlayed.CompareTo(unknown1) != 0 && track.TimePlayed.CompareTo(unknown2) != 0 &&
+                if (track.TimePlayed.CompareTo(unknown1) != 0 && track.TimePlayed.CompareTo(unknown2) != 0 &&
                     !_SetiTunesTrackFieldValue(iTunesTrack, "PlayedDate", track.TimePlayed))
                 {
                     return false;

@@ -75,15 +75,15 @@ namespace CydaTra.Datasets.Medias.MediaExport
 			LibraryCheckbox.IsChecked = MySelectionCheckbox.IsChecked == false;
 			// A disabled selection shows 0 items rather than the size of tracksToExport.
 			int selectionCount = MySelectionCheckbox.IsEnabled ? this.MediaTypeItems.Selected.Count() : 0;
-			MySelectionCheckbox.Content = L10N.Localize("MySelection(nItems)_Info").replace("nbItems", selectionCount.ToString());
+			MySelectionCheckbox.Content = StringTemplate.replace(L10N.Localize("MySelection(nItems)_Info"), "nbItems", selectionCount.ToString());
 
-			MusicCheckbox.Label = L10N.Localize("Music(nItems)_Label").replace("nbItems", this.MediaTypeItems.Music.Count().ToString());
-			MusicVideosCheckbox.Label = L10N.Localize("MusicVideos(nItems)_Label").replace("nbItems", this.MediaTypeItems.MusicVideos.Count().ToString());
-			MoviesCheckbox.Label = L10N.Localize("Movies(nItems)_Label").replace("nbItems", this.MediaTypeItems.Movies.Count().ToString());
-			HomeVideosCheckbox.Label = L10N.Localize("HomeVideos(nItems)_Label").replace("nbItems", this.MediaTypeItems.HomeVideos.Count().ToString());
-			TVShowsCheckbox.Label = L10N.Localize("TVShows(nItems)_Label").replace("nbItems", this.MediaTypeItems.TvShows.Count().ToString());
-			PodcastsCheckbox.Label = L10N.Localize("Podcasts(nItems)_Label").replace("nbItems", this.MediaTypeItems.Podcasts.Count().ToString());
-			AudioBooksCheckbox.Label = L10N.Localize("AudioBooks(nItems)_Label").replace("nbItems", this.MediaTypeItems.AudioBooks.Count().ToString());
+			MusicCheckbox.Label = StringTemplate.replace(L10N.Localize("Music(nItems)_Label"), "nbItems", this.MediaTypeItems.Music.Count().ToString());
+			MusicVideosCheckbox.Label = StringTemplate.replace(L10N.Localize("MusicVideos(nItems)_Label"), "nbItems", this.MediaTypeItems.MusicVideos.Count().ToString());
+			MoviesCheckbox.Label = StringTemplate.replace(L10N.Localize("Movies(nItems)_Label"), "nbItems", this.MediaTypeItems.Movies.Count().ToString());
+			HomeVideosCheckbox.Label = StringTemplate.replace(L10N.Localize("HomeVideos(nItems)_Label"), "nbItems", this.MediaTypeItems.HomeVideos.Count().ToString());
+			TVShowsCheckbox.Label = StringTemplate.replace(L10N.Localize("TVShows(nItems)_Label"), "nbItems", this.MediaTypeItems.TvShows.Count().ToString());
+			PodcastsCheckbox.Label = StringTemplate.replace(L10N.Localize("Podcasts(nItems)_Label"), "nbItems", this.MediaTypeItems.Podcasts.Count().ToString());
+			AudioBooksCheckbox.Label = StringTemplate.replace(L10N.Localize("AudioBooks(nItems)_Label"), "nbItems", this.MediaTypeItems.AudioBooks.Count().ToString());
 
 			// The playlist state is set before counting so that both reflect the initial radio
 			// choice.
@@ -289,7 +289,7 @@ namespace CydaTra.Datasets.Medias.MediaExport
 
 			// The Library radio label always shows the library count, computed before the "my
 			// selection" figures replace it below.
-			this.LibraryCheckbox.Content = L10N.Localize("Library(Media)nItems_Label").replace("nbItems", selectedCount.ToString());
+			this.LibraryCheckbox.Content = StringTemplate.replace(L10N.Localize("Library(Media)nItems_Label"), "nbItems", selectedCount.ToString());
 			// When the user's selection is chosen, its own counts replace the per-kind sums,
 			// whatever kinds are checked.
 			if (this.MySelectionCheckbox.IsChecked == true)
@@ -299,9 +299,9 @@ namespace CydaTra.Datasets.Medias.MediaExport
 			}
 
 			var totalCount = (selectedCount - alreadyIniTunesCount < 0 ? 0 : selectedCount - alreadyIniTunesCount);
-			this.SelectedItemsLabel = L10N.Localize("SelectedItems(Export)_Info").replace("count", selectedCount.ToString());
-			this.AlreadyIniTunesLabel = L10N.Localize("ItemsAlreadyInItunes:_Count").replace("count", alreadyIniTunesCount.ToString());
-			this.TotalItemsLabel = L10N.Localize("TotalItemsItems(Export)_Info").replace("count", totalCount.ToString());
+			this.SelectedItemsLabel = StringTemplate.replace(L10N.Localize("SelectedItems(Export)_Info"), "count", selectedCount.ToString());
+			this.AlreadyIniTunesLabel = StringTemplate.replace(L10N.Localize("ItemsAlreadyInItunes:_Count"), "count", alreadyIniTunesCount.ToString());
+			this.TotalItemsLabel = StringTemplate.replace(L10N.Localize("TotalItemsItems(Export)_Info"), "count", totalCount.ToString());
 			// Nothing to export means Next stays disabled, so _CloseDialog(true) is never reached
 			// with an empty set.
 			this.NextButton.IsEnabled = selectedCount != 0;

@@ -38,25 +38,25 @@ namespace CydaTra.Datasets.Medias.MediaExport
             // null tracks list throws ArgumentNullException here.
             Music = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Music).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindSong)).ToList();
             MusicVideos = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_MusicVideo).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMusicVideo)).ToList();
             Movies = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Movie).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMovie)).ToList();
             HomeVideos = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_HomeVideo).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindHomeVideo)).ToList();
             TvShows = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_TVShow).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindTVShow)).ToList();
             Podcasts = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_Podcast).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindPodcast)).ToList();
             AudioBooks = tracks.Where(track =>
                 track.IsAvailableOffline && !track.IsAppleMusic &&
-                track.Kind == CPPMediaTrack.Kind.CPPMediaTrackKind_AudioBook).ToList();
+                track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindAudioBook)).ToList();
 
             #region Already In iTunes
 
