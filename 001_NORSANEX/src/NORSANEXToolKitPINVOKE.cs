@@ -2446,6 +2446,12 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_duration")]
   public static extern long Call_duration(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_address")]
+  public static extern string Call_address(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Call_fullTextIndex")]
+  public static extern string Call_fullTextIndex(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CallManager_SWIGUpcast")]
   public static extern IntPtr CallManager_SWIGUpcast(IntPtr jarg1);
 
@@ -2917,6 +2923,30 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_contactsFromVCardFile")]
   public static extern IntPtr Contact_contactsFromVCardFile(HandleRef jarg1, string jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Contact_SafePointer")]
+  public static extern void delete_Contact_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_unsafePointer")]
+  public static extern IntPtr Contact_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_isNotNull")]
+  public static extern bool Contact_SafePointer_isNotNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_SWIGUpcast")]
+  public static extern IntPtr ContactAPI_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ContactAPI")]
+  public static extern void delete_ContactAPI(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getInstance")]
+  public static extern IntPtr ContactAPI_getInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getContacts")]
+  public static extern IntPtr ContactAPI_getContacts(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_ContactFromIContactFile")]
+  public static extern IntPtr ContactAPI_ContactFromIContactFile(HandleRef jarg1, string jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_uid")]
   public static extern long Contact_uid(HandleRef jarg1);
 
@@ -2970,6 +3000,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_note")]
   public static extern string Contact_note(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_fullTextIndex")]
+  public static extern string Contact_fullTextIndex(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_birthday")]
   public static extern long Contact_birthday(HandleRef jarg1);
@@ -5605,8 +5638,11 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_InfoValue")]
   public static extern void delete_InfoValue(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue")]
-  public static extern IntPtr new_InfoValue(string jarg1);
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue__SWIG_0")]
+  public static extern IntPtr new_InfoValue__SWIG_0(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_InfoValue__SWIG_1")]
+  public static extern IntPtr new_InfoValue__SWIG_1(bool jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_InfoValue_stringValue")]
   public static extern string InfoValue_stringValue(HandleRef jarg1);
@@ -9442,6 +9478,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
   public static extern IntPtr MessageBase_session(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_SWIGUpcast")]
+  public static extern IntPtr MessageMessage_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageMessage")]
+  public static extern void delete_MessageMessage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_service")]
+  public static extern int MessageMessage_service(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isFromMe")]
   public static extern bool MessageBase_isFromMe(HandleRef jarg1);
 
@@ -9450,6 +9495,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_asText")]
   public static extern string MessageBase_asText(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_fullTextSearchIndex")]
+  public static extern string MessageBase_fullTextSearchIndex(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_textWithEmojisAsVector")]
   public static extern IntPtr MessageBase_textWithEmojisAsVector(HandleRef jarg1);
@@ -10561,6 +10609,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_getNotesASync")]
   public static extern void NoteManager_getNotesASync(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_checkTrialModeMaxItemsExceeded")]
+  public static extern ulong NoteManager_checkTrialModeMaxItemsExceeded(HandleRef jarg1, ulong jarg2, bool jarg3, string jarg4);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_NoteManager_getNotesSync__SWIG_0")]
   public static extern IntPtr NoteManager_getNotesSync__SWIG_0(HandleRef jarg1, HandleRef jarg2);
 
@@ -10871,22 +10922,22 @@ partial class NORSANEXToolKitPINVOKE {
   public static extern void delete_OperationCallbacks(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onStart")]
-  public static extern void OperationCallbacks_onStart(OperationCallbacks.OperationCallbackDelegate jarg1);
+  public static extern void OperationCallbacks_onStart(OperationCallbackDelegate jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onProgress")]
-  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onProgress(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onFinish")]
-  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onFinish(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onCancel")]
-  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onCancel(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onPause")]
-  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onPause(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_onResume")]
-  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbacks.OperationCallbackDelegate jarg2);
+  public static extern IntPtr OperationCallbacks_onResume(HandleRef jarg1, OperationCallbackDelegate jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_OperationCallbacks_removeOnProgress")]
   public static extern void OperationCallbacks_removeOnProgress(HandleRef jarg1, HandleRef jarg2);
@@ -12154,6 +12205,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_subItems")]
   public static extern IntPtr SafariBookmark_subItems(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_asReadingListString")]
+  public static extern string SafariBookmark_asReadingListString(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_fullTextSearchIndex")]
+  public static extern string SafariBookmark_fullTextSearchIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmark_isCompletedFromCache")]
+  public static extern bool SafariBookmark_isCompletedFromCache(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SafariBookmarkManager_SWIGUpcast")]
   public static extern IntPtr SafariBookmarkManager_SWIGUpcast(IntPtr jarg1);
 
@@ -12862,6 +12922,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase")]
   public static extern void delete_SessionBase(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_SWIGUpcast")]
+  public static extern IntPtr MessageSession_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageSession")]
+  public static extern void delete_MessageSession(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_service")]
+  public static extern int MessageSession_service(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
   public static extern string SessionBase_uniqueName(HandleRef jarg1);
 
@@ -12879,6 +12948,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_fullTextSearchIndex")]
   public static extern string SessionBase_fullTextSearchIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_lastMessageDate")]
+  public static extern long SessionBase_lastMessageDate(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase_ObjectVector")]
   public static extern void delete_SessionBase_ObjectVector(HandleRef jarg1);
@@ -15322,6 +15394,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_duration")]
   public static extern long VoiceMail_duration(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_address")]
+  public static extern string VoiceMail_address(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_fullTextIndex")]
+  public static extern string VoiceMail_fullTextIndex(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMail_transcriptText")]
+  public static extern string VoiceMail_transcriptText(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_VoiceMailManager_SWIGUpcast")]
   public static extern IntPtr VoiceMailManager_SWIGUpcast(IntPtr jarg1);
 
@@ -16986,6 +17067,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppManager")]
   public static extern IntPtr iOSDevice_whatsAppManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_messagesManager")]
+  public static extern IntPtr iOSDevice_messagesManager(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppSMBManager")]
   public static extern IntPtr iOSDevice_whatsAppSMBManager(HandleRef jarg1);

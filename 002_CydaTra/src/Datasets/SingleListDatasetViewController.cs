@@ -57,7 +57,8 @@ namespace CydaTra.Datasets
 				return;
 			}
 
-			ListView.ItemsSource = CollectionView;
+			// A view whose list shows its own rows binds them in its markup.
+			ListView.ItemsSource ??= CollectionView;
 			ListView.AllowDrop = ManagerCopyToDeviceAction != null;
 			ListView.SelectionChanged += ListView_SelectionChanged;
 			ListView.MouseDoubleClick += ListView_MouseDoubleClick;
@@ -244,7 +245,7 @@ namespace CydaTra.Datasets
 		public override bool ValidateCommand(RoutedCommand command)
 		{
 			// A failed load disables every command, including those the base would allow.
-			if (Manager != null && Manager.loadState() == LoadState.stLoadFinished_Failed)
+			if (Manager != null && Manager.loadState() == ModernDatasetManager.LoadState.Error)
 			{
 				return false;
 			}

@@ -916,6 +916,7 @@ namespace CydaTra.Datasets.Photos
 			// Init here so we can mutate them
 			PhotoDisplayItems = new ObservableCollection<PhotoDisplayItem>();
 			SidebarItems = new ObservableCollection<PhotoSidebarRootItem>();
+			_DisplayItemsByIDs = new Dictionary<long, PhotoDisplayItem>();
 		}
 
 		#endregion
@@ -1644,7 +1645,7 @@ namespace CydaTra.Datasets.Photos
 					var displayOperation = new DisplayOperation<PhotoViewController>(this, operation, true);
 					displayOperation.RunASync();
 				}
-			});
+			}, AllowedExtensions);
 		}
 
 		/// <summary>
