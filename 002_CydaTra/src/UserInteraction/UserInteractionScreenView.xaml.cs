@@ -5,9 +5,8 @@ using System.Windows.Navigation;
 
 using NORSANEX;
 
-using IMazing.Base;
+using CydaTra.Base;
 using CydaTra.Helpers;
-using IMazing.Installation;
 
 namespace CydaTra.UserInteraction
 {
