@@ -192,7 +192,7 @@ namespace CydaTra
             // fixed labels chosen by command.
             if(CurrentDeviceDatasetViewController is StorageViewController storageViewController)
             {
-                StorageContentSelection contentSelection = storageViewController.GetContentSelection();
+                StorageContentSelection contentSelection = storageViewController.GetContentSelection(null);
                 foreach (object menuObject in FileMenuItem.Items)
                 {
                     if (menuObject is System.Windows.Controls.MenuItem fileItem)
