@@ -563,7 +563,7 @@ namespace CydaTra
                     return;
                 }
 
-                Dataset dataset = Dataset.DatasetWithScheme(scheme, Dataset.VisibilityOptions.MainWindow);
+                Dataset dataset = Dataset.DatasetWithScheme(scheme, 0);
 
                 if (dataset == null)
                 {
