@@ -1,11 +1,12 @@
+using System;
 using System.Globalization;
 using System.Windows;
 using System.Windows.Media;
 
-namespace System
+namespace CydaTra.Datasets.Photos
 {
     /// <summary>
-    /// Extension methods for strings shown in the views.
+    /// Extension methods for strings the photo views lay out.
     /// </summary>
     public static class StringExtension
     {
