@@ -104,6 +104,10 @@ public class ModernDatasetManager : CoreObject {
     return NORSANEXToolKitPINVOKE.ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreenWhenUserClicksRefresh(swigCPtr);
   }
 
+  public Error error() {
+    return new Error(NORSANEXToolKitPINVOKE.ModernDatasetManager_error(swigCPtr), true);
+  }
+
   public CoreObject_Vector itemsVector() {
     return new CoreObject_Vector(NORSANEXToolKitPINVOKE.ModernDatasetManager_itemsVector(swigCPtr), true);
   }

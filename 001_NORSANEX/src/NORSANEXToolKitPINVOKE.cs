@@ -1147,6 +1147,159 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_BasicObject_ObjectVector_resize")]
   public static extern void BasicObject_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_SWIGUpcast")]
+  public static extern IntPtr Blueprint_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Blueprint")]
+  public static extern void delete_Blueprint(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Blueprint")]
+  public static extern IntPtr new_Blueprint();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_getBlueprint")]
+  public static extern IntPtr Blueprint_getBlueprint(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_supportedLanguages")]
+  public static extern IntPtr Blueprint_supportedLanguages();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_uid")]
+  public static extern string Blueprint_uid(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_saveBlueprint")]
+  public static extern void Blueprint_saveBlueprint(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_organization")]
+  public static extern IntPtr Blueprint_organization(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_organizationUUID")]
+  public static extern void Blueprint_organizationUUID(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_getWiFiProfile")]
+  public static extern IntPtr Blueprint_getWiFiProfile(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_wifiProfileIdentifier")]
+  public static extern void Blueprint_wifiProfileIdentifier(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_lockScreenWallpaperPath")]
+  public static extern string Blueprint_lockScreenWallpaperPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_homeScreenWallpaperPath")]
+  public static extern string Blueprint_homeScreenWallpaperPath(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_setLockScreenWallpaper")]
+  public static extern void Blueprint_setLockScreenWallpaper(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_setHomeScreenWallpaper")]
+  public static extern void Blueprint_setHomeScreenWallpaper(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_removeLockScreenWallpaper")]
+  public static extern void Blueprint_removeLockScreenWallpaper(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_removeHomeScreenWallpaper")]
+  public static extern void Blueprint_removeHomeScreenWallpaper(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_getSetupAssistantSteps")]
+  public static extern IntPtr Blueprint_getSetupAssistantSteps(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_setSetupAssistantSteps")]
+  public static extern void Blueprint_setSetupAssistantSteps(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_supervise")]
+  public static extern void Blueprint_supervise(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_preserveExistingConfiguration")]
+  public static extern void Blueprint_preserveExistingConfiguration(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_language__SWIG_0")]
+  public static extern string Blueprint_language__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_language__SWIG_1")]
+  public static extern void Blueprint_language__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_locale__SWIG_0")]
+  public static extern string Blueprint_locale__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_locale__SWIG_1")]
+  public static extern void Blueprint_locale__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_deviceNameScheme__SWIG_0")]
+  public static extern string Blueprint_deviceNameScheme__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_deviceNameScheme__SWIG_1")]
+  public static extern void Blueprint_deviceNameScheme__SWIG_1(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_settings__SWIG_0")]
+  public static extern IntPtr Blueprint_settings__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_settings__SWIG_1")]
+  public static extern void Blueprint_settings__SWIG_1(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_accessibilityOptions__SWIG_0")]
+  public static extern IntPtr Blueprint_accessibilityOptions__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_accessibilityOptions__SWIG_1")]
+  public static extern void Blueprint_accessibilityOptions__SWIG_1(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_eraseDevice__SWIG_0")]
+  public static extern bool Blueprint_eraseDevice__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_eraseDevice__SWIG_1")]
+  public static extern void Blueprint_eraseDevice__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_allowPairingWithOtherComputers__SWIG_0")]
+  public static extern bool Blueprint_allowPairingWithOtherComputers__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_allowPairingWithOtherComputers__SWIG_1")]
+  public static extern void Blueprint_allowPairingWithOtherComputers__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_disableUSBRestrictedMode__SWIG_0")]
+  public static extern bool Blueprint_disableUSBRestrictedMode__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_disableUSBRestrictedMode__SWIG_1")]
+  public static extern void Blueprint_disableUSBRestrictedMode__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_savePasscodeUnlockToken__SWIG_0")]
+  public static extern bool Blueprint_savePasscodeUnlockToken__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_savePasscodeUnlockToken__SWIG_1")]
+  public static extern void Blueprint_savePasscodeUnlockToken__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_allowActivationLockWhileSupervised__SWIG_0")]
+  public static extern bool Blueprint_allowActivationLockWhileSupervised__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_allowActivationLockWhileSupervised__SWIG_1")]
+  public static extern void Blueprint_allowActivationLockWhileSupervised__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_exitSetupAssistant__SWIG_0")]
+  public static extern bool Blueprint_exitSetupAssistant__SWIG_0(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_exitSetupAssistant__SWIG_1")]
+  public static extern void Blueprint_exitSetupAssistant__SWIG_1(HandleRef jarg1, bool jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Blueprint_SafePointer")]
+  public static extern void delete_Blueprint_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Blueprint_SafePointer__SWIG_0")]
+  public static extern IntPtr new_Blueprint_SafePointer__SWIG_0();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Blueprint_SafePointer__SWIG_1")]
+  public static extern IntPtr new_Blueprint_SafePointer__SWIG_1(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Blueprint_SafePointer__SWIG_2")]
+  public static extern IntPtr new_Blueprint_SafePointer__SWIG_2(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_SafePointer___ref__")]
+  public static extern IntPtr Blueprint_SafePointer___ref__(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_SafePointer_unsafePointer")]
+  public static extern IntPtr Blueprint_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_SafePointer_isNull")]
+  public static extern bool Blueprint_SafePointer_isNull(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Blueprint_SafePointer_isNotNull")]
+  public static extern bool Blueprint_SafePointer_isNotNull(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Book_SWIGUpcast")]
   public static extern IntPtr Book_SWIGUpcast(IntPtr jarg1);
 
@@ -2923,30 +3076,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_contactsFromVCardFile")]
   public static extern IntPtr Contact_contactsFromVCardFile(HandleRef jarg1, string jarg2);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Contact_SafePointer")]
-  public static extern void delete_Contact_SafePointer(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_unsafePointer")]
-  public static extern IntPtr Contact_SafePointer_unsafePointer(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_isNotNull")]
-  public static extern bool Contact_SafePointer_isNotNull(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_SWIGUpcast")]
-  public static extern IntPtr ContactAPI_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ContactAPI")]
-  public static extern void delete_ContactAPI(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getInstance")]
-  public static extern IntPtr ContactAPI_getInstance();
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getContacts")]
-  public static extern IntPtr ContactAPI_getContacts(HandleRef jarg1, string jarg2, string jarg3);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_ContactFromIContactFile")]
-  public static extern IntPtr ContactAPI_ContactFromIContactFile(HandleRef jarg1, string jarg2);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_uid")]
   public static extern long Contact_uid(HandleRef jarg1);
 
@@ -3009,6 +3138,21 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_details")]
   public static extern IntPtr Contact_details(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_SWIGUpcast")]
+  public static extern IntPtr ContactAPI_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_ContactAPI")]
+  public static extern void delete_ContactAPI(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getInstance")]
+  public static extern IntPtr ContactAPI_getInstance();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_getContacts")]
+  public static extern IntPtr ContactAPI_getContacts(HandleRef jarg1, string jarg2, string jarg3);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactAPI_ContactFromIContactFile")]
+  public static extern IntPtr ContactAPI_ContactFromIContactFile(HandleRef jarg1, string jarg2);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ContactDetail_SWIGUpcast")]
   public static extern IntPtr ContactDetail_SWIGUpcast(IntPtr jarg1);
@@ -3744,6 +3888,15 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_ObjectVector_resize")]
   public static extern void Contact_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Contact_SafePointer")]
+  public static extern void delete_Contact_SafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_unsafePointer")]
+  public static extern IntPtr Contact_SafePointer_unsafePointer(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Contact_SafePointer_isNotNull")]
+  public static extern bool Contact_SafePointer_isNotNull(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CoreObject_SWIGUpcast")]
   public static extern IntPtr CoreObject_SWIGUpcast(IntPtr jarg1);
@@ -9475,18 +9628,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isKindExportableAttachment")]
   public static extern bool MessageBase_isKindExportableAttachment(HandleRef jarg1, bool jarg2, bool jarg3);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
-  public static extern IntPtr MessageBase_session(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_SWIGUpcast")]
-  public static extern IntPtr MessageMessage_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageMessage")]
-  public static extern void delete_MessageMessage(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_service")]
-  public static extern int MessageMessage_service(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_isFromMe")]
   public static extern bool MessageBase_isFromMe(HandleRef jarg1);
 
@@ -9504,6 +9645,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_replyToTextWithEmojisAsVector")]
   public static extern IntPtr MessageBase_replyToTextWithEmojisAsVector(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageBase_session")]
+  public static extern IntPtr MessageBase_session(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageBase_ObjectVector")]
   public static extern void delete_MessageBase_ObjectVector(HandleRef jarg1);
@@ -9625,6 +9769,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageManager_setDatasetRemainingItems")]
   public static extern void MessageManager_setDatasetRemainingItems(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_SWIGUpcast")]
+  public static extern IntPtr MessageMessage_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageMessage")]
+  public static extern void delete_MessageMessage(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageMessage_service")]
+  public static extern int MessageMessage_service(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessagePiece_ObjectVector")]
   public static extern void delete_MessagePiece_ObjectVector(HandleRef jarg1);
 
@@ -9675,6 +9828,15 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessagePiece_ObjectVector_resize")]
   public static extern void MessagePiece_ObjectVector_resize(HandleRef jarg1, ulong jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_SWIGUpcast")]
+  public static extern IntPtr MessageSession_SWIGUpcast(IntPtr jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageSession")]
+  public static extern void delete_MessageSession(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_service")]
+  public static extern int MessageSession_service(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Message_ObjectVector_SWIGUpcast")]
   public static extern IntPtr Message_ObjectVector_SWIGUpcast(IntPtr jarg1);
@@ -10056,6 +10218,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreenWhenUserClicksRefresh")]
   public static extern bool ModernDatasetManager_shouldDisplayDeviceOrBackupRefreshScreenWhenUserClicksRefresh(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_error")]
+  public static extern IntPtr ModernDatasetManager_error(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_itemsVector")]
   public static extern IntPtr ModernDatasetManager_itemsVector(HandleRef jarg1);
@@ -12922,15 +13087,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_SessionBase")]
   public static extern void delete_SessionBase(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_SWIGUpcast")]
-  public static extern IntPtr MessageSession_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_MessageSession")]
-  public static extern void delete_MessageSession(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MessageSession_service")]
-  public static extern int MessageSession_service(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_SessionBase_uniqueName")]
   public static extern string SessionBase_uniqueName(HandleRef jarg1);
 
@@ -15235,6 +15391,30 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UUID_getString")]
   public static extern string UUID_getString(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_UniversalTransferHelper")]
+  public static extern void delete_UniversalTransferHelper(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_UniversalTransferHelper")]
+  public static extern IntPtr new_UniversalTransferHelper(string jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UniversalTransferHelper_loadAppsForFiles")]
+  public static extern bool UniversalTransferHelper_loadAppsForFiles(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UniversalTransferHelper_loadedApps")]
+  public static extern IntPtr UniversalTransferHelper_loadedApps(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UniversalTransferHelper_uniqueFiles")]
+  public static extern ulong UniversalTransferHelper_uniqueFiles(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UniversalTransferHelper_totalFiles")]
+  public static extern ulong UniversalTransferHelper_totalFiles(HandleRef jarg1, HandleRef jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UniversalTransferHelper_transferToApp")]
+  public static extern IntPtr UniversalTransferHelper_transferToApp(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_UniversalTransferHelper_stopLoading")]
+  public static extern void UniversalTransferHelper_stopLoading(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Version")]
   public static extern void delete_Version(HandleRef jarg1);
 
@@ -17068,11 +17248,11 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppManager")]
   public static extern IntPtr iOSDevice_whatsAppManager(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_messagesManager")]
-  public static extern IntPtr iOSDevice_messagesManager(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_whatsAppSMBManager")]
   public static extern IntPtr iOSDevice_whatsAppSMBManager(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_messagesManager")]
+  public static extern IntPtr iOSDevice_messagesManager(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_iOSDevice_backup__SWIG_0")]
   public static extern IntPtr iOSDevice_backup__SWIG_0(HandleRef jarg1, uint jarg2, string jarg3, bool jarg4, int jarg5, bool jarg6);

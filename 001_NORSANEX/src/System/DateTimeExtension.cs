@@ -8,7 +8,7 @@ namespace System
         /// The date of a Unix timestamp (seconds since 1970-01-01 UTC), in local time for
         /// DateTimeKind.Local and in UTC otherwise.
         /// </summary>
-        public static DateTime FromUnixTimestamp(long timestamp, DateTimeKind kind)
+        public static DateTime FromUnixTimestamp(this long timestamp, DateTimeKind kind)
         {
             DateTime date = UnixEpoch.AddSeconds(timestamp);
             return kind == DateTimeKind.Local ? date.ToLocalTime() : date;
