@@ -60,6 +60,14 @@ namespace CydaTra.MainWindow
             _SubmenuOpenCount++;
         }
 
+        /// <summary>
+        /// The button over the menu opens its submenu; SubmenuOpened then fills it.
+        /// </summary>
+        private void _OnButtonClicked(object sender, RoutedEventArgs e)
+        {
+            _MenuItem.IsSubmenuOpen = true;
+        }
+
         private void _OnSubmenuClosed(object sender, RoutedEventArgs e)
         {
             e.Handled = true;
