@@ -132,6 +132,17 @@ public class Backup : CoreObject {
     NORSANEXToolKitPINVOKE.Backup_exportToFolder(swigCPtr, path, (int)runType);
   }
 
+  /// <summary>
+  /// The same exports, run in one of the legacy operation's modes (which can run silently).
+  /// </summary>
+  public void exportToFile(string path, LegacyOperation.RunType runType) {
+    NORSANEXToolKitPINVOKE.Backup_exportToFile(swigCPtr, path, (int)runType);
+  }
+
+  public void exportToFolder(string path, LegacyOperation.RunType runType) {
+    NORSANEXToolKitPINVOKE.Backup_exportToFolder(swigCPtr, path, (int)runType);
+  }
+
   public void repairASync() {
     NORSANEXToolKitPINVOKE.Backup_repairASync(swigCPtr);
   }

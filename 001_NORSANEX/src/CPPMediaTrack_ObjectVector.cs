@@ -40,6 +40,19 @@ public class CPPMediaTrack_ObjectVector : ObjectVectorBase<CPPMediaTrack>, IDisp
     } 
   }
 
+  /// <summary>
+  /// The same tracks as a MediaTrack vector, which the media managers take (each converted with
+  /// convertToType).
+  /// </summary>
+  public static implicit operator MediaTrack_ObjectVector(CPPMediaTrack_ObjectVector v) {
+    if (v == null)
+      return null;
+    var tracks = new MediaTrack_ObjectVector();
+    foreach (CPPMediaTrack track in v)
+      tracks.addObject(track.convertToType<MediaTrack>());
+    return tracks;
+  }
+
   public CPPMediaTrack_ObjectVector() : this(NORSANEXToolKitPINVOKE.new_CPPMediaTrack_ObjectVector__SWIG_0(), true) {
   }
 

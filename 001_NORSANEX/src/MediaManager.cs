@@ -95,6 +95,10 @@ public class MediaManager : DatasetMobileManager {
     return NORSANEXToolKitPINVOKE.MediaManager_iTunesMatchEnabled(swigCPtr);
   }
 
+  public void addiTunesPlaylist(string name) {
+    NORSANEXToolKitPINVOKE.MediaManager_addiTunesPlaylist(swigCPtr, name);
+  }
+
   public string getiTunesMediaFolder() {
     return NORSANEXToolKitPINVOKE.MediaManager_getiTunesMediaFolder(swigCPtr);
   }

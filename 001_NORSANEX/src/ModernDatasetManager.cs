@@ -108,6 +108,26 @@ public class ModernDatasetManager : CoreObject {
     return new Error(NORSANEXToolKitPINVOKE.ModernDatasetManager_error(swigCPtr), true);
   }
 
+  public string message() {
+    return NORSANEXToolKitPINVOKE.ModernDatasetManager_message(swigCPtr);
+  }
+
+  public double progress() {
+    return NORSANEXToolKitPINVOKE.ModernDatasetManager_progress(swigCPtr);
+  }
+
+  public double progressMax() {
+    return NORSANEXToolKitPINVOKE.ModernDatasetManager_progressMax(swigCPtr);
+  }
+
+  public bool progressIsIndeterminate() {
+    return NORSANEXToolKitPINVOKE.ModernDatasetManager_progressIsIndeterminate(swigCPtr);
+  }
+
+  public string wizardImage() {
+    return NORSANEXToolKitPINVOKE.ModernDatasetManager_wizardImage(swigCPtr);
+  }
+
   public CoreObject_Vector itemsVector() {
     return new CoreObject_Vector(NORSANEXToolKitPINVOKE.ModernDatasetManager_itemsVector(swigCPtr), true);
   }

@@ -79,6 +79,11 @@ public class NORSANEXToolKit {
     NORSANEXToolKitPINVOKE.setResizeCallback(callback);
   }
 
+  public static Operation LegacyOperationBridge(LegacyOperation operation) {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.LegacyOperationBridge(LegacyOperation.getCPtr(operation));
+    return (cPtr == IntPtr.Zero) ? null : new Operation(cPtr, true);
+  }
+
   public static bool IsLegacyOperationBridge(Operation operation) {
     return NORSANEXToolKitPINVOKE.IsLegacyOperationBridge(Operation.getCPtr(operation));
   }

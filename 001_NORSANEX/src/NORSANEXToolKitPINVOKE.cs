@@ -217,6 +217,15 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_AMDeviceNotificationInfos")]
   public static extern IntPtr new_AMDeviceNotificationInfos();
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_AppCenter")]
+  public static extern void delete_AppCenter(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_AppCenter_shared")]
+  public static extern IntPtr AppCenter_shared();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_AppCenter_setDelegate")]
+  public static extern void AppCenter_setDelegate(HandleRef jarg1, AppCenter.NativeEventDelegate jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Backup_SWIGUpcast")]
   public static extern IntPtr Backup_SWIGUpcast(IntPtr jarg1);
 
@@ -5170,6 +5179,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_INoteDocument_hasAttachments")]
   public static extern bool INoteDocument_hasAttachments(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_EmojiHelper")]
+  public static extern void delete_EmojiHelper(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_EmojiHelper")]
+  public static extern IntPtr new_EmojiHelper();
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_EmojiHelper_setEmojisFilePath")]
+  public static extern void EmojiHelper_setEmojisFilePath(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_EmojiHelper_setEmojisCachePath")]
+  public static extern void EmojiHelper_setEmojisCachePath(HandleRef jarg1, string jarg2);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_EmojiHelper_loadEmojis")]
+  public static extern void EmojiHelper_loadEmojis(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Error")]
   public static extern void delete_Error(HandleRef jarg1);
 
@@ -8308,6 +8332,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_iTunesMatchEnabled")]
   public static extern bool MediaManager_iTunesMatchEnabled(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_addiTunesPlaylist")]
+  public static extern void MediaManager_addiTunesPlaylist(HandleRef jarg1, string jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_MediaManager_getiTunesMediaFolder")]
   public static extern string MediaManager_getiTunesMediaFolder(HandleRef jarg1);
 
@@ -10222,6 +10249,21 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_error")]
   public static extern IntPtr ModernDatasetManager_error(HandleRef jarg1);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_message")]
+  public static extern string ModernDatasetManager_message(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_progress")]
+  public static extern double ModernDatasetManager_progress(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_progressMax")]
+  public static extern double ModernDatasetManager_progressMax(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_progressIsIndeterminate")]
+  public static extern bool ModernDatasetManager_progressIsIndeterminate(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_wizardImage")]
+  public static extern string ModernDatasetManager_wizardImage(HandleRef jarg1);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_ModernDatasetManager_itemsVector")]
   public static extern IntPtr ModernDatasetManager_itemsVector(HandleRef jarg1);
 
@@ -10506,6 +10548,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_setResizeCallback")]
   public static extern void setResizeCallback(ImageResizeDelegate jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_LegacyOperationBridge")]
+  public static extern IntPtr LegacyOperationBridge(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_IsLegacyOperationBridge")]
   public static extern bool IsLegacyOperationBridge(HandleRef jarg1);
@@ -12331,9 +12376,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_RingtoneTrack")]
   public static extern IntPtr new_RingtoneTrack(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneTrack_title")]
-  public static extern string RingtoneTrack_title(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_RingtoneTrack_path")]
   public static extern string RingtoneTrack_path(HandleRef jarg1);
 
@@ -13257,6 +13299,9 @@ partial class NORSANEXToolKitPINVOKE {
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Shortcut_PIMPL")]
   public static extern void delete_Shortcut_PIMPL(HandleRef jarg1);
+
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Shortcut_PIMPL_clone")]
+  public static extern IntPtr Shortcut_PIMPL_clone(HandleRef jarg1);
 
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_Shortcut_Vector")]
   public static extern void delete_Shortcut_Vector(HandleRef jarg1);

@@ -3,7 +3,7 @@ namespace NORSANEX {
 using System;
 using System.Runtime.InteropServices;
 
-public class RingtoneTrack : CoreObject {
+public class RingtoneTrack : CPPMediaTrack {
   private HandleRef swigCPtr;
 
   internal RingtoneTrack(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.RingtoneTrack_SWIGUpcast(cPtr), cMemoryOwn) {
@@ -33,10 +33,6 @@ public class RingtoneTrack : CoreObject {
   }
 
   public RingtoneTrack(CPPMediaTrack track) : this(NORSANEXToolKitPINVOKE.new_RingtoneTrack(CPPMediaTrack.getCPtr(track)), true) {
-  }
-
-  public string title() {
-    return NORSANEXToolKitPINVOKE.RingtoneTrack_title(swigCPtr);
   }
 
   public string path() {

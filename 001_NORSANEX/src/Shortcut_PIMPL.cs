@@ -33,6 +33,11 @@ public class Shortcut_PIMPL : IDisposable {
     }
   }
 
+  public Shortcut clone() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.Shortcut_PIMPL_clone(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new Shortcut(cPtr, true);
+  }
+
 }
 
 }

@@ -827,7 +827,13 @@ public class StorageItem : CoreObject {
     /// Values are Unknown=0, Local=1, iOS=2, iPod=3 and iOSBackup=5. No member uses 4, so a native
     /// 4 casts to an unnamed value.
     /// </summary>
-    FSTypeiOSBackup = 5
+    FSTypeiOSBackup = 5,
+    /// <summary>
+    /// The kinds of item that the storage views test by these short names: an app's container
+    /// and a symbolic link.
+    /// </summary>
+    App,
+    Symlink
   }
 
   public enum Kind {
@@ -863,7 +869,18 @@ public class StorageItem : CoreObject {
     SpecialFolderPhotoStream,
     SpecialFolderStorage,
     SpecialFolderBackup,
-    SpecialFolderFiles
+    SpecialFolderFiles,
+    /// <summary>
+    /// The folders that the storage views test by these short names, after the numbered ones.
+    /// </summary>
+    RecentItems,
+    Music,
+    Videos,
+    AirTunes,
+    Sms,
+    Applications,
+    AppGroups,
+    AppGroup
   }
 
 }

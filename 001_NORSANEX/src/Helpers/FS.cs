@@ -73,6 +73,34 @@ namespace NORSANEX.Helpers
             return null;
         }
 
+        /// <summary>
+        /// The shell's name for the type of path ("File folder", "PDF Document"), or "" when it has
+        /// none. A path that does not exist (an extension alone) gets the type of an item with
+        /// those file attributes.
+        /// </summary>
+        public static string FileTypeForPath(string path, uint fileAttributes = FileAttributeNormal)
+        {
+            if (string.IsNullOrEmpty(path))
+                return "";
+
+            uint flags = Shell32.SHGFI_TYPENAME;
+            if (!File.Exists(path) && !Directory.Exists(path))
+                flags |= Shell32.SHGFI_USEFILEATTRIBUTES;
+
+            var info = new Shell32.SHFILEINFO();
+            if (Shell32.SHGetFileInfo(path, fileAttributes, ref info, (uint)System.Runtime.InteropServices.Marshal.SizeOf(info), flags) == IntPtr.Zero)
+                return "";
+            return info.szTypeName ?? "";
+        }
+
+        /// <summary>
+        /// The shell's name for the type of the files with this extension (".pdf").
+        /// </summary>
+        public static string FileTypeForExtension(string extension)
+        {
+            return FileTypeForPath(extension, FileAttributeNormal);
+        }
+
         public static ImageSource ImageSourceForPath(string path, ShellIconSize size = ShellIconSize.LargeIcon, uint fileAttributes = FileAttributeNormal)
         {
             return IconForPath(path, size, fileAttributes).ConvertToImageSource();

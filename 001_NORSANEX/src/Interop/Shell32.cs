@@ -10,6 +10,7 @@ namespace NORSANEX.Interop
     {
         public const uint SHGFI_ICON = 0x000000100;
         public const uint SHGFI_SYSICONINDEX = 0x000004000;
+        public const uint SHGFI_TYPENAME = 0x000000400;
         public const uint SHGFI_LARGEICON = 0x000000000;
         public const uint SHGFI_SMALLICON = 0x000000001;
         public const uint SHGFI_USEFILEATTRIBUTES = 0x000000010;

@@ -12,7 +12,7 @@ namespace System
         /// Returns dropped file paths whose extension is allowed, in drop order, and never returns
         /// null. A null or empty filter accepts every dropped path.
         /// </summary>
-        public static List<string> GetFilePaths(this DragEventArgs args, string[] allowedExtensions)
+        public static List<string> GetFilePaths(this DragEventArgs args, params string[] allowedExtensions)
         {
             string[] droppedPaths = null;
             List<string> paths = new List<string>();

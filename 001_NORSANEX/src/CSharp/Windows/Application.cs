@@ -42,6 +42,14 @@ namespace NORSANEX.CSharp.Windows
 			return productName;
 		}
 
+		/// <summary>
+		/// Opens a link with the program the system associates with it.
+		/// </summary>
+		public static void OpenLink(string url)
+		{
+			NORSANEX.Helpers.URL.Open(url);
+		}
+
 		public static string ApplicationVersionString()
 		{
 			var assyName = System.Reflection.Assembly.GetEntryAssembly().GetName();

@@ -36,6 +36,29 @@ namespace System.Windows
         }
 
         /// <summary>
+        /// Returns the nearest visual ancestor of type T, or null. The search starts startLevel
+        /// levels above the element (1: its parent; 0: the element itself).
+        /// </summary>
+        public static T GetVisualAncestorOfType<T>(this DependencyObject source, int startLevel = 1) where T : DependencyObject
+        {
+            var element = source;
+            for (int i = 0; i < startLevel && element != null; i++)
+                element = VisualTreeHelper.GetParent(element);
+
+            while (element != null && !(element is T))
+                element = VisualTreeHelper.GetParent(element);
+            return element as T;
+        }
+
+        /// <summary>
+        /// The element's data context as a T, or null when it has none of that type.
+        /// </summary>
+        public static T GetCurrentDataContext<T>(this DependencyObject source) where T : class
+        {
+            return (source as FrameworkElement)?.DataContext as T ?? (source as FrameworkContentElement)?.DataContext as T;
+        }
+
+        /// <summary>
         /// The window that holds the element, or null while it is shown in none.
         /// </summary>
         public static System.Windows.Window Window(this DependencyObject source)

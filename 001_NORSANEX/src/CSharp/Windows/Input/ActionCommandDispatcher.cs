@@ -243,6 +243,8 @@ namespace NORSANEX.CSharp.Windows.Input
 		private Type   _OwnerType;
 		
 		private bool _IsBindingsInitialied;
+
+		public bool BindingsInitialized => _IsBindingsInitialied;
 		
 		private Dictionary<string, RoutedCommand>             _Commands        = new Dictionary<string, RoutedCommand>();
 		private Dictionary<string, List<KeyBinding>>          _KeyBindings     = new Dictionary<string, List<KeyBinding>>();
