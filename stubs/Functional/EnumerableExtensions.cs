@@ -1,4 +1,4 @@
-// Functional stand-in (the maker's library is not served by any registry): eager map, filter, reduce and compact-map over sequences
+// Functional stand-in (the maker's library is not served by any registry): eager map, flat-map, filter, sort, reduce and compact-map over sequences
 // (compact-map drops what is null or not of the wanted type), and enumeration with indexes.
 using System;
 using System.Collections;
@@ -27,6 +27,13 @@ namespace Functional
         /// <summary>transform of each item, leaving out null results.</summary>
         public static List<R> CompactMap<T, R>(this IEnumerable<T> source, Func<T, R> transform) =>
             source.Select(transform).Where(o => o != null).ToList();
+
+        /// <summary>The items of each item's transform, in order, as one list.</summary>
+        public static List<R> FlatMap<T, R>(this IEnumerable<T> source, Func<T, IEnumerable<R>> transform) => source.SelectMany(transform).ToList();
+
+        /// <summary>The items sorted so that areInIncreasingOrder(a, b) holds for each a before b; equal items keep their order.</summary>
+        public static List<T> Sorted<T>(this IEnumerable<T> source, Func<T, T, bool> areInIncreasingOrder) =>
+            source.OrderBy(o => o, Comparer<T>.Create((a, b) => areInIncreasingOrder(a, b) ? -1 : areInIncreasingOrder(b, a) ? 1 : 0)).ToList();
 
         /// <summary>Each item with its index as the key.</summary>
         public static List<KeyValuePair<int, T>> Enumerated<T>(this IEnumerable<T> source) =>

@@ -13,6 +13,8 @@ namespace ViewKit
         {
             None,
             Fade,
+            FadeCrossbars,
+            FadeOutHideNewContent,
             SlideLeft,
             SlideRight,
             SlideFromLeft,
@@ -29,7 +31,8 @@ namespace ViewKit
             if (!(content is UIElement element) || style == AnimationStyle.None || duration <= 0)
                 return;
             var time = new Duration(TimeSpan.FromSeconds(duration));
-            if (style == AnimationStyle.Fade)
+            // The crossfades show the new content fading in over the old one's place.
+            if (style == AnimationStyle.Fade || style == AnimationStyle.FadeCrossbars || style == AnimationStyle.FadeOutHideNewContent)
             {
                 element.BeginAnimation(OpacityProperty, new DoubleAnimation(0, 1, time));
                 return;

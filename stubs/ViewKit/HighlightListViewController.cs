@@ -73,6 +73,12 @@ namespace ViewKit
 
         public void SelectFirstItem() => SelectItem(0);
 
+        public void DeselectAll()
+        {
+            foreach (var item in _items)
+                item.View.IsSelected = false;
+        }
+
         public void SelectItemWithTitle(string title) => SelectItem(_items.FindIndex(i => (i.View.Tag as IDisplayable)?.Title == title));
 
         public void SetSelectionIndexPaths(List<IndexPath> paths)

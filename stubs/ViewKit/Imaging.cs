@@ -52,7 +52,7 @@ namespace ViewKit
                 return System.Drawing.Icon.FromHandle(bitmap.GetHicon());
         }
 
-        public static System.Drawing.Bitmap GrayscaleBitmap(System.Drawing.Bitmap bitmap)
+        public static System.Drawing.Bitmap GrayscaleBitmap(this System.Drawing.Bitmap bitmap)
         {
             var gray = new System.Drawing.Bitmap(bitmap.Width, bitmap.Height);
             var matrix = new System.Drawing.Imaging.ColorMatrix(new[]

@@ -13,6 +13,7 @@ namespace ViewKit
         {
             Normal,
             Info,
+            Information,
             Warning,
             Bad
         }

@@ -1,5 +1,5 @@
 // ViewKit stand-in (the maker's UI library is not served by any registry): the named symbols of the kit's icon set that the app uses;
-// each is the image of the same name in the bundle's resources.
+// each is the image of the same name in the bundle's resources. A name turns into its symbol by Symbol().
 namespace ViewKit
 {
     public static class UISymbols
@@ -145,5 +145,8 @@ namespace ViewKit
         public static readonly UISymbol Transfer_Color = new UISymbol(nameof(Transfer_Color));
         public static readonly UISymbol Trash_Stroke_Template = new UISymbol(nameof(Trash_Stroke_Template));
         public static readonly UISymbol Warranty_Stroke_Template = new UISymbol(nameof(Warranty_Stroke_Template));
+
+        /// <summary>The symbol of that name.</summary>
+        public static UISymbol Symbol(this string name) => new UISymbol(name);
     }
 }
