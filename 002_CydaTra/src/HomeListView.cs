@@ -72,7 +72,7 @@ namespace CydaTra {
 
         private int LastSelectedRowIndex = -1;
 
-        protected void OnMouseUpAt(int rowIndex, ListViewItem listViewItem)
+        protected override void OnMouseUpAt(int rowIndex, ListViewItem listViewItem)
         {
             // Once anything is selected, or Ctrl or Shift is held, a click toggles selection
             // instead of opening the device. A plain click with nothing selected opens it and

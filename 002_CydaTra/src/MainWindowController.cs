@@ -31,6 +31,7 @@ using CydaTra.Wizards.Restore;
 using UpdateWizardWindowController = CydaTra.Wizards.Update.UpdateWizardWindowController;
 using ValueTransformers;
 using DevKit.AppCenter;
+using AppCenter = DevKit.AppCenter.AppCenter;
 using URL = DevKit.URL;
 using DevKit.Updates;
 using ViewKit;

@@ -3,6 +3,7 @@ using System.Windows;
 
 using BetterDP;
 using DevKit.AppCenter;
+using AppCenter = DevKit.AppCenter.AppCenter;
 using NORSANEX;
 using NORSANEX.Helpers;
 using ViewKit;

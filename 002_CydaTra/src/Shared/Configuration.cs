@@ -7,6 +7,7 @@ using NORSANEX.Helpers;
 
 using CydaTra.Helpers;
 using DevKit.AppCenter;
+using AppCenter = DevKit.AppCenter.AppCenter;
 using NORSANEX.Notifications;
 using ViewKit;
 

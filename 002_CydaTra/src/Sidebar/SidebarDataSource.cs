@@ -4,7 +4,10 @@ using System.Linq;
 
 using NORSANEX;
 using NORSANEX.Helpers;
+using Debugging = NORSANEX.Debugging;
+using Traits = NORSANEX.Traits;
 using CydaTra.Datasets.iCloud;
+using iCloudManager = CydaTra.Datasets.iCloud.iCloudManager;
 using CydaTra.Datasets.Shortcuts;
 using CydaTra.Datasets.DeviceInfo;
 using CydaTra.DevMate;

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using NORSANEX;
+using Debugging = NORSANEX.Debugging;
 using CydaTra.Datasets.Browser;
 
 namespace CydaTra.Sidebar

@@ -33,7 +33,7 @@ namespace ViewKit
         /// </summary>
         private int LastSelectedRowIndex = -1;
 
-        protected void OnMouseUpAt(int rowIndex, ListViewItem listViewItem)
+        protected override void OnMouseUpAt(int rowIndex, ListViewItem listViewItem)
         {
             // Once anything is selected, or with Control or Shift held, a click toggles selection
             // instead of opening the device.
