@@ -1960,18 +1960,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CFType_IsValid")]
   public static extern bool CFType_IsValid(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_SWIGUpcast")]
-  public static extern IntPtr CPPMediaPlaylist_SWIGUpcast(IntPtr jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPMediaPlaylist")]
-  public static extern void delete_CPPMediaPlaylist(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_kind")]
-  public static extern int CPPMediaPlaylist_kind(HandleRef jarg1);
-
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaPlaylist_name")]
-  public static extern string CPPMediaPlaylist_name(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaTrack_SWIGUpcast")]
   public static extern IntPtr CPPMediaTrack_SWIGUpcast(IntPtr jarg1);
 

@@ -583,8 +583,8 @@ namespace CydaTra.Datasets.Medias
         {
             if (playlists == null) return new List<MediaSidebarItem>();
             return new List<MediaPlaylist>(playlists)
-                .Sorted((o1, o2) => o1.Kind == CPPMediaPlaylist.Kind.KindSmart && o2.Kind != CPPMediaPlaylist.Kind.KindSmart ? true : o1.Kind != CPPMediaPlaylist.Kind.KindSmart && o2.Kind == CPPMediaPlaylist.Kind.KindSmart ? false : o1.Name.CompareTo(o2.Name) < 0)
-                .Map(o => new MediaSidebarItem(o.Name, o.Kind == CPPMediaPlaylist.Kind.KindSmart ? MediaSymbols.Smart : MediaSymbols.Playlist, canPlay: false, isTransferable: true, isRenameable: true, isHighlighted: true, isRemoveable: true, isEditable: false, isRemoveableFromPlaylist: true,
+                .Sorted((o1, o2) => o1.MediaPlaylistKind == MediaPlaylist.Kind.KindSmart && o2.MediaPlaylistKind != MediaPlaylist.Kind.KindSmart ? true : o1.MediaPlaylistKind != MediaPlaylist.Kind.KindSmart && o2.MediaPlaylistKind == MediaPlaylist.Kind.KindSmart ? false : o1.Name.CompareTo(o2.Name) < 0)
+                .Map(o => new MediaSidebarItem(o.Name, o.MediaPlaylistKind == MediaPlaylist.Kind.KindSmart ? MediaSymbols.Smart : MediaSymbols.Playlist, canPlay: false, isTransferable: true, isRenameable: true, isHighlighted: true, isRemoveable: true, isEditable: false, isRemoveableFromPlaylist: true,
                     children: new List<MediaSidebarItem>(), controller: new MusicPlaylistViewController(ViewController, o, c => ShowController(c), MusicAllowedExtensions)));
         }
 
