@@ -170,8 +170,8 @@ namespace CydaTra.Registration
 	
 	public partial class RegistrationDiscoverViewController : RegistrationContentViewController
 	{
-		[DP(null)] ObservableCollection<RegistrationDiscoverItem> FreeCollection { get => this.Get<ObservableCollection<RegistrationDiscoverItem>>(); set => this.Set(value); }
-		[DP(null)] ObservableCollection<RegistrationDiscoverItem> PremiumCollection { get => this.Get<ObservableCollection<RegistrationDiscoverItem>>(); set => this.Set(value); }
+		[DP(null)] public ObservableCollection<RegistrationDiscoverItem> FreeCollection { get => this.Get<ObservableCollection<RegistrationDiscoverItem>>(); set => this.Set(value); }
+		[DP(null)] public ObservableCollection<RegistrationDiscoverItem> PremiumCollection { get => this.Get<ObservableCollection<RegistrationDiscoverItem>>(); set => this.Set(value); }
 		
 		static RegistrationDiscoverViewController()
 		{
