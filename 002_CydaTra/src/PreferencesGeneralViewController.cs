@@ -155,6 +155,11 @@ namespace CydaTra
             }
         }
 
+        private void RestartMobileDeviceServices(object sender, RoutedEventArgs e)
+        {
+            Helpers.MobileDeviceServices.Restart(Window.GetWindow(this));
+        }
+
         private void ReinstallAppleComponents(object sender, RoutedEventArgs e)
         {
             var buttons = new System.Collections.Generic.List<DialogButton> {

@@ -106,6 +106,24 @@ namespace CydaTra
 			}
 		}
 		
+		private void ChooseDefaultLibraryLocation(Object sender, RoutedEventArgs e)
+		{
+			var path = CydaTra.UICustom.DialogBox.DialogBoxWindow.ShowFolderBrowserDialog(this.LibraryPath, System.Windows.Window.GetWindow(this));
+			if (path == null) return;
+			this.LibraryPath = path;
+			Config.Instance.libraryFolder(this.LibraryPath);
+		}
+
+		private void ShowOrganizationsWindow(Object sender, RoutedEventArgs e)
+		{
+			new OrganizationsWindow { Owner = System.Windows.Window.GetWindow(this) }.ShowDialog();
+		}
+
+		private void ShowProfileLibraryWindow(Object sender, RoutedEventArgs e)
+		{
+			new ProfileLibraryWindow { Owner = System.Windows.Window.GetWindow(this) }.ShowDialog();
+		}
+
 		private void RestoreDefaultLibraryLocation(Object sender, RoutedEventArgs e)
 		{
 			// The path is set before saving so the name, icon and button refresh first.
