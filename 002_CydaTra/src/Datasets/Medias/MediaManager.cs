@@ -23,6 +23,7 @@ namespace CydaTra.Datasets.Medias
 
 
         private NORSANEX.MediaManager _NORSANEXMediaManager;
+        public NORSANEX.MediaManager NORSANEXMediaManager => _NORSANEXMediaManager;
         private MediaManagerDelegate _MediaManagerDelegate;
         private string _iTunesMediaFolder;
         
