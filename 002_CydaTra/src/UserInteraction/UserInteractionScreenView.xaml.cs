@@ -104,7 +104,7 @@ namespace CydaTra.UserInteraction
 				{
 					this.ScreenURL = _ScreenData.htmlURL();
 					
-					if( this.ScreenURL == AppResource.Instance.PathForResource( "screen_buy.html", null ) )
+					if( this.ScreenURL == AppResource.Instance.PathForResource( "screen_buy.html", null, null, null ) )
 						ToolKitConfig.Instance.PropertyChanged += _OnToolkitConfigPropertyChanged;
 				}
 			}
