@@ -1,5 +1,6 @@
 // BetterDP stand-in (the maker's library is not served by any registry): the [DP] attribute marks a property as a
-// dependency property; InitializeProperties registers the marked properties of a type with their defaults.
+// dependency property; InitializeProperties registers the marked properties of a type with their defaults, and a
+// change is told to the owner's DidChangeDependencyProperty where it has one.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -80,7 +81,7 @@ namespace BetterDP
                 : (type.IsValueType ? Activator.CreateInstance(type) : null);
             try
             {
-                return DependencyProperty.Register(property.Name, type, owner, new FrameworkPropertyMetadata(defaultValue));
+                return DependencyProperty.Register(property.Name, type, owner, new FrameworkPropertyMetadata(defaultValue, Changed));
             }
             catch (ArgumentException)
             {
@@ -90,6 +91,25 @@ namespace BetterDP
                     throw;
                 return registered;
             }
+        }
+
+        private static readonly Dictionary<Type, MethodInfo> ChangeHandlers = new Dictionary<Type, MethodInfo>();
+
+        /// <summary>
+        /// Tells the owner of a changed [DP] property through its DidChangeDependencyProperty(string name, object value),
+        /// where its class declares one.
+        /// </summary>
+        private static void Changed(DependencyObject owner, DependencyPropertyChangedEventArgs e)
+        {
+            Type type = owner.GetType();
+            MethodInfo handler;
+            lock (ChangeHandlers)
+            {
+                if (!ChangeHandlers.TryGetValue(type, out handler))
+                    ChangeHandlers[type] = handler = type.GetMethod("DidChangeDependencyProperty", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance,
+                        null, new[] { typeof(string), typeof(object) }, null);
+            }
+            handler?.Invoke(owner, new object[] { e.Property.Name, e.NewValue });
         }
 
         private static object ConvertDefault(object value, Type type)
