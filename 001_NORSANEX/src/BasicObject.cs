@@ -64,6 +64,13 @@ public class BasicObject : IDisposable {
     return convertToType<T>();
   }
 
+  /// <summary>
+  /// Two wrappers are equal when they wrap the same native object: each callback, notification
+  /// sender and ConvertToType makes a new wrapper, and the callers compare them with ==.
+  /// </summary>
+  public static bool operator ==(BasicObject a, BasicObject b) => ReferenceEquals(a, b) || (a is not null && b is not null && a.swigCPtr.Handle == b.swigCPtr.Handle);
+  public static bool operator !=(BasicObject a, BasicObject b) => !(a == b);
+
   #endregion
 }
 
