@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using BetterDP;
 using NORSANEX;
 using CydaTra.UICustom.DialogBox;
@@ -61,21 +60,6 @@ public partial class ExportAllWizardViewController : WizardWindowDelegate
 			return;
 		}
 		wizard.UserInfo["ExportFolder"] = TargetPath;
-		wizard.RightButtonEnabled = false;
-		var device = wizard.Device;
-		new Thread(() =>
-		{
-			LicensingHelper.VerifyLicenseAndShowTrialScreen(device, "ExportAllData", 0, Dispatcher, status =>
-			{
-				if (status == LicensingHelper.LicenseStatus.Valid)
-				{
-					Wizard?.Next();
-				}
-				else
-				{
-					Wizard?.Close();
-				}
-			});
-		}).Start();
+		wizard.Next();
 	}
 }
