@@ -65,6 +65,7 @@ namespace CydaTra
 			this.Unloaded += this.ViewDidDisappear;
 
 			InitializeComponent();
+			Collection.ListView = this.ListView;
 		}
 
         public BackupLocationViewController(iOSDevice device)

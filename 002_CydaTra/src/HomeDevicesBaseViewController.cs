@@ -303,6 +303,7 @@ namespace CydaTra
 
         protected void ChangeView(Segment segment)
         {
+            Properties.Settings.Default.homeViewTypeList = segment.Index == 1;
             ChangeView((int)segment.Index);
         }
 

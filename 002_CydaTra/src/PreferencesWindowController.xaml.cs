@@ -95,13 +95,13 @@ namespace CydaTra {
 			Initialized -= WindowDidInitialized;
 
 			Sidebar.SetItems(Items);
-			Sidebar.SelectFirstItem();
 
 			Sidebar.OnSelect += o => {
 				if (!(o is PreferencesItem item)) return;
 				SelectedItem = item;
 				ShowController(item.Controller);
 			};
+			Sidebar.SelectFirstItem();
 		}
 
 		void WindowWillClose(object sender, ComponentModel.CancelEventArgs e) {

@@ -292,7 +292,7 @@ namespace CydaTra.Shared.Operations
 				return true;
 			}
 
-			return item.OperationUuid == OperationUuid;
+			return item.OperationUuid.getString() == OperationUuid.getString();
 		}
 		
 		/// <summary>

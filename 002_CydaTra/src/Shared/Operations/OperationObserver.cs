@@ -184,7 +184,7 @@ namespace CydaTra.Shared.Operations
         }
 
         /// <summary>
-        /// Items are matched by reference to their operation; the first match in each list wins and
+        /// Items are matched by their operation's uuid; the first match in each list wins and
         /// either side is null when nothing matches.
         /// </summary>
         private (IOperationItem, IOperationItem) ItemFor(IEither<Operation, LegacyOperation> operation)
@@ -193,10 +193,12 @@ namespace CydaTra.Shared.Operations
             {
                 switch (operation)
                 {
+                    // Each callback and notification wraps the native operation anew.
                     case Left<Operation, LegacyOperation> left:
-                        return (AllItems.FirstOrDefault(o => o.RepresentedObject == left.Value), ExtraItems.FirstOrDefault(o => o.RepresentedObject == left.Value));
+                        var uuid = left.Value.uuid().getString();
+                        return (AllItems.FirstOrDefault(o => (o.RepresentedObject as Operation)?.uuid().getString() == uuid), ExtraItems.FirstOrDefault(o => (o.RepresentedObject as Operation)?.uuid().getString() == uuid));
                     case Right<Operation, LegacyOperation> right:
-                        return (AllItems.FirstOrDefault(o => o.RepresentedObject == right.Value), ExtraItems.FirstOrDefault(o => o.RepresentedObject == right.Value));
+                        return (AllItems.FirstOrDefault(o => (o.RepresentedObject as LegacyOperation)?.uuid() == right.Value.uuid()), ExtraItems.FirstOrDefault(o => (o.RepresentedObject as LegacyOperation)?.uuid() == right.Value.uuid()));
                 }
             }
             return (null, null);
