@@ -157,8 +157,8 @@ namespace CydaTra
                 IPC.SendMessageToiMazingMini("UpdateInfoForDeviceWithUDID", device.udid(), false);
                 Dispatcher.Invoke(new Action(() =>
                 {
-                    UpdateSaveDiscardButtons();
                     Saving = false;
+                    UpdateSaveDiscardButtons();
                     UpdateCurrentBackupLocation();
                     callback?.Invoke();
                 }));

@@ -18,7 +18,7 @@ namespace CydaTra
 
         static DeviceSettingsDeviceOptionsViewController()
         {
-            EnableSaveAndDiscardProperty = DependencyProperty.Register(nameof(EnableSaveAndDiscard), typeof(bool), typeof(DeviceSettingsDeviceOptionsViewController), new PropertyMetadata(null));
+            EnableSaveAndDiscardProperty = DependencyProperty.Register(nameof(EnableSaveAndDiscard), typeof(bool), typeof(DeviceSettingsDeviceOptionsViewController), new PropertyMetadata(false));
             DP.InitializeProperties(typeof(DeviceSettingsDeviceOptionsViewController));
         }
 

@@ -85,9 +85,6 @@ namespace CydaTra
 			ToolbarController.NavigationHistoryController.ShouldNavigate = Weak.Func(this, self => self?.CanLeave() ?? true);
 
 			SidebarViewController.SetItems(SidebarItems);
-			// Selects the first entry before OnSelect is set, so that first selection does not
-			// call ShowController here.
-			SidebarViewController.SelectFirstItem();
 			SidebarViewController.OnSelect = o =>
 			{
 				if (o is DeviceSettingItem item)
@@ -95,6 +92,8 @@ namespace CydaTra
 					ShowController(item.Controller);
 				}
 			};
+			// Selected once OnSelect is set, so the first entry's page is shown.
+			SidebarViewController.SelectFirstItem();
 
 			// Sets every sidebar status icon from the current device state.
 			Refresh();
