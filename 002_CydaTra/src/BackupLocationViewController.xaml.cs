@@ -65,6 +65,8 @@ namespace CydaTra
 			this.Unloaded += this.ViewDidDisappear;
 
 			InitializeComponent();
+			// The list exists only now; the collection shows its items there.
+			Collection.ListView = ListView;
 		}
 
         public BackupLocationViewController(iOSDevice device)
