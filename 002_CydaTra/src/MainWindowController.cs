@@ -489,6 +489,7 @@ namespace CydaTra
             UINotifications.Register("SelectConnectedDevice", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>
             {
                 Console.WriteLine("SelectConnectedDevice");
+                ShowWizard(new SelectConnectedDeviceWizardWindowController(notification), null);
             });
 
             // AppCenter tracking is changed only when it disagrees with the config, so no
