@@ -65,7 +65,8 @@ namespace CydaTra
 			this.Unloaded += this.ViewDidDisappear;
 
 			InitializeComponent();
-			Collection.ListView = this.ListView;
+			// The list exists only now; the collection shows its items there.
+			Collection.ListView = ListView;
 		}
 
         public BackupLocationViewController(iOSDevice device)
