@@ -178,6 +178,9 @@ namespace CydaTra
                 if (controller?.Parent == null)
                     AddControllerView(controller);
             }
+            // Each dataset view names its toolbar DatasetToolbar; its buttons are handed on once.
+            if (!HasBeenShown && FindName("DatasetToolbar") is DatasetToolbarViewController toolbar)
+                toolbar.ToolbarButtons = ToolbarButtons();
         }
 
         private void SetControllerViewVisibility(UserControl controller, Visibility visibility)

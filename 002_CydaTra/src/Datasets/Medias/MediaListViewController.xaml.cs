@@ -518,6 +518,15 @@ namespace CydaTra.Datasets.Medias
             e.Effects = DragDropEffects.Copy;
         }
 
+        /// <summary>
+        /// Dropped files go to the device, or into the shown playlist.
+        /// </summary>
+        private void TracksListView_Drop(object sender, DragEventArgs e)
+        {
+            e.Handled = true;
+            Owner?.MediaDrop(e, TracksListView.Items.Count);
+        }
+
         private bool ValidateFilesFromDragEvent(DragEventArgs e)
         {
             // Drops are accepted only for iOS devices; otherwise the empty list makes validation

@@ -2407,6 +2407,11 @@ namespace CydaTra.Datasets.Storage
             }
         }
 
+        private void _StorageTreeViewItemGrid_Loaded(object sender, RoutedEventArgs e)
+        {
+            _TreeViewItem_Loaded((sender as DependencyObject)?.GetVisualAncestorOfType<TreeViewItem>());
+        }
+
         /// <summary>
         /// The header border of a tree item, which shows its selection.
         /// </summary>
