@@ -4,8 +4,8 @@ using CydaTra.Properties;
 namespace CydaTra.Base
 {
     /// <summary>
-    /// The application's toolkit configuration over its settings. It starts unregistered; the
-    /// activation check sets AppRegistered.
+    /// The application's toolkit configuration over its settings. AppRegistered starts as the
+    /// native toolkit's own answer, which alone decides the licence.
     /// </summary>
     internal class ToolKitConfig : ToolKitConfigBase<Settings>
     {
@@ -13,7 +13,7 @@ namespace CydaTra.Base
 
         private ToolKitConfig() : base(Settings.Default)
         {
-            AppRegistered = false;
+            AppRegistered = NORSANEX.Config.getInstance().appRegistered();
         }
     }
 }

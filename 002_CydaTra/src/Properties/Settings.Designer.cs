@@ -1044,7 +1044,7 @@ namespace CydaTra.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/logs_reports.php")]
         public string crashReportURL {
             get {
                 return ((string)(this["crashReportURL"]));
