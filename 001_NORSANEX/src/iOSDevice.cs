@@ -33,10 +33,10 @@ public class iOSDevice : Device {
   }
 
   public enum BatteryHealth {
-    BatteryHealthUnknown,
-    BatteryHealthExcellent,
-    BatteryHealthGood,
-    BatteryHealthPoor
+    BatteryHealthUnknown = -2,
+    BatteryHealthExcellent = 2,
+    BatteryHealthGood = 1,
+    BatteryHealthPoor = -1
   }
 
   public static string NotificationArchiveHasBeenSelected {
