@@ -104,6 +104,8 @@ namespace CydaTra.Registration
                    mainWindowController.LicenseIsSlotBased = slotBased;
                    mainWindowController.LicenseIsSubscriptionBased = subscriptionBased;
                    mainWindowController.AppRegistered = activated;
+                   // The toolkit configuration follows too: the buy screens watch its AppRegistered.
+                   Base.ToolKitConfig.Instance.AppRegistered = activated;
                    mainWindowController.ViewDevicesLinkedToLicense = viewDevicesLinkedToLicense;
                    mainWindowController.SubscriptionStatusDeleted = subscriptionStatus == "deleted";
                    // The promo service is created at most once per process and never on first
