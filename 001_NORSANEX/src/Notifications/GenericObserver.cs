@@ -22,8 +22,10 @@ namespace NORSANEX.Notifications
 
         public override void handleNotification(Notification notification)
         {
+            // The native side hands every notification over as a plain Notification; a UI
+            // notification goes on as the UINotification it is, which its observers read.
             if (_Callback != null)
-                _Callback(notification);
+                _Callback(notification.Name == "NORSANEX.UINotification" ? new UINotification(Notification.getCPtr(notification).Handle, false) : notification);
         }
 
         public void Add(params string[] names)
