@@ -52,6 +52,7 @@ namespace CydaTra
 			RightButtons = new ObservableCollection<UIElement>();
 			SearchPlaceholder = "Search_UserAction".Localize();
 			InitializeComponent();
+			SearchField.Placeholder = SearchPlaceholder;
 		}
 
 		/// <summary>
@@ -123,6 +124,10 @@ namespace CydaTra
 				if (SearchPlaceholder == null)
                 {
 					SearchPlaceholder = "Search_UserAction".Localize();
+				}
+				else if (SearchField != null)
+				{
+					SearchField.Placeholder = SearchPlaceholder;
 				}
 			} 
 		}
