@@ -53,7 +53,16 @@ namespace CydaTra.Datasets.Notes
             "NoteHTMLContent",
             typeof(string),
             typeof(NoteViewController),
-            new PropertyMetadata(null));
+            // The note's HTML is shown in the web view, which the print job then prints.
+            new PropertyMetadata(null, (d, e) =>
+            {
+                if (!(d is NoteViewController controller) || controller._NoteWebView == null)
+                    return;
+                if (string.IsNullOrEmpty(e.NewValue as string))
+                    controller._NoteWebView.Navigate("about:blank");
+                else
+                    controller._NoteWebView.NavigateToString((string)e.NewValue);
+            }));
 
         public static readonly DependencyProperty NoteTextContentProperty = DependencyProperty.Register(
             "NoteTextContent",
