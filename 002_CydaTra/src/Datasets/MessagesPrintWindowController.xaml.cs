@@ -172,10 +172,10 @@ namespace CydaTra.Datasets
             }
             if(SelectedPaper == null)
             {
-                // Default paper: index 1 is A4 for metric cultures, index 7 is Letter otherwise.
+                // Default paper: index 1 is A4 for metric cultures, index 6 is Letter otherwise.
                 // _checkDefaults and the Defaults button rely on these same indices, so reordering
                 // this list must update all three.
-                _papersComboBox.SelectedIndex = _useMetric ? 1 : 7;
+                _papersComboBox.SelectedIndex = _useMetric ? 1 : 6;
             }
             _defaultsButton.IsEnabled = !_checkDefaults();
             _isLoading = false;
@@ -391,7 +391,7 @@ namespace CydaTra.Datasets
             }
             else
             {
-                if(_papersComboBox.SelectedIndex != (_useMetric ? 1 : 7))
+                if(_papersComboBox.SelectedIndex != (_useMetric ? 1 : 6))
                 {
                     return false;
                 }
@@ -461,7 +461,7 @@ namespace CydaTra.Datasets
             }
             else
             {
-                _papersComboBox.SelectedIndex = _useMetric ? 1 : 7;
+                _papersComboBox.SelectedIndex = _useMetric ? 1 : 6;
             }
             _topMarginTextBox.Text = _defaultMargin;
             _bottomMarginTextBox.Text = _defaultMargin;
