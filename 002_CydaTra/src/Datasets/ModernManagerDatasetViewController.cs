@@ -351,7 +351,9 @@ namespace CydaTra.Datasets
                 }
             }
 
-            return true;
+            // A command this view has no method for goes on to the next target (the device page,
+            // the main window), as the dispatcher does for targets without ValidateCommand.
+            return this.ImplementsModelMethod(new Action<ExecutedRoutedEventArgs>(RefreshData), command.Name);
         }
 
 
