@@ -28,7 +28,9 @@ namespace CydaTra.Datasets.WhatsApp
 					i.Item.MessageKind == MessageBase.Kind.ImageWithCaption ||
 					i.Item.MessageKind == MessageBase.Kind.Video ||
 					i.Item.MessageKind == MessageBase.Kind.VideoWithCaption ||
-					i.Item.MessageKind == MessageBase.Kind.Sticker)
+					i.Item.MessageKind == MessageBase.Kind.Sticker ||
+					i.Item.MessageKind == MessageBase.Kind.AnimatedImage ||
+					i.Item.MessageKind == MessageBase.Kind.Url)
 				{
 					// Queued on each container preparation until loaded, so a recycled row
 					// scrolled back into view can be queued again.

@@ -225,7 +225,7 @@ namespace CydaTra.Datasets.WhatsApp
         bool _ProcessMedia(WhatsAppMessageDisplayItem mediaMessage)
         {
             var extracted = false;
-            if((mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.Image) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.Video) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.AnimatedImage) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.Sticker))
+            if((mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.Image) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.Video) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.ImageWithCaption) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.VideoWithCaption) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.AnimatedImage) || (mediaMessage.Item.kind() == NORSANEX.MessageBase.Kind.Sticker))
             {
                 var isCached = false;
                 WhatsAppBaseManager manager = null;
