@@ -78,6 +78,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _AppsCollectionView:CollectionView = null
 
+		[DP]
 		public ICollectionView _AppsCollectionView
 		{
 			get { return this.Get< ICollectionView >(); }
@@ -157,6 +158,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _Loading:Boolean = false
 
+		[DP]
 		public Boolean _Loading
 		{
 			get { return this.Get< Boolean >(); }
@@ -167,6 +169,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _Loaded:Boolean = false
 
+		[DP]
 		public Boolean _Loaded
 		{
 			get { return this.Get< Boolean >(); }

@@ -310,6 +310,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP blueprint:BlueprintItem = null
 
+		[DP]
 		public BlueprintItem blueprint
 		{
 			get { return this.Get< BlueprintItem >(); }
@@ -320,6 +321,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP OrgName:String = ""
 
+		[DP("")]
 		public String OrgName
 		{
 			get { return this.Get< String >(); }
@@ -330,6 +332,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP WiFiProfileName:String = ""
 
+		[DP("")]
 		public String WiFiProfileName
 		{
 			get { return this.Get< String >(); }
@@ -340,6 +343,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP SelectedLanguage:ISOLanguage = null
 
+		[DP]
 		public ISOLanguage SelectedLanguage
 		{
 			get { return this.Get< ISOLanguage >(); }
@@ -350,6 +354,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP SelectedCountry:ISOCountry = null
 
+		[DP]
 		public ISOCountry SelectedCountry
 		{
 			get { return this.Get< ISOCountry >(); }
@@ -360,6 +365,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP ShouldSetLanguage:Boolean = false
 
+		[DP]
 		public Boolean ShouldSetLanguage
 		{
 			get { return this.Get< Boolean >(); }
@@ -370,6 +376,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP ShouldSetCountry:Boolean = false
 
+		[DP]
 		public Boolean ShouldSetCountry
 		{
 			get { return this.Get< Boolean >(); }
@@ -380,6 +387,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP LockScreenImage:ImageSource = null
 
+		[DP]
 		public System.Windows.Media.ImageSource LockScreenImage
 		{
 			get { return this.Get< System.Windows.Media.ImageSource >(); }
@@ -390,6 +398,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP HomeScreenImage:ImageSource = null
 
+		[DP]
 		public System.Windows.Media.ImageSource HomeScreenImage
 		{
 			get { return this.Get< System.Windows.Media.ImageSource >(); }
@@ -400,6 +409,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP EnableSteps:Boolean = true
 
+		[DP(true)]
 		public Boolean EnableSteps
 		{
 			get { return this.Get< Boolean >(); }
@@ -410,6 +420,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP HasOrg:Boolean = false
 
+		[DP]
 		public Boolean HasOrg
 		{
 			get { return this.Get< Boolean >(); }
