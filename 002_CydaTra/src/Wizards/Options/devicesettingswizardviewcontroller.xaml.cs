@@ -48,7 +48,7 @@ namespace CydaTra.Wizards.Options
 		[DP] public string DeviceName { get { return this.Get<string>(); } set { this.Set(value); } }
 		[DP] public ISOLanguage SelectedLang { get { return this.Get<ISOLanguage>(); } set { this.Set(value); } }
 		[DP] public ISOCountry SelectedCountry { get { return this.Get<ISOCountry>(); } set { this.Set(value); } }
-		public List<ISOCountry> Countries { get => this.Get<List<ISOCountry>>(); private set => this.Set(value); }
+		public List<ISOCountry> Countries { get; private set; }
 		public List<ISOLanguage> Languages { get; private set; }
 		[DP] public bool VoiceOver { get { return this.Get<bool>(); } set { this.Set(value); } }
 		[DP] public bool Zoom { get { return this.Get<bool>(); } set { this.Set(value); } }
