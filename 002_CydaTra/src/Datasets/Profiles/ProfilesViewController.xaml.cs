@@ -76,9 +76,6 @@ namespace CydaTra.Datasets.Profiles {
     }
 
     /// <summary>
-    /// No searchable text is provided, so search over profiles matches nothing through this method.
-    /// </summary>
-    /// <summary>
     /// Picks profiles of the computer's profile library and installs them on the device.
     /// </summary>
     protected void InstallFromLibrary(ExecutedRoutedEventArgs e) {
@@ -89,6 +86,9 @@ namespace CydaTra.Datasets.Profiles {
       window.ShowDialog();
     }
 
+    /// <summary>
+    /// No searchable text is provided, so search over profiles matches nothing through this method.
+    /// </summary>
     public override string[] SearchableValuesForItem(Profile o) => [];
 
     public override string HelpURL() => "https://help.example/guides/how-to-manage-configuration-profiles?utm_medium=app";

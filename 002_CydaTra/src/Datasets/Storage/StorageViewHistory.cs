@@ -67,7 +67,7 @@ namespace CydaTra.Datasets.Storage
 			if(this.AllowsAddingEntry)
 			{
 				// remove all locations after the current index
-				if(this._CurrentIndex < (this._Locations.Count - 2))
+				if(this._CurrentIndex < (this._Locations.Count - 1))
 				{
 					this._Locations.RemoveRange((this._CurrentIndex + 1),
 						(this._Locations.Count - this._CurrentIndex - 1));
