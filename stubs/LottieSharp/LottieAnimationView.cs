@@ -13,7 +13,7 @@ namespace LottieSharp.WPF
         public RepeatMode Repeat { get; set; }
         /// <summary>-1 repeats forever, 0 plays once.</summary>
         public int RepeatCount { get; set; }
-        public bool IsPlaying { get; private set; }
+        private bool IsPlaying;
 
         public event EventHandler OnStop;
 

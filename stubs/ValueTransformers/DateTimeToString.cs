@@ -10,15 +10,12 @@ namespace ValueTransformers
     {
         public enum DateFormatStyle
         {
-            None,
             Short,
-            medium,
-            Long
+            medium
         }
 
         public enum TimeFormatStyle
         {
-            None,
             Short,
             medium
         }
@@ -31,9 +28,9 @@ namespace ValueTransformers
             TimeStyle = timeStyle;
         }
 
-        public DateFormatStyle DateStyle { get; set; }
+        public DateFormatStyle DateStyle { get; }
 
-        public TimeFormatStyle TimeStyle { get; set; }
+        public TimeFormatStyle TimeStyle { get; }
 
         /// <summary>The date value formatted, or null when value is no date.</summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
@@ -41,19 +38,11 @@ namespace ValueTransformers
             if (!(value is DateTime date))
                 return null;
             DateTimeFormatInfo format = (culture ?? CultureInfo.CurrentCulture).DateTimeFormat;
-            string datePattern;
-            switch (DateStyle)
-            {
-                case DateFormatStyle.Short: datePattern = format.ShortDatePattern; break;
-                // The long pattern without the weekday, e.g. "13 December 2026".
-                case DateFormatStyle.medium: datePattern = format.LongDatePattern.Replace("dddd", "").Trim(' ', ',', '.'); break;
-                case DateFormatStyle.Long: datePattern = format.LongDatePattern; break;
-                default: datePattern = ""; break;
-            }
-            string timePattern = TimeStyle == TimeFormatStyle.Short ? format.ShortTimePattern
-                : TimeStyle == TimeFormatStyle.medium ? format.LongTimePattern : "";
-            string pattern = (datePattern + " " + timePattern).Trim();
-            return pattern.Length == 0 ? "" : date.ToString(pattern, format);
+            // medium: the long pattern without the weekday, e.g. "13 December 2026".
+            string datePattern = DateStyle == DateFormatStyle.Short ? format.ShortDatePattern
+                : format.LongDatePattern.Replace("dddd", "").Trim(' ', ',', '.');
+            string timePattern = TimeStyle == TimeFormatStyle.Short ? format.ShortTimePattern : format.LongTimePattern;
+            return date.ToString(datePattern + " " + timePattern, format);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -6,8 +6,6 @@ namespace ViewKit
         public static class Layouts
         {
             public static readonly DynamicCollection.Style table = DynamicCollection.Style.table;
-
-            public static readonly DynamicCollection.Style max = DynamicCollection.Style.max;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace ViewKit
         public bool IsSelected
         {
             get => IsChecked == true;
-            set => IsChecked = value;
+            set { if (value && Owner != null) Owner.Select(this); else IsChecked = value; }
         }
     }
 }

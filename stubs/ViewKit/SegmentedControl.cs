@@ -41,7 +41,7 @@ namespace ViewKit
         public void Select(Segment segment)
         {
             foreach (Segment s in Segments)
-                s.IsSelected = s == segment;
+                s.IsChecked = s == segment;
         }
 
         private void OnSegmentClick(object sender, RoutedEventArgs e)

@@ -11,27 +11,24 @@ namespace NORSANEX.WPD
     {
         private PortableDeviceFolder _Contents;
 
-        public string DeviceId { get; private set; }
+        private bool _IsConnected;
 
         public string SerialNumber { get; private set; }
 
-        public bool IsConnected { get; private set; }
-
-        public PortableDevice(string deviceId, string serialNumber, PortableDeviceFolder contents)
+        public PortableDevice(string serialNumber, PortableDeviceFolder contents)
         {
-            DeviceId = deviceId;
             SerialNumber = serialNumber;
-            _Contents = contents ?? new PortableDeviceFolder("DEVICE", deviceId);
+            _Contents = contents;
         }
 
         public void Connect()
         {
-            IsConnected = true;
+            _IsConnected = true;
         }
 
         public void Disconnect()
         {
-            IsConnected = false;
+            _IsConnected = false;
         }
 
         /// <summary>
@@ -67,8 +64,8 @@ namespace NORSANEX.WPD
 
         private void _CheckConnected()
         {
-            if (!IsConnected)
-                throw new InvalidOperationException("The portable device " + DeviceId + " is not connected...");
+            if (!_IsConnected)
+                throw new InvalidOperationException("The portable device " + SerialNumber + " is not connected.");
         }
     }
 }

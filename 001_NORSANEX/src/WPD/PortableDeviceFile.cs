@@ -9,7 +9,7 @@ namespace NORSANEX.WPD
 
         public System.DateTime Date { get; private set; }
 
-        public PortableDeviceFile(string id, string name, ulong size, System.DateTime date) : base(id, name)
+        public PortableDeviceFile(string name, ulong size, System.DateTime date) : base(name)
         {
             Size = size;
             Date = date;

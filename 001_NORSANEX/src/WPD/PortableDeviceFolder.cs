@@ -11,7 +11,7 @@ namespace NORSANEX.WPD
         /// </summary>
         public IList<PortableDeviceObject> Files { get; private set; }
 
-        public PortableDeviceFolder(string id, string name) : base(id, name)
+        public PortableDeviceFolder(string name) : base(name)
         {
             Files = new List<PortableDeviceObject>();
         }

@@ -3,17 +3,14 @@
 namespace NORSANEX.WPD
 {
     /// <summary>
-    /// An object on a portable device: a folder or a file, with its device id and name.
+    /// An object on a portable device: a folder or a file, with its name.
     /// </summary>
     public class PortableDeviceObject
     {
-        public string Id { get; private set; }
-
         public string Name { get; private set; }
 
-        public PortableDeviceObject(string id, string name)
+        public PortableDeviceObject(string name)
         {
-            Id = id;
             Name = name;
         }
     }

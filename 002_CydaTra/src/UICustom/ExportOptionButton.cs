@@ -27,16 +27,16 @@ namespace CydaTra.UICustom
         private          UUID?               _OnFinishUUID;
         private          OperationCallbackDelegate? _OnFinishCallBackDelegate;
 
-        [DP] public                string? Label { get; set; }
-        [DP] public                string? LabelWithCount { get; set; }
-        [DP] public                string? LabelNoCount { get; set; }
-        [DP] public                string? TranslatedLabelNoCount { get; set; }
-        [DP] public                string? Icon { get; set; }
-        [DP] public                System.Drawing.Icon? TemplateIcon { get; set; }
-        [DP] public                bool         ShowProgress { get; set; }
-        [DP] public                ulong        Progress { get; set; }
-        [DP] public                ulong        Count { get; set; }
-        [DP] public                bool         IsChecked { get; set; }
+        [DP] public                string? Label { get => this.Get<string?>(); set => this.Set(value); }
+        [DP] public                string? LabelWithCount { get => this.Get<string?>(); set => this.Set(value); }
+        [DP] public                string? LabelNoCount { get => this.Get<string?>(); set => this.Set(value); }
+        [DP] public                string? TranslatedLabelNoCount { get => this.Get<string?>(); set => this.Set(value); }
+        [DP] public                string? Icon { get => this.Get<string?>(); set => this.Set(value); }
+        [DP] public                System.Drawing.Icon? TemplateIcon { get => this.Get<System.Drawing.Icon?>(); set => this.Set(value); }
+        [DP] public                bool         ShowProgress { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public                ulong        Progress { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public                ulong        Count { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public                bool         IsChecked { get => this.Get<bool>(); set => this.Set(value); }
 
         public static readonly RoutedEvent OperationFinishedEvent;
         public static readonly RoutedEvent ClickEvent;

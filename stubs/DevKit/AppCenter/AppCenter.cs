@@ -13,13 +13,10 @@ namespace DevKit.AppCenter
 
         public static AppCenter Shared { get; } = new AppCenter();
 
-        public string InstallId { get; private set; }
-
         public TrackingOptions TrackingMode { get; private set; } = TrackingOptions.On;
 
         public void Setup(string installId, string appSecret)
         {
-            InstallId = installId;
         }
 
         public void SetTrackingEnabled(bool enabled)

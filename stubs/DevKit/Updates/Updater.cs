@@ -12,21 +12,16 @@ namespace DevKit.Updates
         /// <summary>Raised before an update is installed (never, here).</summary>
         public event Action<object> BeforeInstall;
 
-        public string AppcastURL { get; private set; }
-
         public string InstallerArguments { get; set; }
 
         public bool AutomaticallyCheckForUpdates { get; set; }
 
-        public DateTime? LastCheck { get; private set; }
-
         public void Setup(string appcastURL, string alternateURL, System.Drawing.Icon icon, ImageSource titleImage)
         {
-            AppcastURL = appcastURL;
         }
 
-        public void CheckForUpdates() => LastCheck = DateTime.Now;
+        public void CheckForUpdates() { }
 
-        public void CheckForUpdatesInBackground() => LastCheck = DateTime.Now;
+        public void CheckForUpdatesInBackground() { }
     }
 }
