@@ -1,5 +1,4 @@
 // DevKit stand-in (the maker's library is not served by any registry): opens a link with the program the system has for it.
-using System;
 using System.Diagnostics;
 
 namespace DevKit
@@ -11,12 +10,5 @@ namespace DevKit
             if (!string.IsNullOrEmpty(url))
                 Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
-
-        public static void Open(Uri url) => Open(url?.AbsoluteUri);
-
-        /// <summary>Opens a web link in the default browser.</summary>
-        public static void OpenInBrowser(string url) => Open(url);
-
-        public static void OpenInBrowser(Uri url) => Open(url);
     }
 }

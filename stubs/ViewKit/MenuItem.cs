@@ -40,24 +40,31 @@ namespace ViewKit
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
-            if (e.Property == IconProperty && !(e.NewValue is UIElement))
+            if (e.Property == IconProperty && e.NewValue != _shown)
+            {
+                _source = Imaging.ToImageSource(e.NewValue);
                 UpdateIcon();
+            }
         }
+
+        // The image the item was given, and the element it is shown in, so a later IconSize or IconIsTemplate redraws it.
+        private ImageSource _source;
+        private object _shown;
 
         private void UpdateIcon()
         {
-            ImageSource source = Imaging.ToImageSource(Icon);
+            ImageSource source = _source;
             if (source == null)
                 return;
             if (IconIsTemplate)
             {
                 var mask = new System.Windows.Shapes.Rectangle { Width = IconSize, Height = IconSize, OpacityMask = new ImageBrush(source) };
                 mask.SetBinding(System.Windows.Shapes.Shape.FillProperty, new System.Windows.Data.Binding(nameof(Foreground)) { Source = this });
-                Icon = mask;
+                Icon = _shown = mask;
             }
             else
             {
-                Icon = new System.Windows.Controls.Image { Source = source, Width = IconSize, Height = IconSize };
+                Icon = _shown = new System.Windows.Controls.Image { Source = source, Width = IconSize, Height = IconSize };
             }
         }
     }
