@@ -78,7 +78,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _AppsCollectionView:CollectionView = null
 
-		public ICollectionView _AppsCollectionView
+		[DP] public ICollectionView _AppsCollectionView
 		{
 			get { return this.Get< ICollectionView >(); }
 			set { this.Set( value ); }
@@ -157,7 +157,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _Loading:Boolean = false
 
-		public Boolean _Loading
+		[DP] public Boolean _Loading
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -167,7 +167,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _Loaded:Boolean = false
 
-		public Boolean _Loaded
+		[DP] public Boolean _Loaded
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }

@@ -310,7 +310,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP blueprint:BlueprintItem = null
 
-		public BlueprintItem blueprint
+		[DP] public BlueprintItem blueprint
 		{
 			get { return this.Get< BlueprintItem >(); }
 			set { this.Set( value ); }
@@ -320,7 +320,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP OrgName:String = ""
 
-		public String OrgName
+		[DP(DefaultValue = "")] public String OrgName
 		{
 			get { return this.Get< String >(); }
 			set { this.Set( value ); }
@@ -330,7 +330,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP WiFiProfileName:String = ""
 
-		public String WiFiProfileName
+		[DP(DefaultValue = "")] public String WiFiProfileName
 		{
 			get { return this.Get< String >(); }
 			set { this.Set( value ); }
@@ -340,7 +340,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP SelectedLanguage:ISOLanguage = null
 
-		public ISOLanguage SelectedLanguage
+		[DP] public ISOLanguage SelectedLanguage
 		{
 			get { return this.Get< ISOLanguage >(); }
 			set { this.Set( value ); }
@@ -350,7 +350,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP SelectedCountry:ISOCountry = null
 
-		public ISOCountry SelectedCountry
+		[DP] public ISOCountry SelectedCountry
 		{
 			get { return this.Get< ISOCountry >(); }
 			set { this.Set( value ); }
@@ -360,7 +360,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP ShouldSetLanguage:Boolean = false
 
-		public Boolean ShouldSetLanguage
+		[DP] public Boolean ShouldSetLanguage
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -370,7 +370,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP ShouldSetCountry:Boolean = false
 
-		public Boolean ShouldSetCountry
+		[DP] public Boolean ShouldSetCountry
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -380,7 +380,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP LockScreenImage:ImageSource = null
 
-		public System.Windows.Media.ImageSource LockScreenImage
+		[DP] public System.Windows.Media.ImageSource LockScreenImage
 		{
 			get { return this.Get< System.Windows.Media.ImageSource >(); }
 			set { this.Set( value ); }
@@ -390,7 +390,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP HomeScreenImage:ImageSource = null
 
-		public System.Windows.Media.ImageSource HomeScreenImage
+		[DP] public System.Windows.Media.ImageSource HomeScreenImage
 		{
 			get { return this.Get< System.Windows.Media.ImageSource >(); }
 			set { this.Set( value ); }
@@ -400,7 +400,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP EnableSteps:Boolean = true
 
-		public Boolean EnableSteps
+		[DP(DefaultValue = true)] public Boolean EnableSteps
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -410,7 +410,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP HasOrg:Boolean = false
 
-		public Boolean HasOrg
+		[DP] public Boolean HasOrg
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
