@@ -15,8 +15,6 @@ namespace ViewKit
         {
             public ShouldSelectItemEventArgs(RoutedEvent routedEvent, object source) : base(routedEvent, source) { }
 
-            public TreeViewItem TreeViewItem { get; set; }
-
             public bool AllowSelectionChange { get; set; } = true;
         }
 
@@ -32,7 +30,7 @@ namespace ViewKit
             TreeViewItem item = ItemAt(e.OriginalSource as DependencyObject);
             if (item == null || item.IsSelected || !item.Focusable)
                 return;
-            var args = new ShouldSelectItemEventArgs(ShouldSelectItemEvent, item.Tag ?? item) { TreeViewItem = item };
+            var args = new ShouldSelectItemEventArgs(ShouldSelectItemEvent, item.Tag ?? item);
             RaiseEvent(args);
             if (!args.AllowSelectionChange)
                 e.Handled = true;
