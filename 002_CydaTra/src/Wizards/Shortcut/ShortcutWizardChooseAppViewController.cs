@@ -78,8 +78,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _AppsCollectionView:CollectionView = null
 
-		[DP]
-		public ICollectionView _AppsCollectionView
+		[DP] public ICollectionView _AppsCollectionView
 		{
 			get { return this.Get< ICollectionView >(); }
 			set { this.Set( value ); }
@@ -158,8 +157,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _Loading:Boolean = false
 
-		[DP]
-		public Boolean _Loading
+		[DP] public Boolean _Loading
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -169,8 +167,7 @@ namespace CydaTra.Wizards.Shortcut
 
 		#region DP _Loaded:Boolean = false
 
-		[DP]
-		public Boolean _Loaded
+		[DP] public Boolean _Loaded
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }

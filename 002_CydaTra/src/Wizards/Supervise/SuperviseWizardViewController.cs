@@ -310,8 +310,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP blueprint:BlueprintItem = null
 
-		[DP]
-		public BlueprintItem blueprint
+		[DP] public BlueprintItem blueprint
 		{
 			get { return this.Get< BlueprintItem >(); }
 			set { this.Set( value ); }
@@ -321,8 +320,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP OrgName:String = ""
 
-		[DP("")]
-		public String OrgName
+		[DP(DefaultValue = "")] public String OrgName
 		{
 			get { return this.Get< String >(); }
 			set { this.Set( value ); }
@@ -332,8 +330,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP WiFiProfileName:String = ""
 
-		[DP("")]
-		public String WiFiProfileName
+		[DP(DefaultValue = "")] public String WiFiProfileName
 		{
 			get { return this.Get< String >(); }
 			set { this.Set( value ); }
@@ -343,8 +340,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP SelectedLanguage:ISOLanguage = null
 
-		[DP]
-		public ISOLanguage SelectedLanguage
+		[DP] public ISOLanguage SelectedLanguage
 		{
 			get { return this.Get< ISOLanguage >(); }
 			set { this.Set( value ); }
@@ -354,8 +350,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP SelectedCountry:ISOCountry = null
 
-		[DP]
-		public ISOCountry SelectedCountry
+		[DP] public ISOCountry SelectedCountry
 		{
 			get { return this.Get< ISOCountry >(); }
 			set { this.Set( value ); }
@@ -365,8 +360,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP ShouldSetLanguage:Boolean = false
 
-		[DP]
-		public Boolean ShouldSetLanguage
+		[DP] public Boolean ShouldSetLanguage
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -376,8 +370,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP ShouldSetCountry:Boolean = false
 
-		[DP]
-		public Boolean ShouldSetCountry
+		[DP] public Boolean ShouldSetCountry
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -387,8 +380,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP LockScreenImage:ImageSource = null
 
-		[DP]
-		public System.Windows.Media.ImageSource LockScreenImage
+		[DP] public System.Windows.Media.ImageSource LockScreenImage
 		{
 			get { return this.Get< System.Windows.Media.ImageSource >(); }
 			set { this.Set( value ); }
@@ -398,8 +390,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP HomeScreenImage:ImageSource = null
 
-		[DP]
-		public System.Windows.Media.ImageSource HomeScreenImage
+		[DP] public System.Windows.Media.ImageSource HomeScreenImage
 		{
 			get { return this.Get< System.Windows.Media.ImageSource >(); }
 			set { this.Set( value ); }
@@ -409,8 +400,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP EnableSteps:Boolean = true
 
-		[DP(true)]
-		public Boolean EnableSteps
+		[DP(DefaultValue = true)] public Boolean EnableSteps
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
@@ -420,8 +410,7 @@ namespace CydaTra.Wizards.Supervise
 
 		#region DP HasOrg:Boolean = false
 
-		[DP]
-		public Boolean HasOrg
+		[DP] public Boolean HasOrg
 		{
 			get { return this.Get< Boolean >(); }
 			set { this.Set( value ); }
