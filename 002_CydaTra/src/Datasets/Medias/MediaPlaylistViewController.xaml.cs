@@ -21,7 +21,7 @@ namespace CydaTra.Datasets.Medias
 		[DP] public string ImagePath { get => this.Get<string>(); set => this.Set(value); }
 		[DP(DefaultValue = false)] public bool PlaylistIsEdited { get => this.Get<bool>(); set => this.Set(value); }
 		[DP(DefaultValue = true)] public bool ShowPlaylistButtons { get => this.Get<bool>(); set => this.Set(value); }
-		public MediaPlaylist Playlist { get => this.Get<MediaPlaylist>(); set => this.Set(value); }
+		public MediaPlaylist Playlist { get; set; }
 
 		public MediaPlaylistViewController(MediaViewController mediaViewController, MediaPlaylist playlist, Action<MediaBaseListViewController> presentController, string[] allowedExtensions, MediaTableColumnsSettings columnsDefinition)
 			: base(mediaViewController, playlist.Tracks, presentController, allowedExtensions, columnsDefinition)
