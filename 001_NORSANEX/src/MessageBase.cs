@@ -36,8 +36,8 @@ public class MessageBase : CoreObject {
   }
 
   public enum Kind {
-    Unknown = 0,
-    Text,
+    Unknown = 255,
+    Text = 1,
     Image,
     ImageWithCaption,
     Video,
