@@ -71,6 +71,11 @@ public class BasicObject : IDisposable {
   public static bool operator ==(BasicObject a, BasicObject b) => ReferenceEquals(a, b) || (a is not null && b is not null && a.swigCPtr.Handle == b.swigCPtr.Handle);
   public static bool operator !=(BasicObject a, BasicObject b) => !(a == b);
 
+  // The same for the dictionaries keyed by wrappers (the open operations of QuickLookHelper, the
+  // media managers by device); wrappers without a native object stay equal only to themselves.
+  public override bool Equals(object obj) => ReferenceEquals(this, obj) || (obj is BasicObject b && swigCPtr.Handle != IntPtr.Zero && swigCPtr.Handle == b.swigCPtr.Handle);
+  public override int GetHashCode() => swigCPtr.Handle != IntPtr.Zero ? swigCPtr.Handle.GetHashCode() : System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
+
   #endregion
 }
 
