@@ -32,22 +32,6 @@ public class CPPMediaTrack : CoreObject {
     }
   }
 
-  public enum Kind {
-    CPPMediaTrackKind_Unknown,
-    CPPMediaTrackKind_Music,
-    CPPMediaTrackKind_MusicVideo,
-    CPPMediaTrackKind_Movie,
-    CPPMediaTrackKind_HomeVideo,
-    CPPMediaTrackKind_TVShow,
-    CPPMediaTrackKind_Podcast,
-    CPPMediaTrackKind_AudioBook,
-    CPPMediaTrackKind_Ringtone
-  }
-
-  public Kind kind() {
-    return (Kind)NORSANEXToolKitPINVOKE.CPPMediaTrack_kind(swigCPtr);
-  }
-
   public string title() {
     return NORSANEXToolKitPINVOKE.CPPMediaTrack_title(swigCPtr);
   }

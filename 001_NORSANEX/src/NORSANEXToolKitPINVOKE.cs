@@ -1966,9 +1966,6 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_delete_CPPMediaTrack")]
   public static extern void delete_CPPMediaTrack(HandleRef jarg1);
 
-  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaTrack_kind")]
-  public static extern int CPPMediaTrack_kind(HandleRef jarg1);
-
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_CPPMediaTrack_title")]
   public static extern string CPPMediaTrack_title(HandleRef jarg1);
 
