@@ -54,6 +54,7 @@ public class VoiceMemo : CoreObject {
   public long Uid { get { if (!_Uid.HasValue) { _Uid = HasSwigHandle() == false ? 0 : uid(); } return _Uid.Value; } }
   private string _Label;
   public string Label { get { if (_Label == null) { _Label = HasSwigHandle() == false ? "" : (label() ?? ""); } return _Label; } set { _Label = value; } }
+  public System.DateTime Date { get { return DateTime.SystemDateTimeFromUnixTimestamp(HasSwigHandle() ? date() : 0); } }
 
   #endregion
 
