@@ -8,8 +8,7 @@ namespace CydaTra.Datasets.VoiceMails
     public partial class VoiceMailMenuController : ContextMenuController
     {
         /// <summary>
-        /// InitializeComponent loads the empty XAML, so the menu entries come from
-        /// ContextMenuController.
+        /// InitializeComponent loads the menu entries from the XAML part of this class.
         /// </summary>
         public VoiceMailMenuController() : base()
         {
