@@ -337,6 +337,8 @@ namespace CydaTra.Datasets.Medias
             if (menu == null) return;
             if ((track = menu.DataContext as NORSANEX.MediaTrack) == null) return;
             var playTrackMenuItems = menu.Items.CompactMap<MenuItem>();
+            // The menu sits in its own popup, out of reach of a binding to this view's ShowAlbumLabel.
+            foreach (var item in playTrackMenuItems.Filter(o => o.Command == Shared.Dispatcher[Shared.ContextMenuMediaShowAlbum.Name])) item.Header = ShowAlbumLabel;
             foreach (var item in playTrackMenuItems)
             {
                 if (item.Command == Shared.Dispatcher[Shared.ContextMenuMediaPlay.Name])
