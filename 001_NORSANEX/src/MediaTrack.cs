@@ -8,7 +8,7 @@ namespace NORSANEX {
 /// and cache it in a field. A setter changes only that cached copy and never writes back to the
 /// native object. The lower-case method pairs read and write the native object directly.
 /// </summary>
-public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
+public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement, System.ComponentModel.INotifyPropertyChanged {
   /// <summary>
   /// The values are single bits, so one track may carry several kinds at once. Callers test them
   /// with HasFlag, not equality.
@@ -757,7 +757,9 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement {
   /// The player's state for this track: set while it loads and while it plays.
   /// </summary>
   public bool IsLoading { get; set; }
-  public bool IsPlaying { get; set; }
+  private bool _IsPlaying;
+  public bool IsPlaying { get { return _IsPlaying; } set { _IsPlaying = value; PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(IsPlaying))); } }
+  public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
   /// <summary>
   /// Raised with the track whose artwork was loaded or refreshed.
