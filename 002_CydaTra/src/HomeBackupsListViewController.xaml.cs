@@ -58,6 +58,11 @@ namespace CydaTra
             OnSelectionChanged?.Invoke();
         }
 
+        private void ListViewItemCheckedOrUnChecked(object sender, RoutedEventArgs e)
+        {
+            ListView.DeviceItemsSelectionChanged();
+        }
+
         /// <summary>
         /// The list controller sets no handler here; selection changes from the table reach this
         /// method only through whatever the XAML wires to it.

@@ -80,6 +80,11 @@ namespace CydaTra
             OnSelectionChanged?.Invoke();
         }
 
+        private void ListViewItemCheckedOrUnChecked(object sender, RoutedEventArgs e)
+        {
+            ListView.DeviceItemsSelectionChanged();
+        }
+
 
         #region Callbacks
 
