@@ -30,7 +30,6 @@ namespace CydaTra.Datasets.Medias.MediaExport
                 _Path = string.IsNullOrEmpty(path) ? null : path;
             }
 
-            public bool hasValue() => _Path != null;
 
             public string valueOr(string defaultValue) => _Path ?? defaultValue;
         }
