@@ -5,8 +5,8 @@ using NORSANEX;
 namespace CydaTra.Datasets.Safari
 {
     /// <summary>
-    /// An entry of the reading list. The site name, description and preview image start as the
-    /// backup has them; Update puts in the ones loaded from the cache or the web.
+    /// An entry of the reading list. The title and site name start as the backup has them; Update
+    /// puts in the ones loaded from the cache or the web.
     /// </summary>
     public class SafariReadingListDisplayItem : INotifyPropertyChanged
     {
@@ -34,12 +34,6 @@ namespace CydaTra.Datasets.Safari
         private string _SiteName;
         public string SiteName { get => _SiteName; set => _Set(ref _SiteName, value); }
 
-        private string _SiteDescription;
-        public string SiteDescription { get => _SiteDescription; set => _Set(ref _SiteDescription, value); }
-
-        private string _ImagePath;
-        public string ImagePath { get => _ImagePath; set => _Set(ref _ImagePath, value); }
-
         /// <summary>
         /// Takes the details loaded for the entry's address; an empty title keeps the current one.
         /// </summary>
@@ -50,8 +44,6 @@ namespace CydaTra.Datasets.Safari
                 Title = data.title() ?? "";
             }
             SiteName = data.siteName() ?? "";
-            SiteDescription = data.siteDescription() ?? "";
-            ImagePath = data.imagePath() ?? "";
         }
     }
 }
