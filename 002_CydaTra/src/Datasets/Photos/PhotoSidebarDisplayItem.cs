@@ -11,7 +11,6 @@ namespace CydaTra.Datasets.Photos
 		public PhotoSidebarDisplayItem(PhotoSidebarItem item, bool isSubItem)
 		{
 			Item = item;
-			IsSubItem = isSubItem;
 
 			foreach (PhotoSidebarItem subItem in item.subItems())
 			{
@@ -20,7 +19,6 @@ namespace CydaTra.Datasets.Photos
 		}
 
 		public PhotoSidebarItem Item { get; }
-		public bool IsSubItem { get; }
 		public ObservableCollection<PhotoSidebarDisplayItem> SubItems { get; } = new ObservableCollection<PhotoSidebarDisplayItem>();
 
 		public string Title => Item.Title;
