@@ -6,7 +6,8 @@ using CydaTra.UICustom.DialogBox;
 namespace CydaTra.Wizards.ExportAllData;
 
 /// <summary>
-/// Chooses the folder the data is exported to; the next page runs the export.
+/// Chooses the folder the data is exported to. Export is a licensed feature: the licence is
+/// checked when the user moves on, and the wizard closes unless the check lets it proceed.
 /// </summary>
 public partial class ExportAllWizardViewController : WizardWindowDelegate
 {
