@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using BetterDP;
 using NORSANEX;
 using CydaTra.UICustom.DialogBox;
@@ -60,6 +61,21 @@ public partial class ExportAllWizardViewController : WizardWindowDelegate
 			return;
 		}
 		wizard.UserInfo["ExportFolder"] = TargetPath;
-		wizard.Next();
+		wizard.RightButtonEnabled = false;
+		var device = wizard.Device;
+		new Thread(() =>
+		{
+			LicensingHelper.VerifyLicenseAndShowTrialScreen(device, "ExportAllData", 0, Dispatcher, status =>
+			{
+				if (status == LicensingHelper.LicenseStatus.Valid)
+				{
+					Wizard?.Next();
+				}
+				else
+				{
+					Wizard?.Close();
+				}
+			});
+		}).Start();
 	}
 }
