@@ -91,6 +91,7 @@ namespace CydaTra
 
         public FileDraggingView()
         {
+            AllowDrop = true;
             Unloaded += ViewDidDisappear;
         }
         /// <summary>
