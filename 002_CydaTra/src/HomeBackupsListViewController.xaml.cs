@@ -63,6 +63,8 @@ namespace CydaTra
             ListView.DeviceItemsSelectionChanged();
         }
 
+        private void ToggleAllItems(object sender, RoutedEventArgs e) => ListView.ToggleAllItems(sender, e);
+
         /// <summary>
         /// The list controller sets no handler here; selection changes from the table reach this
         /// method only through whatever the XAML wires to it.

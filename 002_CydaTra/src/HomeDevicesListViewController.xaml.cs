@@ -85,6 +85,8 @@ namespace CydaTra
             ListView.DeviceItemsSelectionChanged();
         }
 
+        private void ToggleAllItems(object sender, RoutedEventArgs e) => ListView.ToggleAllItems(sender, e);
+
 
         #region Callbacks
 

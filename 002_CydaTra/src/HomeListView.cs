@@ -158,7 +158,7 @@ namespace CydaTra {
             }
         }
 
-        protected void ToggleAllItems (object sender, RoutedEventArgs e) {
+        public void ToggleAllItems (object sender, RoutedEventArgs e) {
             if (!(ItemsSource is ICollectionView itemsCollection)) { return; }
 
             // Selects all unless everything selectable is already selected, in which case all are
