@@ -28,8 +28,8 @@ namespace CydaTra
         public DeviceSidebarViewController()
         {
             // The command holds this controller weakly, so the command alone never keeps a closed
-            // sidebar alive; the predicate always allows execution.
-            RenameCommand = new RelayCommand(Weak.Action(this, (DeviceSidebarViewController self, object _) => self?.Rename()), o => true);
+            // sidebar alive; it runs only while CanRename is true.
+            RenameCommand = new RelayCommand(Weak.Action(this, (DeviceSidebarViewController self, object _) => self?.Rename()), Weak.Func(this, (DeviceSidebarViewController self, object _) => self?.CanRename == true));
             InitializeComponent();
         }
 
