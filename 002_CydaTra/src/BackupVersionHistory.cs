@@ -322,7 +322,7 @@ namespace CydaTra
 
             // The live backup is listed first only when no archive is selected and a non-archived
             // current backup exists.
-            if ((manager.mainBackupArchive() == null) && (manager.mainBackupNotArchive() != null))
+            if (!manager.mainBackupArchive().isValid() && manager.mainBackupNotArchive().isValid())
             {
                 var backupManager = new BackupHistoryItem(manager.mainBackupNotArchive(), Device, manager)
                 {
