@@ -1210,6 +1210,11 @@ namespace CydaTra
             RegistrationWindowController.Shared.ShowEnterLicenseScreen ();
         }
 
+        public void ActivateWithALicenseFile (ExecutedRoutedEventArgs e)
+        {
+            RegistrationWindowController.Shared.ActivateWithLicenseFile ();
+        }
+
         /// <summary>
         /// The licensing calls run on separate threads, off the UI thread.
         /// </summary>
