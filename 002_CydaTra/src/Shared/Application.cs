@@ -344,10 +344,9 @@ namespace CydaTra.Shared
 					catch
 					{
 					}
-					// The warning appears only when the process is named "iMazing" and had nothing
-					// to hand on. When a link or document was forwarded, the running copy takes
-					// over and no warning is shown.
-					if((processName == "iMazing") && (svrDocument.Length == 0) && (cliDocument.Length == 0))
+					// The warning appears only when there was nothing to hand on. When a link or
+					// document was forwarded, the running copy takes over and no warning is shown.
+					if((svrDocument.Length == 0) && (cliDocument.Length == 0))
 					{
 						System.Windows.MessageBox.Show("You cannot run multiple instances of iMazing at the same time.", "iMazing is already running!");
 					}
