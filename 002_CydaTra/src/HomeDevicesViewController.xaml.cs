@@ -115,7 +115,7 @@ namespace CydaTra
                 };
         }
 
-        private void ClosePairingInfoBox()
+        private void ClosePairingInfoBox(object sender, RoutedEventArgs e)
         {
             Properties.Settings.Default.showPairingInfoNote = false;
         }
