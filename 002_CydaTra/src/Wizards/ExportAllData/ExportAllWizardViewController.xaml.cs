@@ -67,9 +67,10 @@ public partial class ExportAllWizardViewController : WizardWindowDelegate
 		{
 			LicensingHelper.VerifyLicenseAndShowTrialScreen(device, "ExportAllData", 0, Dispatcher, status =>
 			{
-				if (status == LicensingHelper.LicenseStatus.Valid)
+				if (status == LicensingHelper.LicenseStatus.Valid && Wizard is { } current)
 				{
-					Wizard?.Next();
+					current.RightButtonCustomAction = null;
+					current.Next();
 				}
 				else
 				{
