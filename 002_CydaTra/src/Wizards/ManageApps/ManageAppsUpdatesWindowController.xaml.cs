@@ -27,6 +27,11 @@ namespace CydaTra.Wizards.ManageApps
 
         private ObservableCollection<iOSAppDisplayItem> _appItems = new ObservableCollection<iOSAppDisplayItem>();
 
+        static ManageAppsUpdatesWindowController()
+        {
+            DP.InitializeProperties(typeof(ManageAppsUpdatesWindowController));
+        }
+
         /// <summary>
         /// Opens with the list empty and the Done button and checkbox disabled; the load started at
         /// the end fills the list and enables them only when updates were found.
