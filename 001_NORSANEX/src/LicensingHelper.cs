@@ -52,7 +52,10 @@ public class LicensingHelper : IDisposable {
   public static void VerifyLicenseAndShowTrialScreen(Device device, string dataset, int count, System.Windows.Threading.Dispatcher dispatcher, Action<LicenseStatus> completion) {
     System.Threading.Tasks.Task.Run(() => {
       LicenseStatus status = (LicenseStatus)NORSANEXToolKitPINVOKE.LicensingHelper_VerifyLicenseAndShowTrialScreen(Device.getCPtr(device), dataset, count);
-      if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) status = LicenseStatus.Error;
+      if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) {
+        NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+        status = LicenseStatus.Error;
+      }
       if (dispatcher == null)
         completion?.Invoke(status);
       else
