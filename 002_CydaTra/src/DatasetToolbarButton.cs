@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Automation.Peers;
@@ -72,13 +73,13 @@ namespace CydaTra {
         private Action<ContextMenu> MenuOpen;
 
         /// <summary>
-        /// Needs a ContextMenu assigned from outside; without one the click does nothing. MenuOpen
-        /// runs after opening so it can adjust the shown menu.
+        /// Uses the ContextMenu assigned from outside, or one made on the first click. Each child
+        /// is an entry with its label and command, run from this button as the child would be.
+        /// MenuOpen runs after opening so it can adjust the shown menu.
         /// </summary>
         void ShowMenu(object sender, RoutedEventArgs e) {
-            var menu = this.ContextMenu;
-            if(menu == null) { return; }
-            menu.ItemsSource=Children;
+            var menu = this.ContextMenu ?? (this.ContextMenu = new ViewKit.ContextMenu());
+            menu.ItemsSource=Children.Select(child => new ViewKit.MenuItem { Header=child.Content, Command=child.Command, CommandTarget=this }).ToList();
             menu.PlacementTarget=this;
             menu.IsOpen=true;
             MenuOpen?.Invoke(menu);
