@@ -339,6 +339,8 @@ namespace CydaTra.Datasets.Medias
             var playTrackMenuItems = menu.Items.CompactMap<MenuItem>();
             // The menu sits in its own popup, out of reach of a binding to this view's ShowAlbumLabel.
             foreach (var item in playTrackMenuItems.Filter(o => o.Command == Shared.Dispatcher[Shared.ContextMenuMediaShowAlbum.Name])) item.Header = ShowAlbumLabel;
+            foreach (var item in playTrackMenuItems.Filter(o => o.Command == Shared.Dispatcher[Shared.ContextMenuMediaCopyToFolder.Name])) item.Header = Localize("ExportToFolder_UserAction");
+            foreach (var item in playTrackMenuItems.Filter(o => o.Command == Shared.Dispatcher[Shared.ContextMenuMediaCopyToiTunes.Name])) item.Header = Localize("ExportToITunes_UserAction");
             foreach (var item in playTrackMenuItems)
             {
                 if (item.Command == Shared.Dispatcher[Shared.ContextMenuMediaPlay.Name])
