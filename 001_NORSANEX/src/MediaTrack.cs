@@ -749,9 +749,10 @@ public class MediaTrack : CoreObject, IDatasetObject, IAccessibleElement, System
   public bool IsProtected { get { return HasSwigHandle() && isProtected(); } }
 
   /// <summary>
-  /// A track can be played once its media is cached on this computer and is not protected.
+  /// A track can be played when it is stored on the device, is no Apple Music track and is not
+  /// protected; an uncached one is loaded into the cache before it plays.
   /// </summary>
-  public bool IsPlayable { get { return CachePath.Length > 0 && !IsProtected; } }
+  public bool IsPlayable { get { return IsAvailableOffline && !IsAppleMusic && !IsProtected; } }
 
   /// <summary>
   /// The player's state for this track: set while it loads and while it plays.
