@@ -10,13 +10,22 @@ namespace CydaTra.Datasets.Safari
     /// </summary>
     public class SafariReadingListDisplayItem : INotifyPropertyChanged
     {
+        /// <summary>
+        /// Entries are made in the order the toolkit lists them, so this count keeps that order
+        /// for the view that sorts on OrderIndex.
+        /// </summary>
+        private static int _NextOrderIndex;
+
         public SafariReadingListDisplayItem(SafariBookmark item)
         {
             Item = item;
+            OrderIndex = _NextOrderIndex++;
             Update(item);
         }
 
         public SafariBookmark Item { get; }
+
+        public int OrderIndex { get; }
 
         public string Url => Item.Url;
 
