@@ -1418,12 +1418,13 @@ namespace CydaTra.Datasets.Storage
 
         /// <summary>
         /// Edits the name of the selected item in place: in the list when one of its items is
-        /// selected, else in the tree.
+        /// selected, else in the tree. The tree's delayed click passes no command arguments and
+        /// always edits the tree.
         /// </summary>
         public override void Rename(ExecutedRoutedEventArgs e)
         {
             var listBox = StorageContentViewController?.ContentListBox;
-            if (listBox?.SelectedItem != null && listBox.ItemContainerGenerator.ContainerFromItem(listBox.SelectedItem) is ListBoxItem listBoxItem)
+            if (e != null && listBox?.SelectedItem != null && listBox.ItemContainerGenerator.ContainerFromItem(listBox.SelectedItem) is ListBoxItem listBoxItem)
             {
                 new global::NORSANEX.Helpers.ItemsControlEditing<ListBox, ListBoxItem>
                 {
