@@ -960,6 +960,18 @@ namespace CydaTra.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("200")]
+        public global::System.Windows.GridLength mediaSidebarWidth {
+            get {
+                return ((global::System.Windows.GridLength)(this["mediaSidebarWidth"]));
+            }
+            set {
+                this["mediaSidebarWidth"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string interfaceLanguage {
             get {
