@@ -332,7 +332,7 @@ namespace CydaTra.Datasets.Medias
 
         public void CopyToComputer(IEnumerable<MediaTrack> tracks, string path, bool createFolderArtist, bool createFolderAlbum)
         {
-            CopyItemsASyncToPath(tracks.ToList(), path, createFolderArtist, createFolderAlbum)?.runASync();
+            CopyItemsASyncToPath(tracks.ToList(), path, createFolderArtist, createFolderAlbum);
         }
 
         /// <summary>
