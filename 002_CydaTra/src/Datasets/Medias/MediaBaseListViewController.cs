@@ -384,7 +384,10 @@ namespace CydaTra.Datasets.Medias
 					{
 						if (playlistViewController.ValidateOperationForEditedPlaylist())
 						{
-							operation = MediaManager.AddTracksToPlaylist(playlist, paths, dropIndex: dropIndex);
+							// The drop position is a row of the shown list, which filters may thin out; the
+							// manager takes the index of that row's track in the playlist, and none at the end.
+							var rows = ArrangedTracks();
+							operation = MediaManager.AddTracksToPlaylist(playlist, paths, dropIndex: dropIndex < rows.Count ? AllTracks.IndexOf(rows[dropIndex]) : -1);
 						}
 					}
 				}

@@ -292,12 +292,37 @@ namespace CydaTra.Datasets.Medias
 
         /// <summary>
         /// Files of the computer are copied to the device and added to the playlist; the native
-        /// call appends them, whatever the drop position.
+        /// call appends them. When the drop position, an index in the playlist's track order, lies
+        /// before its end, the playlist update then puts the appended tracks at that index, once
+        /// the add has finished.
         /// </summary>
         public Operation AddTracksToPlaylist(MediaPlaylist playlist, List<string> paths, bool copyToDevice = true, int dropIndex = -1)
         {
-            return AddTracksToPlaylistASync(MediaTracksFromFiles(paths), playlist, copyToDevice);
+            int count = playlist.Tracks.Count;
+            Operation operation = AddTracksToPlaylistASync(MediaTracksFromFiles(paths), playlist, copyToDevice);
+            if (operation == null || dropIndex < 0 || dropIndex >= count)
+            {
+                return operation;
+            }
+
+            OperationCallbackDelegate moveToDropIndex = null;
+            moveToDropIndex = op =>
+            {
+                lock (_DropCallbacks) _DropCallbacks.Remove(moveToDropIndex);
+                List<MediaTrack> tracks = playlist.Tracks;
+                if (tracks.Count <= count) return;
+                List<MediaTrack> added = tracks.GetRange(count, tracks.Count - count);
+                tracks.RemoveRange(count, added.Count);
+                tracks.InsertRange(dropIndex, added);
+                UpdatePlaylist(playlist, tracks)?.runASync();
+            };
+            // The native side holds only the delegate's pointer, so it is kept here until it runs.
+            lock (_DropCallbacks) _DropCallbacks.Add(moveToDropIndex);
+            OperationCallbacks.onFinish(operation, moveToDropIndex);
+            return operation;
         }
+
+        private readonly List<OperationCallbackDelegate> _DropCallbacks = new List<OperationCallbackDelegate>();
 
         /// <summary>
         /// Files copied from a podcasts screen go to the device's podcasts.
