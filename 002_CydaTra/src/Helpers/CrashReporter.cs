@@ -164,10 +164,7 @@ namespace CydaTra.Helpers
                 // non-ASCII character into percent escapes.
                 ASCIIEncoding encoding = new ASCIIEncoding();
 
-                // The crashReportURL setting sends the report elsewhere: to this machine by
-                // default, so a run never posts to the server named above.
-                string url = Properties.Settings.Default.crashReportURL;
-                request = WebRequest.Create(string.IsNullOrEmpty(url) ? ReportURL : url) as HttpWebRequest;
+                request = WebRequest.Create(ReportURL) as HttpWebRequest;
                 if (request == null)
                 {
                     return;

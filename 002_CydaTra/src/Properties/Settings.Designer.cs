@@ -1044,18 +1044,6 @@ namespace CydaTra.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/logs_reports.php")]
-        public string crashReportURL {
-            get {
-                return ((string)(this["crashReportURL"]));
-            }
-            set {
-                this["crashReportURL"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string mediaCopyFolderPath {
             get {
