@@ -415,11 +415,6 @@ namespace CydaTra
 
         public OperationListViewController OperationViewController { get; set; }
 
-        /// <summary>
-        /// The application's commands by name, as the older main window offered them to the toolbars.
-        /// </summary>
-        public static NORSANEX.CSharp.Windows.Input.ActionCommandDispatcher ActionCommands => ApplicationCommands.Shared.Dispatcher;
-
         static MainWindowController()
         {
             BetterDP.DP.InitializeProperties(typeof(MainWindowController));

@@ -28,13 +28,6 @@ namespace CydaTra.Operations
             DP.InitializeProperties(typeof(OperationListViewController));
         }
 
-        static OperationListViewController Instance;
-
-        /// <summary>
-        /// The panel the main window created, or null before it exists.
-        /// </summary>
-        public static OperationListViewController GetInstance() => Instance;
-
         readonly Action OnClose;
         readonly ObservableCollection<GenericScreenItem> Screens = new ObservableCollection<GenericScreenItem>();
         readonly ObservableCollection<ShowDeviceItem> DeviceOffers = new ObservableCollection<ShowDeviceItem>();
@@ -44,7 +37,6 @@ namespace CydaTra.Operations
         public OperationListViewController(Action onClose)
         {
             OnClose = onClose;
-            Instance = this;
             Items = new ObservableCollection<object>();
             InitializeComponent();
 

@@ -31,15 +31,6 @@ namespace CydaTra.UserInteraction
             }
         }
 
-        /// <summary>
-        /// The same delegate under the name the older main window used.
-        /// </summary>
-        public IUserInteractionManagerDelegate DelegateObject
-        {
-            get { return Delegate; }
-            set { Delegate = value; }
-        }
-
         readonly List<CoreObject> PendingData = new List<CoreObject>();
         readonly Notifications.GenericObserver Observer;
 
