@@ -11,6 +11,7 @@ using NORSANEX;
 using NORSANEX.Helpers;
 using System.Windows.Controls;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows.Media.Effects;
 using System.Linq;
 using CydaTra.MainWindow;

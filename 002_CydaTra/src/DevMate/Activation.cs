@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using DevMateKit.DMActivation.UI;
 using DevMateKit.DMActivation.API;
 
-using CydaTra.Properties;
+using IMazing.Properties;
 using CydaTra.Helpers;
 
 namespace CydaTra.DevMate

@@ -193,7 +193,7 @@ namespace CydaTra.Helpers {
                     if (screenPath != null && screenPath.Length > 0 && File.Exists(screenPath)) {
                         try {
                             using (System.Drawing.Image screen = System.Drawing.Image.FromFile(screenPath)) {
-                                bool grayscale = device.kind() == Device.Kind.Full && !live;
+                                bool grayscale = device.kind() == Device.Kind.ActiveBackup && !live;
                                 System.Drawing.Image clearImage = _ClearImageForDevice(device);
                                 ImageSource src = _CombineImages((clearImage != null ? clearImage : image), screen, device.screenRect(), grayscale: grayscale, transparentModel: clearImage != null);
                                 if (clearImage != null) clearImage.Dispose();
@@ -221,19 +221,19 @@ namespace CydaTra.Helpers {
         }
 
         public static ImageSource AccessoryImageForDeviceKind(Device.Kind kind, Device.ReachabilityStatus reachabilityStatus) {
-            if (kind == Device.Kind.Full) {
+            if (kind == Device.Kind.ActiveBackup) {
                 return Image.ImageNamed("SidebarDeviceStatusBackupIcon", 0);
-            } else if (kind == Device.Kind.Blueprint) {
+            } else if (kind == Device.Kind.BlueprintDevice) {
                 return Image.ImageNamed("SidebarDeviceStatusBlueprintIcon", 0);
-            } else if (kind == Device.Kind.Encrypted) {
+            } else if (kind == Device.Kind.MobileBackup) {
                 return Image.ImageNamed("SidebarDeviceStatusBackupIcon", 0);
             } else if (reachabilityStatus == Device.ReachabilityStatus.Locked) {
                 return null;
             } else if (reachabilityStatus == Device.ReachabilityStatus.USB) {
                 return Image.ImageNamed("SidebarDeviceStatusUSBIcon", 0);
-            } else if (reachabilityStatus == Device.ReachabilityStatus.WIFI) {
+            } else if (reachabilityStatus == Device.ReachabilityStatus.WiFi) {
                 return Image.ImageNamed("SidebarDeviceStatusWiFiIcon", 0);
-            } else if (reachabilityStatus == Device.ReachabilityStatus.Sleep) {
+            } else if (reachabilityStatus == Device.ReachabilityStatus.Sleeping) {
                 return Image.ImageNamed("SidebarDeviceStatusSleepIcon", 0);
             }
             return Image.ImageNamed("SidebarDeviceStatusBackupIcon", 0);

@@ -100,7 +100,7 @@ namespace CydaTra.MainWindow
 
                     // Only a device whose element set has the photo-library bit gets the paired
                     // library controller; with the bit clear, the camera roll stands alone.
-                    if ((_Device.elementSet() & (uint)Device.ElementSet.PhotosBit) != 0)
+                    if ((_Device.elementSet() & (uint)DeviceElementSet.DE_PHOTO_LIB) != 0)
                     {
                         var libVC = this.PhotoLibraryViewController; // Trigger the lazy instiantiation
                     }
@@ -128,7 +128,7 @@ namespace CydaTra.MainWindow
 
                     // If the device is not an iOSDevice, CameraRollViewController returns null
                     // here and the result is simply discarded.
-                    if ((_Device.elementSet() & (uint)Device.ElementSet.CameraRollBit) != 0)
+                    if ((_Device.elementSet() & (uint)DeviceElementSet.DE_CAMERA_ROLL) != 0)
                     {
                         var crVC = this.CameraRollViewController; // Trigger the lazy instiantiation
                     }

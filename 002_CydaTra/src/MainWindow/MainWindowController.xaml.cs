@@ -12,7 +12,7 @@ using System.Windows.Navigation;
 using System.Windows.Media.Animation;
 using IMazing.Trial;
 using CydaTra.DevMate;
-using CydaTra.Properties;
+using IMazing.Properties;
 using CydaTra.UICustom.DialogBox;
 using IMazing.AboutIMazingWindow;
 using IMazing.DeviceConsole;
@@ -412,7 +412,7 @@ namespace CydaTra.MainWindow
 		{
 			if(DeviceID==null)
 			 return;
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
 			{
 				device?.changeSelectedArchiveLabel();
 				return;
@@ -430,7 +430,7 @@ namespace CydaTra.MainWindow
 			_SaveFile(device.displayName(),"imazing",(path)=>
 			{
 				// Nothing is exported when no backup is selected.
-				device.getSelectedBackup()?.unsafePointer()?.exportToFile(path,NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+				device.selectedBackup()?.unsafePointer()?.exportToFile(path,NORSANEX.Operation.RunType.Unsafe);
 			});
 		}
 		public void ExportBackupAsiMazingFile(NORSANEX.Backup backup)
@@ -439,7 +439,7 @@ namespace CydaTra.MainWindow
 				return;
 			_SaveFile(backup.displayName(), "imazing", (path) =>
 			{
-				backup.exportToFile(path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+				backup.exportToFile(path, NORSANEX.Operation.RunType.Unsafe);
 			});
 		}
 		public void ExportBackupAsFolder(ExecutedRoutedEventArgs e)
@@ -453,7 +453,7 @@ namespace CydaTra.MainWindow
 			// A null extension is passed because the export target is a folder.
 			_SaveFile(device.displayName(),null,(path)=>
 			{
-				device.getSelectedBackup()?.unsafePointer()?.exportToFolder(path,NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+				device.selectedBackup()?.unsafePointer()?.exportToFolder(path,NORSANEX.Operation.RunType.Unsafe);
 			});
 		}
 		public void ExportBackupAsFolder(NORSANEX.Backup backup)
@@ -462,7 +462,7 @@ namespace CydaTra.MainWindow
 				return;
 			_SaveFile(backup.displayName(), null, (path) =>
 			{
-				backup.exportToFolder(path, NORSANEX.Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+				backup.exportToFolder(path, NORSANEX.Operation.RunType.Unsafe);
 			});
 		}
 		/// <summary>
@@ -486,7 +486,7 @@ namespace CydaTra.MainWindow
 		}
 		public void RevealBackupInFinder(NORSANEX.iOSDevice device)
 		{
-			var path = device?.getSelectedBackup()?.unsafePointer()?.iTunesBackupPath();
+			var path = device?.selectedBackup()?.unsafePointer()?.iTunesBackupPath();
 			// The folder opens only if it exists on disk.
 			if(path!= null && path.Length > 0 && System.IO.Directory.Exists(path))
 			{
@@ -501,7 +501,7 @@ namespace CydaTra.MainWindow
 		{
 			if (device==null)
 			 return;
-			var backup = device.getSelectedBackup()?.unsafePointer();
+			var backup = device.selectedBackup()?.unsafePointer();
 			if (backup == null)
 				return;
 			NORSANEX.BackupManager.getInstance().makeEditableBackup(backup,null);
@@ -514,7 +514,7 @@ namespace CydaTra.MainWindow
 		{
 			if (DeviceID == null)
 				return;
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
 			{
 				device?.lockSelectedArchive();
 			}
@@ -527,7 +527,7 @@ namespace CydaTra.MainWindow
 		{
 			if (DeviceID == null)
 				return;
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
 			{
 				device?.unlockSelectedArchive();
 			}
@@ -721,7 +721,7 @@ namespace CydaTra.MainWindow
 				return;
 			// For an archive device, only the selected archive is deleted, and the method stops
 			// there.
-			if(device!= null && device.kind()==NORSANEX.Device.Kind.VirtualBackup)
+			if(device!= null && device.kind()==NORSANEX.Device.Kind.Archive)
 			{
 				device?.deleteSelectedArchive();
 				return;
@@ -734,7 +734,7 @@ namespace CydaTra.MainWindow
 		}
 		public void RepairBackup(NORSANEX.iOSDevice device)
 		{
-			device?.getSelectedBackup()?.unsafePointer()?.repairASync();
+			device?.selectedBackup()?.unsafePointer()?.repairASync();
 		}
 		public void RestoreBackupToDevices(ExecutedRoutedEventArgs e)
 		{
@@ -1320,7 +1320,7 @@ namespace CydaTra.MainWindow
 
 				// The backups button shows for an archive device or for a device that has
 				// archives. Otherwise it is collapsed.
-				if(item.Device.type()==NORSANEX.Device.Type.Backup)
+				if(item.Device.type()==NORSANEX.Device.Type.Archive)
 				{
 					showBackupData=true;
 				}

@@ -6,7 +6,7 @@ using CydaTra.Datasets.BaseClasses;
 using CydaTra.Datasets.Library.LibraryView;
 using CydaTra.Datasets.Storage;
 using CydaTra.DevMate;
-using CydaTra.Properties;
+using IMazing.Properties;
 using Microsoft.Win32;
 using NORSANEX.Helpers;
 using IMazing.Base;

@@ -7,8 +7,8 @@ using NORSANEX.Data;
 using NORSANEX.Debugging;
 using NORSANEX.Development;
 using NORSANEX.IPC;
-using CydaTra.Operations;
-using CydaTra.Properties;
+using Externals.Operations;
+using IMazing.Properties;
 
 namespace CydaTra.Services
 {
@@ -80,7 +80,7 @@ namespace CydaTra.Services
     {
       // For any other developer the client stays null, which makes every Send method a no-op and
       // leaves operation changes unobserved.
-      if (Developer.DeveloperIsOneOf(Developer.DeveloperID.Branedor))
+      if (Developer.DeveloperIsOneOf(Developer.DeveloperID.Obbevik))
       {
         _AgentServiceClient = new AgentServiceClient();
 
@@ -263,7 +263,7 @@ namespace CydaTra.Services
               {
                 Obbevik.Log("Request ended with state: " + requestState);
 
-                if (requestState.Error != null)
+                if (requestState.State == IPCRequestStateStatus.EndedWithError)
                 {
                   if (--actionRetryCount > 0)
                   {

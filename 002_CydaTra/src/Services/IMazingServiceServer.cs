@@ -1,7 +1,7 @@
 using System;
 
 using NORSANEX.IPC;
-using CydaTra.Operations;
+using Externals.Operations;
 
 namespace CydaTra.Services
 {

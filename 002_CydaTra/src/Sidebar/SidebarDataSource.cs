@@ -4,10 +4,7 @@ using System.Linq;
 
 using NORSANEX;
 using NORSANEX.Helpers;
-using Debugging = NORSANEX.Debugging;
-using Traits = NORSANEX.Traits;
 using CydaTra.Datasets.iCloud;
-using iCloudManager = CydaTra.Datasets.iCloud.iCloudManager;
 using CydaTra.Datasets.Shortcuts;
 using CydaTra.Datasets.DeviceInfo;
 using CydaTra.DevMate;
@@ -42,84 +39,84 @@ namespace CydaTra.Sidebar
         private void _AddElementsOfSidebarItemForDevice(SidebarItem sidebarItem, Device device)
         {
             // This is only relevant to iOS devices: iPod touch, iPhone, iPad [, Watch]
-			if (device.type() == Device.Type.iOS || device.type() == Device.Type.iPod)
+			if (device.type() == Device.Type.iOSDevice || device.type() == Device.Type.iPod || device.type() == Device.Type.iDevice)
             {
                 // elementSet() is cast to the flags enum so each section can be tested with a
                 // bitwise AND; a result above zero means the bit is set.
                 Device.ElementSet deviceElementSet = (Device.ElementSet) device.elementSet();
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.FileAppBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.FileApp) > 0)
                 {
                     // Either file-app variant lets the section method run; that method picks which
                     // single entry to show.
-                    if (((deviceElementSet & Device.ElementSet.FileAppBit) > 0)
-                        || ((deviceElementSet & Device.ElementSet.FileAppProBit) > 0))
+                    if (((deviceElementSet & Device.ElementSet.FileApp) > 0)
+                        || ((deviceElementSet & Device.ElementSet.FileAppPro) > 0))
                         _AddStorageFileAppSectionForSidebarItem(sidebarItem, device);
                 }
 				
-                if ((FrameworkSettings.DataSets & Device.ElementSet.AppsBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.StorageApps) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.AppsBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.StorageApps) > 0)
                         _AddStorageAppsSectionForSidebarItem(sidebarItem, device);
                 }
                     
-                if ((FrameworkSettings.DataSets & Device.ElementSet.CameraRollBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.CameraRoll) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.CameraRollBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Camera) > 0)
                         _AddCameraRollSectionForSidebarItem(sidebarItem, device);
                 }
                     
-                if ((FrameworkSettings.DataSets & Device.ElementSet.PhotosBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Photos) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.PhotosBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Photos) > 0)
                         _AddPhotosSectionForSidebarItem(sidebarItem, device);
                 }
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.MusicBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Music) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.MusicBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Music) > 0)
                         _AddMusicSectionForSidebarItem(sidebarItem, device);
                 }
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.MoviesBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Videos) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.MoviesBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Videos) > 0)
                         _AddVideoSectionForSidebarItem(sidebarItem, device);
                 }
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.MessagesBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Messages) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.MessagesBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Messages) > 0)
                         _AddMessagesSectionForSidebarItem(sidebarItem, device);
                 }
                     
-                if ((FrameworkSettings.DataSets & Device.ElementSet.PhoneBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Calls) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.PhoneBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Calls) > 0)
                         _AddPhoneSectionForSidebarItem(sidebarItem, device);
                 }
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.ContactsBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Contacts) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.ContactsBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Contacts) > 0)
                         _AddContactsSectionForSidebarItem(sidebarItem, device);
                 }
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.NotesBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Notes) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.NotesBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Notes) > 0)
                         _AddNotesSectionForSidebarItem(sidebarItem, device);
                 }
 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.VoiceMemosBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.VoiceMemos) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.VoiceMemosBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.VoiceMemos) > 0)
                         _AddVoiceMemosSectionForSidebarItem(sidebarItem, device);
                 }
                 
-                if ((FrameworkSettings.DataSets & Device.ElementSet.StorageBit) > 0)
+                if ((FrameworkSettings.DataSets & DataSetsFlags.Storage) > 0)
                 {
-                    if ((deviceElementSet & Device.ElementSet.StorageBit) > 0)
+                    if ((deviceElementSet & Device.ElementSet.Storage) > 0)
                         _AddStorageSectionForSidebarItem(sidebarItem, device);
                 }
             }
@@ -152,12 +149,12 @@ namespace CydaTra.Sidebar
         {
 			// The convertToType<iOSDevice> cast below is only attempted for this type; for iPod
 			// and iDevice entries the section is skipped.
-			if (device.type() != Device.Type.iOS)
+			if (device.type() != Device.Type.iOSDevice)
                 return;
 
             iOSDevice iphone = device.convertToType<iOSDevice>();
             Device.ElementSet deviceElementSet = (Device.ElementSet) device.elementSet();
-			if ((deviceElementSet & Device.ElementSet.FileAppProBit) > 0 && iphone.fileAppProInstalled())
+			if ((deviceElementSet & Device.ElementSet.FileAppPro) > 0 && iphone.fileAppProInstalled())
 			{
 				Traits.TraitNode.AddChildNode<SidebarItem>(sidebarItem, new SidebarItem
 				{
@@ -171,7 +168,7 @@ namespace CydaTra.Sidebar
 				// Returning here keeps the plain variant from being added next to the Pro one.
 				return;
 			}
-			if ((deviceElementSet & Device.ElementSet.FileAppBit) > 0 && iphone.fileAppInstalled())
+			if ((deviceElementSet & Device.ElementSet.FileApp) > 0 && iphone.fileAppInstalled())
 			{
 				Traits.TraitNode.AddChildNode<SidebarItem>(sidebarItem, new SidebarItem
 				{
@@ -444,7 +441,7 @@ namespace CydaTra.Sidebar
 	                    Label = device.name(),
 	                    Action = sidebarView.ShowDeviceInfoView,
 				        LocationScheme = LocationScheme.DeviceSection,
-	                    ContextMenu = device.type() == Device.Type.iOS ? _DeviceItemContextMenu : null,
+	                    ContextMenu = device.type() == Device.Type.iOSDevice ? _DeviceItemContextMenu : null,
 						DeviceType = device.type()
 	                };
                     _AddElementsOfSidebarItemForDevice(sidebarDeviceItem, device);

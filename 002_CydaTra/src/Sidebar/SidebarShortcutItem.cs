@@ -2,6 +2,7 @@ using CydaTra.Datasets.BaseClasses;
 
 namespace CydaTra.Sidebar
 {
+    using DMFramework;
     using CydaTra.Datasets;
     using CydaTra.Datasets.Shortcuts;
 

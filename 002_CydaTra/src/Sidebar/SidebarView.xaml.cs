@@ -18,7 +18,7 @@ using IMazing.Devices;
 using CydaTra.Helpers;
 using CydaTra.MainWindow;
 using CydaTra.Operations;
-using CydaTra.Properties;
+using IMazing.Properties;
 using CydaTra.UserInteraction;
 
 namespace CydaTra.Sidebar
@@ -273,7 +273,7 @@ namespace CydaTra.Sidebar
         {
             // DataSource is null until the first rebuild, and the notification is ignored until
             // then.
-            if (notification.Name != Device.NotificationDeviceInfosRefresh || DataSource == null)
+            if (notification.name() != Device.NotificationDeviceInfosRefresh || DataSource == null)
                 return;
 
             this.Dispatcher.BeginInvoke(new Action(() =>
@@ -290,14 +290,14 @@ namespace CydaTra.Sidebar
 
         public void HandleDeviceManagerNotification(Notification notification)
         {
-            string name = notification.Name;
+            string name = notification.name();
 
             // Notifications without a device entry are dropped before dispatch, including
             // connection failures.
-            if (!notification.Infos.ContainsKey(DeviceManager.NotificationInfoKeyDevice))
+            if (!notification.infos().ContainsKey(DeviceManager.NotificationInfoKeyDevice))
                 return;
 
-            BasicObject deviceObject = notification.Infos[DeviceManager.NotificationInfoKeyDevice];
+            BasicObject deviceObject = notification.infos()[DeviceManager.NotificationInfoKeyDevice];
             Device device = null;
             // A missing device object still dispatches with a null device. An object that cannot
             // be converted stops handling here.

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using NORSANEX;
-using Debugging = NORSANEX.Debugging;
 using CydaTra.Datasets.Browser;
 
 namespace CydaTra.Sidebar

@@ -9,26 +9,26 @@ using System.Linq;
 using System.IO;
 
 using NORSANEX;
-using DateTime = System.DateTime;
 using NORSANEX.Data;
 using NORSANEX.Data.Generic;
 using NORSANEX.Debugging;
 using NORSANEX.Helpers;
 using NORSANEX.CSharp.Windows.Controls;
-using ListBox = System.Windows.Controls.ListBox;
 
 using CydaTra;
+using IMazing.Data;
 using CydaTra.Datasets.BaseClasses;
-using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 using CydaTra.Datasets.BaseClasses.Dragging;
 using CydaTra.Datasets.BaseClasses.ToolbarView;
+using CydaTra.Datasets.DataSets.Backups;
+using IMazing.Documents;
 using CydaTra.Helpers;
 using CydaTra.MainWindow;
 using CydaTra.UICustom.DialogBox;
 
 namespace CydaTra.Datasets.Backups
 {
-    public partial class BackupBrowserViewController : BaseClasses.DeviceViewController
+    public partial class BackupBrowserViewController : DeviceViewController
     {
         #region Properties
 

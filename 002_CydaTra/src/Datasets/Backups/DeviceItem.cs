@@ -88,7 +88,7 @@ namespace CydaTra.Datasets.Backups
                 return null;
             }
 
-            return new DeviceItem(iosDevice, iosDevice.name(), iosDevice.osVersion().getString());
+            return new DeviceItem(iosDevice, iosDevice.name(), iosDevice.osVersion()._string());
         }
 
         #region INotifyPropertyChanged

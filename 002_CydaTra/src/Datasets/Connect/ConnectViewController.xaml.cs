@@ -17,10 +17,10 @@ namespace CydaTra.Datasets.Connect
             
             // The model icon shows at once; the callback may later replace it with a specific
             // image.
-            this._DeviceIcon = DeviceIcon.ModelIcon(this._Device);
+            this._DeviceIcon = DeviceIcon.ModelIconForDevice(this._Device);
             // The callback runs through this view's Dispatcher, so the dependency property is set
             // on the UI thread.
-            DeviceIcon.Icon(this._Device, this.Dispatcher, delegate (ImageSource image)
+            DeviceIcon.IconForDevice(this._Device, this.Dispatcher, delegate (ImageSource image)
             {
                 this._DeviceIcon = image;
             });

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -7,6 +8,7 @@ using System.Windows.Data;
 
 using NORSANEX.Helpers;
 using NORSANEX;
+using NORSANEX.Storage;
 using NORSANEX.UICustom.Popover;
 
 using CydaTra.MainWindow;
@@ -51,7 +53,7 @@ namespace CydaTra.Datasets.DeviceInfo
         public static DependencyProperty BatteryTextProperty     = DependencyProperty.Register("BatteryText", typeof(string), typeof(DeviceInfoViewController), new PropertyMetadata(""));
         public static DependencyProperty BatteryImageProperty    = DependencyProperty.Register("BatteryImage", typeof(System.Windows.Media.ImageSource), typeof(DeviceInfoViewController), new PropertyMetadata(null));
         public static DependencyProperty BatteryViewVisibilityProperty = DependencyProperty.Register("BatteryViewVisibility", typeof(Visibility), typeof(DeviceInfoViewController), new PropertyMetadata(System.Windows.Visibility.Collapsed));
-        public static DependencyProperty BatteryHealthProperty   = DependencyProperty.Register("BatteryHealth", typeof(iOSDevice.BatteryHealth), typeof(DeviceInfoViewController), new PropertyMetadata(iOSDevice.BatteryHealth.BatteryHealthGood));
+        public static DependencyProperty BatteryHealthProperty   = DependencyProperty.Register("BatteryHealth", typeof(iOSDevice.BatteryHealth), typeof(DeviceInfoViewController), new PropertyMetadata(iOSDevice.BatteryHealth.Normal));
         public static DependencyProperty BatteryWarningProperty  = DependencyProperty.Register("BatteryWarning", typeof(bool), typeof(DeviceInfoViewController), new PropertyMetadata(false));
         public static DependencyProperty DiskUsageTextProperty   = DependencyProperty.Register("DiskUsageText", typeof(string), typeof(DeviceInfoViewController), new PropertyMetadata(""));
         public static DependencyProperty DiskFreeSpaceTextProperty = DependencyProperty.Register("DiskFreeSpaceText", typeof(string), typeof(DeviceInfoViewController), new PropertyMetadata(""));
@@ -215,10 +217,10 @@ namespace CydaTra.Datasets.DeviceInfo
 		{
 			Wizards.Clear();
 
-            if (Device.type() == Device.Type.iOS)
+            if (Device.kind() == Device.Kind.IOS)
             {
                 // iOS device features
-                if ((Device.featureSet() & (uint)Device.FeatureSet.Backup) != 0)
+                if ((Device.featureSet() & Device.Features.Backup) != 0)
                 {
                     var backupswizard = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Backup_UserAction"));
                     backupswizard.Icon = Helpers.Image.ImageNamed("WizardBackupTemplate");
@@ -268,7 +270,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				shutdownwizard.Action = () => { MainWindowController.ShutdownDevice(iOSDevice); };
 				Wizards.Add(shutdownwizard);
 
-                if ((Device.featureSet() & (uint)Device.FeatureSet.Backup) != 0)
+                if ((Device.featureSet() & Device.Features.Backup) != 0)
                 {
 					var rawdatawizard = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("ExportRawData_UserAction"));
 					rawdatawizard.Icon = Helpers.Image.ImageNamed("WizardExportRawTemplate");
@@ -292,7 +294,7 @@ namespace CydaTra.Datasets.DeviceInfo
                 Wizards.Add(forgetwizard);
 
 				// Update available
-				if ((Device.featureSet() & (uint)Device.FeatureSet.IOSUpdate) != 0)
+				if ((Device.featureSet() & Device.Features.IOSUpdate) != 0)
 				{
 					// The button title takes the name of the available OS update. A badge of "1"
 					// marks it as pending.
@@ -306,7 +308,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				}
 
 				// Restore
-				if ((Device.featureSet() & (uint)Device.FeatureSet.IOSRestore) != 0)
+				if ((Device.featureSet() & Device.Features.IOSRestore) != 0)
 				{
 					var restoreios = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("ReinstallOS_UserAction", new Dictionary<string, string> {
 						{"osname", Device.osName()}
@@ -375,7 +377,7 @@ namespace CydaTra.Datasets.DeviceInfo
 
 			// The camera button depends on the AppStore element, not a camera element. The same
 			// flag also controls the Apps button further down.
-			if ((Device.elementSet() & (uint)Device.ElementSet.CameraRollBit) != 0)
+			if ((Device.elementSet() & Device.Elements.AppStore) != 0)
 			{
 				var camera = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Camera(App)_Label"));
                 camera.Icon = Helpers.Image.ImageNamed("com.apple.camera");
@@ -383,7 +385,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(camera);
 			}
 
-            if ((Device.elementSet() & (uint)Device.ElementSet.PhotosBit) != 0)
+            if ((Device.elementSet() & Device.Elements.Media) != 0)
             {
                 var media = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Photos(App)_Label"));
                 media.Icon = Helpers.Image.ImageNamed("com.apple.mobileslideshow");
@@ -391,7 +393,7 @@ namespace CydaTra.Datasets.DeviceInfo
                 Datasets.Add(media);
             }
 
-            if ((Device.elementSet() & (uint)Device.ElementSet.MusicBit) != 0)
+            if ((Device.elementSet() & Device.Elements.Music) != 0)
             {
                 var music = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Music(App)_Label"));
                 music.Icon = Helpers.Image.ImageNamed("com.apple.Music");
@@ -399,7 +401,7 @@ namespace CydaTra.Datasets.DeviceInfo
                 Datasets.Add(music);
             }
 
-            if ((Device.elementSet() & (uint)Device.ElementSet.MoviesBit) != 0)
+            if ((Device.elementSet() & Device.Elements.Movies) != 0)
             {
                 var movies = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Videos(App)_Label"));
                 movies.Icon = Helpers.Image.ImageNamed("SidebarVideosIcon");
@@ -407,7 +409,7 @@ namespace CydaTra.Datasets.DeviceInfo
                 Datasets.Add(movies);
             }
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.BooksBit) != 0)
+			if ((Device.elementSet() & Device.Elements.Books) != 0)
 			{
 				var books = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("iBooks(App)_Label"));
 				books.Icon = Helpers.Image.ImageNamed("com.apple.iBooks");
@@ -415,7 +417,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(books);
 			}
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.MessagesBit) != 0)
+			if ((Device.elementSet() & Device.Elements.Messages) != 0)
 			{
 				var messages = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Messages(App)_Label"));
 				messages.Icon = Helpers.Image.ImageNamed("com.apple.MobileSMS");
@@ -423,7 +425,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(messages);
 			}
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.NotesBit) != 0)
+			if ((Device.elementSet() & Device.Elements.Notes) != 0)
 			{
 				var notes = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Notes(App)_Label"));
 				notes.Icon = Helpers.Image.ImageNamed("com.apple.mobilenotes");
@@ -431,7 +433,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(notes);
 			}
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.ContactsBit) != 0)
+			if ((Device.elementSet() & Device.Elements.Contacts) != 0)
 			{
 				var contacts = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Contacts(App)_Label"));
 				contacts.Icon = Helpers.Image.ImageNamed("com.apple.MobileAddressBook");
@@ -439,7 +441,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(contacts);
 			}
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.PhoneBit) != 0)
+			if ((Device.elementSet() & Device.Elements.Calls) != 0)
 			{
 				var contacts = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Phone(App)_Label"));
 				contacts.Icon = Helpers.Image.ImageNamed("com.apple.mobilephone");
@@ -447,7 +449,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(contacts);
 			}
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.VoiceMemosBit) != 0)
+			if ((Device.elementSet() & Device.Elements.Voicemails) != 0)
 			{
 				var sms = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("VoiceMemos(App)_Label"));
                 sms.Icon = Helpers.Image.ImageNamed("com.apple.VoiceMemos");
@@ -455,7 +457,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				Datasets.Add(sms);
 			}
 
-            if ((Device.elementSet() & (uint)Device.ElementSet.AppsBit) != 0)
+            if ((Device.elementSet() & Device.Elements.AppStore) != 0)
             {
                 var apps = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("Apps_Label"));
                 apps.Icon = Helpers.Image.ImageNamed("com.apple.AppStore");
@@ -463,7 +465,7 @@ namespace CydaTra.Datasets.DeviceInfo
                 Datasets.Add(apps);
             }
 
-			if ((Device.elementSet() & (uint)Device.ElementSet.StorageBit) != 0)
+			if ((Device.elementSet() & Device.Elements.FileSystem) != 0)
 			{
 				var storage = new DeviceInfoButtonItem(NORSANEX.Helpers.L10N.Localize("FileSystem_Title"));
 				storage.Icon = Helpers.Image.ImageNamed("SidebarStorageIcon");
@@ -580,7 +582,7 @@ namespace CydaTra.Datasets.DeviceInfo
                 WifiEnabled = iOSDevice.wirelessConnectionOn();
                 // This reads the backup setting through the backup object, so it needs an iOS
                 // device with a backup.
-                BackupEncryptionEnabled = iOSDevice.getBackup().unsafePointer().willBeEncrypted();
+                BackupEncryptionEnabled = iOSDevice.backup().unsafePointer().willBeEncrypted();
                 iCloudBackupEnabled = iOSDevice.cloudBackupEnabled();
             }
 
@@ -626,7 +628,7 @@ namespace CydaTra.Datasets.DeviceInfo
 			BatteryImage = CydaTra.Helpers.Image.ImageNamed("Battery-" + fraction.ToString("0"));
 			BatteryIsCharging = iOSDevice.batteryIsCharging();
 			BatteryHealth = iOSDevice.batteryHealth();
-			BatteryWarning = BatteryHealth == iOSDevice.BatteryHealth.BatteryHealthPoor;
+			BatteryWarning = BatteryHealth == iOSDevice.BatteryHealth.Error;
 
 			// A capacity of 0 leaves the text empty instead of showing "0%", while the image still
 			// shows its minimum step.

@@ -175,7 +175,7 @@ namespace CydaTra.Datasets.Messages {
 				BottomRightImageNamed = "bottom_right_grey";
 			}
 			else {
-				if (MessageKind == Message.Kind.KindSMS) {
+				if (MessageKind == Message.Kind.SMS) {
 					TopLeftImageNamed = "top_left_blue";
 					TopCenterImageNamed = "top_center_blue";
 					TopRightImageNamed = "top_right_blue";
@@ -186,7 +186,7 @@ namespace CydaTra.Datasets.Messages {
 					BottomCenterImageNamed = "bottom_center_blue";
 					BottomRightImageNamed = "bottom_right_blue";
 				}
-				else if (MessageKind == Message.Kind.KindiMessage || MessageKind == Message.Kind.WhatsApp) {
+				else if (MessageKind == Message.Kind.IMessage || MessageKind == Message.Kind.WhatsApp) {
 					TopLeftImageNamed = "top_left_green";
 					TopCenterImageNamed = "top_center_green";
 					TopRightImageNamed = "top_right_green";

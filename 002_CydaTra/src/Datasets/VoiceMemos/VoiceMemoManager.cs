@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using NORSANEX;
 using CydaTra.Datasets.BaseClasses;
-using DatasetManager = CydaTra.Datasets.BaseClasses.DatasetManager;
 
 namespace CydaTra.Datasets.VoiceMemos
 {
@@ -51,32 +50,32 @@ namespace CydaTra.Datasets.VoiceMemos
 
         public Operation CopyItemsASyncToPath(List<VoiceMemo> items, string path)
         {
-            return _CopyItemsToPath(items, path, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+            return _CopyItemsToPath(items, path, Operation.RunType.ASync);
         }
 
         public Operation CopyItemsSyncToPath(List<VoiceMemo> items, string path)
         {
-            return _CopyItemsToPath(items, path, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
+            return _CopyItemsToPath(items, path, Operation.RunType.Sync);
         }
 
         public Operation OpenASync(VoiceMemo voiceMemo)
         {
-            return _Open(voiceMemo, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+            return _Open(voiceMemo, Operation.RunType.ASync);
         }
 
         public Operation OpenSync(VoiceMemo voiceMemo)
         {
-            return _Open(voiceMemo, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
+            return _Open(voiceMemo, Operation.RunType.Sync);
         }
 
         public Operation OpenMultipleASync(List<VoiceMemo> voiceMemos)
         {
-            return _OpenMultiple(voiceMemos, Operation.RunType.OPERATION_RUN_ASYNCHRONOUSLY);
+            return _OpenMultiple(voiceMemos, Operation.RunType.ASync);
         }
 
         public Operation OpenMultipleSync(List<VoiceMemo> voiceMemos)
         {
-            return _OpenMultiple(voiceMemos, Operation.RunType.OPERATION_RUN_SYNCHRONOUSLY);
+            return _OpenMultiple(voiceMemos, Operation.RunType.Sync);
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using CydaTra.UICustom.MessageBox;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -52,7 +52,7 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
             // Default name carries the current date, e.g. "iMazing-MediaCopy-" followed by
             // 2024-05-01 style yyyy-MM-dd.
             string defaultName = "iMazing-MediaCopy-" + DateTime.Now.ToString("yyyy-MM-dd");
-            string path = DialogBoxWindow.ShowSaveDialog(null, defaultName, ".txt", "Text Files(*.txt)|*.txt|Comma Delimited(*.csv)|*.csv");
+            string path = DialogBoxWindow.ShowSaveDialog(defaultName: defaultName, defaultExtension: ".txt", filter: "Text Files(*.txt)|*.txt|Comma Delimited(*.csv)|*.csv");
             // A null path means the dialog was dismissed, so nothing is written.
             if (path != null)
             {
@@ -115,17 +115,17 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
         {
             // Assumes every item is a MediaTrack; any other item type would throw here instead of
             // being filtered out.
-            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.CopyStatusCopied;
+            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.COPIED;
         }
 
         private bool _PredicateFilterDuplicate(object item)
         {
-            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.CopyStatusDuplicate;
+            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.DUPLICATE;
         }
 
         private bool _PredicateFilterError(object item)
         {
-            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.CopyStatusError;
+            return (item as NORSANEX.MediaTrack).CopiedStatus == NORSANEX.MediaTrack.CopyStatus.ERROR;
         }
         #endregion
     }

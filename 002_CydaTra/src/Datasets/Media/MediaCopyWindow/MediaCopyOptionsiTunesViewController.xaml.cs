@@ -95,35 +95,35 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                         // Only tracks already in the library are counted here. Each one counts
                         // only if its kind matches a category enabled in Type, so it lines up with
                         // the collections added to number above.
-                        if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusic) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindSong))
+                        if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusic) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.Song))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusicVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMusicVideo))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMusicVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.MusicVideo))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMovies) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMovie))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryMovies) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.Movie))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryHomeVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindHomeVideo))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryHomeVideos) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.HomeVideo))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryTVShows) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindTVShow))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryTVShows) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.TVShow))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryPodcasts) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindPodcast))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryPodcasts) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.Podcast))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryiTunesU) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindiTunesU))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryiTunesU) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.iTunesU))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }
-                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryAudioBooks) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindAudioBook))
+                        else if (this._Options.Type.HasFlag(Properties.Settings.PreferenceMediaCopyType.LibraryAudioBooks) && track.MediaTrackKind.HasFlag(MediaTrack.Kind.AudioBook))
                         {
                             this._Options.NumberOfSelectedTracksAlreadyIniTunes++;
                         }

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using NORSANEX;
+using IMazing.Devices;
 using CydaTra.Datasets.Medias;
 using System.Threading;
 using System.ComponentModel;
@@ -237,35 +238,35 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                         // Each kind is checked on its own with HasFlag and not with else-if. A
                         // track that carries several kind flags is added to every matching list,
                         // so the same track can appear in more than one category.
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindSong))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Song))
                         {
                             _Options.Songs.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMusicVideo))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.MusicVideo))
                         {
                             _Options.MusicVideos.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindMovie))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Movie))
                         {
                             _Options.Movies.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindHomeVideo))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.HomeVideo))
                         {
                             _Options.HomeVideos.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindTVShow))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.TVShow))
                         {
                             _Options.TVShows.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindiTunesU))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.iTunesU))
                         {
                             _Options.ITunesU.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindPodcast))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Podcast))
                         {
                             _Options.Podcasts.Add(track);
                         }
-                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.KindAudioBook))
+                        if (track.MediaTrackKind.HasFlag(MediaTrack.Kind.Audiobook))
                         {
                             _Options.AudioBooks.Add(track);
                         }

@@ -6,14 +6,13 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using iTunesLib;
 using NORSANEX;
-using DateTime = System.DateTime;
 using NORSANEX.Notifications;
 using NORSANEX.Helpers;
 using NORSANEX.Interop;
 using CydaTra.Helpers;
-using CydaTra.Properties;
+using IMazing.Properties;
 using CydaTra.UICustom.DialogBox;
-using Settings = CydaTra.Properties.Settings;
+using Settings = IMazing.Properties.Settings;
 using Image = CydaTra.Helpers.Image;
 
 namespace CydaTra.Datasets.Media.MediaCopyWindow
@@ -678,7 +677,7 @@ namespace CydaTra.Datasets.Media.MediaCopyWindow
                 }
 
                 // An Unknown kind shows a marquee bar instead of a value.
-                if ( operation.OperationProgressBarKind == LegacyOperation.ProgressBarKind.ProgressBarKindIndeterminate ) {
+                if ( operation.OperationProgressBarKind == Operation.ProgressBarKind.Unknown ) {
                     ProgressBarIsIndeterminate = true;
                 } else {
                     ProgressBarIsIndeterminate = false;
