@@ -277,18 +277,6 @@ namespace CydaTra.Properties {
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
-        public bool runAgentAtApplicationStart {
-            get {
-                return ((bool)(this["runAgentAtApplicationStart"]));
-            }
-            set {
-                this["runAgentAtApplicationStart"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool showAllApps {
             get {
                 return ((bool)(this["showAllApps"]));
@@ -319,18 +307,6 @@ namespace CydaTra.Properties {
             }
             set {
                 this["showMusicInTheCloud"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("False")]
-        public bool sidebarShortcutsSectionCollapsed {
-            get {
-                return ((bool)(this["sidebarShortcutsSectionCollapsed"]));
-            }
-            set {
-                this["sidebarShortcutsSectionCollapsed"] = value;
             }
         }
         
@@ -931,18 +907,6 @@ namespace CydaTra.Properties {
             }
             set {
                 this["settingsVersion"] = value;
-            }
-        }
-        
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("200")]
-        public double sidebarWidth {
-            get {
-                return ((double)(this["sidebarWidth"]));
-            }
-            set {
-                this["sidebarWidth"] = value;
             }
         }
         

@@ -38,11 +38,5 @@ namespace CydaTra.Properties
             Skips = 1 << 3,
             LastPlayed = 1 << 4,
         }
-
-        public enum PreferenceMediaCopyDestination
-        {
-            iTunes,
-            Folder,
-        }
     }
 }
