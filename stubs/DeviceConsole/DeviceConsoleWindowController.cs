@@ -1,5 +1,6 @@
-// Stand-in: the device console window. The console shows the log the device (a host) streams through the
-// native toolkit; the toolkit's wrappers here expose no log call, so the window names the device and stays empty.
+// Stand-in for the maker's device console component: its window. The console shows the log the device (a host)
+// streams through the native toolkit; the toolkit's wrappers here expose no log call, so the window names the device
+// and stays empty.
 using System.Collections.Generic;
 using System.Windows;
 using NORSANEX;
