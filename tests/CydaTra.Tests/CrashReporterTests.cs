@@ -12,6 +12,8 @@ namespace CydaTra.Tests
         {
             public string Report => _CrashData;
 
+            public string Folder => Path.GetDirectoryName(_CrashReportPath);
+
             public void Save(Exception e) => _SaveExceptionInfos(e);
         }
 
@@ -22,7 +24,7 @@ namespace CydaTra.Tests
         {
             // Under Mono the application data folder follows XDG_CONFIG_HOME.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _ConfigHome);
-            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "iMazing"));
+            Directory.CreateDirectory(new NextStart().Folder);
         }
 
         public void Dispose()
