@@ -1,5 +1,5 @@
 // ViewKit stand-in (the maker's UI library is not served by any registry): the current visual appearance, handed down the visual tree
-// through the inherited Appearance property.
+// through the inherited Appearance property; each of the kit's windows takes the appearance's background and text colour.
 using System;
 using System.Windows;
 
@@ -9,7 +9,15 @@ namespace ViewKit
     {
         public static readonly DependencyProperty AppearanceProperty = DependencyProperty.RegisterAttached(
             "Appearance", typeof(VisualAppearance), typeof(Appearance),
-            new FrameworkPropertyMetadata(VisualAppearance.Light, FrameworkPropertyMetadataOptions.Inherits));
+            new FrameworkPropertyMetadata(VisualAppearance.Light, FrameworkPropertyMetadataOptions.Inherits, (d, e) => Paint(d as Window, (VisualAppearance)e.NewValue)));
+
+        private static void Paint(Window window, VisualAppearance appearance)
+        {
+            if (window == null)
+                return;
+            window.Background = Colors.Color("WindowBackground", appearance);
+            window.Foreground = Text.TextColors.Brush(Text.ColorStyle.Text, appearance);
+        }
 
         public static Appearance Shared { get; } = new Appearance();
 

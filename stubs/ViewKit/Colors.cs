@@ -45,6 +45,7 @@ namespace ViewKit
             ["DiskUsageLogs"] = (0xFF5AC8FA, 0xFF64D2FF),
             ["DiskUsageSystem"] = (0xFF8E8E93, 0xFF98989D),
             ["DiskUsageOther"] = (0xFFC7C7CC, 0xFF636366),
+            ["WindowBackground"] = (0xFFFFFFFF, 0xFF1E1E1E),
         };
 
         public static SolidColorBrush Color(PredefinedColor color, VisualAppearance appearance) => Color(color.ToString(), appearance);
