@@ -1,6 +1,8 @@
 // DevKit stand-in (the maker's library is not served by any registry): plain stand-in for the maker's update service; it keeps the
-// settings the app gives it and, with no update server here, never finds an update.
+// settings the app gives it and, with no update server here, never finds an update; the menu's check says so.
 using System;
+using System.Reflection;
+using System.Windows;
 using System.Windows.Media;
 
 namespace DevKit.Updates
@@ -20,7 +22,12 @@ namespace DevKit.Updates
         {
         }
 
-        public void CheckForUpdates() { }
+        /// <summary>The user's check: tells that no update is available.</summary>
+        public void CheckForUpdates()
+        {
+            string name = (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Name;
+            MessageBox.Show("No update is available.", name, MessageBoxButton.OK, MessageBoxImage.Information);
+        }
 
         public void CheckForUpdatesInBackground() { }
     }
