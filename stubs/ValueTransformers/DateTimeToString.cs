@@ -1,5 +1,5 @@
 // ValueTransformers stand-in (the maker's library is not served by any registry): formats a date (and its time) in
-// the given culture with the chosen date and time styles.
+// the given culture with the chosen date and time styles; a UTC date is shown in local time.
 using System;
 using System.Globalization;
 using System.Windows.Data;
@@ -32,11 +32,13 @@ namespace ValueTransformers
 
         public TimeFormatStyle TimeStyle { get; }
 
-        /// <summary>The date value formatted, or null when value is no date.</summary>
+        /// <summary>The date value formatted (a UTC one in local time), or null when value is no date.</summary>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             if (!(value is DateTime date))
                 return null;
+            if (date.Kind == DateTimeKind.Utc)
+                date = date.ToLocalTime();
             DateTimeFormatInfo format = (culture ?? CultureInfo.CurrentCulture).DateTimeFormat;
             // medium: the long pattern without the weekday, e.g. "13 December 2026".
             string datePattern = DateStyle == DateFormatStyle.Short ? format.ShortDatePattern
