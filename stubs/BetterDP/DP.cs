@@ -72,25 +72,10 @@ namespace BetterDP
 
         private static DependencyProperty Register(Type owner, PropertyInfo property, DP attribute)
         {
-            // A property also registered by hand (NameProperty field) keeps that registration.
-            FieldInfo field = owner.GetField(property.Name + "Property", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly);
-            if (field != null && field.GetValue(null) is DependencyProperty existing)
-                return existing;
             Type type = property.PropertyType;
             object defaultValue = attribute.HasDefaultValue ? ConvertDefault(attribute.DefaultValue, type)
                 : (type.IsValueType ? Activator.CreateInstance(type) : null);
-            try
-            {
-                return DependencyProperty.Register(property.Name, type, owner, new FrameworkPropertyMetadata(defaultValue, Changed));
-            }
-            catch (ArgumentException)
-            {
-                // Registered by hand under another field name: use that registration.
-                DependencyProperty registered = DependencyPropertyDescriptor.FromName(property.Name, owner, owner)?.DependencyProperty;
-                if (registered == null)
-                    throw;
-                return registered;
-            }
+            return DependencyProperty.Register(property.Name, type, owner, new FrameworkPropertyMetadata(defaultValue, Changed));
         }
 
         private static readonly Dictionary<Type, MethodInfo> ChangeHandlers = new Dictionary<Type, MethodInfo>();
