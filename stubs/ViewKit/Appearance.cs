@@ -40,9 +40,5 @@ namespace ViewKit
                     window.SetValue(AppearanceProperty, value);
             }
         }
-
-        public static VisualAppearance GetAppearance(DependencyObject obj) => (VisualAppearance)obj.GetValue(AppearanceProperty);
-
-        public static void SetAppearance(DependencyObject obj, VisualAppearance value) => obj.SetValue(AppearanceProperty, value);
     }
 }
