@@ -1,6 +1,4 @@
 // ViewKit stand-in (the maker's UI library is not served by any registry): the margins around a view (top, left, bottom, right).
-using System.Windows;
-
 namespace ViewKit
 {
     public struct EdgeInsets
@@ -20,7 +18,5 @@ namespace ViewKit
         public double Bottom { get; }
 
         public double Right { get; }
-
-        public static implicit operator Thickness(EdgeInsets insets) => new Thickness(insets.Left, insets.Top, insets.Right, insets.Bottom);
     }
 }
