@@ -23,10 +23,9 @@ namespace ViewKit
 
         public static int DefaultFrameRate { get; set; } = 60;
 
-        /// <summary>Shows content, animating it in with style over duration seconds; the old view is told it is removed.</summary>
+        /// <summary>Shows content, animating it in with style over duration seconds.</summary>
         public void SetContent(object content, AnimationStyle style = AnimationStyle.None, double duration = 0)
         {
-            (Content as ViewController)?.WillBeRemoved();
             Content = content;
             if (!(content is UIElement element) || style == AnimationStyle.None || duration <= 0)
                 return;

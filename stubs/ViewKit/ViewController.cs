@@ -1,5 +1,5 @@
 // ViewKit stand-in (the maker's UI library is not served by any registry): the base of the app's views, a UserControl that tells its
-// subclass when it is first loaded, shown, hidden and removed.
+// subclass when it is first loaded, shown and hidden.
 using System.Windows;
 using System.Windows.Controls;
 using BetterDP;
@@ -47,8 +47,5 @@ namespace ViewKit
         protected virtual void ViewDidAppear() { }
 
         protected virtual void ViewDidDisappear() { }
-
-        /// <summary>Called by the container that takes this view out, before it goes.</summary>
-        public virtual void WillBeRemoved() { }
     }
 }
