@@ -1,5 +1,5 @@
-// ViewKit stand-in (the maker's UI library is not served by any registry): one part of a storage bar: a title, a size in bytes (and the
-// purgeable part of it) and the colour it is drawn in.
+// ViewKit stand-in (the maker's UI library is not served by any registry): one part of a storage bar: a title, a size in bytes and the
+// colour it is drawn in (the purgeable part the caller gives is not drawn).
 using System;
 using System.Windows.Media;
 
@@ -11,18 +11,12 @@ namespace ViewKit
         {
             Title = title;
             Size = size;
-            PurgeableTitle = purgeableTitle;
-            Purgeable = purgeable;
             Color = color;
         }
 
         public string Title { get; }
 
         public ulong Size { get; }
-
-        public string PurgeableTitle { get; }
-
-        public ulong Purgeable { get; }
 
         public Func<SolidColorBrush> Color { get; }
 
