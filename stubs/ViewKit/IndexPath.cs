@@ -34,7 +34,5 @@ namespace ViewKit
         public static bool operator >(IndexPath a, IndexPath b) => Comparer(a, b) > 0;
 
         private static int Comparer(IndexPath a, IndexPath b) => a == null ? (b == null ? 0 : -1) : a.CompareTo(b);
-
-        public override string ToString() => Section + "." + Item;
     }
 }
