@@ -115,12 +115,13 @@ namespace NORSANEX.CSharp.Runtime.InteropServices.Marshalers
                 return "";
             }
 
+            bool ownDescriptor;
             lock (_NativePointers)
             {
                 // Descriptors arriving from native code are tracked here, so a later
                 // CleanUpNativeData frees them; null or empty ones return before this and are
                 // never tracked.
-                if (!_NativePointers.ContainsKey(p))
+                if (!(ownDescriptor = _NativePointers.ContainsKey(p)))
                 {
                     _NativePointers.Add(p, info);
                 }
@@ -131,12 +132,12 @@ namespace NORSANEX.CSharp.Runtime.InteropServices.Marshalers
             #region marshalling
             byte[] strArray = new byte[info.DataLength];
             Marshal.Copy(info.Data, strArray, 0, info.DataLength);
-            if (info.Converted)
+            // Descriptors built by MarshalManagedToNative hold Encoding bytes although Converted
+            // is false.
+            if (info.Converted || ownDescriptor)
             {
                 return Encoding.GetString(strArray).Normalize(NormalizationForm.FormC);
             }
-            // Descriptors with Converted false, including every one built by
-            // MarshalManagedToNative, are decoded as UTF-8 rather than with Encoding.
             return System.Text.Encoding.UTF8.GetString(strArray).Normalize(NormalizationForm.FormC);
             #endregion
         }
