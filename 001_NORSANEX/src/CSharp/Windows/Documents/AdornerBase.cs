@@ -153,13 +153,12 @@ namespace NORSANEX.CSharp.Windows.Documents
 			
 			if (ClipToContainer == true)
 			{
-				// Width and height subtract only right and bottom padding and do not account for
-				// left and top: for a 100-wide container with 10 padding on each side the rect
-				// spans 10 to 100, not 10 to 90.
+				// Width and height subtract the padding on both sides: for a 100-wide container
+				// with 10 padding on each side the rect spans 10 to 90.
 				drawingContext.PushClip(new RectangleGeometry(new Rect(ClipPadding.Left,
 				                                                       ClipPadding.Top,
-				                                                       ClippingContainer.RenderSize.Width - ClipPadding.Right,
-				                                                       ClippingContainer.RenderSize.Height - ClipPadding.Bottom)));
+				                                                       Math.Max(0, ClippingContainer.RenderSize.Width - ClipPadding.Left - ClipPadding.Right),
+				                                                       Math.Max(0, ClippingContainer.RenderSize.Height - ClipPadding.Top - ClipPadding.Bottom))));
 			}
 		}
 
