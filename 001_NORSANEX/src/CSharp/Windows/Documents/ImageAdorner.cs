@@ -53,9 +53,9 @@ namespace NORSANEX.CSharp.Windows.Documents
 				{
 					_Image = value;
 					
-					// Setting null throws here, after the field has already been changed.
-					ImageWidth  = _Image.Width;
-					ImageHeight = _Image.Height;
+					// A null image gives a size of zero.
+					ImageWidth  = _Image != null ? _Image.Width  : 0;
+					ImageHeight = _Image != null ? _Image.Height : 0;
 					
 					InvalidateVisual();
 				}
