@@ -86,8 +86,8 @@ namespace NORSANEX.Data
 
         /// <summary>
         /// Returns false with null output when there is no converter or the converter throws.
-        /// ConvertFrom without a culture uses the current culture, so text such as "1,5" parses
-        /// differently per machine.
+        /// Conversion uses the invariant culture, so text such as "1.5" parses the same on every
+        /// machine.
         /// </summary>
         private bool _ConvertFromString(String input, out Object output)
         {
@@ -95,7 +95,7 @@ namespace NORSANEX.Data
             {
                 if (this._Converter != null)
                 {
-                    output = this._Converter.ConvertFrom(input);
+                    output = this._Converter.ConvertFromInvariantString(input);
                     return true;
                 }
             }
@@ -115,7 +115,7 @@ namespace NORSANEX.Data
             {
                 if (this._Converter != null)
                 {
-                    output = this._Converter.ConvertTo(input, typeof(String)) as String;
+                    output = this._Converter.ConvertToInvariantString(input);
                     return true;
                 }
             }
