@@ -43,8 +43,13 @@ namespace NORSANEX.Debugging
                     Console.Write("n/a ");
                 }
 
+                // Indexers need index arguments, so their value is not read.
+                if (info.GetIndexParameters().Length > 0)
+                {
+                    Console.WriteLine("{0} = (indexer)", info.Name);
+                }
                 // Static getters are invoked with no target object.
-                if (getMethod.IsStatic)
+                else if (getMethod.IsStatic)
                 {
                     Console.WriteLine("static {0} = {1}", info.Name, info.GetValue(null, null));
                 }
@@ -96,7 +101,11 @@ namespace NORSANEX.Debugging
                     result += "n/a ";
                 }
 
-                if (getMethod.IsStatic)
+                if (info.GetIndexParameters().Length > 0)
+                {
+                    result += info.Name + " = (indexer)";
+                }
+                else if (getMethod.IsStatic)
                 {
                     result += "static " + info.Name + " = " + info.GetValue(null, null);
                 }
