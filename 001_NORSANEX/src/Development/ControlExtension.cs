@@ -34,6 +34,8 @@ namespace NORSANEX.Development
                 IndentChars = new string(' ', 4),
                 NewLineOnAttributes = true
             });
+            if (source.Style == null)
+                return string.Empty;
             XamlWriter.Save(source.Style, xmlWriter);
             return builder.ToString();
         }
