@@ -56,11 +56,11 @@ public class Error : IDisposable {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Error(string domain, Error.Code code, string message) : this(NORSANEXToolKitPINVOKE.new_Error__SWIG_3(domain, (int)code, message), true) {
+  public Error(string domain, Error.Code code, string message) : this(NORSANEXToolKitPINVOKE.new_Error__SWIG_1(domain, (long)code, message), true) {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public Error(string domain, Error.Code code) : this(NORSANEXToolKitPINVOKE.new_Error__SWIG_4(domain, (int)code), true) {
+  public Error(string domain, Error.Code code) : this(NORSANEXToolKitPINVOKE.new_Error__SWIG_2(domain, (long)code), true) {
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
@@ -95,7 +95,7 @@ public class Error : IDisposable {
   }
 
   public void code(Error.Code value) {
-    NORSANEXToolKitPINVOKE.Error_code__SWIG_2(swigCPtr, (int)value);
+    NORSANEXToolKitPINVOKE.Error_code__SWIG_1(swigCPtr, (long)value);
   }
 
   public void silent(bool value) {
@@ -138,12 +138,12 @@ public class Error : IDisposable {
   }
 
   public void setInfo(string domain, Error.Code code, string message) {
-    NORSANEXToolKitPINVOKE.Error_setInfo__SWIG_2(swigCPtr, domain, (int)code, message);
+    NORSANEXToolKitPINVOKE.Error_setInfo__SWIG_0(swigCPtr, domain, (long)code, message);
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
   public void setInfo(string domain, Error.Code code) {
-    NORSANEXToolKitPINVOKE.Error_setInfo__SWIG_3(swigCPtr, domain, (int)code);
+    NORSANEXToolKitPINVOKE.Error_setInfo__SWIG_1(swigCPtr, domain, (long)code);
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
