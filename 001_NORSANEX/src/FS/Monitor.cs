@@ -79,6 +79,8 @@ namespace NORSANEX.FS
 				return;
 			}
 			
+			path = Path.GetFullPath(path);
+			
 			if (_Watchpoints.ContainsKey(path))
 			{
 				return;
@@ -108,8 +110,7 @@ namespace NORSANEX.FS
 			
 			watcher.EnableRaisingEvents = true;
 			
-			// The key is the path exactly as passed, while events are looked up by e.FullPath, so
-			// only paths in the same full form as the watcher reports will raise OnFileChanged.
+			// The key is the full form of the path, matching the e.FullPath used to look up events.
 			_Watchpoints.Add(path, new KeyValuePair<FileSystemWatcher, object>(watcher, context));
 		}
 		/// <summary>
@@ -117,7 +118,10 @@ namespace NORSANEX.FS
 		/// </summary>
 		public void RemoveWatchPoint(string path)
 		{
-			_Watchpoints.Remove(path);
+			if (!_Watchpoints.Remove(path) && !string.IsNullOrWhiteSpace(path))
+			{
+				_Watchpoints.Remove(Path.GetFullPath(path));
+			}
 		}
 		
 		// Private...
