@@ -84,9 +84,10 @@ namespace NORSANEX.IPC
                 if (value == null)
                 {
                     _PipeSecurity = new System.IO.Pipes.PipeSecurity();
-                    // Null resets to a read/write rule for built-in Users only, without the owner
-                    // full-control rule the constructor adds.
+                    // Null resets to the defaults: a read/write rule for built-in Users and the
+                    // owner full-control rule the constructor adds.
                     _PipeSecurity.AddAccessRule(new System.IO.Pipes.PipeAccessRule(new System.Security.Principal.SecurityIdentifier(System.Security.Principal.WellKnownSidType.BuiltinUsersSid, null), System.IO.Pipes.PipeAccessRights.ReadWrite, System.Security.AccessControl.AccessControlType.Allow));
+                    _PipeSecurity.AddAccessRule(new System.IO.Pipes.PipeAccessRule(System.Security.Principal.WindowsIdentity.GetCurrent().Owner, System.IO.Pipes.PipeAccessRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
                     return;
                 }
                 _PipeSecurity = value;
