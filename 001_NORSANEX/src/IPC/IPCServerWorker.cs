@@ -498,6 +498,10 @@ namespace NORSANEX.IPC
                         return false;
                     }
                 }
+                else
+                {
+                    return false;
+                }
             }
 
             return true;
