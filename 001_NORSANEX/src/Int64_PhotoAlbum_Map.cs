@@ -171,9 +171,9 @@ public class Int64_PhotoAlbum_Map : global::System.IDisposable, global::System.C
   }
 
   public bool Contains(KeyValuePair<long, PhotoAlbum> item) {
-    // The comparison uses == on two separately built wrappers, which decides whether a key-value
-    // pair counts as present.
-    if (this[item.Key] == item.Value) {
+    // The comparison uses the native pointers behind the two wrappers, which decides whether a
+    // key-value pair counts as present.
+    if (this.ContainsKey(item.Key) && PhotoAlbum.getCPtr(this[item.Key]).Handle == PhotoAlbum.getCPtr(item.Value).Handle) {
       return true;
     } else {
       return false;
