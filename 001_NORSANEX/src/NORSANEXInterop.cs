@@ -115,7 +115,8 @@ public bool Remove(System.Collections.Generic.KeyValuePair<long, Photo> item) {
 public bool Contains(System.Collections.Generic.KeyValuePair<long, Photo> item) {
     // Photo values are compared with ==, so two wrappers around the same native photo are equal
     // only if that operator treats them so.
-    if (this[item.Key] == item.Value)
+    Photo value;
+    if (TryGetValue(item.Key, out value) && value == item.Value)
         return true;
     return false;
 }
