@@ -29,6 +29,7 @@ namespace NORSANEX
             if(path == null)
             {
                 Debug.Log("path cannot be null...");
+                GC.SuppressFinalize(this);
                 return;
             }
 
@@ -61,6 +62,8 @@ namespace NORSANEX
 
             // CreateShortcut returns an in-memory object whether or not the file exists. Nothing
             // is written to disk until Save.
+            if(_Shell == null)
+                _Shell = Activator.CreateInstance(_WSHShellObject);
             if((_ShellLink = _Shell.CreateShortcut(path)) == null)
             {
                 Debug.Log("_Shell could not create a shortcut...\nPath:" + path);
@@ -77,6 +80,7 @@ namespace NORSANEX
             if((--_InstancesCount) < 1)
             {
                 Marshal.FinalReleaseComObject(_Shell);
+                _Shell = null;
             }
         }
 
@@ -128,7 +132,7 @@ namespace NORSANEX
                         return _ShellLink.TargetPath;
 
                     case ShortcutField.WindowStyle:
-                        return _ShellLink.WindowStyle;
+                        return _ShellLink.WindowStyle.ToString();
 
                     case ShortcutField.WorkingDirectory:
                         return _ShellLink.WorkingDirectory;
