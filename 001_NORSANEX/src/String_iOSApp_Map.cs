@@ -108,9 +108,9 @@ public class String_iOSApp_Map : IDisposable, IDictionary<string, iOSApp> {
   }
 
   public bool Contains(KeyValuePair<string, iOSApp> item) {
-    // Reference comparison against a freshly built wrapper; this is false for any non-null stored
-    // value.
-    if (this[item.Key] == item.Value) return true;
+    // Each lookup builds a fresh wrapper, so the native pointers are compared instead.
+    if (!ContainsKey(item.Key)) return false;
+    if (iOSApp.getCPtr(this[item.Key]).Handle == iOSApp.getCPtr(item.Value).Handle) return true;
     return false;
   }
 
