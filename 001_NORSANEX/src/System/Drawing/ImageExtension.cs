@@ -19,6 +19,7 @@ namespace System.Drawing
             {
                 MemoryStream strm = new MemoryStream();
                 image.Save(strm, System.Drawing.Imaging.ImageFormat.Bmp);
+                strm.Position = 0;
 
                 // With the default cache option, the frame may read the stream after return, so
                 // the stream must stay open while the frame is in use.
