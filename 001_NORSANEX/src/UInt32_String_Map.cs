@@ -135,10 +135,11 @@ public class UInt32_String_Map : IDisposable, IDictionary<UInt32, string>
   }
 
   /// <summary>
-  /// Uses the indexer directly, so a missing key raises a native error instead of returning false.
+  /// Checks the key first, so a missing key returns false.
   /// </summary>
   public bool Contains(KeyValuePair<UInt32, string> item) {
-    if (this[item.Key] == item.Value)
+    string value;
+    if (this.TryGetValue(item.Key, out value) && value == item.Value)
       return true;
     else
       return false;
