@@ -31,6 +31,9 @@ namespace CydaTra {
 
 			Item.OnRefresh += Refresh;
 
+			if (Monitoring)
+				StartMonitoring ();
+
 			// Refresh once on appear so the view is current before the next OnRefresh event.
 			Refresh();
 		}
