@@ -102,7 +102,7 @@ namespace CydaTra
 		{
 			var datasets = new List<Dataset>();
 			if (includeShortcuts)
-				datasets.AddRange(ShortcutManager.getInstance()?.shortcutsForDevice(device.udid()).ToList().Map(o => new DatasetShortcut(o)));
+				datasets.AddRange(ShortcutManager.getInstance()?.shortcutsForDevice(device.udid()).ToList().Map(o => new DatasetShortcut(o)) ?? Enumerable.Empty<DatasetShortcut>());
 			datasets.AddRange(Datasets(device.elementSet()));
 			return datasets;
 		}
