@@ -147,7 +147,7 @@ namespace CydaTra.Datasets.BaseClasses
             // This frame exits once Background-priority work is reached, so queued higher-priority
             // work, such as showing the wait cursor, runs before the clipboard calls.
             DispatcherFrame frame = new DispatcherFrame();
-            App.Current?.MainWindowController?.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background,
+            (App.Current?.MainWindowController?.Dispatcher ?? Dispatcher.CurrentDispatcher).BeginInvoke(System.Windows.Threading.DispatcherPriority.Background,
                 new DispatcherOperationCallback(delegate (object parameter)
                 {
                     frame.Continue = false;
