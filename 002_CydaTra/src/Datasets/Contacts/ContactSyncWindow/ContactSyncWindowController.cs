@@ -52,6 +52,8 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 		#region Private Types
 		private GenericObserver _OperationObserver;
 		private int LastSelectedRowIndex = -1;
+		private readonly object _PendingNotificationsLock = new object();
+		private List<Notification>? _PendingNotifications;
 		#endregion
 
 		#region Protected Properties
@@ -104,6 +106,16 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 			if (!notification.Infos.ContainsKey(LegacyOperation.NotificationInfoKeyOperation))
 			{
 				return;
+			}
+
+			// While a copy is starting, notifications are held until _Operation is assigned.
+			lock (_PendingNotificationsLock)
+			{
+				if (_PendingNotifications != null)
+				{
+					_PendingNotifications.Add(notification);
+					return;
+				}
 			}
 
 			// Notifications for other operations are dropped, so a second window or another copy
@@ -457,6 +469,11 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 			CopyButtonVisibility = Visibility.Collapsed;
 			CancelButtonEnabled = false;
 
+			lock (_PendingNotificationsLock)
+			{
+				_PendingNotifications = new List<Notification>();
+			}
+
 			// The copy action runs on a worker task; it sets _Operation, and a null result means
 			// nothing started, so the idle layout is restored.
 			Task.Factory.StartNew(() =>
@@ -466,7 +483,25 @@ namespace CydaTra.Datasets.Contacts.ContactSyncWindow
 					StopButtonVisibility = Visibility.Visible;
 				});
 
-				copyOperationAction.Invoke();
+				try
+				{
+					copyOperationAction.Invoke();
+				}
+				finally
+				{
+					lock (_PendingNotificationsLock)
+					{
+						var pending = _PendingNotifications;
+						_PendingNotifications = null;
+						if (pending != null)
+						{
+							foreach (var pendingNotification in pending)
+							{
+								_HandleOperationNotification(pendingNotification);
+							}
+						}
+					}
+				}
 				if (_Operation == null)
 				{
 					Application.Current.Dispatcher.BeginInvoke(() =>
