@@ -35,10 +35,9 @@ namespace CydaTra.Datasets
                 WizardImage = "";
             if (e.Property.Name == nameof(Error))
                 WizardImage = "";
-            // An empty name is passed as null to the controller; the "" default keeps Length from
-            // meeting a null.
+            // An empty or null name is passed as null to the controller.
             if (e.Property.Name == nameof(WizardImage))
-                LottieController.ImageName = WizardImage.Length == 0 ? null : WizardImage;
+                LottieController.ImageName = string.IsNullOrEmpty(WizardImage) ? null : WizardImage;
         }
 
         void Stop(object sender, System.Windows.RoutedEventArgs e) => OnStop?.Invoke();
