@@ -451,8 +451,8 @@ namespace CydaTra.Datasets
                     }
                     else {
                         // The subdirectory's files are checked here and also by the recursive call
-                        // below, which scans the same files again, so matching files in nested
-                        // folders can appear twice.
+                        // below, which scans the same files again, so only paths not already found
+                        // are taken from it.
                         foreach (var dirsChild in Directory.GetFiles(subdir)) {
                             foreach (string extension in allowedExtensions) {
                                 if (Path.GetExtension(dirsChild) == extension) {
@@ -461,7 +461,7 @@ namespace CydaTra.Datasets
                                 }
                             }
                         }
-                        paths.AddRange(_SearchDirectory(subdir, allowedExtensions));
+                        paths.AddRange(_SearchDirectory(subdir, allowedExtensions).Except(paths).ToList());
                     }
                 }
                 foreach (var file in Directory.GetFiles(dir)) {
