@@ -548,7 +548,7 @@ namespace CydaTra.Datasets.DeviceInfo
 				iosdevice = notification.Sender as Device;
 			}
 
-			if (iosdevice == null || iosdevice.uid() != Device.uid()) {
+			if (iosdevice == null || Device == null || iosdevice.uid() != Device.uid()) {
 				return;
 			}
 			
