@@ -125,7 +125,8 @@ namespace CydaTra.Datasets.DeviceInfo
             // Used space is total minus free. Every category the device reports is then
             // subtracted, and what remains is shown as "Other". For example, with 64 GB total, 20
             // GB free and 30 GB across the named categories, Other is 14 GB.
-            ulong remainderOfUsage = _Device.totalDiskSpace() - _Device.availableDiskSpace();
+            ulong usedDiskSpace = _Device.totalDiskSpace() - _Device.availableDiskSpace();
+            ulong remainderOfUsage = usedDiskSpace;
             remainderOfUsage -= _Device.audioDiskUsage();
             remainderOfUsage -= _Device.videoDiskUsage();
             remainderOfUsage -= _Device.podcastDiskUsage();
@@ -135,7 +136,7 @@ namespace CydaTra.Datasets.DeviceInfo
             // Documents and data are subtracted here but get no property of their own, so their
             // size counts toward neither Other nor any shown category. All values are ulong, so if
             // the categories add up to more than the used space, the subtraction wraps around to a
-            // huge number instead of going negative.
+            // huge number instead of going negative; Other is then shown as zero.
             remainderOfUsage -= _Device.documentsAndDataDiskUsage();
             // Each usage getter is called a second time here rather than reused from the
             // subtraction above. If the device's figures change in between, Other may not match
@@ -146,7 +147,7 @@ namespace CydaTra.Datasets.DeviceInfo
             DiskUsagePhotos = _Device.photosDiskUsage();
             DiskUsageApps = _Device.appsDiskUsage();
             DiskUsageBooks = _Device.booksDiskUsage();
-            DiskUsageOther = remainderOfUsage;
+            DiskUsageOther = remainderOfUsage > usedDiskSpace ? 0 : remainderOfUsage;
             DiskUsageFree = _Device.availableDiskSpace();
         
             // The properties are set before InitializeComponent, so bindings in the XAML read the
