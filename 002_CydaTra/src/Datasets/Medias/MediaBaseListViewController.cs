@@ -262,6 +262,10 @@ namespace CydaTra.Datasets.Medias
 			{
 				viewController = AlbumListViewControllers[albumKey];
 			}
+			if (ReferenceEquals(viewController, this))
+			{
+				return;
+			}
 			if (viewController == null)
 			{
 				viewController = GetNewAlbumViewControllerFor(track.Album, tracks);
