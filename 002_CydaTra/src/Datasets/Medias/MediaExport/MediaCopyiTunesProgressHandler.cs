@@ -191,9 +191,9 @@ namespace CydaTra.Datasets.Medias.MediaExport
                 // Each notification gets fresh OperationData, so MediaCopyOperation and ImportData
                 // never leak from one step to the next.
                 _CurrentOperationData = new OperationData(_PendingOperations[operation]);
+                operationData = _CurrentOperationData;
             }
 
-            operationData = _CurrentOperationData;
             if (operationData == null)
             {
                 return;
@@ -203,6 +203,7 @@ namespace CydaTra.Datasets.Medias.MediaExport
             { // Import dummy track
                 lock (Lock)
                 {
+                    _CurrentOperationData = operationData;
                     operationData.MediaCopyOperation = operation;
                     // The operation is locked while iTunes work runs on its behalf and unlocked
                     // right after.
@@ -218,6 +219,7 @@ namespace CydaTra.Datasets.Medias.MediaExport
                 {
                     // The track id read back from iTunes is written onto the device track so
                     // playlists can later find the imported copy by id.
+                    _CurrentOperationData = operationData;
                     operationData.ImportData = notification.Infos[MediaOperationCopyToComputer.NotificationInfoKeyImportIniTunesData] as MediaOperationImportIniTunesData;
                     operationData.MediaCopyOperation = operation;
                     operationData.MediaCopyOperation.doLock();
@@ -242,6 +244,7 @@ namespace CydaTra.Datasets.Medias.MediaExport
             { // Import playlists ...
                 lock (Lock)
                 {
+                    _CurrentOperationData = operationData;
                     // Returning here skips the playlist step entirely when playlist import was not
                     // chosen.
                     if (!operationData.MediaCopyOptions.ImportOptions.HasFlag(Properties.Settings.PreferenceMediaCopyiTunesImportOptions.Playlists))
