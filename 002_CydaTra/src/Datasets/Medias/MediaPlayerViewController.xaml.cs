@@ -115,6 +115,7 @@ namespace CydaTra.Datasets.Medias
             {
                 if (deviceItem?.Device?.uid() != this.MediaManager?.Device?.uid()) return;
                 if (notification.UIInfo.TryGetValue("TrackUid", out var tUid) == false) return;
+                if (this.CurrentTrack == null || this.CurrentTrack.UID != tUid.Int64Value) return;
                 this.OperationFailed = true;
                 this.LoadingProgressIsIndeterminate = true;
                 this.Stop();
