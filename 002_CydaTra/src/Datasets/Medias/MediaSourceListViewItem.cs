@@ -92,6 +92,9 @@ namespace CydaTra.Datasets.Medias
 		{
 			if (children == null)
 				return;
+			foreach (MediaSourceListViewItem child in children)
+				if (child != null)
+					child.Parent = this;
 			Children.AddRange(children);
 		}
 		public void RemoveChild(MediaSourceListViewItem child)
