@@ -10,7 +10,7 @@ namespace CydaTra.Datasets.Medias {
 	/// Main benefit is solving a MarkupExtensionReturnType.Constructor restriction when wanting to use dynamic iconKey.
 	/// Intended client usage:
 	/// <![CDATA[ <xml:Image Width="38" Source="{xml:MediaSymbols Song}" Style="{StaticResource IconStyle}"/> ]]></summary>
-	[MarkupExtensionReturnType(typeof(System.Drawing.Icon))]
+	[MarkupExtensionReturnType(typeof(System.Windows.Media.ImageSource))]
 	public class MediaSymbols : MarkupExtension {
 		/// <summary>Uses IconCache as cache of icons</summary>
 		private static System.Drawing.Icon Get(SymbolKind kind) {
@@ -107,7 +107,10 @@ namespace CydaTra.Datasets.Medias {
 
 		public override object ProvideValue(IServiceProvider serviceProvider) {
 			// With no kind set, the extension provides null instead of throwing.
-			if (Kind is SymbolKind kind) return Get(kind);
+			if (Kind is SymbolKind kind) {
+				System.Drawing.Icon icon = Get(kind);
+				if (icon != null) return System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle, Int32Rect.Empty, System.Windows.Media.Imaging.BitmapSizeOptions.FromEmptyOptions());
+			}
 			return null;
 		}
 
