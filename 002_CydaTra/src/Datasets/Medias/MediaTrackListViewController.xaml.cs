@@ -453,10 +453,10 @@ namespace CydaTra.Datasets.Medias
         {
             if (e.Key == Key.Escape)
             {
-                // Escape selects index 0 in every list, which the sort order keeps as the "all"
-                // entry, clearing all column filters.
+                // Escape selects the "all" entry in every list, clearing all column filters; the
+                // sort order keeps it at index 0 for genres and albums.
                 GenresListView.SelectedIndex = 0;
-                ArtistsListView.SelectedIndex = 0;
+                ArtistsListView.SelectedItem = Artists.FirstOrDefault(o => o.RepresentedObject == null && o.IsCompilation != true);
                 AlbumsListView.SelectedIndex = 0;
 
                 GenresListView.ScrollToTop();
