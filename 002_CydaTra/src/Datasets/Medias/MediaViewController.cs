@@ -102,14 +102,14 @@ namespace CydaTra.Datasets.Medias
             if (!MediaManagerInstances.ContainsKey(device))
             {
                 var mediaManager = device.mediaManager();
-                // When the device gives no native manager nothing is stored, so the indexer below
-                // throws KeyNotFoundException for that device.
+                // When the device gives no native manager nothing is stored, so null is returned
+                // for that device.
                 if (mediaManager != null)
                     MediaManagerInstances.Add(device, new MediaManager(mediaManager, dispatcher));
             }
             // A later call for a device that once failed tries device.mediaManager() again,
             // because nothing was cached for it.
-            return MediaManagerInstances[device];
+            return MediaManagerInstances.TryGetValue(device, out var instance) ? instance : null;
         }
 
         protected abstract MediaLibraryViewController CreateLibraryController(MediaManager manager);
@@ -156,6 +156,7 @@ namespace CydaTra.Datasets.Medias
                 // Without this removal a disposed controller would stay reachable from the static
                 // list and keep receiving stop requests.
                 ActiveMediaViewContollers.Remove(this);
+                HwndSource?.RemoveHook(Hook);
                 LibraryController?.Dispose();
                 // This undoes the registration made in InitializeLibrary.
                 UINotifications.Unregister("MediaArtworkUpdated", this);
