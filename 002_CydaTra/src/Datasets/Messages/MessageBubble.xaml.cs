@@ -15,9 +15,7 @@ namespace CydaTra.Datasets.Messages {
 			InitializeComponent();
 			
 			//change text bubble width if text is too long
-			DependencyPropertyDescriptor
-				.FromProperty(FrameworkElement.ActualWidthProperty, typeof(FrameworkElement))
-				.AddValueChanged(_MainGrid, (o, e) => {
+			_MainGrid.SizeChanged += (o, e) => {
 					// Measures the text on a single unconstrained line, so the width is what the
 					// bubble would need without wrapping.
 					var bubbleWidth = _BubbleWidthForCurrentText();
@@ -37,8 +35,7 @@ namespace CydaTra.Datasets.Messages {
 						if (_BubbleCenterColumnDefinition.Width.GridUnitType != GridUnitType.Star)
 							_BubbleCenterColumnDefinition.Width = new GridLength(1, GridUnitType.Star);
 					}
-				}
-				);
+				};
 		}
 
 		#region PROPERTIES
@@ -48,11 +45,11 @@ namespace CydaTra.Datasets.Messages {
 			set { SetValue(ReceivedProperty, value); }
 		}
 		/// <summary>
-		/// Received has no change callback, so changing it after construction does not update the
-		/// bubble images until MessageKind changes.
+		/// Changing Received calls _UpdateBubbleImages, so the bubble images follow its current
+		/// value.
 		/// </summary>
 		public static readonly DependencyProperty ReceivedProperty =
-				DependencyProperty.Register("Received", typeof(bool), typeof(MessageBubble), new PropertyMetadata(false));
+				DependencyProperty.Register("Received", typeof(bool), typeof(MessageBubble), new PropertyMetadata(false, _MessageKindChanged));
 
 		public Message.Kind MessageKind {
 			get { return (Message.Kind)GetValue(MessageKindProperty); }
