@@ -9,7 +9,7 @@ namespace CydaTra.Datasets.Messages
     /// A UI view of one NORSANEX.Message that holds its pieces and marks the first and last so they can
     /// be told apart.
     /// </summary>
-    public class MessageItem
+    public partial class MessageItem
     {
         public NORSANEX.Message Message { get; private set; }
         public bool Received { get; private set; }
