@@ -130,7 +130,7 @@ namespace CydaTra.Datasets.Messages
 							{
 								var fileName = System.IO.Path.GetFileNameWithoutExtension(attachmentPieces[0].ContainedAttachment.FileName);
 								
-								if (piece.ContainedText.Contains(fileName))
+								if (textPieces[i].ContainedText.Contains(fileName))
 								{
 									replacementtPieces.Add(piece);
 									
