@@ -64,8 +64,8 @@ namespace CydaTra.Datasets.Messages {
                 return;
             }
 
-            // Unrotated size used when no scaling is needed. It is overwritten by the scaled size
-            // only when the longer side is too big.
+            // Unrotated size, replaced below by the oriented size, which in turn is overwritten by
+            // the scaled size only when the longer side is too big.
             _CustomImageSize.Width = image.Width;
             _CustomImageSize.Height = image.Height;
 
@@ -82,6 +82,8 @@ namespace CydaTra.Datasets.Messages {
                 newWidth = image.Width;
                 newHeight = image.Height;
             }
+            _CustomImageSize.Width = newWidth;
+            _CustomImageSize.Height = newHeight;
             //Fix size
 
             //If width is greater than height, and width is too big, then
