@@ -42,13 +42,22 @@ namespace CydaTra.Datasets
         {
             if (context is T displayItem)
             {
-                _ProcessMedia?.Invoke(displayItem);
-
-                lock (_CurrentProcessing)
+                try
                 {
-                    // The item is removed only after processing finishes, so it can be queued
-                    // again afterwards. If the callback throws, the item stays in the list.
-                    _CurrentProcessing.Remove(displayItem);
+                    _ProcessMedia?.Invoke(displayItem);
+                }
+                catch (System.Exception ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex);
+                }
+                finally
+                {
+                    lock (_CurrentProcessing)
+                    {
+                        // The item is removed only after processing finishes, so it can be queued
+                        // again afterwards. This also happens when the callback throws.
+                        _CurrentProcessing.Remove(displayItem);
+                    }
                 }
             }
 		}
