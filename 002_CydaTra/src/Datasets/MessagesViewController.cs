@@ -743,7 +743,7 @@ namespace CydaTra.Datasets
                         // path\Messages - Alex.pdf.
                         string friendlyName = items.firstObject()?.Session?.UniqueName ?? "";
 
-                        path = path + "\\" + (ExportFilenameLabel ?? "") + " - " + friendlyName + ".pdf";
+                        path = path + "\\" + NORSANEXToolKit.formatStringForPath((ExportFilenameLabel ?? "") + " - " + friendlyName + ".pdf");
                         (Manager as MessagingDatasetManager)?.OperationExportToPDF(items, settings.paperWidth, settings.paperHeight,
                                                                                    settings.topMargin, settings.bottomMargin,
                                                                                    settings.leftMargin, settings.rightMargin,
