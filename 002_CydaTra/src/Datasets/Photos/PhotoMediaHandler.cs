@@ -76,13 +76,14 @@ public class PhotoMediaHandler : IDisposable
         // Without DispatchOnMain the callbacks may arrive off the UI thread.
         _MediaOperation.removeOption(Operation.Options.DispatchOnMain);
 
+        var mediaOperation = _MediaOperation;
         _OnProgressCallBackDelegate = (op) =>
         {
-            // Progress that arrives after the operation was ended is ignored.
-            if (_MediaOperation == null) { return; }
+            // Progress that arrives after the operation was ended or replaced is ignored.
+            if (_MediaOperation != mediaOperation) { return; }
             // The completed unit count carries a status code, not an amount; each code triggers
             // one update on the display item and unknown codes are ignored.
-            switch ((NewPhotoManager.OperationStatus)_MediaOperation.progress().completedUnitCount())
+            switch ((NewPhotoManager.OperationStatus)mediaOperation.progress().completedUnitCount())
             {
                 case NewPhotoManager.OperationStatus.PHOTO_STATUS_FILES_LOADED:
                     displayItem.InitAssets();
