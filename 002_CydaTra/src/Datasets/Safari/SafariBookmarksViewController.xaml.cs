@@ -240,12 +240,11 @@ public partial class SafariBookmarksViewController : SingleListDatasetViewContro
 			SearchView.Visibility = Visibility.Visible;
 
 			// The filter reads SearchString each time it runs, so it follows later text changes
-			// without being reassigned. Item values are lowercased and trimmed, but the search
-			// string is compared as it stands, so uppercase letters in the search text never
-			// match.
+			// without being reassigned. Item values are lowercased and trimmed, and the search
+			// string is lowercased, so the match ignores case.
 			SearchDisplayCollectionView.Filter = o =>
 			{
-				var searchString = SearchString ?? "";
+				var searchString = (SearchString ?? "").ToLower();
 				if (searchString.Length == 0)
 				{
 					return true;
