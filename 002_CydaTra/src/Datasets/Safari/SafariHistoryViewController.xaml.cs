@@ -140,10 +140,10 @@ namespace CydaTra.Datasets.Safari
 				if (itunesFile == null)
 					return false;
 
-				// The upper bound is exclusive, so an entry whose VisitTime equals the picker's
-				// end value is hidden. With the initial range taken from the items, the newest
-				// entry therefore fails this test until the user widens the range.
-				if (itunesFile.VisitTime < this._dateFilterFrom || itunesFile.VisitTime >= this._dateFilterTo) {
+				// The upper bound is inclusive, so an entry whose VisitTime equals the picker's
+				// end value is shown. With the initial range taken from the items, the newest
+				// entry therefore passes this test.
+				if (itunesFile.VisitTime < this._dateFilterFrom || itunesFile.VisitTime > this._dateFilterTo) {
 					return false;
 				}
 
