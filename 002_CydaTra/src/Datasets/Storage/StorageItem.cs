@@ -464,7 +464,7 @@ namespace CydaTra.Datasets.Storage
                         if (notificationStatus != null) {
                             NORSANEX.Debug.Log("Received unmanaged status number {0} for notification named: {1}", (int)notificationStatus, notification.Name);
                         } else {
-                            NORSANEX.Debug.Log("Received unmanaged status number (null) for notification named: {1}", notification.Name);
+                            NORSANEX.Debug.Log("Received unmanaged status number (null) for notification named: {0}", notification.Name);
                         }
                     }
                     break;
