@@ -376,7 +376,7 @@ namespace CydaTra.Datasets.Storage
                 _ManagerByRootURLs[rootItemURL] = storageManager;
                 
             }
-            return _ManagerByRootURLs[rootItemURL];
+            return _ManagerByRootURLs.TryGetValue(rootItemURL, out StorageManager registeredManager) ? registeredManager : null;
         }
 
         public static StorageManager StorageManagerForPhotoLibraryOnDevice(NORSANEX.Device device)
