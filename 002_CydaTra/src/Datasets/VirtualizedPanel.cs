@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Specialized;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -249,8 +250,18 @@ namespace CydaTra.Datasets
 		#region Items change override
 		protected override void OnItemsChanged(object sender, ItemsChangedEventArgs args)
 		{
-			// Any item change forces a full re-measure; containers are then reused or removed by
-			// Cleanup.
+			// Containers of removed or replaced items are dropped here; any item change then forces a
+			// full re-measure, where other containers are reused or removed by Cleanup.
+			switch (args.Action)
+			{
+				case NotifyCollectionChangedAction.Remove:
+				case NotifyCollectionChangedAction.Replace:
+					if (args.ItemUICount > 0)
+					{
+						this.RemoveInternalChildRange(args.Position.Index, args.ItemUICount);
+					}
+					break;
+			}
 			this.InvalidateMeasure();
 		}
 
