@@ -624,7 +624,7 @@ namespace CydaTra.Datasets.VoiceMails
 				UpdateDisplay();
 				HideProgressIndicatorHudView();
 
-				if (_DataFilterCollection.UnfilteredData.Count == 0)
+				if (voiceMailManager.VoiceMails.Count == 0)
 				{
 					SetAsEmpty();
 				}
