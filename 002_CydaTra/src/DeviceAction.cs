@@ -123,8 +123,8 @@ namespace CydaTra
             IEnumerable<ObservableCollection<DeviceAction>> rest = actionLists.Skip(1);
             if (rest.Count() <= 0) { return available; }
             ObservableCollection<DeviceAction> available1 = available;
-            rest.ToList().ForEach(o => o.ToList().CompactMap(a => available1.Contains(a) ? a : null));
-            return available.Filter(o => o.IsAllowedOnMultipleDevices);
+            rest.ToList().ForEach(o => available1 = new ObservableCollection<DeviceAction>(o.ToList().CompactMap(a => available1.Any(b => b.Title == a.Title) ? a : null)));
+            return available1.Filter(o => o.IsAllowedOnMultipleDevices);
         }
 
         public bool Matches(string text)
