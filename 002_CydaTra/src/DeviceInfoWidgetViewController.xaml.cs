@@ -39,9 +39,11 @@ namespace CydaTra
 		}
 
 		private void Refresh () {
-			// A new collection replaces the old one, so a filter set from SearchText is not
-			// carried over until SearchText changes again.
-			Collection = new DynamicCollection<TextInfoValue>(Item.Infos);
+			// A new collection replaces the old one, and the filter from SearchText is applied to it.
+			var collection = new DynamicCollection<TextInfoValue>(Item.Infos);
+			if (SearchText != null)
+				collection.Filter = (o) => o.Matches(SearchText ?? "");
+			Collection = collection;
 		}
 
 		protected override void OnPropertyChanged (DependencyPropertyChangedEventArgs e) {
