@@ -212,9 +212,9 @@ namespace CydaTra
 
         private void DeviceAvailable(NORSANEX.Device device)
         {
-            // A pairing device that is not yet tracked still gets a non-null item here, so it is
-            // never added through this path.
-            if (ItemForDevice(device) != null) { return; }
+            // Only a device already tracked under the same uid is skipped; an untracked pairing
+            // device is added through this path.
+            if (ItemForDeviceUID(device.uid()) != null) { return; }
             var item = new DeviceItem(device);
             DeviceCollection.Add(item);
             OnDeviceAdded?.Invoke(item, EventArgs.Empty);
