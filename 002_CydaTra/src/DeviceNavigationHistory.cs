@@ -134,7 +134,7 @@ namespace CydaTra
                 OneShot = false;
             }
             // Pushing the page already on top is ignored unless it is one-shot.
-            if (identifier == Actions.LastOrDefault().Item1 && style != PushStyle.OneShot)
+            if (identifier == Actions.ElementAtOrDefault(Index - 1).Item1 && style != PushStyle.OneShot)
             {
                 return;
             }
