@@ -124,9 +124,10 @@ namespace Externals.UICustom.DialogBox
 
         private static bool? _ShowDialogBoxQuestionYesNoCancel(string title, string text, Window owner)
         {
-            var db = new DialogBoxWindow(title, text, DialogKind.Question, DialogButtonsKind.YesNoCancel, owner);
-            var result = db.ShowDialog();
-            return result;
+            int? ret = null;
+            var db = new DialogBoxWindow(title, text, DialogKind.Question, DialogButtonsKind.YesNoCancel, owner, (clickedButton, isChecked) => { ret = clickedButton; });
+            db.ShowDialog();
+            return ret == 1 ? true : ret == 0 ? (bool?)false : null;
         }
         /// <summary>
         /// Pops up a dialog box that has Yes, No and Cancel buttons.
