@@ -49,7 +49,7 @@ namespace CydaTra.Helpers {
         }
 
         public static ImageSource ModelIconForDevice(Device device) {
-            if (device == null || device.iconPath().Length == 0 || !File.Exists(device.iconPath())) {
+            if (device == null || device.iconPath() == null || device.iconPath().Length == 0 || !File.Exists(device.iconPath())) {
                 return SketchyIconForDevice(device);
             }
             try {
