@@ -133,6 +133,8 @@ namespace CydaTra.Helpers
 				// Start the process
 				var process = Process.Start(processStartInfo);
 				process.WaitForExit();
+				if (process.ExitCode != 0)
+					throw new InvalidOperationException("RegAsm exit code " + process.ExitCode);
 			}
 			catch (Exception ex)
 			{
