@@ -264,6 +264,8 @@ namespace CydaTra.Helpers
             
             [DllImport("user32.dll", SetLastError = true)]
             static extern IntPtr FindWindow(string className, string windowName);
+            [DllImport("user32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
+            static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string className, string windowName);
             [DllImport("User32.dll")]
             private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, ref CopyDataStruct lParam);
 
@@ -364,7 +366,7 @@ namespace CydaTra.Helpers
             {
                 // The title must equal what Setup gives the receiving window:
                 // "IPC.MessengerWindow." followed by the target's entry assembly name.
-                IntPtr targetWindow = FindWindow(null, "IPC.MessengerWindow." + TargetApp);
+                IntPtr targetWindow = FindWindowEx(new IntPtr(-3), IntPtr.Zero, null, "IPC.MessengerWindow." + TargetApp);
                 return targetWindow;
             }
 
@@ -417,7 +419,7 @@ namespace CydaTra.Helpers
             {
                 /// <summary>
                 /// HWND_MESSAGE parent makes this a message-only window: invisible and absent from
-                /// enumeration, yet still found by FindWindow and able to get messages.
+                /// enumeration, yet still found by FindWindowEx with an HWND_MESSAGE parent and able to get messages.
                 /// </summary>
                 const int HWND_MESSAGE = -3;
 
@@ -448,7 +450,7 @@ namespace CydaTra.Helpers
 
                 public void Setup()
                 {
-                    // FindWindow in the sending process looks for this exact title, so the prefix
+                    // FindWindowEx in the sending process looks for this exact title, so the prefix
                     // and the assembly name must match GetTargetWindow.
                     Title = "IPC.MessengerWindow.";
                     var assemblyName = Assembly.GetEntryAssembly()?.GetName().Name;
