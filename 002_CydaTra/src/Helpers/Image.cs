@@ -71,8 +71,9 @@ namespace CydaTra.Helpers {
 
             private BitmapFrame _GetBestFrame(List<BitmapFrame> frames) {
                 uint size;
-                if (TargetImage != null) {
-                    size = (uint) Math.Max(TargetImage.Width, TargetImage.Height);
+                double targetSize = TargetImage != null ? Math.Max(double.IsNaN(TargetImage.Width) ? 0 : TargetImage.Width, double.IsNaN(TargetImage.Height) ? 0 : TargetImage.Height) : 0;
+                if (targetSize > 0) {
+                    size = (uint) targetSize;
                 } else if (Image != null) {
                     size = Image.Size;
                 } else {
