@@ -18,9 +18,13 @@ namespace CydaTra.Helpers
             while (source != null && !(source is C))
                 source = VisualTreeHelper.GetParent(source);
 
+            if (source == null)
+                return default(T);
+
             // ItemFromContainer returns DependencyProperty.UnsetValue for a non-container, so
-            // casting to T throws when no row was found.
-            return (T)parentControl.ItemContainerGenerator.ItemFromContainer(source);
+            // the result is checked before casting to T.
+            object item = parentControl.ItemContainerGenerator.ItemFromContainer(source);
+            return item is T ? (T)item : default(T);
         }
 
         public static T GetDataObject<T>(this ListView parentListView, DependencyObject source)
