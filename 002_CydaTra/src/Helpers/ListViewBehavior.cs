@@ -170,6 +170,7 @@ namespace CydaTra.Helpers
             _ListViewBehaviors[listView] = this;
 
             OwnerListView = listView;
+            OwnerGridView = listView.View as GridView;
             // Registered with handledEventsToo, because the gripper's drag events are often
             // already marked handled.
             OwnerListView.AddHandler(Thumb.DragDeltaEvent, _ListViewGridViewHeaderResizingHandler, true);
@@ -318,7 +319,7 @@ namespace CydaTra.Helpers
             if (SelectionChanged != null)
             {
                 // Avoid double calls if possible...
-                if (OwnerListView is not NORSANEX.CSharp.Windows.Controls.ListView list || list.SelectionIsChanging)
+                if (OwnerListView is NORSANEX.CSharp.Windows.Controls.ListView list && list.SelectionIsChanging)
                     return;
 
                 // Now really process the change...
