@@ -91,10 +91,6 @@ namespace CydaTra.Helpers
                 return;
             }
 
-            _Identifier = listIdentifier;
-            _ListView = listView;
-            _GridView = gridView;
-
             foreach (var column in gridView.Columns)
             {
                 if (!((column.Header is GridViewColumnHeader header))) {
@@ -111,6 +107,10 @@ namespace CydaTra.Helpers
                 }
             _AllColumns.Add(column);
             }
+
+            _Identifier = listIdentifier;
+            _ListView = listView;
+            _GridView = gridView;
 
             // Without explicit defaults, every registered column tag becomes the default order.
             DefaultColumnIdentifiers = defaultColumnIdentifers == null ? _AllColumns.Identifers : defaultColumnIdentifers.ToList();
@@ -208,7 +208,7 @@ namespace CydaTra.Helpers
 
                 // A copy is needed before clearing because RestoreFromSettings passes the stored
                 // list itself. Clearing first would empty the source.
-                columnIdentifiers = columnIdentifiers.ToList();
+                columnIdentifiers = columnIdentifiers.Where(i => _AllColumns.GetColumnWithIdentifier(i) != null).ToList();
                 _CurrentColumnIdentifiers?.Clear();
                 _CurrentColumnIdentifiers?.AddRange(columnIdentifiers);
                 // Only assigns the setting value. Nothing here writes settings to disk.
