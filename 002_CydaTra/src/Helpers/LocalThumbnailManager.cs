@@ -51,7 +51,8 @@ namespace CydaTra.Helpers
                     try
                     {
                         double width, height;
-                        switch (System.Drawing.Image.FromFile(info.ImagePath))
+                        using (var loaded = System.Drawing.Image.FromFile(info.ImagePath))
+                        switch (loaded)
                         {
                             case System.Drawing.Image image:
                                 // The longer side becomes 96 px. Example: 4000×3000 gives 96×72,
@@ -68,6 +69,7 @@ namespace CydaTra.Helpers
                                     width = (double)image.Width / (double)image.Height * height;
                                 }
                                 if (image.GetThumbnailImage((int)width, (int)height, () => false, default(IntPtr)) is System.Drawing.Image i)
+                                using (i)
                                 {
                                     string guid;
                                     // Hashing the Url gives the same image key for the same item
