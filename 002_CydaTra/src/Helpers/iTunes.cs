@@ -513,16 +513,18 @@ namespace CydaTra.Helpers
         private IntPtr _MainWindow;
 
         /// <summary>
-        /// Caches the first matching process and its main window for the Show/Hide methods. The
-        /// handle is zero when the process has no visible window.
+        /// Caches the first matching process and its main window for the Show/Hide methods. While
+        /// the same process has no visible window, the last known handle is kept.
         /// </summary>
         public bool IsRunning()
         {
             Process[] processes = Process.GetProcessesByName("iTunes");
             if (processes.Length > 0)
             {
+                IntPtr handle = processes[0].MainWindowHandle;
+                if (handle != IntPtr.Zero || _Process == null || _Process.Id != processes[0].Id)
+                    _MainWindow = handle;
                 _Process = processes[0];
-                _MainWindow = _Process.MainWindowHandle;
                 return true;
             }
             return false;
