@@ -59,6 +59,7 @@ namespace CydaTra
             // disappear then clears this one.
             Devices.OnContentChanged = UpdateControllerContent;
             UpdateControllerContent();
+            SetupSearch();
             // The saved setting picks the table when true (index 1) and the icons otherwise; this
             // runs after content is refreshed so the chosen view shows current selection state.
             ChangeView(Properties.Settings.Default.homeViewTypeList ? 1 : 0);
@@ -98,6 +99,7 @@ namespace CydaTra
 
             if (HasDevices)
             {
+                Toolbar.OnSearch -= Search;
                 Toolbar.OnSearch += Search;
             }
             else
