@@ -13,8 +13,8 @@ namespace IconExtractorExample
         }
 
         /// <summary>
-        /// Shell32 fills shinfo with a native icon handle; the returned Icon wraps that handle
-        /// without copying it, so its lifetime follows the native icon.
+        /// Shell32 fills shinfo with a native icon handle; the returned Icon is a copy of that icon,
+        /// and the native handle is destroyed once the copy is made.
         /// </summary>
         public System.Drawing.Icon Extract(string File, IconSize Size)
         {
@@ -30,7 +30,9 @@ namespace IconExtractorExample
                 Shell32.SHGetFileInfo(File, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Shell32.SHGFI_ICON | Shell32.SHGFI_SMALLICON);
             }
 
-            return System.Drawing.Icon.FromHandle(shinfo.hIcon);
+            System.Drawing.Icon icon = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(shinfo.hIcon).Clone();
+            User32.DestroyIcon(shinfo.hIcon);
+            return icon;
         }
 
         public System.Drawing.Icon Extract(string File)
