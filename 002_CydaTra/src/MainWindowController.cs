@@ -311,7 +311,11 @@ namespace CydaTra
             {
                 if (IsVisible)
                 {
-                    Close();
+                    try
+                    {
+                        Close();
+                    }
+                    catch (InvalidOperationException) { }
                 }
 
                 Owner?.Focus();
