@@ -79,9 +79,10 @@ namespace CydaTra
         {
             DisplayIndex = columnDefinition.DisplayIndex;
             Title = columnDefinition.Title;
-            // The copy takes the live Width, which is 0 for a hidden column, and CachedWidth is
-            // then filled only through the width-change hook.
+            // The copy takes the live Width, which is 0 for a hidden column, and then the source's
+            // remembered width so a hidden copy keeps it.
             Width = columnDefinition.Width;
+            CachedWidth = columnDefinition.CachedWidth;
             IsVisible = columnDefinition.IsVisible;
             MinWidth = columnDefinition.MinWidth;
             MaxWidth = columnDefinition.MaxWidth;
