@@ -111,9 +111,9 @@ namespace NORSANEX.CSharp.Windows.Controls {
                 Debug.Log("startIndex and endIndex must both be in the range of the items in the list: (0-" + (count - 1) + ")");
                 return;
             }
-            // When start equals end, only the UnselectAll above takes effect and the single item
-            // is not selected.
+            // When start equals end, only that single item is selected.
             if (startIndex == endIndex) {
+                this.SelectedItems.Add(this.Items[startIndex]);
                 return;
             }
             // From top to bottom or from bottom to top
