@@ -237,15 +237,16 @@ namespace NORSANEX.UICustom
         TreeViewItem CandidateForEditMode;
         private void OnTreeViewItemPreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
-            // The drag flags are reset first, so the IsDragStarted check below is always false by
-            // the time it is read.
+            // The drag flags are reset first; whether a drag had started is kept for the check
+            // below.
+            var wasDragStarted = IsDragStarted;
             IsDragging = false;
             IsDragStarted = false;
 
             var treeViewItem = FindTreeViewItemAncestorFromEvent(e);
             // With exactly one item selected and an edit candidate pending, the release starts
             // editing, and the deferred selection and drag cleanup are skipped.
-            if (!IsDragStarted && CandidateForEditMode is not null && SelectedItems.Count == 1)
+            if (!wasDragStarted && CandidateForEditMode is not null && SelectedItems.Count == 1)
             {
                 RaiseEditStartedEvent();
                 clickedTreeViewItem = null;
