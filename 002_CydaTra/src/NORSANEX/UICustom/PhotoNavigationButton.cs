@@ -106,10 +106,9 @@ namespace NORSANEX.UICustom {
             this.ReleaseMouseCapture();
         }
 
-        private Visibility _FadeVisibility;
+        private Visibility _FadeVisibility = Visibility.Hidden;
         private void _FadeAnimation(Visibility visibility) {
-            // Starts as Visible, the enum's default value, so FadeIn does nothing until FadeOut
-            // has run once.
+            // Starts as Hidden, matching the initial opacity of 0, so the first FadeIn runs.
             if (this._FadeVisibility == visibility) {
                 return;
             }
