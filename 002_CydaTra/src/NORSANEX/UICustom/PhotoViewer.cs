@@ -243,9 +243,9 @@ namespace NORSANEX.UICustom
 		  if(ListView?.SelectedIndex > -1 && _isScrolling == false)
 			{
 				var newOffset = itemsSize.Width * ListView.SelectedIndex;
-				// An offset of 0 is never applied here, so selecting index 0 does not scroll back
-				// by itself.
-				if (EnclosingScrollViewer?.HorizontalOffset != newOffset && newOffset > 0)
+				// Nothing is applied until the item width is known, so an unmeasured viewer keeps
+				// its offset.
+				if (EnclosingScrollViewer?.HorizontalOffset != newOffset && itemsSize.Width > 0)
 				{
 					EnclosingScrollViewer?.ScrollToHorizontalOffset(newOffset);
 				}
