@@ -52,12 +52,6 @@ namespace CydaTra {
                     }
                 }
             }
-            var current = this.Controller?.DataContext as CoreOperationItem;
-            // While the shown core operation has NotifyOnStart off, new operations do not replace
-            // it.
-            if (current != null && !current.NotifyOnStart) {
-                return;
-            }
             ShowTimer?.Stop();
             Controller = new OperationListViewItem {
                 DataContext = operation,

@@ -123,7 +123,9 @@ namespace CydaTra.Shared.Operations
                 if (!item.Hidden)
                 {
                     OnOperationStart?.Invoke(item, new EventArgs());
-                    App.Current?.MainWindowController?.ShowOperationPopover(item);
+                    // A core operation with NotifyOnStart off opens no popover when it starts.
+                    if (!(item is CoreOperationItem core && !core.NotifyOnStart))
+                        App.Current?.MainWindowController?.ShowOperationPopover(item);
                 }
 
                 // The refresh timer exists only while something has run; it is created on the
