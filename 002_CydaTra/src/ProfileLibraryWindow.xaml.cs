@@ -410,7 +410,7 @@ namespace CydaTra
 
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
-            _CollectionView.Refresh();
+            _CollectionView?.Refresh();
             e.Handled = true;
         }
 
