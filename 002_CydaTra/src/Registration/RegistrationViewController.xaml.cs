@@ -84,8 +84,8 @@ namespace CydaTra.Registration {
             // The caller's list is kept as the stack itself, so later changes to it affect
             // navigation.
             Controllers = controllers;
-            // Notifies the first page rather than the last one, which is the one shown.
-            controllers.FirstOrDefault()?.HasBeenDisplayed();
+            // Notifies the last page, which is the one shown.
+            last.HasBeenDisplayed();
         }
     }
 }
