@@ -79,7 +79,7 @@ namespace CydaTra.Shared
         }
         /// <summary>
         /// Setting Device also sets iOSDevice when the value is already an iOSDevice, or converts
-        /// it for backup and file types. For any other type, iOSDevice keeps its previous value.
+        /// it for backup and file types. For any other type, iOSDevice is cleared to null.
         /// </summary>
         public static DependencyProperty DeviceProperty =
             DependencyProperty.Register(nameof(Device), typeof(Device), typeof(DeviceDetailViewController),
@@ -95,6 +95,7 @@ namespace CydaTra.Shared
                         {
                             v.iOSDevice = dev.ConvertToType<iOSDevice>();
                         }
+                        else v.iOSDevice = null;
                     }
 
                     v._UpdateDevice();
