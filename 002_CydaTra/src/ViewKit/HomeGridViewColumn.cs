@@ -23,6 +23,7 @@ namespace ViewKit
         public HomeGridViewColumn()
         {
             HeaderContentMargins = new Thickness(defaultMargin, 0, defaultMargin, 0);
+            CanResize = true;
             UpdateForegroundColor();
         }
 
