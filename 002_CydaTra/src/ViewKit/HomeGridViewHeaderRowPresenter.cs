@@ -131,7 +131,7 @@ namespace ViewKit
 
         private void ViewDidAppear(object sender, RoutedEventArgs e)
         {
-            // Subscribes only once, even when Loaded fires again after Unloaded.
+            // Subscribes once per load; the handler is removed again on unload.
             if (Parent is ScrollViewer scrollViewer && ScrollViewer == null)
             {
                 scrollViewer.SizeChanged += OnScrollViewerSizeChanged;
@@ -155,6 +155,7 @@ namespace ViewKit
             
             if (ScrollViewer is {} scrollViewer)
                 scrollViewer.SizeChanged -= OnScrollViewerSizeChanged;
+            ScrollViewer = null;
         }
 
         private void OnScrollViewerSizeChanged(object sender, SizeChangedEventArgs e)
