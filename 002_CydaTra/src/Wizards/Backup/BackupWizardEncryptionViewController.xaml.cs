@@ -148,6 +148,10 @@ public partial class BackupWizardEncryptionViewController : WizardWindowDelegate
 			{
 				_UpdateInfo();
 			}
+			else
+			{
+				Wizard.RightButtonEnabled = true;
+			}
 			// Once encryption is on, the wizard moves ahead by itself and drops this screen, so
 			// going back does not return here.
 			if (Wizard.iOSDevice.getBackup().unsafePointer()?.willBeEncrypted() ?? false)
@@ -159,7 +163,7 @@ public partial class BackupWizardEncryptionViewController : WizardWindowDelegate
 	}
 
 	/// <summary>
-	/// The right button stays disabled until a matching device notification calls _UpdateInfo
+	/// The right button stays disabled until a matching device notification enables it
 	/// again.
 	/// </summary>
 	private void _ChangePassword(object sender, RoutedEventArgs e)
