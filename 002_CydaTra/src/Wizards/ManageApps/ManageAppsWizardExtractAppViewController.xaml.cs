@@ -96,10 +96,10 @@ namespace CydaTra.Wizards.ManageApps
             var progressController = new ManageAppsExtractProgressViewController(_manager, _apps, TargetPath, extract);
             var doneController = new ManageAppsWizardExtractConfirmViewController();
 
-            // Both pages are inserted ahead of the current one; the flag is false for the progress
-            // page and true for the confirm page, which is inserted last.
-            Wizard?.InsertNextController(progressController, false);
-            Wizard?.InsertNextController(doneController, true);
+            // Each page is inserted directly after the current one; the flag is false for the confirm
+            // page and true for the progress page, which is inserted last so it comes first.
+            Wizard?.InsertNextController(doneController, false);
+            Wizard?.InsertNextController(progressController, true);
         }
         #endregion
 
