@@ -543,10 +543,15 @@ namespace CydaTra.Wizards.ManageApps
             
             // The items are gathered into lists and the collections replaced in one step so the
             // views are not refreshed item by item.
+            var libraryFilter = LibraryCollectionView?.Filter;
+            var deviceFilter = DeviceCollectionView?.Filter;
             _DeviceApps = new ObservableCollection<iOSAppDisplayItem>(deviceAppItems);
             _LibraryApps = new ObservableCollection<iOSAppDisplayItem>(libraryAppItems);
 
             UpdateCollectionViews();
+            // The current search filter carries over to the new views.
+            LibraryCollectionView.Filter = libraryFilter;
+            DeviceCollectionView.Filter = deviceFilter;
         }
 
         private void UpdateSignLabel()
