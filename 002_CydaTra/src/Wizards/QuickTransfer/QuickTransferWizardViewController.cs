@@ -221,6 +221,11 @@ namespace CydaTra.Wizards.QuickTransfer
                     // Silent failure
                     this.Dispatcher.BeginInvoke((Action)delegate
                     {
+                        if (this._transferHelper != helper)
+                        {
+                            helper.Dispose();
+                            return;
+                        }
                         this._appItems.Clear();
                         // On load failure the helper is disposed and cleared, so Transfer cannot
                         // use it.
@@ -238,6 +243,11 @@ namespace CydaTra.Wizards.QuickTransfer
                     // that there are no results
                     this.Dispatcher.BeginInvoke((Action)delegate
                     {
+                        if (this._transferHelper != helper)
+                        {
+                            helper.Dispose();
+                            return;
+                        }
                         this._appItems.Clear();
                         // The field is cleared here but the helper itself is not disposed.
                         this._transferHelper = null;
@@ -260,6 +270,11 @@ namespace CydaTra.Wizards.QuickTransfer
 
                 this.Dispatcher.BeginInvoke((Action)delegate 
                     {
+                        if (this._transferHelper != helper)
+                        {
+                            helper.Dispose();
+                            return;
+                        }
                         var resutls = new List<CompatibleAppItem>();
 
                         foreach (iOSApp app in helper.loadedApps())
