@@ -226,8 +226,8 @@ namespace CydaTra.Wizards.Restore
             // instead of stale entries.
             _ArchiveItems.Clear();
             _versionsVector = _versioningManager.versionedBackups();
-            if (_versionsVector == null) return;
-            versions = _versionsVector.ToList();
+            if (_versionsVector == null) versions = new List<VersionedBackupInfo>();
+            else versions = _versionsVector.ToList();
             NORSANEX.VersionedBackupInfo mainbackup = _versioningManager.mainBackupArchive();
             // When the main backup has no archived copy, it is listed alongside the archived
             // versions so it can still be chosen.
