@@ -223,6 +223,7 @@ namespace CydaTra.Wizards
 						}
 					}
 				}
+				RequiresConnection = false;
 				SetActiveController(initial, Direction.Right);
 			}
 		}
