@@ -132,14 +132,14 @@ namespace CydaTra.Wizards {
                     oldItem.RunningChanged -= DispatchedUpdate;
                     oldItem.PausedChanged -= DispatchedUpdate;
                     oldItem.WizardImageNameChanged -= DispatchedUpdate;
-                    oldItem.MessageChanged -= UpdateMessage;
+                    oldItem.MessageChanged -= DispatchedUpdateMessage;
                     CydaTra.Shared.Operations.OperationObserver.Shared.RemoveExtraItem(oldItem);
                 }
                 if (e.NewValue is IOperationItem newItem) {
                     newItem.RunningChanged += DispatchedUpdate;
                     newItem.PausedChanged += DispatchedUpdate;
                     newItem.WizardImageNameChanged += DispatchedUpdate;
-                    newItem.MessageChanged += UpdateMessage;
+                    newItem.MessageChanged += DispatchedUpdateMessage;
                 }
                 Update();
             }
@@ -175,6 +175,12 @@ namespace CydaTra.Wizards {
         private void DispatchedUpdate() {
             this.Dispatcher.BeginInvoke(() => {
                 Update();
+            });
+        }
+
+        private void DispatchedUpdateMessage() {
+            this.Dispatcher.BeginInvoke(() => {
+                UpdateMessage();
             });
         }
 
