@@ -16,6 +16,7 @@ namespace CydaTra
 
         [DP] public DeviceItem Device { get { return this.Get<DeviceItem>(); } set { this.Set(value); } }
         [DP(DefaultValue = true)] public bool ShowBackups { get { return this.Get<bool>(); } set { this.Set(value); } }
+        bool viewVisible;
 
         static DeviceToolbarController() {
             DP.InitializeProperties(typeof(DeviceToolbarController));
@@ -33,6 +34,10 @@ namespace CydaTra
             RemoveController(NavigationHistoryController);
             RemoveController(DeviceNavigation);
             RemoveController(BackupNavigation);
+            if (BackupNavigation != null)
+            {
+                BackupNavigation.IsVisibleChanged -= BackupNavigationVisibilityChanged;
+            }
             NavigationHistoryController = new DeviceNavigationHistoryViewController();
             DeviceNavigation = null;
             BackupNavigation = null;
@@ -50,6 +55,14 @@ namespace CydaTra
             if (BackupNavigation is BackupNavigationViewController backupNavigation)
             {
                 LeftButtons.Add(backupNavigation);
+            }
+            if (viewVisible)
+            {
+                DeviceNavigation.OnSelect = SelectDevice;
+                if (BackupNavigation != null)
+                {
+                    BackupNavigation.IsVisibleChanged += BackupNavigationVisibilityChanged;
+                }
             }
             UpdateDeviceSeparator();
         }
@@ -95,11 +108,12 @@ namespace CydaTra
 
         /// <summary>
         /// Handlers are wired on appear and removed on disappear. Controllers rebuilt while visible
-        /// are not wired until the next appear.
+        /// are wired as they are created.
         /// </summary>
         protected override void ViewDidAppear()
         {
             base.ViewDidAppear();
+            viewVisible = true;
             if (DeviceNavigation is DeviceNavigationViewController deviceNavigation)
             {
                 deviceNavigation.OnSelect = SelectDevice;
@@ -113,6 +127,7 @@ namespace CydaTra
         protected override void ViewDidDisappear()
         {
             base.ViewDidDisappear();
+            viewVisible = false;
             if (DeviceNavigation is DeviceNavigationViewController deviceNavigation)
             {
                 deviceNavigation.OnSelect = null;
