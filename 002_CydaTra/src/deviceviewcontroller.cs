@@ -91,8 +91,7 @@ namespace CydaTra
                     }
                 }
             });
-            if (OnLoad != null && ContentViewController is UserControl content) OnLoad(content);
-            OnLoad = null;
+            if (OnLoad != null && ContentViewController is UserControl content) { OnLoad(content); OnLoad = null; }
         }
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -146,6 +145,15 @@ namespace CydaTra
             // Dropping onto the content area is allowed only while the summary page is shown.
             CanDropOnContent = ContentViewController is DeviceSummaryViewController;
             UserInteractionManager.Instance.ProcessPendingData();
+            // OnLoad runs once, on the new page's Loaded, after the page has built its content on
+            // appear.
+            if (OnLoad is Action<UserControl> onLoad && newController != null)
+            {
+                OnLoad = null;
+                RoutedEventHandler loaded = null;
+                loaded = (o, a) => { newController.Loaded -= loaded; onLoad(newController); };
+                newController.Loaded += loaded;
+            }
             // One time only
             InitialDataset = null;
             Wizard = null;
