@@ -186,8 +186,8 @@ namespace CydaTra
             {
                 // Subtracts purgeable only when it is smaller than the size, so the unsigned value
                 // cannot wrap; e.g. size 4 GB, purgeable 1 GB gives 3 GB, while purgeable 5 GB
-                // leaves the size at 4 GB.
-                size = purgeable < size ? size - purgeable : size;
+                // gives 0.
+                size = purgeable < size ? size - purgeable : 0;
                 return new DataSizeItem(title: title, size: size, purgeableTitle: "", purgeable: 0, color: color);
             }
         }
