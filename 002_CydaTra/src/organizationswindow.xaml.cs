@@ -141,14 +141,15 @@ namespace CydaTra
             // every rebuild; the list is ordered by Name, ascending.
             _CollectionView = CollectionViewSource.GetDefaultView(items);
             _CollectionView.SortDescriptions.Add(new SortDescription("Name", ListSortDirection.Ascending));
+            _SelectedOrg = null;
 			
 			if (selectedOrgID != null)
 			{
 				_SelectOrgWithUUID(selectedOrgID);
 			}
 
-            // An empty list leaves the selection untouched, so _SelectedOrg can still hold an item
-            // from the previous list.
+            // The previous selection was cleared above, so the first row is picked when nothing
+            // was reselected by UUID.
             if (_SelectedOrg == null && items.Count > 0)
             {
                 _OrgsListView.SelectedIndex = 0;
