@@ -113,6 +113,19 @@ namespace CydaTra
                 this.Collection.Add(item);
             }
 
+            // The rebuilt collection keeps applying the current search text.
+            this.Collection.Filter = (o =>
+            {
+                var search = this.SearchText?.Trim().ToLower();
+
+                if (string.IsNullOrEmpty(search))
+                {
+                    return true;
+                }
+
+                return o.Name.ToLower().Contains(search);
+            });
+
             this.ListView.SelectionChanged += this.SelectionChanged;
         }
 
