@@ -108,7 +108,7 @@ public class Int64_Call_Map : IDisposable, IDictionary<long, Call>
 
     public bool Contains(KeyValuePair<long, Call> item)
     {
-      if (this[item.Key] == item.Value)
+      if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else
         return false;

@@ -108,7 +108,7 @@ public class Int64_ContactGroup_Map : IDisposable, IDictionary<long, ContactGrou
 
     public bool Contains(KeyValuePair<long, ContactGroup> item)
     {
-      if (this[item.Key] == item.Value)
+      if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else
         return false;

@@ -120,7 +120,7 @@ public class Int64_ContactStore_Map : IDisposable, System.Collections.Generic.ID
   public bool Contains(System.Collections.Generic.KeyValuePair<long, ContactStore> item) {
     // The values are compared as references. getitem creates a new wrapper on each call, so this
     // is true only when both sides are the same object or both are null.
-    if (this[item.Key] == item.Value)
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
       return true;
     else
       return false;

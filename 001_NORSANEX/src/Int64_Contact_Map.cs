@@ -137,7 +137,7 @@ public class Int64_Contact_Map : IDisposable, IDictionary<long, Contact>
     {
       // Compares wrapper references, and getitem builds a new wrapper on each read, so two
       // wrappers for the same native contact count as unequal.
-      if (this[item.Key] == item.Value)
+      if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else
         return false;

@@ -125,7 +125,7 @@ public class Int64_INoteDocument_Map : IDisposable, IDictionary<long, INoteDocum
     {
       // Compares wrapper references, and each read builds a new wrapper, so matching native
       // documents can still compare unequal.
-      if (this[item.Key] == item.Value)
+      if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else
         return false;

@@ -122,11 +122,10 @@ public class Int64_MediaPlaylist_Map : IDisposable, IDictionary<long, MediaPlayl
   }
 
   /// <summary>
-  /// Compares by reference. It reads through the indexer, so a missing key takes the getitem error
-  /// path instead of returning false.
+  /// Compares with ==. The key is checked first, so a missing key returns false.
   /// </summary>
   public bool Contains(KeyValuePair<long, MediaPlaylist> item) {
-    if (this[item.Key] == item.Value) 
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) 
       return true;
     else 
       return false;

@@ -108,7 +108,7 @@ public class Int64_Message_Map : IDisposable, IDictionary<Int64, Message>, IColl
   }
 
   public bool Contains(KeyValuePair<Int64, Message> item) {
-    if (this[item.Key] == item.Value) {
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) {
       return true;
     }
     return false;

@@ -108,7 +108,7 @@ public class Int64_VoiceMail_Map : IDisposable, IDictionary<long, VoiceMail>
 
     public bool Contains(KeyValuePair<long, VoiceMail> item)
     {
-      if (this[item.Key] == item.Value)
+      if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else
         return false;

@@ -108,7 +108,7 @@ public class Int64_VoiceMemo_Map : IDisposable, IDictionary<long, VoiceMemo>
 
     public bool Contains(KeyValuePair<long, VoiceMemo> item)
     {
-      if (this[item.Key] == item.Value)
+      if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else
         return false;

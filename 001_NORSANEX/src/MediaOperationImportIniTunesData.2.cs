@@ -191,7 +191,7 @@ public class MediaPlaylist_MediaTrack_Vector_Map : IDisposable, IDictionary<Medi
   }
 
   public bool Contains(System.Collections.Generic.KeyValuePair<MediaPlaylist, MediaTrack_Vector> item) {
-    if ((object)this[item.Key] == (object)item.Value) {
+    if (this.ContainsKey(item.Key) && MediaTrack_Vector.getCPtr(this[item.Key]).Handle == MediaTrack_Vector.getCPtr(item.Value).Handle) {
       return true;
     } else {
       return false;

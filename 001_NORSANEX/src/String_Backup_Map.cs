@@ -128,7 +128,7 @@ public class String_Backup_Map : IDisposable, System.Collections.Generic.IDictio
   public bool Contains(System.Collections.Generic.KeyValuePair<string, Backup> item) {
     // Both sides are cast to CoreObject so the comparison uses whatever equality CoreObject
     // defines for its == operator instead of the operator chosen for Backup.
-    return (CoreObject)this[item.Key] == (CoreObject)item.Value;
+    return this.ContainsKey(item.Key) && (CoreObject)this[item.Key] == (CoreObject)item.Value;
   }
 
   public void CopyTo(System.Collections.Generic.KeyValuePair<string, Backup>[] array) {

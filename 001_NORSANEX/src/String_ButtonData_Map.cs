@@ -122,7 +122,7 @@ public class String_ButtonData_Map : IDisposable, System.Collections.Generic.IDi
 
   public bool Contains(System.Collections.Generic.KeyValuePair<string, ButtonData> item) {
     // Casting both sides to CoreObject selects the CoreObject == operator for the comparison.
-    return (CoreObject)this[item.Key] == (CoreObject)item.Value;
+    return this.ContainsKey(item.Key) && (CoreObject)this[item.Key] == (CoreObject)item.Value;
   }
 
   public void CopyTo(System.Collections.Generic.KeyValuePair<string, ButtonData>[] array) {

@@ -128,7 +128,7 @@ setitem(key, value);
   public bool Contains(global::System.Collections.Generic.KeyValuePair<string, Caller> item) {
     // Compares wrapper references with ==, and lookups return fresh wrappers, so this matches only
     // if Caller defines equality over the native pointer.
-    if (this[item.Key] == item.Value) {
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) {
       return true;
     } else {
       return false;

@@ -119,7 +119,7 @@ public class String_Device_Map : IDisposable, IDictionary<string, Device> {
   public bool Contains(KeyValuePair<string, Device> item) {
     // Compares wrapper references; getitem builds a new Device wrapper on every read, so this is
     // false for any non-null value.
-    if (this[item.Key] == item.Value) return true;
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) return true;
     return false;
   }
 

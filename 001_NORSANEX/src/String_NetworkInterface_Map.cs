@@ -98,7 +98,7 @@ public class String_NetworkInterface_Map : IDisposable, IDictionary<string, Netw
   }
 
   public bool Contains(KeyValuePair<string, NetworkInterface> item) {
-    if (this[item.Key] == item.Value) return true;
+    if (this.ContainsKey(item.Key) && NetworkInterface.getCPtr(this[item.Key]).Handle == NetworkInterface.getCPtr(item.Value).Handle) return true;
     return false;
   }
 

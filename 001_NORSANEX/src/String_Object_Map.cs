@@ -98,7 +98,7 @@ public class String_Object_Map : IDisposable, IDictionary<string, CoreObject> {
   }
 
   public bool Contains(KeyValuePair<string, CoreObject> item) {
-    if (this[item.Key] == item.Value) return true;
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) return true;
     return false;
   }
 

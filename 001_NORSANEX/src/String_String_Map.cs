@@ -98,7 +98,7 @@ public class String_String_Map : IDisposable, IDictionary<string, string> {
   }
 
   public bool Contains(KeyValuePair<string, string> item) {
-    if (this[item.Key] == item.Value) return true;
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) return true;
     return false;
   }
 

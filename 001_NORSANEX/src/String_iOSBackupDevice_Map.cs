@@ -114,9 +114,8 @@ public class String_iOSBackupDevice_Map : global::System.IDisposable, global::Sy
   }
 
   public bool Contains(KeyValuePair<string, iOSBackupDevice> item) {
-    // Goes through the indexer, so a missing key gets whatever the indexer does rather than a
-    // plain false.
-    if (this[item.Key] == item.Value) return true;
+    // The key is checked first, so a missing key gives false rather than the indexer's error.
+    if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) return true;
     return false;
   }
 
