@@ -19,10 +19,17 @@ namespace CydaTra.Tests
                     throw new InvalidOperationException("boom");
                 if (request.Type == IPCRequestType.Post && request.Query == "Echo")
                     return IPCResponse.AckResponse(request.Data + "!", ref error);
+                if (request.Query == "Stream")
+                {
+                    var source = new System.IO.MemoryStream(new byte[16]);
+                    var response = IPCResponse.AckResponse(IPCStream.CreateUpStream("bin", source, ref error), ref error);
+                    source.SetLength(0);    // the source shrinks before it is sent
+                    return response;
+                }
                 return IPCResponse.ErrorResponse(IPCErrorCode.RequestUnknown, "Unknown request: " + request);
             }
 
-            public IPCStreamProgressDelegate OnIPCStreamUploadStart(IPCRequest request, IPCResponse response) { return null; }
+            public IPCStreamProgressDelegate OnIPCStreamUploadStart(IPCRequest request, IPCResponse response) { return (stream, chunk) => IPCStreamStatus.Continue; }
 
             public IPCStreamProgressDelegate OnIPCStreamDownloadStart(IPCRequest request, IPCResponse response) { return null; }
         }
@@ -37,6 +44,8 @@ namespace CydaTra.Tests
             public override void OnIPCClientError(IPCRequest request, IPCError error) { Errors.Add(error); }
 
             public override void OnIPCResponse(IPCRequest request, IPCResponse response) { Responses.Add(response); }
+
+            public override IPCStreamProgressDelegate OnIPCStreamDownloadStart(IPCRequest request, IPCResponse response) { return (stream, chunk) => IPCStreamStatus.Continue; }
         }
 
         static IPCServerWorker StartWorker(string pipeName, List<IPCError> serverErrors)
@@ -130,6 +139,31 @@ namespace CydaTra.Tests
             {
                 if (worker.IsRunning)
                     worker.Stop();
+            }
+        }
+
+        [Fact]
+        public async System.Threading.Tasks.Task AResponseStreamThatCannotBeReadIsAnUploadError()
+        {
+            string pipeName = "CydaTraTests." + Guid.NewGuid().ToString("N");
+            var serverErrors = new List<IPCError>();
+            var worker = StartWorker(pipeName, serverErrors);
+            try
+            {
+                var client = new Client(pipeName);
+                IPCError error = null;
+
+                var request = System.Threading.Tasks.Task.Run(() => client.Request(IPCRequest.CreateGetRequest("Stream", ref error), null));
+
+                Assert.Same(request, await System.Threading.Tasks.Task.WhenAny(request, System.Threading.Tasks.Task.Delay(5000)));
+                Assert.Equal(IPCRequestStateStatus.ClientError, (await request).State);
+                System.Threading.SpinWait.SpinUntil(() => { lock (serverErrors) return serverErrors.Count > 0; }, 2000);
+                lock (serverErrors)
+                    Assert.Equal(IPCErrorCode.IPCServerConnectionErrorCommunication, Assert.Single(serverErrors).PreviousError.Code);
+            }
+            finally
+            {
+                worker.Stop();
             }
         }
     }
