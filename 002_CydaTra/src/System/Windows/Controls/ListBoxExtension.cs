@@ -56,10 +56,10 @@ namespace System.Windows.Controls
                 return;
             }
 
-            // Equal indexes select nothing, not the single item.
+            // Equal indexes select that single item.
             if (startIndex == endIndex)
             {
-                return;
+                source.SelectedItems.Add(source.Items[startIndex]);
             }
             
             else if (startIndex < endIndex)
