@@ -63,7 +63,7 @@ namespace CydaTra
 
 			// An empty or missing icon path falls back to the sketch so the file load below is
 			// never tried on a bad path.
-			if (device.iconPath().Length == 0 || !System.IO.File.Exists(device.iconPath()))
+			if (device.iconPath() == null || device.iconPath().Length == 0 || !System.IO.File.Exists(device.iconPath()))
 				return SketchyIcon(device);
 
 			// The sketch is also used when the file exists but cannot be decoded.
@@ -364,7 +364,7 @@ namespace CydaTra
 			if (device.type() == NORSANEX.Device.Type.Backup)
 				return DrawBackupScreen(screenPath, device);
 			
-			if (device.iconPath().Length == 0 || !System.IO.File.Exists(device.iconPath()))
+			if (device.iconPath() == null || device.iconPath().Length == 0 || !System.IO.File.Exists(device.iconPath()))
 				return SketchyIcon(device);
 
 			try
