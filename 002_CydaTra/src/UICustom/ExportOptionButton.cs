@@ -76,8 +76,8 @@ namespace CydaTra.UICustom
             // property is set through the dispatcher.
             _OnProgressCallBackDelegate = op =>
             {
-                if (_Operation == null) return;
-                ulong progress = _Operation.progress().completedUnitCount();
+                if (_Operation != operation) return;
+                ulong progress = operation.progress().completedUnitCount();
                 Application.Current?.Dispatcher.BeginInvoke((Action) (() =>
                 {
                     Progress = progress;
