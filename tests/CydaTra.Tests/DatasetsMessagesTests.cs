@@ -44,5 +44,25 @@ namespace CydaTra.Tests
             Assert.True(done.Wait(5000));
             Assert.Equal(3, processed);
         }
+
+        [Fact]
+        public void RowWhoseMediaFailedCanBeQueuedAgain()
+        {
+            var row = new Row();
+            var done = new SemaphoreSlim(0);
+            int calls = 0;
+            var handler = new MessagesMediaHandler<Row>(item =>
+            {
+                done.Release();
+                if (Interlocked.Increment(ref calls) == 1) throw new System.IO.FileNotFoundException();
+                return true;
+            });
+
+            Assert.True(handler.AddToQueue(row));
+            Assert.True(done.Wait(5000));
+            for (int i = 0; i < 100 && !handler.AddToQueue(row); i++) Thread.Sleep(50);
+            Assert.True(done.Wait(5000));
+            Assert.Equal(2, calls);
+        }
     }
 }
