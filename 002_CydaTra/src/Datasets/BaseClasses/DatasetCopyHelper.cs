@@ -191,7 +191,7 @@ namespace CydaTra.Datasets.BaseClasses
             }
 
             DispatcherFrame frame = new DispatcherFrame();
-            App.Current?.MainWindowController?.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Background,
+            (App.Current?.MainWindowController?.Dispatcher ?? Dispatcher.CurrentDispatcher).BeginInvoke(System.Windows.Threading.DispatcherPriority.Background,
                 new DispatcherOperationCallback(delegate (object parameter)
                 {
                     frame.Continue = false;
