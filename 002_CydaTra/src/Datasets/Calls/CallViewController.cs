@@ -614,7 +614,7 @@ namespace CydaTra.Datasets.Calls
             UpdateDisplay();
             HideProgressIndicatorHudView();
 
-            if (_DataFilterCollection.UnfilteredData.Count == 0)
+            if (CallManager.Calls.Count == 0)
             {
                 SetAsEmpty();
             }
