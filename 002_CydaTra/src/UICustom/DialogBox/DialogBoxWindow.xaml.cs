@@ -509,8 +509,13 @@ namespace CydaTra.UICustom.DialogBox
 		{
 			return Application.Current.Dispatcher.Invoke(() =>
 			{
-				var window = new DialogBoxWindow(title, text, image, DialogKind.Question, DialogButtonsKind.YesNoCancel, owner);
-				return window.ShowDialog();
+				int? ret = null;
+				var window = new DialogBoxWindow(title, text, image, DialogKind.Question, DialogButtonsKind.YesNoCancel, owner, resultDelegate: ((clickedButton, isChecked) =>
+				{
+					ret = clickedButton;
+				}));
+				window.ShowDialog();
+				return ret == 1 ? true : ret == 0 ? (bool?)false : null;
 			});
 		}
 
