@@ -63,11 +63,9 @@ namespace CydaTra
             {
                 if (Defaults.ContainsKey(key))
                 {
-                    Definitions[key].DisplayIndex = Defaults[key].DisplayIndex;
-                    Definitions[key].Width = Defaults[key].Width;
-                    // Width is set before IsVisible, so a hidden default still remembers its width
-                    // for when it is shown.
-                    Definitions[key].IsVisible = Defaults[key].IsVisible;
+                    // The default's remembered width is taken with its index and visibility, so a
+                    // hidden default still remembers its width for when it is shown.
+                    Definitions[key].Deserialize(Defaults[key].Serialized());
                     serialized.Add(key + ':' + Definitions[key].Serialized());
                 }
             }
