@@ -29,15 +29,15 @@ public class PromoData
 			{
 				return null;
 			}
-			uint num = uint.Parse(xml.SelectSingleNode("//message_screen/id")?.InnerText ?? "0");
-			string text = xml.SelectSingleNode("//message_screen/url")?.InnerText;
-			string text2 = xml.SelectSingleNode("//message_screen/force")?.InnerText?.Trim() ?? "";
-			if (num == 0 || text == null || text.Length == 0)
+			uint id = uint.Parse(xml.SelectSingleNode("//message_screen/id")?.InnerText ?? "0");
+			string url = xml.SelectSingleNode("//message_screen/url")?.InnerText;
+			string force = xml.SelectSingleNode("//message_screen/force")?.InnerText?.Trim() ?? "";
+			if (id == 0 || url == null || url.Length == 0)
 			{
 				return null;
 			}
 			// Force is true for any non-empty value other than "0", so "1" and "yes" both count.
-			return new PromoData(num, new Uri(text), xml.SelectSingleNode("//message_screen/title")?.InnerText ?? "", text2.Length > 0 && text2 != "0");
+			return new PromoData(id, new Uri(url), xml.SelectSingleNode("//message_screen/title")?.InnerText ?? "", force.Length > 0 && force != "0");
 		}
 		catch
 		{

@@ -72,25 +72,25 @@ public class PromoService
 		Thread.Sleep(TimeSpan.FromSeconds(5.0));
 		try
 		{
-			int num = 8;
-			string text = Application.ApplicationVersionString();
-			string text2 = Config.Instance.lang();
-			if (text == null || text.Length == 0)
+			int productId = 8;
+			string version = Application.ApplicationVersionString();
+			string language = Config.Instance.lang();
+			if (version == null || version.Length == 0)
 			{
 				return;
 			}
-			string text3 = "?product_id=" + Uri.EscapeDataString(num.ToString()) + "&product_version=" + Uri.EscapeDataString(text);
+			string query = "?product_id=" + Uri.EscapeDataString(productId.ToString()) + "&product_version=" + Uri.EscapeDataString(version);
 			if (Activated)
 			{
-				text3 += "&activation_id=activated";
+				query += "&activation_id=activated";
 			}
-			if (text2 != null && text2.Length > 0)
+			if (language != null && language.Length > 0)
 			{
-				text3 = text3 + "&lang=" + Uri.EscapeDataString(text2);
+				query = query + "&lang=" + Uri.EscapeDataString(language);
 			}
 			XmlDocument xmlDocument = new XmlDocument();
 			// DTD processing is prohibited while the downloaded XML is parsed.
-			using (XmlReader reader = XmlReader.Create(ServiceURL + text3, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
+			using (XmlReader reader = XmlReader.Create(ServiceURL + query, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit }))
 			{
 				xmlDocument.Load(reader);
 			}
