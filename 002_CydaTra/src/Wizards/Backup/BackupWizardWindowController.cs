@@ -33,13 +33,13 @@ public class BackupWizardWindowController : WizardWindowController
 	{
 		// In Auto mode with no need for the wizard, the backup starts directly and the throw
 		// aborts building the window; CreateController turns that into null.
-		bool num = NeedsToRunAsWizard();
-		if (!num && behavior == Behavior.Auto)
+		bool needsWizard = NeedsToRunAsWizard();
+		if (!needsWizard && behavior == Behavior.Auto)
 		{
 			iOSDevice?.backup(512u, "", skipDeviceCheck: false, VersionedBackupInfo.VersionedBackupReason.UserRequestedBackup, updateLastBackupDate: false).unsafePointer()?.runASync();
 			throw new Exception();
 		}
-		if (num)
+		if (needsWizard)
 		{
 			AddController(new OptionsWizardViewController(L10N.Localize("Backup_UserAction"), DeviceSettingsViewController.Kind.Backup));
 		}

@@ -133,23 +133,23 @@ public partial class DetectSpywareWizardViewController : WizardWindowDelegate
 	/// </summary>
 	private void _ShowStixOpenPanel()
 	{
-		string text = DialogBoxWindow.ShowFolderBrowserDialog();
-		if (text == null || text.Length == 0)
+		string folderPath = DialogBoxWindow.ShowFolderBrowserDialog();
+		if (folderPath == null || folderPath.Length == 0)
 		{
 			UseLocalStix = false;
 		}
 		else
 		{
-			StixFolderPath = text;
+			StixFolderPath = folderPath;
 		}
 	}
 
 	private void _ShowLogOpenPanel()
 	{
-		string text = DialogBoxWindow.ShowFolderBrowserDialog();
-		if (text != null && text.Length != 0)
+		string folderPath = DialogBoxWindow.ShowFolderBrowserDialog();
+		if (folderPath != null && folderPath.Length != 0)
 		{
-			LogFolderPath = text;
+			LogFolderPath = folderPath;
 		}
 	}
 
@@ -167,15 +167,15 @@ public partial class DetectSpywareWizardViewController : WizardWindowDelegate
 		}
 		// When local STIX files are off, an empty path is both handed to the wizard and saved, so
 		// the old folder is forgotten.
-		string text = (UseLocalStix ? StixFolderPath : "");
+		string stixFolderPath = (UseLocalStix ? StixFolderPath : "");
 		if (Wizard != null)
 		{
-			Wizard.UserInfo["stixFolder"] = text;
+			Wizard.UserInfo["stixFolder"] = stixFolderPath;
 			Wizard.UserInfo["logFolder"] = LogFolderPath;
 			Wizard.UserInfo["excelFormat"] = IsExcelFormat;
 		}
 		Config.Instance.boolPrefForKey("DetectSpywareUseLocalStix", UseLocalStix);
-		Config.Instance.stringPrefForKey("DetectSpywareStixFolderPath", text);
+		Config.Instance.stringPrefForKey("DetectSpywareStixFolderPath", stixFolderPath);
 		Config.Instance.boolPrefForKey("DetectSpywareExcelExportFormat", IsExcelFormat);
 		// The options step is inserted at most once, even if the user comes back to this screen
 		// and presses Next again, and only for USB-connected devices.
