@@ -286,29 +286,29 @@ namespace CydaTra
             this.InfoViewController.DisplayStyle = ViewKit.InfoViewController.DisplayStyles.Warning;
             return;
           }
-          // Whole days in the current setting (name aside), e.g. 2 weeks = 14*86400 s gives 14.
+          // Whole days in the current setting, e.g. 2 weeks = 14*86400 s gives 14.
           // Zero only when the text and the saved previous value both fail to parse, since
           // GetFrequencyInSeconds clamps to at least 1.
-          int frequencyInSeconds = this.GetFrequencyInSeconds() / 3600 / 24;
-          if(frequencyInSeconds <= 0)
+          int frequencyInDays = this.GetFrequencyInSeconds() / 3600 / 24;
+          if(frequencyInDays <= 0)
           {
             this.InfoViewController.Info = L10N.Localize("WizardAutomaticBackupNone_Info");
           }
-          else if((frequencyInSeconds >= 30) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInSeconds, 30)))
+          else if((frequencyInDays >= 30) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInDays, 30)))
           {
-            months = frequencyInSeconds / 30;
+            months = frequencyInDays / 30;
             dictionary = (new Dictionary<string, string>() { { "nbmonths", months.ToString() } });
             this.InfoViewController.Info = months <= 1 ? L10N.Localize("WizardAutomaticBackupEveryMonths_Info") : L10N.Localize("WizardAutomaticBackupEveryNMonths_Info", dictionary);
           }
-          else if((frequencyInSeconds >= 7) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInSeconds, 7)))
+          else if((frequencyInDays >= 7) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInDays, 7)))
           {
-            weeks = frequencyInSeconds / 7;
+            weeks = frequencyInDays / 7;
             dictionary1 = (new Dictionary<string, string>() { { "nbweeks", weeks.ToString() } });
             this.InfoViewController.Info = weeks <= 1 ? L10N.Localize("WizardAutomaticBackupEveryWeekly_Info") : L10N.Localize("WizardAutomaticBackupEveryNWeeks_Info", dictionary1);
           }
           else
           {
-            days = frequencyInSeconds;
+            days = frequencyInDays;
             dictionary2 = (new Dictionary<string, string>() { { "nbdays", days.ToString() } });
             this.InfoViewController.Info = days == 1 ? L10N.Localize("WizardAutomaticBackupDaily_Info") : L10N.Localize("WizardAutomaticBackupEveryNDays_Info", dictionary2);
           }
@@ -451,8 +451,8 @@ namespace CydaTra
             this.EnableAutomaticBackup = taskInfo.frequencyInSeconds() != 0;
             // Stored seconds become whole days, dropping any remainder. Zero or under one day
             // shows as "1 day".
-            ulong frequencyInSeconds = taskInfo.frequencyInSeconds() / 86400;
-            if(frequencyInSeconds <= 0)
+            ulong frequencyInDays = taskInfo.frequencyInSeconds() / 86400;
+            if(frequencyInDays <= 0)
             {
               ((TextBox)(this.FrequencyTextField)).Text = "1";
               this.SegmentedControlDay.IsSelected = true;
@@ -461,19 +461,19 @@ namespace CydaTra
             {
               // Same month/week/day split as UpdateInfoViewText, e.g. 14 days becomes "2" with
               // Week selected.
-              if((frequencyInSeconds >= 30) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInSeconds, 30)))
+              if((frequencyInDays >= 30) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInDays, 30)))
               {
-                ((TextBox)(this.FrequencyTextField)).Text = (frequencyInSeconds / 30).ToString();
+                ((TextBox)(this.FrequencyTextField)).Text = (frequencyInDays / 30).ToString();
                 this.SegmentedControlMonth.IsSelected = true;
               }
-              else if((frequencyInSeconds >= 7) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInSeconds, 7)))
+              else if((frequencyInDays >= 7) && (DeviceSettingsAutomaticBackupViewController.IsMultipleOf(frequencyInDays, 7)))
               {
-                ((TextBox)(this.FrequencyTextField)).Text = (frequencyInSeconds / 7).ToString();
+                ((TextBox)(this.FrequencyTextField)).Text = (frequencyInDays / 7).ToString();
                 this.SegmentedControlWeek.IsSelected = true;
               }
               else
               {
-                ((TextBox)(this.FrequencyTextField)).Text = frequencyInSeconds.ToString();
+                ((TextBox)(this.FrequencyTextField)).Text = frequencyInDays.ToString();
                 this.SegmentedControlDay.IsSelected = true;
               }
             }
