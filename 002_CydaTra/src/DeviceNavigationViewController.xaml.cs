@@ -22,23 +22,23 @@ namespace CydaTra
             if (item.IsPhysicalDevice)
             {
                 Devices = new PhysicalIOSStandardDeviceAndClassiciPodCollection();
-                var sdc = HomeDevicesViewController.SortDescriptors(Properties.Settings.Default.devicesSorting, "");
+                var sortDescriptions = HomeDevicesViewController.SortDescriptors(Properties.Settings.Default.devicesSorting, "");
                 // Default sort descriptions are cleared first so that only the saved order
                 // applies.
                 Devices.View.SortDescriptions.Clear();
-                foreach (var item2 in sdc)
+                foreach (var sortDescription in sortDescriptions)
                 {
-                    Devices.View.SortDescriptions.Add(item2);
+                    Devices.View.SortDescriptions.Add(sortDescription);
                 }
             }
             else
             {
                 Devices = new NonPhysicalIOSStandardDeviceAndClassiciPodCollection();
-                var sdc = HomeBackupsViewController.SortDescriptors(Properties.Settings.Default.backupsSorting, "");
+                var sortDescriptions = HomeBackupsViewController.SortDescriptors(Properties.Settings.Default.backupsSorting, "");
                 Devices.View.SortDescriptions.Clear();
-                foreach (var item2 in sdc)
+                foreach (var sortDescription in sortDescriptions)
                 {
-                    Devices.View.SortDescriptions.Add(item2);
+                    Devices.View.SortDescriptions.Add(sortDescription);
                 }
             }
             InitializeComponent();
@@ -124,15 +124,15 @@ namespace CydaTra
                     }
                     menu.PlacementTarget = button;
                     menu.IsOpen = true;
-                    foreach (var item in menu.Items)
+                    foreach (var entry in menu.Items)
                     {
-                        if (item is DeviceItem item2)
+                        if (entry is DeviceItem deviceItem)
                         {
-                            if (menu.ItemContainerGenerator.ContainerFromItem(item2) is MenuItem menuItem)
+                            if (menu.ItemContainerGenerator.ContainerFromItem(deviceItem) is MenuItem menuItem)
                             {
                                 // Reference comparison: only the current Item instance is checked.
-                                menuItem.IsChecked = item2 == Item;
-                                menuItem.ToolTip = item2.Title;
+                                menuItem.IsChecked = deviceItem == Item;
+                                menuItem.ToolTip = deviceItem.Title;
                             }
                         }
                     }

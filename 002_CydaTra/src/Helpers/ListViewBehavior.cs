@@ -107,11 +107,11 @@ namespace CydaTra.Helpers
         private static readonly DragDeltaEventHandler _ListViewGridViewHeaderResizingHandler = (sender, e) =>
 
         {
-            if (e.OriginalSource is not Thumb gvch)
+            if (e.OriginalSource is not Thumb thumb)
                 return;
 
             // Constrain some dragging for the last...
-            if (gvch.TemplatedParent is not GridViewColumnHeader header)
+            if (thumb.TemplatedParent is not GridViewColumnHeader header)
                 return;
 
             double ActualWidth = header.Column.ActualWidth;
