@@ -96,13 +96,13 @@ namespace CydaTra.Helpers
         {
             get
             {
-                int a = 0;
+                int attempts = 0;
                 if (_iTApp == null)
                 {
                     _iTApp = null;
-                    while (_iTApp == null && a < 10)
+                    while (_iTApp == null && attempts < 10)
                     {
-                        a++;
+                        attempts++;
                         try
                         {
                             System.Threading.Thread.Sleep(1000);

@@ -55,15 +55,15 @@ namespace CydaTra.Datasets.Contacts
 
         private void _ContactDetailsViewController_OnInitialized(object sender, EventArgs e)
         {
-            ListCollectionView collectionView = ContactDetailsCollectionView;
-            if (collectionView != null)
+            ListCollectionView detailsView = ContactDetailsCollectionView;
+            if (detailsView != null)
             {
-                _DetailsListViewBehavior = new ListViewBehavior(_DetailsListView, collectionView);
+                _DetailsListViewBehavior = new ListViewBehavior(_DetailsListView, detailsView);
             }
-            ListCollectionView collectionView2 = ContactDetailNoteCollectionView;
-            if (collectionView2 != null)
+            ListCollectionView noteView = ContactDetailNoteCollectionView;
+            if (noteView != null)
             {
-                _DetailNoteListViewBehavior = new ListViewBehavior(_DetailNoteListView, collectionView2);
+                _DetailNoteListViewBehavior = new ListViewBehavior(_DetailNoteListView, noteView);
             }
             // Unsubscribes so the behaviours are created only once.
             Initialized -= new EventHandler(_ContactDetailsViewController_OnInitialized);

@@ -575,27 +575,27 @@ namespace CydaTra.Datasets.Photos
 				// named DCIM, each subfolder's files are collected. Any other folder at that level
 				// contributes its own direct files. Deeper levels are not visited.
 				_AppleDCIMFiles = new List<PortableDeviceFile>();
-				foreach (PortableDeviceObject file1 in contents.Files)
+				foreach (PortableDeviceObject rootEntry in contents.Files)
 				{
-					if (file1 is PortableDeviceFolder portableDeviceFolder)
+					if (rootEntry is PortableDeviceFolder storageFolder)
 					{
-						foreach (PortableDeviceObject file2 in portableDeviceFolder.Files)
+						foreach (PortableDeviceObject storageEntry in storageFolder.Files)
 						{
-							if (file2 is PortableDeviceFolder portableDeviceFolder2)
+							if (storageEntry is PortableDeviceFolder folder)
 							{
-								if (portableDeviceFolder2.Name == "DCIM")
+								if (folder.Name == "DCIM")
 								{
-									foreach (PortableDeviceObject portableDeviceObject in portableDeviceFolder2.Files)
+									foreach (PortableDeviceObject portableDeviceObject in folder.Files)
 									{
-										if (portableDeviceObject is PortableDeviceFolder portableDeviceFolder3)
+										if (portableDeviceObject is PortableDeviceFolder dcimSubfolder)
 										{
-											AddFilesInAllSubfolders(portableDeviceFolder3);
+											AddFilesInAllSubfolders(dcimSubfolder);
 										}
 									}
 								}
 								else
 								{
-									AddFilesInAllSubfolders(portableDeviceFolder2);
+									AddFilesInAllSubfolders(folder);
 								}
 							}
 						}
