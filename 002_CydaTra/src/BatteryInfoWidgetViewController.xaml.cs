@@ -129,20 +129,20 @@ namespace CydaTra {
 
 		private void ChangeLowBatteryNotification (object sender, SelectionChangedEventArgs e) {
 
-			var d = Item.Device as iOSDevice;
-			if (d is null) return;
+			var device = Item.Device as iOSDevice;
+			if (device is null) return;
 
 			// Ignore selection events that match the device's current setting; this avoids
 			// rewriting config with an unchanged value.
-			if (LowBatteryNotificationTag == d.lowBatteryNotification()) return;
+			if (LowBatteryNotificationTag == device.lowBatteryNotification()) return;
 
 			// The launch-on-USB flag is read back and passed unchanged, so only the low-battery
 			// threshold is altered.
-			d.setConfig(d.launchcydaTraWhenConnectingViaUSB(), (ushort) LowBatteryNotificationTag);
+			device.setConfig(device.launchcydaTraWhenConnectingViaUSB(), (ushort) LowBatteryNotificationTag);
 
 			// Zero means alerts are off; any non-zero threshold needs the helper running to
 			// deliver them.
-			if (d.lowBatteryNotification() != 0) {
+			if (device.lowBatteryNotification() != 0) {
 
 				// Ensure iMazing-Mini is installed as a login item
 				var minimPath = IPC.IMazingMiniPath();
@@ -164,7 +164,7 @@ namespace CydaTra {
 						// Stop first so the one-shot timer cannot fire again while the modal
 						// dialog is open.
 						t.Stop();
-						var y = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
+						var clickedButton = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
 							L10N.Localize("NeedToStartiMazingMini_Title"),
 							L10N.Localize("NeedToStartiMazingMini_Info"),
 							"iMazing-Mini",
@@ -176,7 +176,7 @@ namespace CydaTra {
 							null);
 						// Only the OK button returns 1; Later (0) or closing the dialog (no value)
 						// leaves the helper stopped.
-						if (y.HasValue && y.Value == 1)
+						if (clickedButton.HasValue && clickedButton.Value == 1)
 							IPC.StartIMazingMini(false, new IPC.Messenger.MessageDictionary());
 					};
 					t.Start();

@@ -170,7 +170,7 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
     public enum CopyToComputerConfirmation { Cancel = 0, SelectedItems = 1, AllItems = 2 }
     public CopyToComputerConfirmation ShowCopyConfirmationAlertSheetAllOrNothing()
     {
-        var v = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
+        var clickedButton = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
             L10N.Localize("ConfirmSelection_Title"),
             L10N.Localize("WhatWouldYouLikeToCopy_Info"),
             "",
@@ -183,12 +183,12 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
         );
         // A closed dialog returns null, which maps to 0, so dismissing it counts as Cancel. This
         // dialog offers no SelectedItems button, so only Cancel or AllItems can come back.
-        return (CopyToComputerConfirmation)(v ?? 0);
+        return (CopyToComputerConfirmation)(clickedButton ?? 0);
     }
 
     public CopyToComputerConfirmation ShowCopyConfirmationAlertSheetAllOrSelected()
     {
-        var v = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
+        var clickedButton = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
             L10N.Localize("ConfirmSelection_Title"),
             L10N.Localize("WhatWouldYouLikeToCopy_Info"),
             "",
@@ -202,13 +202,13 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
         );
         // A null result from a dismissed dialog becomes Cancel. The button ids are the enum values
         // cast to int, so they must stay in step with CopyToComputerConfirmation.
-        return (CopyToComputerConfirmation)(v ?? 0);
+        return (CopyToComputerConfirmation)(clickedButton ?? 0);
     }
 
     public enum CopyToDeviceConfirmation { Cancel = 0, Files = 1, Folders = 2 }
     public CopyToDeviceConfirmation ShowCopyConfirmationAlertSheetFilesOrFolder()
     {
-        var v = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
+        var clickedButton = DialogBoxWindow.ShowDialogBoxWithCustomButtons(
             L10N.Localize("ConfirmSelection_Title"),
             L10N.Localize("WhatWouldYouLikeToCopy_Info"),
             "",
@@ -222,7 +222,7 @@ public class DeviceContentViewController : DatasetViewController, IDatasetManage
         );
         // A dismissed dialog gives null, which becomes Cancel. Files is the default button, so
         // confirming without a choice copies files.
-        return (CopyToDeviceConfirmation)(v ?? 0);
+        return (CopyToDeviceConfirmation)(clickedButton ?? 0);
     }
 
     // -----------------
