@@ -381,9 +381,9 @@ namespace CydaTra
             }
             if (App.Current?.MainWindowController is { } mainWindowController)
             {
-                var item1 = new DeviceItem(device);
-                var wizard = new RestoreWizardWindowController(item1.Device);
-                mainWindowController.ShowWizard(wizard, item1);
+                var deviceItem = new DeviceItem(device);
+                var wizard = new RestoreWizardWindowController(deviceItem.Device);
+                mainWindowController.ShowWizard(wizard, deviceItem);
             }
         }
 

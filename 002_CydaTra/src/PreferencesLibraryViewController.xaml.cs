@@ -93,15 +93,15 @@ namespace CydaTra
 			}
 			// Only the two checkbox properties are written to the config; the path is saved by the
 			// button handlers.
-			if (value is Boolean value2)
+			if (value is Boolean isChecked)
 			{
 				if (name == "StoreIPSWFilesInLibrary")
 				{
-					Config.Instance.storeIPSWFilesInLibrary(value2);
+					Config.Instance.storeIPSWFilesInLibrary(isChecked);
 				}
 				else if (name == "ManageVPPLicensesAutomatically")
 				{
-					Config.Instance.manageVPPLicensesAutomatically(value2);
+					Config.Instance.manageVPPLicensesAutomatically(isChecked);
 				}
 			}
 		}

@@ -431,7 +431,7 @@ namespace CydaTra
                 string newOrgID = null;
                 // The two empty strings fill argument positions after the address that this form
                 // does not collect.
-                var newOrg2 = Organization.addOrganization(
+                var createdOrg = Organization.addOrganization(
                     newOrg.Name,
                     newOrg.Phone,
                     newOrg.SupportPhone,
@@ -449,9 +449,9 @@ namespace CydaTra
                 
                 // The new organization is selected by UUID after the reload; if creation returned
                 // nothing, the list falls back to the first row.
-                if (newOrg2 != null)
+                if (createdOrg != null)
                 {
-                    newOrgID = newOrg2.uuid();
+                    newOrgID = createdOrg.uuid();
                 }
                 
                 var orgs = Organization.getOrganizations();

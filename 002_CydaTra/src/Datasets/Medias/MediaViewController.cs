@@ -716,8 +716,8 @@ namespace CydaTra.Datasets.Medias
             {
                 Owner = App.Current?.MainWindow
             };
-            var dialogResult1 = exportWindow.ShowDialog();
-            if (dialogResult1 == false /* cancelled */)
+            var exportDialogResult = exportWindow.ShowDialog();
+            if (exportDialogResult == false /* cancelled */)
             {
                 return;
             }
