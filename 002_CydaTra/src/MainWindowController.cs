@@ -721,7 +721,7 @@ namespace CydaTra
 
                 // UpdateInfoForDeviceWithUDID is resolved with ItemForDeviceUDID, while
                 // DeviceRemoved and DeviceUID are resolved with ItemForDeviceUID.
-                if (info.TryGetValue("UpdateInfoForDeviceWithUDID", out var value) && value is string updateUDID)
+                if (info.TryGetValue("UpdateInfoForDeviceWithUDID", out var updateValue) && updateValue is string updateUDID)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -740,7 +740,7 @@ namespace CydaTra
                         catch { }
                     }));
                 }
-                else if (info.TryGetValue("DeviceRemoved", out var value2) && value2 is string removeUID)
+                else if (info.TryGetValue("DeviceRemoved", out var removedValue) && removedValue is string removeUID)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {

@@ -205,8 +205,8 @@ namespace CydaTra.Helpers {
 
             extension = extension == null ? "" : extension.StartsWith(".") ? extension : "." + extension;
 
-            List<string> paths2 = _SearchPathsForResource(name + extension, directory, localization);
-            foreach (var path in paths2) {
+            List<string> searchPaths = _SearchPathsForResource(name + extension, directory, localization);
+            foreach (var path in searchPaths) {
                 if (File.Exists(path)) {
                     return path;
                 }

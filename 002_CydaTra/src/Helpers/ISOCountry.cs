@@ -73,10 +73,10 @@ namespace CydaTra.Helpers
                 {
                     try
                     {
-                        RegionInfo info2 = new RegionInfo(culture.Name);
-                        if (info2 != null)
+                        RegionInfo regionByName = new RegionInfo(culture.Name);
+                        if (regionByName != null)
                         {
-                            countries.Add(info2);
+                            countries.Add(regionByName);
                         }
                     } catch (Exception)
                     {
