@@ -199,8 +199,8 @@ namespace NORSANEX.UICustom
 
         protected virtual Size SetItemSize(Size availableSize)
         {
-            var h = availableSize.Width / Columns;
-            itemsSize = new Size(h, h);
+            var side = availableSize.Width / Columns;
+            itemsSize = new Size(side, side);
             return itemsSize;
         }
 
