@@ -32,20 +32,20 @@ namespace NORSANEX.Debugging
         /// </summary>
         public LoggingLevel LogLevel = LoggingLevel.Log;
 
-        public DebugFormatter Foramtter
+        public DebugFormatter Formatter
         {
-            get { return this._Foramtter; }
+            get { return this._Formatter; }
             set
             {
                 // Assigning null installs a fresh default formatter, so the getter never returns
                 // null.
-                this._Foramtter = (value != null ? value : new DebugFormatter());
+                this._Formatter = (value != null ? value : new DebugFormatter());
             }
         }
 
         public String OutputFilePath { get; set; }
 
-        private DebugFormatter _Foramtter = new DebugFormatter();
+        private DebugFormatter _Formatter = new DebugFormatter();
 
         private LoggingUser User;
         private Object _lock = new Object();

@@ -16,8 +16,8 @@ namespace NORSANEX.Debugging
 
         public static DebugFormatter Formatter
         {
-            get { return Debug.Branedor.Foramtter; }
-            set { Debug.Branedor.Foramtter = value; }
+            get { return Debug.Branedor.Formatter; }
+            set { Debug.Branedor.Formatter = value; }
         }
 
         public static String OutputFilePath
@@ -57,8 +57,8 @@ namespace NORSANEX.Debugging
 
         public static DebugFormatter Formatter
         {
-            get { return Debug.Calvetec.Foramtter; }
-            set { Debug.Calvetec.Foramtter = value; }
+            get { return Debug.Calvetec.Formatter; }
+            set { Debug.Calvetec.Formatter = value; }
         }
 
         public static String OutputFilePath
