@@ -802,10 +802,7 @@ namespace CydaTra
           if(e.Property.Name == "BackupEncryptionIsEnabled")
           {
             this.UpdateInfoViewText();
-            // Copied to a local before invoking, so a concurrent reassignment can't null it
-            // between the check and the call.
-            var val = this.StatusChangedCallback;
-            val?.Invoke();
+            this.StatusChangedCallback?.Invoke();
           }
           return;
         }
