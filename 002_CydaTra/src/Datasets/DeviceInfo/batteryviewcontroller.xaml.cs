@@ -136,7 +136,6 @@ namespace CydaTra.Datasets.DeviceInfo
                 DeviceBatteryHealthPercent = "";
             }
 
-            var converter = new System.Windows.Media.BrushConverter();
             System.Windows.Media.Color color;
             if (iosDevice.batteryHealth() == NORSANEX.iOSDevice.BatteryHealth.BatteryHealthExcellent)
             {

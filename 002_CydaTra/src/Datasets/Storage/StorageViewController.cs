@@ -397,8 +397,7 @@ namespace CydaTra.Datasets.Storage
         {
             var menuItem = e.Parameter as MenuItem;
 
-            // This value is never read before it is overwritten below.
-            var tag = CydaTra.MainWindow.MainWindowToolbarViewMenuController.MenuItemTag.Details;
+            CydaTra.MainWindow.MainWindowToolbarViewMenuController.MenuItemTag tag;
 
             if (menuItem == null)
             {
