@@ -529,7 +529,7 @@ namespace CydaTra
                     return;
                 }
 
-                ShowConsole(device as DeviceItem);
+                ShowConsole(device);
             });
 
             UINotifications.Register("ShowDeviceOptions", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>
@@ -539,7 +539,7 @@ namespace CydaTra
                     return;
                 }
 
-                ShowOptions(device as DeviceItem);
+                ShowOptions(device);
             });
 
             UINotifications.Register("ResetArchiveSelection", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>
@@ -549,7 +549,7 @@ namespace CydaTra
                     return;
                 }
 
-                ResetArchiveSelection(device as DeviceItem);
+                ResetArchiveSelection(device);
             });
 
             UINotifications.Register("OpenDevice", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>

@@ -31,11 +31,11 @@ namespace CydaTra.Datasets.Medias.MediaExport
                 };
                 if (showApplyToAll)
                 {
-                    setAsButtonsBoxWithCheckbox(DialogBoxData.Style.StyleAlert, (String)title, (String)info, buttons, L10N.Localize("ApplyToAll(Finder)_Label"), false);
+                    setAsButtonsBoxWithCheckbox(DialogBoxData.Style.StyleAlert, title, info, buttons, L10N.Localize("ApplyToAll(Finder)_Label"), false);
                 }
                 else
                 {
-                    setAsButtonsBox(DialogBoxData.Style.StyleAlert, (String)title, (String)info, buttons);
+                    setAsButtonsBox(DialogBoxData.Style.StyleAlert, title, info, buttons);
                 }
                 sendNotificationUserInteraction(this);
                 // Any result other than 2 (keep both), such as closing the dialog, counts as skip.
