@@ -13,7 +13,7 @@ public class GoogleAnalytics : CoreObject {
   }
 
   internal static System.Runtime.InteropServices.HandleRef getCPtr(GoogleAnalytics obj) {
-    return ((CoreObject)obj == (CoreObject)null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~GoogleAnalytics() {

@@ -16,7 +16,7 @@ public abstract class ObjectDictionaryBase<TK,TV> where TV : class
 		// The lookup is cached per instance. When the method is missing, every key yields null.
 		if(_mObjectForKey == null) _mObjectForKey = this.GetType().GetMethod("objectForKey", BindingFlags.Instance | BindingFlags.Public);
 		var rv = _mObjectForKey != null ? _mObjectForKey.Invoke( this, new Object[]{key} ) : null;
-		return (rv as TV) as TV;
+		return rv as TV;
 	}
 	
 	private MethodInfo _mAllKeys;

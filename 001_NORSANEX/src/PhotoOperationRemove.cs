@@ -15,8 +15,7 @@ public class PhotoOperationRemove : FSOperation {
   }
 
   internal static HandleRef getCPtr(PhotoOperationRemove obj) {
-    // The casts force reference comparison, so any overloaded equality on these types is bypassed.
-    return ((CoreObject)obj == (CoreObject)null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
   ~PhotoOperationRemove() {
