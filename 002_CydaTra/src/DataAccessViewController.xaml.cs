@@ -118,8 +118,8 @@ namespace CydaTra
       // Keeps the two mutually exclusive choice views in sync with FullBackupSelected.
       if (e.Property.Name == "FullBackupSelected")
       {
-        this.ChoiceView1.IsSelected = !(bool)this.FullBackupSelected;
-        this.ChoiceView2.IsSelected = (bool)this.FullBackupSelected;
+        this.ChoiceView1.IsSelected = !this.FullBackupSelected;
+        this.ChoiceView2.IsSelected = this.FullBackupSelected;
       }
     }
 

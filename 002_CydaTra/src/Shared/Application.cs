@@ -195,8 +195,8 @@ namespace CydaTra.Shared
 		{
 			try
 			{
-				iTunes.ApplicationRestarter = (Action)RestartApp;
-				iTunes.QuickApplicationRestarter = (Action)RestartAppQuickly;
+				iTunes.ApplicationRestarter = RestartApp;
+				iTunes.QuickApplicationRestarter = RestartAppQuickly;
 				iTunes.UnstageiMazingMobileDevice();
 				iTunes.SetEnvironmentPath();
 				Current.DispatcherUnhandledException += (o, e) => UnhandledException(e.Exception, "iMazing Error - Current Dispatcher Unhandled Exception");
