@@ -104,7 +104,7 @@ namespace CydaTra
             Thread thread = new Thread(() =>
             {
                 var orgs = Organization.getOrganizations();
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     // A caller that sets onChoose after construction but before this callback runs
                     // gets the Choose button; otherwise only Done is shown.
@@ -119,7 +119,7 @@ namespace CydaTra
 
                     _LoadAndShowOrgs(orgs);
                     _SelectFirst();
-                }));
+                });
             });
             thread.Start();
         }
@@ -235,10 +235,10 @@ namespace CydaTra
             Thread thread = new Thread(() =>
             {
                 Organization.exportOrganization(org.uuid(), targetFolder);
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     _ShowOrganizations();
-                }));
+                });
             });
             thread.Start();
         }
@@ -260,10 +260,10 @@ namespace CydaTra
                 // Exports the identity of the organization as a PKCS12 file into the chosen
                 // folder, where _ExportOrgClicked exports the whole organization.
                 Organization.exportOrganizationPKCS12(org.uuid(), targetFolder);
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     _ShowOrganizations();
-                }));
+                });
             });
             thread.Start();
         }
@@ -281,7 +281,7 @@ namespace CydaTra
             {
                 Organization.removeOrganization(org.uuid());
                 var orgs = Organization.getOrganizations();
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     _LoadAndShowOrgs(orgs);
                     // After a delete the first row is always selected, even though the reload has
@@ -290,7 +290,7 @@ namespace CydaTra
                     {
                         _OrgsListView.SelectedIndex = 0;
                     }
-                }));
+                });
             });
             thread.Start();
         }
@@ -313,10 +313,10 @@ namespace CydaTra
                     uuid = org.uuid();
                 }
                 var orgs = Organization.getOrganizations();
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     _LoadAndShowOrgs(orgs, uuid);
-                }));
+                });
             });
             thread.Start();
         }
@@ -455,10 +455,10 @@ namespace CydaTra
                 }
                 
                 var orgs = Organization.getOrganizations();
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     _LoadAndShowOrgs(orgs, newOrgID);
-                }));
+                });
             });
             thread.Start();
         }
@@ -505,10 +505,10 @@ namespace CydaTra
                 }
                 var orgs = Organization.getOrganizations();
                 var uuid = imported != null ? imported.uuid() : null;
-                Dispatcher.Invoke((Action)(() =>
+                Dispatcher.Invoke(() =>
                 {
                     _LoadAndShowOrgs(orgs, uuid);
-                }));
+                });
             });
             thread.Start();
         }

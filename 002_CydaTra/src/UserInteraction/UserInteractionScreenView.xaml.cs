@@ -132,11 +132,11 @@ namespace CydaTra.UserInteraction
 			{
 				if( this.CloseCallback != null )
 				{
-					this.Dispatcher.Invoke( ( Action )( () =>
+					this.Dispatcher.Invoke( () =>
 					{
 						this.CloseCallback();
 						this.ScreenData = null;
-					} ) );
+					} );
 				}
 			}
 		}

@@ -252,10 +252,10 @@ namespace CydaTra.Wizards.Restore
 		{
 			// Notifications may arrive off the UI thread; item and wizard button updates must run
 			// on the dispatcher.
-			Application.Current.Dispatcher.Invoke((Action)(() =>
+			Application.Current.Dispatcher.Invoke(() =>
 			{
 				_RefreshDevices(notif);
-			}));
+			});
 
 		}
 		private void _RefreshDevices(My.Notification notif)
@@ -311,7 +311,7 @@ namespace CydaTra.Wizards.Restore
 						// once even if several refreshes started timers.
 						_timer = new System.Threading.Timer((object state) =>
 						{
-							App.Current?.Dispatcher.Invoke((Action)(() =>
+							App.Current?.Dispatcher.Invoke(() =>
 							{
 								if (_timer != null)
 								{
@@ -321,7 +321,7 @@ namespace CydaTra.Wizards.Restore
 									Wizard?.Next();
 									Wizard?.RemoveController(this);
 								}
-							}));
+							});
 						}, null, 2000, System.Threading.Timeout.Infinite);
 					}
 				}

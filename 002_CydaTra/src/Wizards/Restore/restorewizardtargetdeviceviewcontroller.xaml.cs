@@ -113,10 +113,10 @@ namespace CydaTra.Wizards.Restore
 		}
 		private void _DispatchNotif(My.Notification notif)
 		{
-			Application.Current.Dispatcher.Invoke((Action)(() =>
+			Application.Current.Dispatcher.Invoke(() =>
 			{
 				_UpdateAvailableDevices(notif);
-			}));
+			});
 
 		}
 		private void _UpdateAvailableDevices(My.Notification notification)
