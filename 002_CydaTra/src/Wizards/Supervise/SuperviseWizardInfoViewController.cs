@@ -27,7 +27,7 @@ namespace CydaTra.Wizards.Supervise
             iOSDevice? device = Wizard?.iOSDevice;
 			if (device != null)
 			{
-				Title = L10N.Localize("SuperviseDevice_Title", "devicename", (device as Device).displayName());
+				Title = L10N.Localize("SuperviseDevice_Title", "devicename", device.displayName());
 			}
 		}
 
