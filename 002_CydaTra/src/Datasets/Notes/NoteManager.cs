@@ -82,13 +82,13 @@ namespace CydaTra.Datasets.Notes
 			}
 			foreach (INoteDocument item in items)
 				_items.Add(item.Uid);
-			return (LegacyOperation)manager.copyToComputer(_items, path, runType).unsafePointer();
+			return manager.copyToComputer(_items, path, runType).unsafePointer();
 		}
 
 		private LegacyOperation _Open(INoteDocument note, LegacyOperation.RunType runType)
 		{
 			// Returns null when NORSANEXNoteManager is null; note itself must not be null.
-			return (LegacyOperation)NORSANEXNoteManager?.open(note.Uid, runType).unsafePointer();
+			return NORSANEXNoteManager?.open(note.Uid, runType).unsafePointer();
 		}
 		
 		private LegacyOperation _OpenMultiple(List<INoteDocument> notes, LegacyOperation.RunType runType)
@@ -103,7 +103,7 @@ namespace CydaTra.Datasets.Notes
 				_notes.Add(note.Uid);
 			// The null-conditional yields null when NORSANEXNoteManager is unset, and the cast keeps
 			// that null.
-			return (LegacyOperation)NORSANEXNoteManager?.open(_notes, runType).unsafePointer();
+			return NORSANEXNoteManager?.open(_notes, runType).unsafePointer();
 		}
 		
 		private LegacyOperation _ExportAsText(List<INoteDocument> notes, LegacyOperation.RunType runType)
@@ -116,7 +116,7 @@ namespace CydaTra.Datasets.Notes
 			}
 			foreach (INoteDocument note in notes)
 				_notes.Add(note.Uid);
-			return (LegacyOperation)NORSANEXNoteManager?.exportAsText(_notes, runType).unsafePointer();
+			return NORSANEXNoteManager?.exportAsText(_notes, runType).unsafePointer();
 		}
 		
 		
@@ -131,7 +131,7 @@ namespace CydaTra.Datasets.Notes
 			foreach (INoteDocument item in items)
 				_items.Add(item.Uid);
 			// Unlike the other helpers this returns an Operation, not a LegacyOperation.
-			return (Operation)NORSANEXNoteManager?.exportAttachments(_items, path).unsafePointer();
+			return NORSANEXNoteManager?.exportAttachments(_items, path).unsafePointer();
 		}
 		
 		/// <summary>

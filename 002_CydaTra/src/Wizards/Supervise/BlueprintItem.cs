@@ -101,7 +101,7 @@ namespace CydaTra.Wizards.Supervise
             AccessibilityOptions = _DictionaryFromCFDictionary(norsanexBlueprint.accessibilityOptions());
             // We can safely access "unsafepointer" here, so long as this BlueprintItem
             // isn't outliving the Blueprint that it is associated with
-            WiFiProfile = (Profile)norsanexBlueprint.getWiFiProfile().unsafePointer();
+            WiFiProfile = norsanexBlueprint.getWiFiProfile().unsafePointer();
 			EraseDevice = norsanexBlueprint.eraseDevice();
 		}
 
