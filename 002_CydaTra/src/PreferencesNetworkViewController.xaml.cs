@@ -33,7 +33,7 @@ namespace CydaTra
 			Username				= Config.Instance.proxyLogin() ?? "";
 			// A saved login is taken as meaning the proxy needs a password.
 			ProxyRequiresPassword	= Username.Length > 0;
-			if (Config.Instance.proxyPort() != 0) Port = (Int32) Config.Instance.proxyPort();
+			if (Config.Instance.proxyPort() != 0) Port = Config.Instance.proxyPort();
 			InitializeComponent();
 			// The password box has no binding, so it is filled by hand after it exists.
 			this.PasswordBox.Password = Config.Instance.proxyPassword();
