@@ -132,13 +132,13 @@ namespace CydaTra
         }
 
         /// <summary>
-        /// 0x004A is the Win32 WM_COPYDATA message. The message is marked handled only when it
+        /// The message is marked handled only when it
         /// decodes as a CopyDataMessage. Other messages, or payloads that fail to decode, pass
         /// through to default processing.
         /// </summary>
         private IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            if (msg == 0x004A)
+            if (msg == User32.WM_COPYDATA)
             {
                 var dataMessage = CopyDataMessage.DataMessageFromCopyDataStruct(lParam);
                 if (dataMessage != null)
