@@ -1,4 +1,5 @@
 using NORSANEX;
+using NORSANEX.Interop;
 using DevKit.Alert;
 using System;
 using System.Collections.Generic;
@@ -252,7 +253,6 @@ namespace CydaTra.Helpers
         /// </summary>
         public class Messenger
         {
-            const int WM_COPYDATA = 0x004A;
             [StructLayout(LayoutKind.Sequential)]
             private struct CopyDataStruct
             {
@@ -352,7 +352,7 @@ namespace CydaTra.Helpers
                     cds.cbData = len + 1;
                     // SendMessage is synchronous and returns after the target's WndProc finishes,
                     // which is why sends run on background tasks.
-                    SendMessage(targetWindow, WM_COPYDATA, 0, ref cds);
+                    SendMessage(targetWindow, User32.WM_COPYDATA, 0, ref cds);
                     return true;
                 }
                 catch(Exception e)
@@ -366,7 +366,7 @@ namespace CydaTra.Helpers
             {
                 // The title must equal what Setup gives the receiving window:
                 // "IPC.MessengerWindow." followed by the target's entry assembly name.
-                IntPtr targetWindow = FindWindowEx(new IntPtr(-3), IntPtr.Zero, null, "IPC.MessengerWindow." + TargetApp);
+                IntPtr targetWindow = FindWindowEx(new IntPtr(MessageWindow.HWND_MESSAGE), IntPtr.Zero, null, "IPC.MessengerWindow." + TargetApp);
                 return targetWindow;
             }
 
@@ -380,7 +380,7 @@ namespace CydaTra.Helpers
             /// </summary>
             private static IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
             {
-                if (msg == WM_COPYDATA)
+                if (msg == User32.WM_COPYDATA)
                 {
                     try
                     {
@@ -421,7 +421,7 @@ namespace CydaTra.Helpers
                 /// HWND_MESSAGE parent makes this a message-only window: invisible and absent from
                 /// enumeration, yet still found by FindWindowEx with an HWND_MESSAGE parent and able to get messages.
                 /// </summary>
-                const int HWND_MESSAGE = -3;
+                internal const int HWND_MESSAGE = -3;
 
                 IntPtr hwnd;
                 IntPtr oldParent;
