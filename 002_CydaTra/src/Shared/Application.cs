@@ -540,7 +540,7 @@ namespace CydaTra.Shared
 
 			var t = new Thread(new ThreadStart(delegate()
 			{
-				// Quitting iMazing while it's still sending data to a device causes iMazing to freeze, due to deadlocks in the AFC and Lockdown driver. In the future this could be improved by programmatically cleaning up all of the user's device resources (established connections to AFC service on an iPhone) but the most accurate solution is to send the normal disconnection messages that are built into the AFC and Lockdown drivers. See WO-1996
+				// Quitting iMazing while it's still sending data to a device causes iMazing to freeze, due to deadlocks in the AFC and Lockdown driver. In the future this could be improved by programmatically cleaning up all of the user's device resources (established connections to AFC service on an iPhone) but the most accurate solution is to send the normal disconnection messages that are built into the AFC and Lockdown drivers.
 				try
 				{
 					// Closing device connections can block, so it runs on a background thread. The
@@ -645,7 +645,7 @@ namespace CydaTra.Shared
 			}
 			var t = new Thread(new ThreadStart(delegate()
 			{
-				// Quitting iMazing while it's still sending data to a device causes iMazing to freeze, due to deadlocks in the AFC and Lockdown driver. In the future this could be improved by programmatically cleaning up all of the user's device resources (established connections to AFC service on an iPhone) but the most accurate solution is to send the normal disconnection messages that are built into the AFC and Lockdown drivers. See WO-1996
+				// Quitting iMazing while it's still sending data to a device causes iMazing to freeze, due to deadlocks in the AFC and Lockdown driver. In the future this could be improved by programmatically cleaning up all of the user's device resources (established connections to AFC service on an iPhone) but the most accurate solution is to send the normal disconnection messages that are built into the AFC and Lockdown drivers.
 				try
 				{
 					DeviceManager.getInstance()?.exit();
@@ -683,7 +683,7 @@ namespace CydaTra.Shared
 			}
 			var t = new Thread(new ThreadStart(delegate()
 			{
-				// Quitting iMazing while it's still sending data to a device causes iMazing to freeze, due to deadlocks in the AFC and Lockdown driver. In the future this could be improved by programmatically cleaning up all of the user's device resources (established connections to AFC service on an iPhone) but the most accurate solution is to send the normal disconnection messages that are built into the AFC and Lockdown drivers. See WO-1996
+				// Quitting iMazing while it's still sending data to a device causes iMazing to freeze, due to deadlocks in the AFC and Lockdown driver. In the future this could be improved by programmatically cleaning up all of the user's device resources (established connections to AFC service on an iPhone) but the most accurate solution is to send the normal disconnection messages that are built into the AFC and Lockdown drivers.
 				try
 				{
 					DeviceManager.getInstance()?.exit();

@@ -691,8 +691,8 @@ namespace CydaTra.Datasets.Medias
                     if (libraryController.SelectedTracks().Count > 0)
                     {
                         tracksToCopy.AddRange(libraryController.SelectedTracks());
-                        // Only consider selection if we have some. Otherwise consider all tracks. (Ticket #2251)
-                        // Also, we just want this for the selection, not for all tracks (Ticket #2514)
+                        // Only consider selection if we have some. Otherwise consider all tracks.
+                        // Also, we just want this for the selection, not for all tracks
                         allowCreatePlaylistsOnExport = false;
                     }
                     else if (libraryController.ArrangedTracks().Count > 0)
