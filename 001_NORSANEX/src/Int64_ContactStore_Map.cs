@@ -118,8 +118,8 @@ public class Int64_ContactStore_Map : IDisposable, System.Collections.Generic.ID
   }
 
   public bool Contains(System.Collections.Generic.KeyValuePair<long, ContactStore> item) {
-    // The values are compared as references. getitem creates a new wrapper on each call, so this
-    // is true only when both sides are the same object or both are null.
+    // The values are compared by native pointer. getitem creates a new wrapper on each call, yet this
+    // is true when both sides wrap the same native object or both are null.
     if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
       return true;
     else

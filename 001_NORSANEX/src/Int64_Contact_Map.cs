@@ -135,8 +135,8 @@ public class Int64_Contact_Map : IDisposable, IDictionary<long, Contact>
 
     public bool Contains(KeyValuePair<long, Contact> item)
     {
-      // Compares wrapper references, and getitem builds a new wrapper on each read, so two
-      // wrappers for the same native contact count as unequal.
+      // Compares native pointers, and getitem builds a new wrapper on each read, yet two
+      // wrappers for the same native contact count as equal.
       if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else

@@ -123,8 +123,8 @@ public class Int64_INoteDocument_Map : IDisposable, IDictionary<long, INoteDocum
 
     public bool Contains(KeyValuePair<long, INoteDocument> item)
     {
-      // Compares wrapper references, and each read builds a new wrapper, so matching native
-      // documents can still compare unequal.
+      // Compares native pointers, and each read builds a new wrapper, yet matching native
+      // documents still compare equal.
       if (this.ContainsKey(item.Key) && this[item.Key] == item.Value)
         return true;
       else

@@ -112,7 +112,7 @@ public class Int64_MediaPlaylist_Map : IDisposable, IDictionary<long, MediaPlayl
   }
 
   /// <summary>
-  /// Removes only when the stored value equals item.Value by reference, following Contains.
+  /// Removes only when the stored value equals item.Value by native pointer, following Contains.
   /// </summary>
   public bool Remove(KeyValuePair<long, MediaPlaylist> item) {
     if (Contains(item)) 

@@ -135,8 +135,8 @@ public class Int64_MediaTrack_Map : IDisposable, IDictionary<long, MediaTrack> {
   }
 
   public bool Contains(KeyValuePair<long, MediaTrack> item) {
-    // The values are compared as references, and each indexer read builds a new wrapper. So two
-    // wrappers of the same native track may still compare unequal.
+    // The values are compared by native pointer, and each indexer read builds a new wrapper. Yet two
+    // wrappers of the same native track still compare equal.
     if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) {
       return true;
     } else {

@@ -126,8 +126,8 @@ public class String_Backup_Map : IDisposable, System.Collections.Generic.IDictio
   }
 
   public bool Contains(System.Collections.Generic.KeyValuePair<string, Backup> item) {
-    // Both sides are cast to CoreObject so the comparison uses whatever equality CoreObject
-    // defines for its == operator instead of the operator chosen for Backup.
+    // Both sides are cast to CoreObject; either way == is the BasicObject operator, which
+    // compares the native pointers.
     return this.ContainsKey(item.Key) && (CoreObject)this[item.Key] == (CoreObject)item.Value;
   }
 

@@ -126,8 +126,8 @@ setitem(key, value);
   }
 
   public bool Contains(global::System.Collections.Generic.KeyValuePair<string, Caller> item) {
-    // Compares wrapper references with ==, and lookups return fresh wrappers, so this matches only
-    // if Caller defines equality over the native pointer.
+    // Compares with ==, and lookups return fresh wrappers, which still match
+    // because BasicObject defines equality over the native pointer.
     if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) {
       return true;
     } else {

@@ -117,8 +117,8 @@ public class String_Device_Map : IDisposable, IDictionary<string, Device> {
   }
 
   public bool Contains(KeyValuePair<string, Device> item) {
-    // Compares wrapper references; getitem builds a new Device wrapper on every read, so this is
-    // false for any non-null value.
+    // Compares native pointers; getitem builds a new Device wrapper on every read, yet this is
+    // true for a wrapper of the same native device.
     if (this.ContainsKey(item.Key) && this[item.Key] == item.Value) return true;
     return false;
   }
