@@ -132,13 +132,13 @@ namespace CydaTra
         }
 
         /// <summary>
-        /// 0x004A is the Win32 WM_COPYDATA message. The message is marked handled only when it
+        /// The message is marked handled only when it
         /// decodes as a CopyDataMessage. Other messages, or payloads that fail to decode, pass
         /// through to default processing.
         /// </summary>
         private IntPtr WndProc(IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            if (msg == 0x004A)
+            if (msg == User32.WM_COPYDATA)
             {
                 var dataMessage = CopyDataMessage.DataMessageFromCopyDataStruct(lParam);
                 if (dataMessage != null)
@@ -529,7 +529,7 @@ namespace CydaTra
                     return;
                 }
 
-                ShowConsole(device as DeviceItem);
+                ShowConsole(device);
             });
 
             UINotifications.Register("ShowDeviceOptions", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>
@@ -539,7 +539,7 @@ namespace CydaTra
                     return;
                 }
 
-                ShowOptions(device as DeviceItem);
+                ShowOptions(device);
             });
 
             UINotifications.Register("ResetArchiveSelection", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>
@@ -549,7 +549,7 @@ namespace CydaTra
                     return;
                 }
 
-                ResetArchiveSelection(device as DeviceItem);
+                ResetArchiveSelection(device);
             });
 
             UINotifications.Register("OpenDevice", this, Dispatcher, (NORSANEX.UINotification notification, DeviceItem device) =>
