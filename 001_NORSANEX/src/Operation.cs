@@ -3,163 +3,177 @@ namespace NORSANEX {
 using System;
 using System.Runtime.InteropServices;
 
-/// <summary>
-/// Owning wrapper around a native smart pointer to an Operation; copies made through the
-/// constructors each own their own native pointer object.
-/// </summary>
-public class Operation_AutoPointer : IDisposable {
+public class Operation : CoreObject {
   private HandleRef swigCPtr;
-  protected bool swigCMemOwn;
 
-  internal Operation_AutoPointer(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
+  internal Operation(IntPtr cPtr, bool cMemoryOwn) : base(NORSANEXToolKitPINVOKE.Operation_SWIGUpcast(cPtr), cMemoryOwn) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 
-  internal static HandleRef getCPtr(Operation_AutoPointer obj) {
+  /// <summary>
+  /// The operation an OperationCallbackDelegate is called with; the native side keeps owning it.
+  /// </summary>
+  public Operation(IntPtr cPtr) : this(cPtr, false) {
+  }
+
+  internal static HandleRef getCPtr(Operation obj) {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
-  ~Operation_AutoPointer() {
+  ~Operation() {
     Dispose();
   }
 
-  public virtual void Dispose() {
+  public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
         if(swigCMemOwn) {
           swigCMemOwn = false;
-          NORSANEXToolKitPINVOKE.delete_Operation_AutoPointer(swigCPtr);
+          NORSANEXToolKitPINVOKE.delete_Operation(swigCPtr);
         }
         swigCPtr = new HandleRef(null, IntPtr.Zero);
       }
       GC.SuppressFinalize(this);
+      base.Dispose();
     }
   }
 
-  public Operation_AutoPointer() : this(NORSANEXToolKitPINVOKE.new_Operation_AutoPointer__SWIG_0(), true) {
+  public enum RunType {
+    OPERATION_RUN_ASYNCHRONOUSLY,
+    OPERATION_RUN_SYNCHRONOUSLY
   }
 
-  public Operation_AutoPointer(Operation o) : this(NORSANEXToolKitPINVOKE.new_Operation_AutoPointer__SWIG_1(Operation.getCPtr(o)), true) {
+  [Flags]
+  public enum Options {
+    None = 0,
+    Quiet = 1 << 0,
+    NotifyOnStart = 1 << 1,
+    DispatchOnMain = 1 << 2,
+    EnableInstrumentation = 1 << 3,
+    LoadingData = 1 << 4,
+    stepsBack = 1 << 5,
+    stepsFront = 1 << 6
   }
 
-  /// <summary>
-  /// Null-argument checks on the native side surface here as a pending exception thrown after
-  /// construction.
-  /// </summary>
-  public Operation_AutoPointer(Operation_AutoPointer o) : this(NORSANEXToolKitPINVOKE.new_Operation_AutoPointer__SWIG_2(Operation_AutoPointer.getCPtr(o)), true) {
-    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  public static string NotificationOperationStarted {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_NotificationOperationStarted_get();
+    } 
   }
 
-  public Operation_AutoPointer(Operation_SafePointer o) : this(NORSANEXToolKitPINVOKE.new_Operation_AutoPointer__SWIG_3(Operation_SafePointer.getCPtr(o)), true) {
-    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  public static string NotificationOperationInProgress {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_NotificationOperationInProgress_get();
+    } 
   }
 
-  /// <summary>
-  /// The Operation returned does not own its native object; it stays valid only while this pointer
-  /// holds it.
-  /// </summary>
-  public Operation __ref__() {
-    Operation ret = new Operation(NORSANEXToolKitPINVOKE.Operation_AutoPointer___ref__(swigCPtr), false);
-    return ret;
+  public static string NotificationOperationPaused {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_NotificationOperationPaused_get();
+    } 
   }
 
-  /// <summary>
-  /// Returns null when the pointer is empty instead of wrapping a zero handle.
-  /// </summary>
-  public Operation unsafePointer() {
-    IntPtr cPtr = NORSANEXToolKitPINVOKE.Operation_AutoPointer_unsafePointer(swigCPtr);
-    Operation ret = (cPtr == IntPtr.Zero) ? null : new Operation(cPtr, false);
-    return ret;
+  public static string NotificationOperationResumed {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_NotificationOperationResumed_get();
+    } 
   }
 
-  /// <summary>
-  /// Lets callers check for an empty pointer before calling __ref__.
-  /// </summary>
-  public bool isNull() {
-    bool ret = NORSANEXToolKitPINVOKE.Operation_AutoPointer_isNull(swigCPtr);
-    return ret;
+  public static string NotificationOperationEnded {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_NotificationOperationEnded_get();
+    } 
   }
 
-  public bool isNotNull() {
-    bool ret = NORSANEXToolKitPINVOKE.Operation_AutoPointer_isNotNull(swigCPtr);
-    return ret;
+  public static string NotificationInfoKeyOperation {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_NotificationInfoKeyOperation_get();
+    } 
   }
 
-}
-
-/// <summary>
-/// Counterpart of Operation_AutoPointer; the two convert into each other through the constructors.
-/// </summary>
-public class Operation_SafePointer : IDisposable {
-  private HandleRef swigCPtr;
-  protected bool swigCMemOwn;
-
-  internal Operation_SafePointer(IntPtr cPtr, bool cMemoryOwn) {
-    swigCMemOwn = cMemoryOwn;
-    swigCPtr = new HandleRef(this, cPtr);
+  public static string wizardRequestNotificationName {
+    get {
+      return NORSANEXToolKitPINVOKE.Operation_wizardRequestNotificationName_get();
+    } 
   }
 
-  internal static HandleRef getCPtr(Operation_SafePointer obj) {
-    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  public UUID uuid() {
+    return new UUID(NORSANEXToolKitPINVOKE.Operation_uuid(swigCPtr), true);
   }
 
-  ~Operation_SafePointer() {
-    Dispose();
+  public void runASync() {
+    NORSANEXToolKitPINVOKE.Operation_runASync(swigCPtr);
   }
 
-  public virtual void Dispose() {
-    lock(this) {
-      if(swigCPtr.Handle != IntPtr.Zero) {
-        if(swigCMemOwn) {
-          swigCMemOwn = false;
-          NORSANEXToolKitPINVOKE.delete_Operation_SafePointer(swigCPtr);
-        }
-        swigCPtr = new HandleRef(null, IntPtr.Zero);
-      }
-      GC.SuppressFinalize(this);
-    }
+  public void cancel() {
+    NORSANEXToolKitPINVOKE.Operation_cancel(swigCPtr);
   }
 
-  public Operation_SafePointer() : this(NORSANEXToolKitPINVOKE.new_Operation_SafePointer__SWIG_0(), true) {
+  public void pause() {
+    NORSANEXToolKitPINVOKE.Operation_pause(swigCPtr);
   }
 
-  public Operation_SafePointer(Operation o) : this(NORSANEXToolKitPINVOKE.new_Operation_SafePointer__SWIG_1(Operation.getCPtr(o)), true) {
+  public void resume() {
+    NORSANEXToolKitPINVOKE.Operation_resume(swigCPtr);
   }
 
-  public Operation_SafePointer(Operation_SafePointer o) : this(NORSANEXToolKitPINVOKE.new_Operation_SafePointer__SWIG_2(Operation_SafePointer.getCPtr(o)), true) {
-    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  public bool executing() {
+    return NORSANEXToolKitPINVOKE.Operation_executing(swigCPtr);
   }
 
-  public Operation_SafePointer(Operation_AutoPointer o) : this(NORSANEXToolKitPINVOKE.new_Operation_SafePointer__SWIG_3(Operation_AutoPointer.getCPtr(o)), true) {
-    if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
+  public bool finished() {
+    return NORSANEXToolKitPINVOKE.Operation_finished(swigCPtr);
   }
 
-  /// <summary>
-  /// The Operation returned is non-owning and must not outlive this pointer.
-  /// </summary>
-  public Operation __ref__() {
-    Operation ret = new Operation(NORSANEXToolKitPINVOKE.Operation_SafePointer___ref__(swigCPtr), false);
-    return ret;
+  public bool cancelled() {
+    return NORSANEXToolKitPINVOKE.Operation_cancelled(swigCPtr);
   }
 
-  /// <summary>
-  /// Returns null for an empty pointer; the result does not own the operation.
-  /// </summary>
-  public Operation unsafePointer() {
-    IntPtr cPtr = NORSANEXToolKitPINVOKE.Operation_SafePointer_unsafePointer(swigCPtr);
-    Operation ret = (cPtr == IntPtr.Zero) ? null : new Operation(cPtr, false);
-    return ret;
+  public bool paused() {
+    return NORSANEXToolKitPINVOKE.Operation_paused(swigCPtr);
   }
 
-  public bool isNull() {
-    bool ret = NORSANEXToolKitPINVOKE.Operation_SafePointer_isNull(swigCPtr);
-    return ret;
+  public bool setupFailed() {
+    return NORSANEXToolKitPINVOKE.Operation_setupFailed(swigCPtr);
   }
 
-  public bool isNotNull() {
-    bool ret = NORSANEXToolKitPINVOKE.Operation_SafePointer_isNotNull(swigCPtr);
-    return ret;
+  public Progress progress() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.Operation_progress(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new Progress(cPtr, false);
+  }
+
+  public Error error() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.Operation_error(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new Error(cPtr, false);
+  }
+
+  public MimeType mimeType() {
+    IntPtr cPtr = NORSANEXToolKitPINVOKE.Operation_mimeType(swigCPtr);
+    return (cPtr == IntPtr.Zero) ? null : new MimeType(cPtr, false);
+  }
+
+  public Options options() {
+    return (Options)NORSANEXToolKitPINVOKE.Operation_options(swigCPtr);
+  }
+
+  public void removeOption(Options option) {
+    NORSANEXToolKitPINVOKE.Operation_removeOption(swigCPtr, (int)option);
+  }
+
+  public InfoValue infoForKey(string key) {
+    return new InfoValue(NORSANEXToolKitPINVOKE.Operation_infoForKey(swigCPtr, key), true);
+  }
+
+  public String_Vector destinationFiles() {
+    return new String_Vector(NORSANEXToolKitPINVOKE.Operation_destinationFiles(swigCPtr), true);
+  }
+
+  public string destinationPath() {
+    return NORSANEXToolKitPINVOKE.Operation_destinationPath(swigCPtr);
+  }
+
+  public void runSync() {
+    NORSANEXToolKitPINVOKE.Operation_runSync(swigCPtr);
   }
 
 }
