@@ -2,7 +2,7 @@ namespace CydaTra
 {
     /// <summary>
     /// The device collections a DeviceItemWrapperCollection can be built on, one per class in
-    /// DeviceCollection.cs and DeviceCollection.2.cs.
+    /// DeviceCollection.cs and DeviceCollection.Filtered.cs.
     /// </summary>
     public enum DeviceItemWrapperCollectionKind
     {
