@@ -67,19 +67,21 @@ namespace CydaTra
                 case nameof(this.SearchText):
                     // An empty or whitespace-only search shows every dataset; otherwise names are
                     // matched case-insensitively as substrings.
-                    this.Collection.Filter = (o =>
-                    {
-                        var search = this.SearchText?.Trim().ToLower();
-
-                        if (string.IsNullOrEmpty(search))
-                        {
-                            return true;
-                        }
-
-                        return o.Name.ToLower().Contains(search);
-                    });
+                    this.Collection.Filter = this.MatchesSearchText;
                     break;
             }
+        }
+
+        private bool MatchesSearchText(Dataset o)
+        {
+            var search = this.SearchText?.Trim().ToLower();
+
+            if (string.IsNullOrEmpty(search))
+            {
+                return true;
+            }
+
+            return o.Name.ToLower().Contains(search);
         }
 
         private void OnListViewItemPreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
@@ -114,17 +116,7 @@ namespace CydaTra
             }
 
             // The rebuilt collection keeps applying the current search text.
-            this.Collection.Filter = (o =>
-            {
-                var search = this.SearchText?.Trim().ToLower();
-
-                if (string.IsNullOrEmpty(search))
-                {
-                    return true;
-                }
-
-                return o.Name.ToLower().Contains(search);
-            });
+            this.Collection.Filter = this.MatchesSearchText;
 
             this.ListView.SelectionChanged += this.SelectionChanged;
         }
