@@ -10969,6 +10969,9 @@ partial class NORSANEXToolKitPINVOKE {
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Observer_handleNotification")]
   public static extern void Observer_handleNotification(HandleRef jarg1, HandleRef jarg2);
 
+  [DllImport("NORSANEXToolKit", EntryPoint="CSharp_Observer_handleNotificationSwigExplicitObserver")]
+  public static extern void Observer_handleNotificationSwigExplicitObserver(HandleRef jarg1, HandleRef jarg2);
+
   [DllImport("NORSANEXToolKit", EntryPoint="CSharp_new_Observer")]
   public static extern IntPtr new_Observer();
 

@@ -38,7 +38,7 @@ public class Observer : IDisposable {
   }
 
   public virtual void handleNotification(Notification notification) {
-    NORSANEXToolKitPINVOKE.Observer_handleNotification(swigCPtr, Notification.getCPtr(notification));
+    if (SwigDerivedClassHasMethod("handleNotification", swigMethodTypes0)) NORSANEXToolKitPINVOKE.Observer_handleNotificationSwigExplicitObserver(swigCPtr, Notification.getCPtr(notification)); else NORSANEXToolKitPINVOKE.Observer_handleNotification(swigCPtr, Notification.getCPtr(notification));
     if (NORSANEXToolKitPINVOKE.SWIGPendingException.Pending) throw NORSANEXToolKitPINVOKE.SWIGPendingException.Retrieve();
   }
 
