@@ -16,12 +16,11 @@ public class String_Device_ObjectMap : String_Device_Map_ObjectDictionary {
   public override Device ObjectForKey(string key)
   {
     Device device = base.ObjectForKey(key);
-    // The lookup result is used without a null check, so a missing key fails here.
-    if ( device.type() == Device.Type.iOS )
+    if ( device?.type() == Device.Type.iOS )
     {
       device = device.convertToType<iOSDevice>();
     }
-    else if ( device.type() == Device.Type.iPod )
+    else if ( device?.type() == Device.Type.iPod )
     {
         device = device.convertToType<iPodDevice>();
     }
