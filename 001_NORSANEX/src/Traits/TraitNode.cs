@@ -105,8 +105,10 @@ namespace NORSANEX.Traits
             var traitBag = source.GetTraitBag<NodeTraitBag>(_NodeTraitBag);
             if (traitBag.Children != null && traitBag.Children.Contains(child))
             {
-                child.SetNodeParent(null);
+                // The child is unlisted before SetNodeParent so the nested RemoveChildNode from its
+                // old parent hits the Contains check and returns.
                 traitBag.Children.Remove(child);
+                child.SetNodeParent(null);
             }
         }
 
