@@ -69,5 +69,14 @@ namespace CydaTra.Tests
             Assert.Null(SerializedXDocument.CreateFromString(text).Deserialize<Person>());
             Assert.Null(SerializedXDocument.CreateFromString("not xml").Deserialize<Person>());
         }
+
+        [Fact]
+        public void AliasedTypeCollectionAddsAnAlreadyRegisteredTypeWithoutThrowing()
+        {
+            var types = new AliasedTypeCollection();
+            var known = types[typeof(Person)];
+
+            Assert.Same(known, types.AddType(typeof(Person).AssemblyQualifiedName));
+        }
     }
 }

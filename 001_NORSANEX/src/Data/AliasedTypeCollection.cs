@@ -100,6 +100,9 @@ namespace NORSANEX.Data
                 return null;
             }
 
+            if (_AliasedTypeByTypes.ContainsKey(type))
+                return _AliasedTypeByTypes[type];
+
             AliasedType newType = new AliasedType(type, aliasName ?? _GetNextAvailableAliasName(), type != null);
             
             _AliasedTypeByTypes.Add(newType.Type, newType);
