@@ -205,8 +205,8 @@ namespace NORSANEX.CSharp.Windows.Input
 		}
 		
 		/// <summary>
-		/// Calls a method named actionName on target matching the executed-command signature,
-		/// passing sender as its argument.
+		/// Calls a method named actionName on target that takes one object, passing sender as its
+		/// argument.
 		/// </summary>
 		public void SendAction<T>(string actionName, T target, object sender) where T : class
 		{
@@ -217,7 +217,7 @@ namespace NORSANEX.CSharp.Windows.Input
 				return;
 			}
 			
-			var methodModel = new Action<ExecutedRoutedEventArgs>(_ActionMethodModel);
+			var methodModel = new Action<object>(o => { });
 			
 			var method = target.GetMethodFromModel(methodModel, actionName);
 			
