@@ -436,9 +436,9 @@ namespace CydaTra.Datasets.Notes
 
                             // Set the printing orientation
                             if (printSettings.isPortrait)
-                                options.PageOrientation = PdfSharp.PageOrientation.Landscape;
-                            else
                                 options.PageOrientation = PdfSharp.PageOrientation.Portrait;
+                            else
+                                options.PageOrientation = PdfSharp.PageOrientation.Landscape;
 
                             // Set the margins
                             options.MarginBottom = printSettings.bottomMargin;
@@ -446,11 +446,12 @@ namespace CydaTra.Datasets.Notes
                             options.MarginLeft = printSettings.leftMargin;
                             options.MarginRight = printSettings.rightMargin;
 
-                            // ManualPageSize is always set from the chosen paper width and height,
-                            // in addition to the PageSize chosen above.
+                            // ManualPageSize is always set from the chosen paper in portrait form
+                            // (the settings size is already oriented), in addition to the PageSize
+                            // chosen above; PageOrientation turns it.
                             options.ManualPageSize = new PdfSharp.Drawing.XSize(
-                                printSettings.paperWidth,
-                                printSettings.paperHeight);
+                                printSettings.isPortrait ? printSettings.paperWidth : printSettings.paperHeight,
+                                printSettings.isPortrait ? printSettings.paperHeight : printSettings.paperWidth);
 
 
                             System.Windows.Input.Cursor initCursor = CydaTra.App.Current?.MainWindowController?.Cursor;
