@@ -23,10 +23,11 @@ namespace CydaTra.Datasets.Medias {
 		}
 
 		/// <summary>
-		/// Order of insertion matters: track number is the primary key and title only breaks ties,
-		/// such as tracks with equal or missing numbers.
+		/// Order of insertion matters: disc number is the primary key, then track number, and title only
+		/// breaks ties, such as tracks with equal or missing numbers.
 		/// </summary>
 		public override void AddSortDescriptions() {
+			TracksView.SortDescriptions.Add(new SortDescription("DiscNumber", ListSortDirection.Ascending));
 			TracksView.SortDescriptions.Add(new SortDescription("TrackNumber", ListSortDirection.Ascending));
 			TracksView.SortDescriptions.Add(new SortDescription("Title", ListSortDirection.Ascending));
 		}
