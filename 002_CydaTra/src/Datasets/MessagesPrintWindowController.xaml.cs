@@ -548,12 +548,12 @@ namespace CydaTra.Datasets
             // so the previous paper name can be looked up in the new list.
             _isLoading = true;
             _wantedPrinterName = printer.Name;
-            // Papers already read for this printer are reused. _isLoading is left true on this
-            // path.
+            // Papers already read for this printer are reused.
             if(printer.Papers != null)
             {
                 SelectedPaper = printer.DefaultPaper;
                 Papers = printer.Papers;
+                _isLoading = false;
                 _defaultsButton.IsEnabled = !_checkDefaults();
                 return;
             }
