@@ -566,26 +566,38 @@ namespace CydaTra.Datasets
             // Dispatcher.
             Task.Factory.StartNew(() =>
             {
+                Exception error = null;
                 printer.Papers = new ObservableCollection<PaperSize>();
-                PrinterSettings settings = new PrinterSettings
+                try
                 {
-                    PrinterName = printer.Name
-                };
-                foreach(PaperSize size in settings.PaperSizes)
-                {
-                    if(size != null)
+                    PrinterSettings settings = new PrinterSettings
                     {
-                        printer.Papers.Add(size);
-                        // The default paper is matched by name against the printer's default page
-                        // settings.
-                        if(size.PaperName == settings.DefaultPageSettings.PaperSize.PaperName)
+                        PrinterName = printer.Name
+                    };
+                    foreach(PaperSize size in settings.PaperSizes)
+                    {
+                        if(size != null)
                         {
-                            printer.DefaultPaper = size;
+                            printer.Papers.Add(size);
+                            // The default paper is matched by name against the printer's default page
+                            // settings.
+                            if(size.PaperName == settings.DefaultPageSettings.PaperSize.PaperName)
+                            {
+                                printer.DefaultPaper = size;
+                            }
                         }
                     }
                 }
+                catch(Exception ex)
+                {
+                    error = ex;
+                }
                 Dispatcher.BeginInvoke(new Action(() =>
                 {
+                    if(error != null)
+                    {
+                        MessageBox.Show(this, error.Message, "Error reading paper sizes");
+                    }
                     Papers = printer.Papers;
                     // Prevents a paper from the previous printer from staying selected.
                     SelectedPaper = null;    // Erase previous selection
