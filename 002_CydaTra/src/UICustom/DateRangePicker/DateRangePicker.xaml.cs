@@ -35,6 +35,10 @@ namespace CydaTra.UICustom.DateRangePicker
             // AddDays(-1) throws if minDate is DateTime.MinValue, and the catch turns that into
             // false.
             CalendarDateRange MinRange = new(DateTime.MinValue, minDate.AddDays(-1));
+            // A selected date inside the blacked-out days makes Add throw, so it is refused before
+            // anything is cleared and the current limits stay in place.
+            if (FromDatePicker.SelectedDate?.Date < minDate.Date || ToDatePicker.SelectedDate?.Date < minDate.Date)
+                return false;
 
             try
             {
@@ -57,6 +61,9 @@ namespace CydaTra.UICustom.DateRangePicker
         {
             // Blacks out every day after maxDate, e.g. maxDate Mar 20 gives Mar 21..MaxValue.
             CalendarDateRange MaxRange = new(maxDate.AddDays(1), DateTime.MaxValue);
+            // A selected date inside the blacked-out days is refused before anything is cleared.
+            if (FromDatePicker.SelectedDate?.Date > maxDate.Date || ToDatePicker.SelectedDate?.Date > maxDate.Date)
+                return false;
             try
             {
                 // Clearing also drops a minimum set earlier by SetMin.
@@ -75,9 +82,12 @@ namespace CydaTra.UICustom.DateRangePicker
 
         public bool SetLimits(DateTime minDate, DateTime maxDate)
         {
-            // An inverted range is refused before anything is cleared, so the current limits stay
-            // in place.
+            // An inverted range, or one that leaves a selected date outside, is refused before
+            // anything is cleared, so the current limits stay in place.
             if (minDate > maxDate)
+                return false;
+            if (FromDatePicker.SelectedDate?.Date < minDate.Date || ToDatePicker.SelectedDate?.Date < minDate.Date
+                || FromDatePicker.SelectedDate?.Date > maxDate.Date || ToDatePicker.SelectedDate?.Date > maxDate.Date)
                 return false;
 
             CalendarDateRange MinRange = new(DateTime.MinValue, minDate.AddDays(-1));
