@@ -363,8 +363,9 @@ namespace CydaTra.UICustom.DialogBox
 			}
 			else
 			{
-				// Setting DialogResult closes a window shown with ShowDialog, so no explicit Close
-				// is needed here. Value 1 maps to true, 0 to false, and any other number to null.
+				// Setting DialogResult closes a window shown with ShowDialog, but setting the
+				// unchanged null does not, so that case closes explicitly. Value 1 maps to true, 0
+				// to false, and any other number to null.
 				if (clickedValue != null) {
 					switch (clickedValue) {
 						case 1:
@@ -375,6 +376,7 @@ namespace CydaTra.UICustom.DialogBox
 							break;
 						default:
 							DialogResult = null;
+							Close();
 							break;
 					}
 					return;

@@ -635,15 +635,15 @@ namespace Externals.UICustom.DialogBox
             }
             else // resultDelegate is not implemented...
             {   
-                // Setting DialogResult on a modal WPF window closes it, which is why only the
-                // null-Tag branch calls Close.
+                // Setting DialogResult on a modal WPF window closes it, unless the value is the
+                // unchanged null, which is why the null branches call Close.
                 if (clickedButtonResultValue != null)
                     switch (clickedButtonResultValue)
                     {
                         // Any other integer value becomes null, like Cancel.
                         case 0: DialogResult = false; break;   // cancel button always has its value to 0
                         case 1: DialogResult = true; break;    // and ok, yes (left) = 1 (default button...)
-                        default: DialogResult = null; break;
+                        default: DialogResult = null; this.Close(); break;
                     }
                 else
                 {
