@@ -21,7 +21,7 @@ namespace CydaTra.Datasets.Messages
 			Pieces = new List<MessageItemPiece>();
 			
 			if (message.IsAddressBookContact == false)
-				Contact = DataSet.Current.AddressBookDataFilter.FilteredData.FirstOrDefault(c => c.StampedPhoneNumbers.Contains("P:" + Contact.Phone));
+				Contact = DataSet.Current.AddressBookDataFilter.FilteredData.FirstOrDefault(c => c.StampedPhoneNumbers.Contains("P:" + message.Contact.Phone));
 			
 			// With no text, every attachment becomes its own piece and nothing else is added.
 			if (Message.Text == null && Attachments.Count > 0)
