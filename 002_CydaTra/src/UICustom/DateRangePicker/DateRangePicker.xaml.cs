@@ -37,7 +37,7 @@ namespace CydaTra.UICustom.DateRangePicker
             CalendarDateRange MinRange = new(DateTime.MinValue, minDate.AddDays(-1));
             // A selected date inside the blacked-out days makes Add throw, so it is refused before
             // anything is cleared and the current limits stay in place.
-            if (FromDatePicker.SelectedDate?.Date < minDate.Date || ToDatePicker.SelectedDate?.Date < minDate.Date)
+            if (!SelectedDatesWithin(minDate, DateTime.MaxValue))
                 return false;
 
             try
@@ -62,7 +62,7 @@ namespace CydaTra.UICustom.DateRangePicker
             // Blacks out every day after maxDate, e.g. maxDate Mar 20 gives Mar 21..MaxValue.
             CalendarDateRange MaxRange = new(maxDate.AddDays(1), DateTime.MaxValue);
             // A selected date inside the blacked-out days is refused before anything is cleared.
-            if (FromDatePicker.SelectedDate?.Date > maxDate.Date || ToDatePicker.SelectedDate?.Date > maxDate.Date)
+            if (!SelectedDatesWithin(DateTime.MinValue, maxDate))
                 return false;
             try
             {
@@ -86,8 +86,7 @@ namespace CydaTra.UICustom.DateRangePicker
             // anything is cleared, so the current limits stay in place.
             if (minDate > maxDate)
                 return false;
-            if (FromDatePicker.SelectedDate?.Date < minDate.Date || ToDatePicker.SelectedDate?.Date < minDate.Date
-                || FromDatePicker.SelectedDate?.Date > maxDate.Date || ToDatePicker.SelectedDate?.Date > maxDate.Date)
+            if (!SelectedDatesWithin(minDate, maxDate))
                 return false;
 
             CalendarDateRange MinRange = new(DateTime.MinValue, minDate.AddDays(-1));
@@ -107,6 +106,13 @@ namespace CydaTra.UICustom.DateRangePicker
                 return false;
             }
             return true;
+        }
+
+        // BlackoutDates.Add throws when a selected date falls in the range it blacks out.
+        private bool SelectedDatesWithin(DateTime minDate, DateTime maxDate)
+        {
+            return !(FromDatePicker.SelectedDate?.Date < minDate.Date || ToDatePicker.SelectedDate?.Date < minDate.Date
+                || FromDatePicker.SelectedDate?.Date > maxDate.Date || ToDatePicker.SelectedDate?.Date > maxDate.Date);
         }
 
         public void SetOnDateChangedCallback(Action<DateTime, DateTime> handler)
